@@ -1,0 +1,10 @@
+using UnityEngine;
+
+using Proto;
+using JaldeLio;
+
+public class RecentPlayer
+{
+    public string playerName;
+    public uint speakTime;
+}

@@ -1,0 +1,7 @@
+public enum BagType
+{
+	BAG = 0, 
+	EQUIP,
+	STOREHOUSE,
+	CLOTHES
+}

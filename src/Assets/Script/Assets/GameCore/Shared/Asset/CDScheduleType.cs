@@ -1,0 +1,5 @@
+public enum CDScheduleType
+{
+	MazeFindGem = 0,//迷宫找宝
+	CountryWar,	//国战
+}

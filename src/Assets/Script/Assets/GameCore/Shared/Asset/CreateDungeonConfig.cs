@@ -1,0 +1,5 @@
+public struct CreateDungeonConfig
+{
+	[FieldDefAttribute("副本", 150, "Map")]
+	public short mapref;
+}

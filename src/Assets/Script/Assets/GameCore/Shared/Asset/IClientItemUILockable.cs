@@ -1,0 +1,8 @@
+internal interface IClientItemUILockable
+{
+    ClientItemUILockType UILockType { get; }
+
+    ClientItemUILockType Lock(ClientItemUILockType type);
+
+    ClientItemUILockType Unlock(ClientItemUILockType type);
+}

@@ -1,0 +1,6 @@
+public struct IbRecommendInfo
+{
+    public int nMainType;
+    public int nSubType;
+    public int nID;
+}

@@ -1,0 +1,5 @@
+public struct ItemCheck
+{
+    public int itemRef;
+    public int itemCnt;
+}

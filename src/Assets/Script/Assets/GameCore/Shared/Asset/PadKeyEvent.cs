@@ -1,0 +1,21 @@
+public enum PadKeyEvent
+{
+    KEYCODE_DPAD_UP = 0x13,
+    KEYCODE_DPAD_DOWN = 0x14,
+    KEYCODE_DPAD_LEFT = 0x15,
+    KEYCODE_DPAD_RIGHT = 0x16,
+    KEYCODE_BUTTON_START = 0x6c,//start
+    KEYCODE_BACK = 0x04, //select
+    KEYCODE_BUTTON_THUMBL = 0x6a,
+    KEYCODE_BUTTON_THUMBR = 0x6b,
+    KEYCODE_BUTTON_HELP = 0xc6, //home
+    KEYCODE_BUTTON_KEYBOARD = 0xc7,//fenxing
+    KEYCODE_BUTTON_A = 0x60, //O icon
+    KEYCODE_BUTTON_B = 0x61,//X icon
+    KEYCODE_BUTTON_X = 0x63,//矩形icon
+    KEYCODE_BUTTON_Y = 0x64,//三角icon
+    KEYCODE_BUTTON_L1 = 0x66,
+    KEYCODE_BUTTON_R1 = 0x67,
+    KEYCODE_BUTTON_L2 = 0x68,
+    KEYCODE_BUTTON_R2 = 0x69
+}

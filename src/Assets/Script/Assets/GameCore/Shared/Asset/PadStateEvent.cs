@@ -1,0 +1,6 @@
+public enum PadStateEvent
+{
+    ACTION_DISCONNECTED = 0,
+    ACTION_CONNECTED = 1,
+    ACTION_CONNECTING = 2
+}

@@ -1,0 +1,16 @@
+namespace MsgPacket
+{
+    using Proto;
+    using System;
+
+    internal class SkyBookValAwardMsg : Base
+    {
+        private IntPtr indexPtr;
+
+        public SkyBookValAwardMsg() : base(0x30)
+        {
+            this.indexPtr = Proto.C2SActivity.get_sky_book(this.Ptr);
+            Proto.C2SActivity.SkyBook.set_type(this.indexPtr, Proto.C2SActivity.SkyBook.Type.Award);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Proto;
+
+namespace MsgPacket
+{
+	internal class AresTowerRankList : AresTower
+	{
+		public AresTowerRankList()
+			: base()
+		{
+			C2SActivity.MarsTower.get_query_req(subPtr_);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace MsgPacket
+{
+    using Proto;
+
+    internal class MonthCardGiftMsg : Base
+    {
+        public MonthCardGiftMsg() : base(0x30)
+        {
+            Proto.C2SActivity.get_monthcard_gift(this.Ptr);
+        }
+    }
+}

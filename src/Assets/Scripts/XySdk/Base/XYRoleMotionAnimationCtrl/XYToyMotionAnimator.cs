@@ -1,0 +1,7 @@
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public class XYToyMotionAnimator : XYBaseMotionAnimator
+{
+   
+}

@@ -1,0 +1,13 @@
+using ProtoTable;
+using Protocol;
+
+namespace MsgPacket
+{
+    internal class AhieveDatadRequest : MiscBase
+    {
+        public AhieveDatadRequest() : base()
+        {
+            subPtr_ = Proto.Misc.get_achieve_data_request(Ptr);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+
+class QuestionReferenceManager : ReferenceManager<QuestionReference>
+{
+	public QuestionReferenceManager() : base()
+	{
+	}
+
+	public void ReloadDataFromFile(string path, Int32 editionType, bool crypto)
+	{
+		container_.Clear();
+		using (ResourceUtilReader reader =
+			new ResourceUtilReader(path, typeof(QuestionReference).Name.Replace("Reference", string.Empty), editionType, crypto))
+		{
+			while (reader.GetNextLine())
+			{
+				if (!ReadOneReference(reader)) break;
+			}
+		}
+		LOG.Debug("{0} loaded, total:{1} ", typeof(QuestionReference).Name, Count);
+	}
+
+	public void ReloadDataFromMem(string data, Int32 editionType, bool crypto)
+	{
+		container_.Clear();
+		using (ResourceUtilReader reader =
+			new ResourceUtilReader(System.Text.Encoding.UTF8.GetBytes(data), typeof(QuestionReference).Name.Replace("Reference", string.Empty), editionType, crypto))
+		{
+			while (reader.GetNextLine())
+			{
+				if (!ReadOneReference(reader)) break;
+			}
+		}
+		LOG.Debug("{0} loaded, total:{1} ", typeof(QuestionReference).Name, Count);
+	}
+
+	bool ReadOneReference(ResourceUtilReader reader)
+	{
+		QuestionReference r = null;
+		int key = reader.GetIntValueByCol("id");
+		if (!container_.TryGetValue(key, out r))
+		{
+			r = new QuestionReference();
+		}
+
+		r.LoadReference(reader);
+
+		container_[key] = r;
+
+		return true;
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+
+class SuitReferenceManager : ReferenceManager<SuitReference>
+{
+	public SuitReferenceManager() : base()
+	{
+	}
+
+	public void ReloadDataFromFile(string path, Int32 editionType, bool crypto)
+	{
+		container_.Clear();
+		using (ResourceUtilReader reader =
+			new ResourceUtilReader(path, typeof(SuitReference).Name.Replace("Reference", string.Empty), editionType, crypto))
+		{
+			while (reader.GetNextLine())
+			{
+				if (!ReadOneReference(reader)) break;
+			}
+		}
+		LOG.Debug("{0} loaded, total:{1} ", typeof(SuitReference).Name, Count);
+	}
+
+	public void ReloadDataFromMem(string data, Int32 editionType, bool crypto)
+	{
+		container_.Clear();
+		using (ResourceUtilReader reader =
+			new ResourceUtilReader(System.Text.Encoding.UTF8.GetBytes(data), typeof(SuitReference).Name.Replace("Reference", string.Empty), editionType, crypto))
+		{
+			while (reader.GetNextLine())
+			{
+				if (!ReadOneReference(reader)) break;
+			}
+		}
+		LOG.Debug("{0} loaded, total:{1} ", typeof(SuitReference).Name, Count);
+	}
+
+	bool ReadOneReference(ResourceUtilReader reader)
+	{
+		SuitReference r = null;
+		int key = reader.GetIntValueByCol("id");
+		if (!container_.TryGetValue(key, out r))
+		{
+			r = new SuitReference();
+		}
+
+		r.LoadReference(reader);
+
+		container_[key] = r;
+
+		return true;
+	}
+}

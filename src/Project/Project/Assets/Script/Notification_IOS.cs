@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Notification_IOS : MonoBehaviour {
+ 
+	public Notification_IOS(){
+	}
+}

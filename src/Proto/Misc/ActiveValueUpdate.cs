@@ -1,0 +1,51 @@
+using System;
+using System.Runtime;
+using System.Runtime.InteropServices;
+
+public partial class Proto {
+public partial class Misc {
+public class ActiveValueUpdate {
+	[DllImport("libproto", EntryPoint = "create_Proto_Misc_ActiveValueUpdate", CallingConvention = CallingConvention.Cdecl)]
+	public static extern IntPtr Create();
+
+	[DllImport("libproto", EntryPoint = "free_Proto_Misc_ActiveValueUpdate", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void Free(IntPtr obj);
+
+	[DllImport("libproto", EntryPoint = "clear_Proto_Misc_ActiveValueUpdate", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void Clear(IntPtr obj);
+
+	[DllImport("libproto", EntryPoint = "copyfrom_Proto_Misc_ActiveValueUpdate", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void CopyFrom(IntPtr obj, IntPtr from);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_parse_from_buf", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_serialize_to_buf", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_has_active_used", CallingConvention = CallingConvention.Cdecl)]
+	static extern int _has_active_used(IntPtr obj);
+	public static bool has_active_used(IntPtr obj) {
+		return _has_active_used(obj) == 1;
+	}
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_set_active_used", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void set_active_used(IntPtr obj, int val);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_get_active_used", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int get_active_used(IntPtr obj);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_has_active_degree_type", CallingConvention = CallingConvention.Cdecl)]
+	static extern int _has_active_degree_type(IntPtr obj);
+	public static bool has_active_degree_type(IntPtr obj) {
+		return _has_active_degree_type(obj) == 1;
+	}
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_set_active_degree_type", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void set_active_degree_type(IntPtr obj, int val);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_ActiveValueUpdate_get_active_degree_type", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int get_active_degree_type(IntPtr obj);
+}
+}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime;
+using System.Runtime.InteropServices;
+
+public partial class Proto {
+public partial class Misc {
+public class BuyHpBottle {
+	[DllImport("libproto", EntryPoint = "create_Proto_Misc_BuyHpBottle", CallingConvention = CallingConvention.Cdecl)]
+	public static extern IntPtr Create();
+
+	[DllImport("libproto", EntryPoint = "free_Proto_Misc_BuyHpBottle", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void Free(IntPtr obj);
+
+	[DllImport("libproto", EntryPoint = "clear_Proto_Misc_BuyHpBottle", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void Clear(IntPtr obj);
+
+	[DllImport("libproto", EntryPoint = "copyfrom_Proto_Misc_BuyHpBottle", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void CopyFrom(IntPtr obj, IntPtr from);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_BuyHpBottle_parse_from_buf", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int Parse(IntPtr obj, IntPtr buf, int size);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_BuyHpBottle_serialize_to_buf", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_BuyHpBottle_has_suit", CallingConvention = CallingConvention.Cdecl)]
+	static extern int _has_suit(IntPtr obj);
+	public static bool has_suit(IntPtr obj) {
+		return _has_suit(obj) == 1;
+	}
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_BuyHpBottle_set_suit", CallingConvention = CallingConvention.Cdecl)]
+	public static extern void set_suit(IntPtr obj, int val);
+
+	[DllImport("libproto", EntryPoint = "Proto_Misc_BuyHpBottle_get_suit", CallingConvention = CallingConvention.Cdecl)]
+	public static extern int get_suit(IntPtr obj);
+}
+}
+}

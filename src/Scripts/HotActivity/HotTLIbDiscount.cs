@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class HotTLIbDiscount : HotActivityLogic, IUIEntry
+{
+    public int GetDefineID()
+    {
+        return 0;
+    }
+
+    public static void Initialize()
+    {
+        ActivityUIOpener.RegOpener(26, OnTLIbDiscount);
+    }
+
+    private static GameObject OnTLIbDiscount()
+    {
+        return WindowControl.ShowWindowWithCheckCoExist(88, true, true, true);
+    }
+
+    public override bool HasBottom()
+    {
+        return true;
+    }
+
+    public override bool HasAward()
+    {
+        return true;
+    }
+
+
+    public override string GetAwardButtonText()
+    {
+        return ErrorCodes.GetText(ErrorCodes.HOT_ACTIVITY_GO_LABEL);
+    }
+
+    public override void DoAward()
+    {
+        ShopUI.OpenRushShopping();
+    }
+
+    public override void UpdateInfo()
+    {
+        ResetDragPanel();
+        hotTextInfoTpl.SetRef(Ref);
+        _height = hotTextInfoTpl.Height;
+        UpdateScrollCollider();
+    }   
+}

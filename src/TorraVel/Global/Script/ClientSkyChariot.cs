@@ -1,0 +1,7 @@
+using UnityEngine;
+public class SavvyBook
+{
+    public int num;
+    public string name;
+    public int quality;
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+public class DragCameraPosTrigger: MonoBehaviour
+{
+	public DragCameraPosController PosController;
+	
+	void OnPress(bool isDown)
+	{
+		if ( isDown )
+		{
+			PosController.stopRepos();
+		}
+		else
+		{
+			PosController.setNeedRepos();
+		}
+	}
+}

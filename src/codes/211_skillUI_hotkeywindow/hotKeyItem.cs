@@ -1,0 +1,7 @@
+using UnityEngine;
+public class hotKeyItem : MonoBehaviour
+{
+    public GameObject UIboard;
+    public UISprite Icon;
+    public int Pos;
+}
