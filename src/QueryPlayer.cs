@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MsgPacket;
-using Proto;
+using static Proto;
 
 public class QueryPlayer
 {

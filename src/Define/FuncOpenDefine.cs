@@ -45,6 +45,21 @@ public class FuncOpenDefine
         BLESSTEMPLE,
 	}
 
+	public enum KeyId
+	{
+		Wing = Func_Wing,
+	}
+
+	public enum FucEum
+	{
+		eFuncOpen_GodWeaponUp = Func_Weapon,
+	}
+
+	public enum FucOpen_param
+	{
+		SoulFBDefust = Func_Soul,
+	}
+
 	[DefineFuncOpenAttribute(01, 10, "icon_zhuangbei", "装备开启", typeof(MianFaceUI), "NoviceGuideEquipStrengthen_static", TargetType.FUNCUI)]
 	public const int Func_Equip = 100;
 	[DefineFuncOpenAttribute(01, 31, "icon_qianghua", "装备锻造开启", typeof(MianFaceUI), "NoviceGuideEquipForge_static", TargetType.FUNCUI)]

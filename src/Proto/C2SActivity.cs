@@ -7,6 +7,14 @@ public partial class Proto
 {
     public partial class C2SActivity
     {
+        // 跨服活动的 subid 取值
+        public enum CrossActiveSubType
+        {
+            ROOM_DATA = 1,
+            RANK_LIST = 2,
+            MY_RANK = 3,
+        }
+
         public partial class GroupTerritory
         {
             public class TerritoryInfo

@@ -5,6 +5,16 @@ using System.Runtime.InteropServices;
 
 public partial class Proto {
 	public partial class Equip {
+		// subid 的取值(服务器回的结果)
+		public const int SUB_SET_EQUIP_POINT = 1;
+		public const int SUB_ENCHANCE_EQUIP_POINT = 2;
+		public const int SUB_FUSE_SYSTEM = 3;
+		public const int SUB_EQUIP_RANDOM_ATTR = 4;
+		public const int SUB_EQUIP_CONFIRM_RANDOM_ATTR = 5;
+		public const int SUB_EQUIP_COMPOSE_ATTR = 6;
+		public const int SUB_EQUIP_GRAVE = 7;
+		public const int SUB_EQUIP_REMOVE_GRAVE = 8;
+
 		public class QualityRequest {
 
 		[DllImport("libproto", EntryPoint = "create_Proto_Equip_QualityRequest", CallingConvention = CallingConvention.Cdecl)]

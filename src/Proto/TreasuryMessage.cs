@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 public partial class Proto
 {

@@ -5,6 +5,20 @@ public partial class Proto
 {
 	public partial class Store
 	{
+		// subid 的取值
+		public enum SubId
+		{
+			opStoreUpdate = 1,
+			opStoreSyncCount = 2,
+			opStoreSyncAmount = 3,
+			opPersonalLimitUpdate = 4,
+			opMysteryShopUpdate = 5,
+			opMysteryShopOpen = 6,
+			opMysteryShopClose = 7,
+			opVipDiscountOpen = 8,
+			opVipDiscountClose = 9,
+		}
+
 		public const int sync_amount                            = 2;
     	public const int store_update                           = 3;    /* 商店信息更新 */
     	public const int sync_count                             = 4;    /* 商店购买次数 */

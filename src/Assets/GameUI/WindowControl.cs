@@ -7,6 +7,16 @@ using Model;
 
 public static class WindowControl
 {
+    public enum WINID
+    {
+        WINID_SOUL = GameUIDefine.SOUL,
+    }
+
+    public enum EWindow
+    {
+        W_WingUI = GameUIDefine.WING_UI,
+    }
+
     /// <summary>
     /// 正在显示的窗口
     /// </summary>

@@ -6,6 +6,13 @@ public partial class Proto
 {
     public partial class C2SStars
     {
+        // subid 的取值
+        public enum SubId
+        {
+            opStarSoul = 1,
+            opStarSoulOneClick = 2,
+        }
+
         public class StarsSoulUpResult //C2SStars::StarsSoulUpResult
         {
             [DllImport ("libproto", CallingConvention = CallingConvention.Cdecl, EntryPoint="create_Proto_C2SStars_StarsSoulUpResult")]

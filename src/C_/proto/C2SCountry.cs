@@ -5,6 +5,19 @@ public partial class Proto
 {
 	public partial class C2SCountry  
 	{
+	// 国战的 subid 取值
+	public enum WarSubID
+	{
+		summary = 1,
+		rank = 2,
+		my_rank = 3,
+		log = 4,
+		defence = 5,
+		crystal_info = 6,
+		buy_item = 7,
+		war_end = 8,
+	}
+
 
 		public const int request_candidate_list = 2;
 		public const int candidate_list = 3;

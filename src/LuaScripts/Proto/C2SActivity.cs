@@ -7,11 +7,6 @@ public partial class Proto
 	{
 		public partial class GroupDungeon
 		{
-			public static bool has_subid(IntPtr obj)
-			{
-				return _has_subid(obj) == 1;
-			}
-
 			public static bool has_enter(IntPtr obj)
 			{
 				return _has_enter(obj) == 1;

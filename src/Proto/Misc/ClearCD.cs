@@ -5,6 +5,13 @@ using System.Runtime.InteropServices;
 public partial class Proto {
 public partial class Misc {
 public class ClearCD {
+	// 冷却类别, 与 SetCD.CDTYPE 相同
+	public enum CDTYPE
+	{
+		CD_TYPE_SKILL = 1,
+		CD_TYPE_ITEM = 2,
+	}
+
 	[DllImport("libproto", EntryPoint = "create_Proto_Misc_ClearCD", CallingConvention = CallingConvention.Cdecl)]
 	public static extern IntPtr Create();
 

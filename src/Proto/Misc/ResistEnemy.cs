@@ -28,7 +28,7 @@ public partial class Proto
 			public static extern void set_map_id(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Misc_ResistEnemy_get_map_id", CallingConvention = CallingConvention.Cdecl)]
 			public static extern int get_map_id(IntPtr obj);
-			public static Boolean has_map_id(IntPtr obj)
+			public static bool has_map_id(IntPtr obj)
 			{
 				return Proto_Misc_ResistEnemy_has_map_id(obj) == 1 ? true : false;
 			}
@@ -39,7 +39,7 @@ public partial class Proto
 			public static extern void set_x(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Misc_ResistEnemy_get_x", CallingConvention = CallingConvention.Cdecl)]
 			public static extern float get_x(IntPtr obj);
-			public static Boolean has_x(IntPtr obj)
+			public static bool has_x(IntPtr obj)
 			{
 				return Proto_Misc_ResistEnemy_has_x(obj) == 1 ? true : false;
 			}
@@ -50,7 +50,7 @@ public partial class Proto
 			public static extern void set_y(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Misc_ResistEnemy_get_y", CallingConvention = CallingConvention.Cdecl)]
 			public static extern float get_y(IntPtr obj);
-			public static Boolean has_y(IntPtr obj)
+			public static bool has_y(IntPtr obj)
 			{
 				return Proto_Misc_ResistEnemy_has_y(obj) == 1 ? true : false;
 			}
@@ -61,15 +61,15 @@ public partial class Proto
 			private static extern void Proto_Misc_ResistEnemy_set_festival(IntPtr obj, int val);
 			[DllImport("libproto", CallingConvention = CallingConvention.Cdecl)]
 			private static extern int Proto_Misc_ResistEnemy_get_festival(IntPtr obj);
-			public static Boolean has_festival(IntPtr obj)
+			public static bool has_festival(IntPtr obj)
 			{
 				return Proto_Misc_ResistEnemy_has_festival(obj) == 1 ? true : false;
 			}
-			public static void set_festival(IntPtr obj, Boolean val)
+			public static void set_festival(IntPtr obj, bool val)
 			{
 				Proto_Misc_ResistEnemy_set_festival(obj, val ? 1 : 0);
 			}
-			public static Boolean get_festival(IntPtr obj)
+			public static bool get_festival(IntPtr obj)
 			{
 				return Proto_Misc_ResistEnemy_get_festival(obj) == 1 ? true : false;
 			}

@@ -50,7 +50,7 @@ public partial class Proto
 				public static extern void set_activity_type(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_activity_type", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_activity_type(IntPtr obj);
-				public static Boolean has_activity_type(IntPtr obj)
+				public static bool has_activity_type(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_activity_type(obj) == 1 ? true : false;
 				}
@@ -61,7 +61,7 @@ public partial class Proto
 				public static extern void set_item_id1(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_id1", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_id1(IntPtr obj);
-				public static Boolean has_item_id1(IntPtr obj)
+				public static bool has_item_id1(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_id1(obj) == 1 ? true : false;
 				}
@@ -72,7 +72,7 @@ public partial class Proto
 				public static extern void set_item_count1(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_count1", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_count1(IntPtr obj);
-				public static Boolean has_item_count1(IntPtr obj)
+				public static bool has_item_count1(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_count1(obj) == 1 ? true : false;
 				}
@@ -83,7 +83,7 @@ public partial class Proto
 				public static extern void set_item_id2(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_id2", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_id2(IntPtr obj);
-				public static Boolean has_item_id2(IntPtr obj)
+				public static bool has_item_id2(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_id2(obj) == 1 ? true : false;
 				}
@@ -94,7 +94,7 @@ public partial class Proto
 				public static extern void set_item_count2(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_count2", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_count2(IntPtr obj);
-				public static Boolean has_item_count2(IntPtr obj)
+				public static bool has_item_count2(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_count2(obj) == 1 ? true : false;
 				}
@@ -105,7 +105,7 @@ public partial class Proto
 				public static extern void set_item_id3(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_id3", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_id3(IntPtr obj);
-				public static Boolean has_item_id3(IntPtr obj)
+				public static bool has_item_id3(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_id3(obj) == 1 ? true : false;
 				}
@@ -116,7 +116,7 @@ public partial class Proto
 				public static extern void set_item_count3(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_count3", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_count3(IntPtr obj);
-				public static Boolean has_item_count3(IntPtr obj)
+				public static bool has_item_count3(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_count3(obj) == 1 ? true : false;
 				}
@@ -127,7 +127,7 @@ public partial class Proto
 				public static extern void set_item_id4(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_id4", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_id4(IntPtr obj);
-				public static Boolean has_item_id4(IntPtr obj)
+				public static bool has_item_id4(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_id4(obj) == 1 ? true : false;
 				}
@@ -138,7 +138,7 @@ public partial class Proto
 				public static extern void set_item_count4(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_item_count4", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_item_count4(IntPtr obj);
-				public static Boolean has_item_count4(IntPtr obj)
+				public static bool has_item_count4(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_item_count4(obj) == 1 ? true : false;
 				}
@@ -149,7 +149,7 @@ public partial class Proto
 				public static extern void set_param1(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_param1", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_param1(IntPtr obj);
-				public static Boolean has_param1(IntPtr obj)
+				public static bool has_param1(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_param1(obj) == 1 ? true : false;
 				}
@@ -160,7 +160,7 @@ public partial class Proto
 				public static extern void set_param2(IntPtr obj, int val);
 				[DllImport("libproto", EntryPoint = "Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_param2", CallingConvention = CallingConvention.Cdecl)]
 				public static extern int get_param2(IntPtr obj);
-				public static Boolean has_param2(IntPtr obj)
+				public static bool has_param2(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_param2(obj) == 1 ? true : false;
 				}
@@ -171,7 +171,7 @@ public partial class Proto
 				public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string str);
 				[DllImport("libproto", CallingConvention = CallingConvention.Cdecl)]
 				private static extern IntPtr Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_name(IntPtr obj, ref int len);
-				public static Boolean has_name(IntPtr obj)
+				public static bool has_name(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_name(obj) == 1 ? true : false;
 				}
@@ -191,7 +191,7 @@ public partial class Proto
 				public static extern void set_content(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string str);
 				[DllImport("libproto", CallingConvention = CallingConvention.Cdecl)]
 				private static extern IntPtr Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_content(IntPtr obj, ref int len);
-				public static Boolean has_content(IntPtr obj)
+				public static bool has_content(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_content(obj) == 1 ? true : false;
 				}
@@ -211,7 +211,7 @@ public partial class Proto
 				public static extern void set_time(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string str);
 				[DllImport("libproto", CallingConvention = CallingConvention.Cdecl)]
 				private static extern IntPtr Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_get_time(IntPtr obj, ref int len);
-				public static Boolean has_time(IntPtr obj)
+				public static bool has_time(IntPtr obj)
 				{
 					return Proto_Misc_ResponseHolidayActivityContent_OneHolidayActivityContent_has_time(obj) == 1 ? true : false;
 				}

@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Collections;
 using UnityEngine;
 using System;
-using Proto;
+using static Proto;
 
 partial class MainPlayer : ClientRole
 {

@@ -2,6 +2,28 @@ public class Protocol
 {
     public const int SYSTEM = 500;
     public const int MAX_PROTOCOL = 1000;
+
+    // 服务器包的协议号(ProtoID), DataHandler.Init 按它登记处理函数
+    public const int P2C_Information = ProtoID.GameMessage;
+    public const int P2C_UniversalParam = ProtoID.PlayerChat;
+    public const int P2C_SyncEvent = ProtoID.SyncEvent;
+    public const int P2C_SyncPlayerLevel = ProtoID.Property;
+    public const int P2C_Sync = ProtoID.Sync;
+    public const int P2C_Skill = ProtoID.C2SSkill;
+    public const int C2S_TeamDungeon = ProtoID.TeamDungeon;
+    public const int C2S_DungeonRoomList = ProtoID.DungeonRoomList;
+    public const int P2C_Misc = ProtoID.Misc;
+    public const int P2C_Vip = ProtoID.Vip;
+    public const int P2C_Mail = ProtoID.Mail;
+    public const int P2C_Quest = ProtoID.C2SQuest;
+    public const int P2C_DropItem = ProtoID.DropItem;
+    public const int P2C_OfflineExp = ProtoID.OfflineExp;
+    public const int C2S_Country = ProtoID.C2SCountry;
+    public const int P2C_ActivityInfo = ProtoID.C2SActivity;
+    public const int P2C_Treasury = ProtoID.TreasuryMessage;
+    public const int C2S_FixScheduled = ProtoID.FixScheduled;
+    public const int C2S_FixGameConfig = ProtoID.FixGameConfig;
+
     public Protocol()
     {
 

@@ -1,12 +1,18 @@
 using System;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using System.Runtime.Remoting.Messaging;
-using AOT;
 
 public partial class Proto
 {
 	public class SpiritualPulse {
+		// subid 的取值
+		public enum SubId
+		{
+			opUpgradePulse = 1,
+			opUpgradePulseBack = 2,
+			opWash = 3,
+		}
+
 		/* required int32 subid =  1*/
 		/* optional SpiritualLvup spiritual_lvup =  2*/
 		public const int spiritual_lvup = 2;

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Proto;
+using static Proto;
+using Index = Proto.Index;
 
 #if !UNITY
 using GComRef = Proto.GComRef;

@@ -1,4 +1,4 @@
-using Proto;
+using static Proto;
 
 #if !UNITY
 using GComRef = Proto.GComRef;

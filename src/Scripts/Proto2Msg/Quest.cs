@@ -1,5 +1,5 @@
 using System;
-using Proto;
+using static Proto;
 
 #if !UNITY
 using GComRef = Proto.GComRef;

@@ -1,5 +1,6 @@
 using System;
-using Proto;
+using static Proto;
+using Index = Proto.Index;
 
 #if !UNITY
 using GComRef = Proto.GComRef;

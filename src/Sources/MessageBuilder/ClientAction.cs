@@ -1,7 +1,7 @@
 using System;
 using PacketType = Proto.PacketType;
 
-using Proto;
+using static Proto;
 
 namespace MsgPacket
 {

@@ -1,6 +1,6 @@
 using System;
 using PacketType = Proto.PacketType;
-using Proto;
+using static Proto;
 
 namespace MsgPacket
 {

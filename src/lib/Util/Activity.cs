@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Instance;
 using Instance.CrossMarket;
-using Item;
+
 using ErrorCode;
 using System.Linq;
 

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Proto;
+using static Proto;
 
 public class XYToyController : MonoBehaviour , IRoleController
 {

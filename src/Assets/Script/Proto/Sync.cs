@@ -7,6 +7,17 @@ public partial class Proto
 {
     public class Sync
     {
+        // subid 的取值
+        public enum EventType
+        {
+            SEVT_ENTERROLE = 1,
+            SEVT_ENTER_OBJ = 2,
+            SEVT_LEAVE = 3,
+            SEVT_HP_CHANGE = 4,
+            SEVT_SKILL_CAST = 5,
+            SEVT_SKILL_MISS = 6,
+        }
+
         public const int enter_role = 2;
         public const int enter_object = 3;
         public const int leave = 4;

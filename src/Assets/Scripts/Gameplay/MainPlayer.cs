@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Proto;
+using static Proto;
 using Engine;
 using Engine.Utility;
 
@@ -470,11 +470,6 @@ partial class MainPlayer : ClientRole
             return xr.ID > yr.ID ? -1 : (xr.ID < yr.ID ? 1 : 0);
         }
     }
-
-    public delegate bool GetAllItemConditionDelegate(ClientItem item);
-
-    public delegate void ForeachTeamMemberFunc(TeamMember member);
-    public delegate void ForeachTeamMemberFunc2(TeamMember role, int index);
 
     #region 补偿
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 using UnityEngine;
 
 partial class MainPlayer : ClientRole
@@ -367,15 +367,11 @@ partial class MainPlayer : ClientRole
     List<PreciousMedicinesEated> spiritual_eated_info = new List<PreciousMedicinesEated>();
     public List<PreciousMedicinesEated> spiritual_special_eated_info = new List<PreciousMedicinesEated>();
     public PreciousMedicinesProeryty spiritual_add_property = new PreciousMedicinesProeryty();
-    public event System.Action SpiritualLayerChanged;
-    public event System.Action SpiritualWashChanged;
-    public event System.Action SpiritualEatedInfoChanged;
     #endregion Soul
 
     #region Stars
 
     public ClientStars[] stars_ = new ClientStars[7];
-    public static event System.Action<StarSoulResult> StarSoulChanged;
     #endregion Stars
 
     #region Store
@@ -498,6 +494,7 @@ partial class MainPlayer : ClientRole
     #region TimesLeft
 
     private static MainPlayer instance_ = null;
+    public static MainPlayer Instance { get { if (instance_ == null) instance_ = new MainPlayer(); return instance_; } }
     public static event System.Action<bool> OnEvent_MainPlayerDeadStateChanged; // true:活了，false:死了
     public static event System.Action OnEventAllDataRead;
     public static event System.Action<bool> OnEvent_TurnSoul;
@@ -629,6 +626,7 @@ partial class MainPlayer : ClientRole
 }
 public enum BagType
 {
+    BAG = 0, EQUIP, STOREHOUSE, CLOTHES, // 包裹种类（原 Shared/Asset/BagType.cs）
     ITEM_NUM_MAX = 60,             //背包最大物品数量
     ITEM_NUM_PER_PAGE = 10,        //背包每页数量
     ITEM_NUM_PER_ROW = 5,          //每行数量
@@ -646,6 +644,7 @@ public enum BagType
     ITEM_ICON_MAX = 6              //图标最大数量
 }
 
+#if false // 重复：OfflineData 由 client/Assets/Scripts/GameProtocols/OfflineData.cs 定义（data/MainPlayer.cs 读其 ReadFromProto/AvailHours）
 public class OfflineData
 {
     public int offline_time; //单位S
@@ -666,6 +665,7 @@ public class OfflineData
 
     public float real_exchange_time; //本次兑换的时长
 }
+#endif
 
 enum ShortCutIndex
 {
@@ -676,6 +676,7 @@ enum ShortCutIndex
     MAX
 }
 
+#if false // 重复：PVPInfo 由 TorraVel/Global/Script/ClientRelation.cs 定义（data/MainPlayer.cs 读其 sn/name/timeOut）
 public class PVPInfo
 {
     public int session;
@@ -687,3 +688,4 @@ public class PVPInfo
     public int increaseRate = 100;
 
 }
+#endif

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
-public class Proto
+public partial class Proto
 {
     #region PlayerRankInfo
     public class PlayerRankInfo

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 using UnityEngine;
 using Module.Log;
 

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Proto;
+using static Proto;
 using GameProtocol;
 using Common.Structs;
 using Object = UnityEngine.Object;
 using xc;
-using Proto.Misc;
+using static Proto.Misc;
 using MsgPacket;
 
 internal partial class MainPlayer : ClientRole
@@ -231,7 +231,7 @@ internal partial class MainPlayer : ClientRole
 
     public void ProcessExtendsCells(int bagType, int size)
     {
-        if (bagType == (int)BagType.MAIN) //背包
+        if (bagType == (int)BagType.BAG) //背包
         {
             bagSize = size;
         }
@@ -647,7 +647,7 @@ internal partial class MainPlayer : ClientRole
     {
         ClientItem[] bagList = Bag;
 
-        if (bagType == (int)BagType.MAIN)
+        if (bagType == (int)BagType.BAG)
         {
             bagList = Bag;
         }

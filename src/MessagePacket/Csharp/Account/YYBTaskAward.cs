@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Protocol;
+using static Protocol;
 
 namespace MsgPacket
 {

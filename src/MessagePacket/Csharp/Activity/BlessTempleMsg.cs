@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using ProtoTable;
-using Protocol;
+using static Protocol;
 
 namespace MsgPacket
 {

@@ -1,7 +1,7 @@
 namespace MsgPacket {
 
     using ProtoTable;
-    using Protocol;
+    using static Protocol;
     /// <summary>
     /// 3v3
     /// </summary>

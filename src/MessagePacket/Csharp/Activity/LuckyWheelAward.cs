@@ -1,5 +1,5 @@
 using ProtoTable;
-using Protocol;
+using static Protocol;
 
 namespace MsgPacket
 {

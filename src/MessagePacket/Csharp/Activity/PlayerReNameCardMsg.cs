@@ -1,4 +1,4 @@
-using Protocol;
+using static Protocol;
 
 /// <summary>
 /// 改名卡与建派改名卡的数据更新请求

@@ -1,5 +1,5 @@
 using System;
-using Protocol;
+using static Protocol;
 
 /// <summary>
 /// TL半价

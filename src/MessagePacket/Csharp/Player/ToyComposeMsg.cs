@@ -4,7 +4,7 @@
 using System;
 using System.Collections.Generic;
 using ProtoTable;
-using Protocol;
+using static Protocol;
 
 namespace MsgPacket
 {

@@ -1,6 +1,6 @@
 namespace MsgPacket
 {
-    using Proto;
+    using static Proto;
 
     internal class GodWeaponPutOnOff : Base
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Proto;
+using static Proto;
 
 public class Soul : IComparable<Soul>{
     public static readonly SoulPropertyConfig empty = new SoulPropertyConfig();

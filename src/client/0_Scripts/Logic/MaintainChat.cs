@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using Proto;
+using static Proto;
 using JaldeLio;
 
     public class MaintainChat : PListNode

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Proto;
+using static Proto;
 using MsgPacket;
 
 partial class MainPlayer : ClientRole

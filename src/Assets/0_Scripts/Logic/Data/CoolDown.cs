@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using Proto;
+using static Proto;
 using JaldeLio.Table;
 using JaldeLio;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using MsgPacket;
 using ProtoTable;
-using Protocol;
+using static Protocol;
 using GCGame;
 
 public class NetworkManager
@@ -162,6 +162,23 @@ public class NetworkManager
         {
             m_kNet.Send(buffer, 0, size);
         }
+    }
+
+    /// <summary>
+    /// 发送协议: 包头(2字节长度 + 2字节校验 + 2字节协议ID) + 包体
+    /// </summary>
+    public static void Send(int pid, byte[] buf, int size)
+    {
+        int total = size + 4 + 2;
+        UInt16 dogFlag = BuildDogFlag(0, 8888);
+        ms_kBuf[0] = (byte)(total & 0xff);
+        ms_kBuf[1] = (byte)(total >> 8);
+        ms_kBuf[2] = (byte)(dogFlag & 0xff);
+        ms_kBuf[3] = (byte)(dogFlag >> 8);
+        ms_kBuf[4] = (byte)(pid & 0xff);
+        ms_kBuf[5] = (byte)(pid >> 8);
+        Buffer.BlockCopy(buf, 0, ms_kBuf, 6, size);
+        SendProto(ms_kBuf, total);
     }
 
     // 每个Connection都会增加，主要为了做重连接
@@ -451,7 +468,7 @@ public class NetworkManager
     {
         if (ms_kBufPtr == IntPtr.Zero)
         {
-            ms_kBufHandle = GCHandle.Alloc(ms_kBuf);
+            ms_kBufHandle = GCHandle.Alloc(ms_kBuf, GCHandleType.Pinned);
             // 包头长度: 2字节长度 + 2字节校验 + 2字节协议ID
             ms_kBufPtr = System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(ms_kBuf, 6);
         }

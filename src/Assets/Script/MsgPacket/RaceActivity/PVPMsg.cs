@@ -1,4 +1,4 @@
-using Proto;
+using static Proto;
 
 namespace MsgPacket
 {

@@ -1,6 +1,6 @@
 namespace MsgPacket
 {
-    using Proto;
+    using static Proto;
     using System;
 
     internal class GroupTreeMsg : Base

@@ -67,7 +67,7 @@ public class CheckVersionLoader : AsyncDataLoader
 			{
                 #region 解压缩
 
-                ICSharpCode.SharpZipLib.Zip.ZipConstants.DefaultCodePage = System.Text.Encoding.UTF8.CodePage;
+                ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = System.Text.Encoding.UTF8.CodePage;
                 using (var zipstream = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.Open(fi.locate_path + "/" + fi.name, FileMode.Open, FileAccess.Read)))
 				{
 					var entry = zipstream.GetNextEntry();

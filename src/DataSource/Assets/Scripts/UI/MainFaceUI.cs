@@ -42,6 +42,10 @@ public class FuncUI : MonoBehaviour, IUIEntry {
     public const int WEAPON = 13;
     public const int SPIRITUAL = 14;
     public const int TOY = 15;
+    public enum funcType
+    {
+        FUNCTION_SKILL = SKILL,
+    }
     public TweenPosition LeftTp_ = null;
     public TweenPosition TopLeftTp_ = null;
     public NumberPromptUI GroupRequestCount = null;

@@ -240,7 +240,7 @@ public class GameLoginUI : MonoBehaviour
     // 跳转SDK 游戏登录界面
     public void LinkToLoginSDK()
     {
-        GameMessgeUI.DoLoading(isRequest: true, showCountLabel: true, timeCount: 2);
+        GameMessgeUI.DoLoading(true, true, 2);
 
         CancelInvoke("LinkToLoginSDK");
 
@@ -399,7 +399,7 @@ public class GameLoginUI : MonoBehaviour
                 Global.server_item.ExecutePing();
             }
 
-            GameMessgeUI.DoLoading(isRequest: true, showCountLabel: false, timeCount: 0);
+            GameMessgeUI.DoLoading(true, false, 0);
         }
     }
 
@@ -671,7 +671,7 @@ public class GameLoginUI : MonoBehaviour
     /// </summary>
     void SeverToLogin()
     {
-        GameMessgeUI.DoLoading(isRequest: false, showCountLabel: false, timeCount: 0);
+        GameMessgeUI.DoLoading(false, false, 0);
 
         //=================游戏SDK退出功能=====================
         if (GamePL.OnLogOut())

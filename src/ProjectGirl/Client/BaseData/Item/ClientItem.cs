@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 
 public class ClientItem : IClientItemUILockable, IEquip
 {

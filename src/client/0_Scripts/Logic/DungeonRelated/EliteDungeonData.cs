@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 using System;
 
 public class EliteDungeonData  

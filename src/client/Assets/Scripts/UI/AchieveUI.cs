@@ -390,7 +390,7 @@ class AchieveUI : MonoBehaviour
             if (field.FieldType == typeof(int) || field.FieldType == typeof(Int16))
             {
                 int tem_type2 = Convert.ToInt32(field.GetValue(null));
-                var attributes = Attribute.GetCustomAttribute(field, typeof(UI.EditorEnumAttribute)) as EditorEnumAttribute;
+                var attributes = Attribute.GetCustomAttribute(field, typeof(EditorEnumAttribute)) as EditorEnumAttribute;
 
                 if (null != attributes && (int)attributes.ID == (int)type1)
                 {

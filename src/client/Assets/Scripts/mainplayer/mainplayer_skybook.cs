@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using MsgPacket;
-using Proto;
+using static Proto;
 using Common.ClientIO;
 partial class MainPlayer : ClientRole
 {

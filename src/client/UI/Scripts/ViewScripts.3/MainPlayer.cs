@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using Proto;
+using static Proto;
 using Quest;
 using Blueprint;
 

@@ -1,5 +1,5 @@
 using System;
-using Proto;
+using static Proto;
 using UnityEngine;
 using for_UniversalAssetDepChecker;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 
 using UnityEngine;
-using Proto;
+using static Proto;
 using JaldeLio.Table;
 
 /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
-using Proto;
+using static Proto;
 using Town;
 
 public class RoleObject : WorldObject
@@ -315,7 +315,7 @@ public class RoleObject : WorldObject
         }
         else
         {
-            XYCoroutineEngine.AddQueueCmd(new CmdRoleObjectLoader(RoleLoadAsset));
+            XYCoroutineEngine.AddQueueCmd(new CmdRoleObjectLoader(RoleLoadAsset), true);
         }
     }
 
@@ -335,12 +335,12 @@ public class RoleObject : WorldObject
             {
                 if (!World.IsCity())
                 {
-                    XYCoroutineEngine.AddQueueCmd(new CmdDamageInfoLoader(ID));
+                    XYCoroutineEngine.AddQueueCmd(new CmdDamageInfoLoader(ID), true);
                 }
             }
             if (!cr.RoleRef.isObjectAI || MonsterType.IsElite(cr.RoleRef.monster_type))
             {
-                XYCoroutineEngine.AddQueueCmd(new CmdHeadUILoader(ID));
+                XYCoroutineEngine.AddQueueCmd(new CmdHeadUILoader(ID), true);
             }
         }
     }

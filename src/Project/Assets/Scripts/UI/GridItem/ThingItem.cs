@@ -1,7 +1,7 @@
 using UnityEngine;
 using Network;
 using ProtoBuf;
-using Protocol;
+using static Protocol;
 using GCGame.Table;
 using GCGame;
 using GCGame.Help;

@@ -3,12 +3,6 @@ using UnityEngine;
 
 internal static partial class ErrorCodes
 {
-    /// <summary>
-    /// 100以内的为其它错误码预留
-    /// </summary>
-    [EditorEnum("无")]
-    public static int NONE = 0;
-    static System.Collections.Generic.Dictionary<int, string> hints_;
     public static void SetText(int errorCode, string value)
     {
         if (hints_.ContainsKey(errorCode))

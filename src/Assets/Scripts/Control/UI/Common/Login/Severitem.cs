@@ -51,7 +51,7 @@ public class Severitem : MonoBehaviour
             }
         }
         if(smooth_)
-           smooth_.text = (s.State == (int)ServerState.Poping) ? ErrorCodes.GetText(ErrorCodes.SEVER_SMOOTH) : ErrorCodes.GetText(ErrorCodes.SEVER_HOT);
+           smooth_.text = (s.State == (int)ServerState.Common) ? ErrorCodes.GetText(ErrorCodes.SEVER_SMOOTH) : ErrorCodes.GetText(ErrorCodes.SEVER_HOT);
         if (lastname_)
             lastname_.text = (s == GameLoginUI.instance_.LastServerItem && !string.IsNullOrEmpty(name)) ? ErrorCodes.GetText(ErrorCodes.LAST_LOGIN_SEVER) : string.Empty;
     }

@@ -1,0 +1,154 @@
+// The short example that does Unity's part and no more: it registers the scenes (name -> root scripts), loads the
+// first scene, runs frames and feeds the player's input from a file of steps. Its output is the game's log.
+//
+//   dotnet run --project host -- [--frames N] [--until-scene NAME] [--input FILE]
+//
+// Input file, one step a line ('#' starts a comment):
+//   wait scene NAME        wait until scene NAME is the loaded scene
+//   wait frames N          run N frames
+//   type PATH TEXT         set UIInput.text of the widget at the GameObject path PATH (Root/Child/...) to TEXT
+//   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
+//   send PATH METHOD       SendMessage(METHOD) to the GameObject at PATH, as a button wired in a scene
+//                          (UIButtonMessage: target + function name) would; scenes are not in the repo
+// type/click/send wait up to 300 frames for PATH to exist (and be active).
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+static class Program
+{
+    // Scene name -> the game's scripts at its root (read off the code: LevelSelect starts the game,
+    // AsyncLevelLoader.LoadLevel goes through the "AsyncLevelLoader" scene to "Login", "RoleSelection", "Main").
+    static readonly (string Scene, string[] Roots)[] Scenes =
+    {
+        ("LevelSelect", new[] { "LevelSelect" }),
+        ("AsyncLevelLoader", new[] { "AsyncLevelLoader" }),
+        ("Login", new[] { "GameLoginUI" }),
+        ("RoleSelection", new[] { "RoleSelectUI" }),
+        ("Main", new[] { "EventObjectManager" }),
+    };
+
+    const int PathWaitFrames = 300;
+
+    static int Main(string[] args)
+    {
+        int maxFrames = -1;
+        string untilScene = null, inputFile = null;
+        for (int i = 0; i < args.Length; i++)
+        {
+            switch (args[i])
+            {
+                case "--frames": maxFrames = int.Parse(args[++i]); break;
+                case "--until-scene": untilScene = args[++i]; break;
+                case "--input": inputFile = args[++i]; break;
+                default:
+                    Console.Error.WriteLine("usage: host [--frames N] [--until-scene NAME] [--input FILE]");
+                    return 2;
+            }
+        }
+
+        EngineLoop.AddScriptAssembly(Assembly.Load("Assembly-CSharp"));
+        EngineLoop.AddScriptAssembly(Assembly.Load("NGUI"));
+        foreach (var (scene, roots) in Scenes)
+            EngineLoop.RegisterScene(scene, roots);
+
+        Queue<string> steps = new Queue<string>();
+        if (inputFile != null)
+            foreach (string line in File.ReadAllLines(inputFile))
+                if (line.Trim().Length > 0 && !line.TrimStart().StartsWith("#"))
+                    steps.Enqueue(line.Trim());
+
+        bool reached = false;
+        EngineLoop.SceneLoaded += name => { if (name == untilScene) reached = true; };
+
+        EngineLoop.LoadScene(Scenes[0].Scene);
+        int waitUntil = 0, pathWait = 0;
+        while (maxFrames < 0 || EngineLoop.FrameCount < maxFrames)
+        {
+            while (steps.Count > 0 && EngineLoop.FrameCount >= waitUntil)
+            {
+                string step = steps.Peek();
+                int r = RunStep(step, ref waitUntil);
+                if (r == WaitScene || (r == WaitPath && ++pathWait < PathWaitFrames))
+                    break;
+                if (r == WaitPath)
+                    Console.WriteLine("[host] gave up on step (no such object): " + step);
+                steps.Dequeue();
+                pathWait = 0;
+            }
+            EngineLoop.Step();
+            if (reached || Application.QuitRequested)
+                break;
+            Thread.Sleep(1);
+        }
+
+        Console.WriteLine("[host] stopped after frame " + EngineLoop.FrameCount + " in scene " + EngineLoop.LoadedSceneName);
+        if (untilScene != null && !reached)
+        {
+            Console.WriteLine("[host] scene " + untilScene + " was not reached");
+            return 1;
+        }
+        return 0;
+    }
+
+    const int Done = 0, WaitScene = 1, WaitPath = 2;
+
+    // One step: Done, or what it waits for (its scene, its object).
+    static int RunStep(string step, ref int waitUntil)
+    {
+        string[] p = step.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        switch (p[0])
+        {
+            case "wait":
+                if (p.Length >= 3 && p[1] == "frames")
+                {
+                    waitUntil = EngineLoop.FrameCount + int.Parse(p[2]);
+                    return Done;
+                }
+                if (p.Length >= 3 && p[1] == "scene")
+                    return EngineLoop.LoadedSceneName == p[2] ? Done : WaitScene;
+                break;
+            case "type":
+                if (p.Length >= 2)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    if (go == null)
+                        return WaitPath;
+                    Component input = go.GetComponent(EngineLoop.FindType("UIInput"));
+                    if (input == null)
+                    {
+                        Console.WriteLine("[host] no UIInput at " + p[1]);
+                        return Done;
+                    }
+                    input.GetType().GetProperty("text").SetValue(input, p.Length > 2 ? p[2] : "");
+                    Console.WriteLine("[host] type " + p[1]);
+                    return Done;
+                }
+                break;
+            case "click":
+                if (p.Length >= 2)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    if (go == null || !go.activeInHierarchy)
+                        return WaitPath;
+                    Console.WriteLine("[host] click " + p[1]);
+                    go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    return Done;
+                }
+                break;
+            case "send":
+                if (p.Length >= 3)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    if (go == null || !go.activeInHierarchy)
+                        return WaitPath;
+                    Console.WriteLine("[host] send " + p[1] + " " + p[2]);
+                    go.SendMessage(p[2].Trim(), SendMessageOptions.RequireReceiver);
+                    return Done;
+                }
+                break;
+        }
+        Console.WriteLine("[host] unknown step: " + step);
+        return Done;
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// 限时VIP冲级奖励界面
+/// </summary>
+public class VipTLAwardView : MonoBehaviour
+{
+    public static void OpenUI()
+    {
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.VIP_UP_TL_AWARD_UI);
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// 每日签到界面
+/// </summary>
+public class SignInUI : MonoBehaviour
+{
+    public static void ShowUI()
+    {
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_SIGN_IN);
+    }
+}

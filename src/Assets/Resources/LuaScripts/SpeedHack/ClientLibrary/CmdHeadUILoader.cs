@@ -1,0 +1,27 @@
+using UnityEngine;
+
+// 排队执行的头顶 UI 创建命令：按角色类型取头顶 UI，绑定到角色
+public class CmdHeadUILoader : XYCoroutineEngine.IQueueCmd
+{
+    readonly int instanceId_;
+
+    public CmdHeadUILoader(int instanceId)
+    {
+        instanceId_ = instanceId;
+    }
+
+    public void Execute()
+    {
+        RoleObject ro = RoleObject.GetRO(instanceId_);
+        if (ro == null || ro.Disposed || ro.cr == null)
+            return;
+
+        GameObject go = ro.cr.IsMonster ? HeadUIManager.LoadMonsterUI()
+            : (ro.cr.IsNpc ? HeadUIManager.LoadNpcUI() : HeadUIManager.LoadPlayerUI());
+        if (!go)
+            return;
+
+        go.SendMessage("Init", ro, SendMessageOptions.DontRequireReceiver);
+        ro.SetHeadUI(go.GetComponent<HeadUI>());
+    }
+}

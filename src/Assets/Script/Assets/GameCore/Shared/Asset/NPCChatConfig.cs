@@ -1,0 +1,5 @@
+public struct NPCChatConfig
+{
+	[FieldDefAttribute("对话流程", 100, "ChatProc")]
+	public int chat_proc_id;
+}

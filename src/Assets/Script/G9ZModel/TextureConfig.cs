@@ -1,0 +1,8 @@
+namespace G9ZModel
+{
+    // 模型贴图
+    public class TextureConfig
+    {
+        public string TexturePath;
+    }
+}

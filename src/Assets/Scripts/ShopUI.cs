@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// 商城界面
+/// </summary>
+public class ShopUI : MonoBehaviour
+{
+    /// <summary>
+    /// 打开商城时显示的分页
+    /// </summary>
+    public static string currentTab = string.Empty;
+
+    /// <summary>
+    /// 限时抢购(商城折扣, 限量)
+    /// </summary>
+    public static void OpenRushShopping()
+    {
+        currentTab = "rush";
+        MianFaceUI.ReqShopData();
+    }
+}

@@ -1,0 +1,20 @@
+/// <summary>
+/// 角色职业的显示名: 0 豪杰, 1 月灵, 2 天机
+/// </summary>
+public static class RoleOccupation
+{
+    public static string ToString(int occupation)
+    {
+        switch (occupation)
+        {
+            case 0:
+                return ErrorCodes.GetText(ErrorCodes.WARRIOR);
+            case 1:
+                return ErrorCodes.GetText(ErrorCodes.MAGE);
+            case 2:
+                return ErrorCodes.GetText(ErrorCodes.WARLOCK);
+            default:
+                return string.Empty;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+public class QuestReference : PropDefine
+{
+    public override void LoadReference(ResourceUtilReader resource_reader)
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+/// <summary>
+/// 翅膀进阶消耗
+/// </summary>
+[TypeConverter(typeof(ExpandableObjectConverter))]
+public class WingAdvanceConfig
+{
+    [Description("物品ID")]
+    public int itemId { get; set; }
+    [Description("物品数量")]
+    public int itemCount { get; set; }
+}

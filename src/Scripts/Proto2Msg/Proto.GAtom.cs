@@ -1,0 +1,6 @@
+public partial class Proto
+{
+    public class GAtom
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// 活跃度界面
+/// </summary>
+public class ActivityDegreeUI : MonoBehaviour
+{
+    public static void ShowUI()
+    {
+        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_DEGREE_UI);
+    }
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// 双向链表节点
+/// </summary>
+public class PListNode
+{
+    public PListNode prev;
+    public PListNode next;
+}

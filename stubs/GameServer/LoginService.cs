@@ -1,0 +1,264 @@
+// Stand-in for the game server: the login requests (ProtoID.Login) — random key, account login, role list,
+// create/remove/select role, relogin after a reconnect — and the world entry of the selected role.
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace GameServer
+{
+    class LoginService
+    {
+        // Login.Result 的错误码 (客户端 UIManager.ShowErrorMessage)
+        const int RESULT_OK = 0;
+        const int RESULT_ACCOUNT_NOT_FOUND = 1;
+        const int RESULT_WRONG_PASSWORD = 2;
+        const int RESULT_ACCOUNT_ONLINE = 4;
+        const int RESULT_RELOGIN_FAILED = 16;
+        const int MAX_ROLES = 3;
+        const int MAX_NAME = 12;
+
+        readonly Server server_;
+        readonly Random random_ = new Random();
+
+        public LoginService(Server server)
+        {
+            server_ = server;
+            server.Connected += SendLoginKey;
+            server.Register(ProtoID.Login, OnLogin);
+        }
+
+        void SendLoginKey(Session session)
+        {
+            session.LoginKey = random_.Next(0x10000000, int.MaxValue).ToString("x8");
+            IntPtr msg = Proto.Login.Create();
+            Proto.Login.set_subid(msg, Proto.Login.login_key);
+            IntPtr key = Proto.Login.get_login_key(msg);
+            Proto.Login.LoginKey.set_key(key, session.LoginKey);
+            Proto.Login.LoginKey.set_netid(key, session.NetId);
+            session.Send(ProtoID.Login, msg);
+            Proto.Login.Free(msg);
+        }
+
+        void OnLogin(Session session, IntPtr msg)
+        {
+            if (Proto.Login.has_login(msg))
+                OnAccountLogin(session, Proto.Login.get_login(msg));
+            else if (Proto.Login.has_relogin(msg))
+                OnRelogin(session, Proto.Login.get_relogin(msg));
+            else if (session.Account == null)
+                Console.WriteLine("GameServer: session {0}: not logged in", session.NetId);
+            else if (Proto.Login.has_create(msg))
+                OnCreateRole(session, Proto.Login.get_create(msg));
+            else if (Proto.Login.has_select(msg))
+                OnSelectRole(session, Proto.Login.Role.get_sn(Proto.Login.get_select(msg)));
+            else if (Proto.Login.has_remove_list(msg))
+                OnRemoveRoles(session, Proto.Login.get_remove_list(msg));
+            else if (Proto.Login.has_list(msg))
+                SendRoleList(session);
+        }
+
+        static string MD5(string s)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                StringBuilder sb = new StringBuilder();
+                foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(s)))
+                    sb.Append(b.ToString("x2"));
+                return sb.ToString();
+            }
+        }
+
+        void OnAccountLogin(Session session, IntPtr login)
+        {
+            string name = Proto.Login.AccountLogin.get_account(login);
+            string pasw = Proto.Login.AccountLogin.get_pasw(login);
+            Account account;
+            int result = RESULT_OK;
+            if (!server_.Accounts.TryGetValue(name, out account))
+                result = RESULT_ACCOUNT_NOT_FOUND;
+            else if (pasw != MD5(MD5(account.Password) + session.LoginKey))
+                result = RESULT_WRONG_PASSWORD;
+            else if (server_.IsOnline(account, session))
+                result = RESULT_ACCOUNT_ONLINE;
+            Console.WriteLine("GameServer: session {0}: login {1}: result {2}", session.NetId, name, result);
+
+            SendResult(session, Proto.Login.login_result, result, 0);
+            if (result == RESULT_OK)
+            {
+                session.Account = account;
+                SendRoleList(session);
+            }
+        }
+
+        void OnRelogin(Session session, IntPtr relogin)
+        {
+            string name = Proto.Login.ReLogin.get_account(relogin);
+            int psn = Proto.Login.ReLogin.get_psn(relogin);
+            Account account;
+            Role role = null;
+            if (server_.Accounts.TryGetValue(name, out account))
+                role = account.Roles.Find(r => r.Sn == psn);
+            Console.WriteLine("GameServer: session {0}: relogin {1} role {2}: {3}", session.NetId, name, psn, role != null);
+            if (role == null || server_.IsOnline(account, session))
+            {
+                SendResult(session, Proto.Login.login_result, RESULT_RELOGIN_FAILED, 0);
+                return;
+            }
+            session.Account = account;
+            SendResult(session, Proto.Login.login_result, RESULT_OK, psn);
+            EnterWorld(session, role);
+        }
+
+        void OnCreateRole(Session session, IntPtr create)
+        {
+            string name = Proto.Login.CreateRole.has_name(create) ? Proto.Login.CreateRole.get_name(create).Trim() : string.Empty;
+            int occupation = Proto.Login.CreateRole.get_occupation(create);
+            RoleCreateResult result = RoleCreateResult.RoleSuccess;
+            if (session.Account.Roles.Count >= MAX_ROLES)
+                result = RoleCreateResult.RoleFull;
+            else if (name.Length == 0 || name.Length > MAX_NAME || name.IndexOfAny(new[] { ' ', '\t', '\r', '\n' }) >= 0)
+                result = RoleCreateResult.NameWrong;
+            else if (occupation < 0 || occupation > 2)
+                result = RoleCreateResult.Failed;
+            else
+            {
+                foreach (Account a in server_.Accounts.Values)
+                {
+                    if (a.Roles.Exists(r => r.Name == name))
+                        result = RoleCreateResult.SameName;
+                }
+            }
+
+            Role role = null;
+            if (result == RoleCreateResult.RoleSuccess)
+            {
+                role = new Role
+                {
+                    Sn = server_.NextRoleSn++,
+                    Name = name,
+                    Occupation = occupation,
+                    Camp = Proto.Login.CreateRole.has_camp(create) ? Proto.Login.CreateRole.get_camp(create) : SmallestCamp(),
+                    SaveTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                    Map = server_.StartMap,
+                };
+                session.Account.Roles.Add(role);
+            }
+            Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
+
+            SendResult(session, Proto.Login.create_result, (int)result, role != null ? role.Sn : 0);
+            if (role != null)
+                SendRoleList(session);
+        }
+
+        // 新角色进人数最少的阵营
+        int SmallestCamp()
+        {
+            int[] count = new int[3];
+            foreach (Account a in server_.Accounts.Values)
+            {
+                foreach (Role r in a.Roles)
+                {
+                    if (r.Camp >= 0 && r.Camp < 3)
+                        count[r.Camp]++;
+                }
+            }
+            int camp = 0;
+            for (int i = 1; i < 3; i++)
+            {
+                if (count[i] < count[camp])
+                    camp = i;
+            }
+            return camp;
+        }
+
+        void OnRemoveRoles(Session session, IntPtr list)
+        {
+            int size = Proto.Login.RoleList.sn_size(list);
+            for (int i = 0; i < size; i++)
+            {
+                int sn = Proto.Login.RoleList.get_sn(list, i);
+                session.Account.Roles.RemoveAll(r => r.Sn == sn);
+            }
+            Console.WriteLine("GameServer: session {0}: removed {1} roles", session.NetId, size);
+            SendResult(session, Proto.Login.remove_result, RESULT_OK, 0);
+            SendRoleList(session);
+        }
+
+        void OnSelectRole(Session session, int sn)
+        {
+            Role role = session.Account.Roles.Find(r => r.Sn == sn);
+            Console.WriteLine("GameServer: session {0}: select role {1}: {2}", session.NetId, sn, role != null ? role.Name : "not found");
+            if (role == null)
+                return;
+            role.SaveTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            EnterWorld(session, role);
+        }
+
+        void SendResult(Session session, int subid, int result, int sn)
+        {
+            IntPtr msg = Proto.Login.Create();
+            Proto.Login.set_subid(msg, subid);
+            IntPtr r = subid == Proto.Login.login_result ? Proto.Login.get_login_result(msg)
+                     : subid == Proto.Login.create_result ? Proto.Login.get_create_result(msg)
+                     : Proto.Login.get_remove_result(msg);
+            Proto.Login.Result.set_result(r, result);
+            if (sn != 0)
+                Proto.Login.Result.set_sn(r, sn);
+            session.Send(ProtoID.Login, msg);
+            Proto.Login.Free(msg);
+        }
+
+        static void WriteBase(IntPtr b, Role role)
+        {
+            ServerProto.PlayerBase.set_occupation(b, role.Occupation);
+            ServerProto.PlayerBase.set_level(b, role.Level);
+            ServerProto.PlayerBase.set_camp(b, role.Camp);
+            ServerProto.PlayerBase.set_x(b, role.X);
+            ServerProto.PlayerBase.set_y(b, role.Y);
+        }
+
+        // 角色列表 (DBPlayerList)
+        void SendRoleList(Session session)
+        {
+            IntPtr msg = Proto.DBPlayerList.Create();
+            foreach (Role role in session.Account.Roles)
+            {
+                ServerProto.DBPlayerList.add_sn(msg, role.Sn);
+                ServerProto.DBPlayerList.add_name(msg, role.Name);
+                WriteBase(Proto.DBPlayerList.add_base_data(msg), role);
+                ServerProto.DBPlayerList.add_savetime(msg, role.SaveTime);
+                ServerProto.DBPlayerList.add_active(msg, 1);
+            }
+            session.Send(ProtoID.DBPlayerList, msg);
+            Proto.DBPlayerList.Free(msg);
+        }
+
+        // 主角数据 (DBPlayer) 和进入地图 (World.add_done)
+        void EnterWorld(Session session, Role role)
+        {
+            session.Role = role;
+
+            IntPtr player = Proto.DBPlayer.Create();
+            ServerProto.DBPlayer.set_sn(player, role.Sn);
+            ServerProto.DBPlayer.set_name(player, role.Name);
+            ServerProto.DBPlayer.set_account(player, session.Account.Name);
+            ServerProto.DBPlayer.set_apprid(player, 10001 + role.Occupation);     // 同客户端 ClientRole.GetAppridByOcc
+            WriteBase(Proto.DBPlayer.get_base(player), role);
+            session.Send(ProtoID.DBPlayer, player);
+            Proto.DBPlayer.Free(player);
+
+            IntPtr world = Proto.World.Create();
+            Proto.World.set_subid(world, 2);
+            IntPtr done = Proto.World.get_add_done(world);
+            Proto.World.AddDone.set_world_ref(done, role.Map);
+            Proto.World.AddDone.set_world_sn(done, role.Map);
+            Proto.World.AddDone.set_relive_mapref(done, role.Map);
+            Proto.World.AddDone.set_x(done, role.X);
+            Proto.World.AddDone.set_y(done, role.Y);
+            Proto.World.AddDone.set_finished(done, false);
+            session.Send(ProtoID.World, world);
+            Proto.World.Free(world);
+            Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
+        }
+    }
+}

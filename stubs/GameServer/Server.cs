@@ -1,0 +1,153 @@
+// Stand-in for the game server: listens on 127.0.0.1, keeps what the requests of the run stored (accounts, roles),
+// and hands each request to the handler registered for its packet type (ProtoID).
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace GameServer
+{
+    public class Server
+    {
+        readonly TcpListener listener_;
+        readonly Dictionary<int, Action<Session, IntPtr>> handlers_ = new Dictionary<int, Action<Session, IntPtr>>();
+        readonly List<Session> sessions_ = new List<Session>();
+        int netid_;
+
+        public readonly object Lock = new object();
+        internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
+        internal int NextRoleSn = 10001;
+        public int StartMap = 1;          // 新角色进入的地图
+        public int Port { get; private set; }
+
+        public Server(int port)
+        {
+            listener_ = new TcpListener(IPAddress.Loopback, port);
+            new LoginService(this);
+        }
+
+        internal void Register(int pid, Action<Session, IntPtr> handler)
+        {
+            handlers_[pid] = handler;
+        }
+
+        public void LoadAccounts(string path)
+        {
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                string[] cols = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (cols.Length < 2 || cols[0].StartsWith("#"))
+                    continue;
+                Accounts[cols[0]] = new Account { Name = cols[0], Password = cols[1] };
+            }
+        }
+
+        public void Start()
+        {
+            listener_.Start();
+            Port = ((IPEndPoint)listener_.LocalEndpoint).Port;
+            Console.WriteLine("GameServer: listening on 127.0.0.1:{0}, {1} accounts", Port, Accounts.Count);
+            Thread t = new Thread(AcceptLoop);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        public void Stop()
+        {
+            listener_.Stop();
+            lock (Lock)
+            {
+                foreach (Session s in sessions_.ToArray())
+                    s.Close();
+            }
+        }
+
+        void AcceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    Socket socket = listener_.AcceptSocket();
+                    socket.NoDelay = true;
+                    Session session = new Session(this, socket, Interlocked.Increment(ref netid_));
+                    Thread t = new Thread(session.Run);
+                    t.IsBackground = true;
+                    t.Start();
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        internal event Action<Session> Connected;
+
+        internal void OnConnected(Session session)
+        {
+            lock (Lock)
+            {
+                sessions_.Add(session);
+                Console.WriteLine("GameServer: session {0} connected", session.NetId);
+                if (Connected != null)
+                    Connected(session);
+            }
+        }
+
+        internal void OnClosed(Session session)
+        {
+            lock (Lock)
+            {
+                sessions_.Remove(session);
+                Console.WriteLine("GameServer: session {0} closed", session.NetId);
+            }
+        }
+
+        internal bool IsOnline(Account account, Session except)
+        {
+            foreach (Session s in sessions_)
+            {
+                if (s != except && s.Account == account)
+                    return true;
+            }
+            return false;
+        }
+
+        internal void OnPacket(Session session, int pid, byte[] buf, int offset, int size)
+        {
+            Action<Session, IntPtr> handler;
+            if (pid <= 0 || pid >= ProtoID.MAX_PROTOID || !handlers_.TryGetValue(pid, out handler))
+            {
+                Console.WriteLine("GameServer: session {0}: no handler for packet type {1} ({2} bytes)", session.NetId, pid, size);
+                return;
+            }
+            IntPtr msg = ProtoID.Create(pid);
+            try
+            {
+                unsafe
+                {
+                    fixed (byte* p = buf)
+                    {
+                        if (!ProtoID.Parse(pid, msg, (IntPtr)(p + offset), size))
+                        {
+                            Console.WriteLine("GameServer: session {0}: packet type {1} does not parse", session.NetId, pid);
+                            return;
+                        }
+                    }
+                }
+                lock (Lock)
+                {
+                    handler(session, msg);
+                }
+            }
+            finally
+            {
+                ProtoID.Destroy(pid, msg);
+            }
+        }
+    }
+}

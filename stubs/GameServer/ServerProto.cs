@@ -1,0 +1,50 @@
+// Stand-in for the game server: the libproto entry points the server needs to WRITE fields that the game's
+// bindings (src/) only read. Same messages and field names as the game's bindings, so libproto numbers them alike.
+using System;
+using System.Runtime.InteropServices;
+
+namespace GameServer
+{
+    static class ServerProto
+    {
+        public static class DBPlayerList
+        {
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayerList_add_sn", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_sn(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayerList_add_name", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayerList_add_savetime", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_savetime(IntPtr obj, uint val);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayerList_add_active", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_active(IntPtr obj, int val);
+        }
+
+        public static class PlayerBase
+        {
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_occupation", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_occupation(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_level", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_level(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_camp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_camp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_hp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_hp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_x", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_x(IntPtr obj, float val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_y", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_y(IntPtr obj, float val);
+        }
+
+        public static class DBPlayer
+        {
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_sn", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_sn(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_name", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_account", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_apprid", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_apprid(IntPtr obj, int val);
+        }
+    }
+}
