@@ -28,6 +28,22 @@ static class Program
         ("Main", new[] { "EventObjectManager" }),
     };
 
+    // Window prefab (GameUIDefine's UIDefineAttribute name, loaded from UI/UIPrefab/) -> its script, where the names
+    // differ and the script sets itself up in Awake (others are added by GetComponent on the placeholder).
+    static readonly (string Prefab, string Script)[] Prefabs =
+    {
+        ("Mianface", "MianFaceUI"),
+        ("MainfaceChat", "MianFaceChatUI"),
+        ("taskmianface", "TaskMianFaceUI"),
+        ("GameMessge", "GameMessgeUI"),
+        ("CommonMsgBox", "CommonMsgBoxUI"),
+        ("ModalDlg1", "ModalDlg1UI"),
+        ("NoviceGuide", "NoviceGuideUI"),
+        ("EquipEnchanceMain", "EquipEnchanceMainUI"),
+        ("ReliveDialogImmedUI", "ReliveDialogImmediate"),
+        ("GroupOprateMember", "GroupOperateMemberView"),
+    };
+
     const int PathWaitFrames = 300;
 
     static int Main(string[] args)
@@ -51,6 +67,8 @@ static class Program
         EngineLoop.AddScriptAssembly(Assembly.Load("NGUI"));
         foreach (var (scene, roots) in Scenes)
             EngineLoop.RegisterScene(scene, roots);
+        foreach (var (prefab, script) in Prefabs)
+            EngineLoop.RegisterPrefabScript(prefab, script);
 
         Queue<string> steps = new Queue<string>();
         if (inputFile != null)

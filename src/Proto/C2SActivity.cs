@@ -8,11 +8,11 @@ public partial class Proto
     public partial class C2SActivity
     {
         // 跨服活动的 subid 取值
-        public enum CrossActiveSubType
+        public static class CrossActiveSubType
         {
-            ROOM_DATA = 1,
-            RANK_LIST = 2,
-            MY_RANK = 3,
+            public const int ROOM_DATA = 1;
+            public const int RANK_LIST = 2;
+            public const int MY_RANK = 3;
         }
 
         public partial class GroupTerritory

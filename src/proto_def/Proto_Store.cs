@@ -6,17 +6,17 @@ public partial class Proto
 	public partial class Store
 	{
 		// subid 的取值
-		public enum SubId
+		public static class SubId
 		{
-			opStoreUpdate = 1,
-			opStoreSyncCount = 2,
-			opStoreSyncAmount = 3,
-			opPersonalLimitUpdate = 4,
-			opMysteryShopUpdate = 5,
-			opMysteryShopOpen = 6,
-			opMysteryShopClose = 7,
-			opVipDiscountOpen = 8,
-			opVipDiscountClose = 9,
+			public const int opStoreUpdate = 1;
+			public const int opStoreSyncCount = 2;
+			public const int opStoreSyncAmount = 3;
+			public const int opPersonalLimitUpdate = 4;
+			public const int opMysteryShopUpdate = 5;
+			public const int opMysteryShopOpen = 6;
+			public const int opMysteryShopClose = 7;
+			public const int opVipDiscountOpen = 8;
+			public const int opVipDiscountClose = 9;
 		}
 
 		public const int sync_amount                            = 2;

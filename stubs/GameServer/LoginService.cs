@@ -15,7 +15,7 @@ namespace GameServer
         const int RESULT_ACCOUNT_ONLINE = 4;
         const int RESULT_RELOGIN_FAILED = 16;
         const int MAX_ROLES = 3;
-        const int MAX_NAME = 12;
+        const int MAX_NAME = 14;
 
         readonly Server server_;
         readonly Random random_ = new Random();
@@ -116,7 +116,7 @@ namespace GameServer
             RoleCreateResult result = RoleCreateResult.RoleSuccess;
             if (session.Account.Roles.Count >= MAX_ROLES)
                 result = RoleCreateResult.RoleFull;
-            else if (name.Length == 0 || name.Length > MAX_NAME || name.IndexOfAny(new[] { ' ', '\t', '\r', '\n' }) >= 0)
+            else if (!NameChecker.IsValid(name, MAX_NAME))
                 result = RoleCreateResult.NameWrong;
             else if (occupation < 0 || occupation > 2)
                 result = RoleCreateResult.Failed;

@@ -1,7 +1,8 @@
 // Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]`.
-// Without --port it listens on the port of the server list in data/ (the one the client connects to).
+// Without --port it listens on the port of 127.0.0.1 in data/update/serverlist.txt (the list the client reads).
 using System;
 using System.IO;
+using System.Text.Json;
 using System.Threading;
 
 namespace GameServer
@@ -10,9 +11,32 @@ namespace GameServer
     {
         public const int DEFAULT_PORT = 7810;
 
+        // data/update/serverlist.txt (客户端读的服务器列表) 里本机服务器的端口
+        static int PortFromServerList()
+        {
+            for (string dir = Directory.GetCurrentDirectory(); dir != null; dir = Path.GetDirectoryName(dir))
+            {
+                string path = Path.Combine(dir, "data", "update", "serverlist.txt");
+                if (!File.Exists(path))
+                    continue;
+                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path)))
+                {
+                    foreach (JsonElement part in doc.RootElement.GetProperty("parts").EnumerateArray())
+                    {
+                        foreach (JsonElement server in part.GetProperty("ServerList").EnumerateArray())
+                        {
+                            if (server.GetProperty("IP").GetString() == "127.0.0.1")
+                                return server.GetProperty("Port").GetInt32();
+                        }
+                    }
+                }
+            }
+            return DEFAULT_PORT;
+        }
+
         static int Main(string[] args)
         {
-            int port = DEFAULT_PORT;
+            int port = PortFromServerList();
             int map = 0;
             string accounts = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
             for (int i = 0; i + 1 < args.Length; i += 2)

@@ -25,6 +25,7 @@ namespace GameServer
         {
             listener_ = new TcpListener(IPAddress.Loopback, port);
             new LoginService(this);
+            new MiscService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

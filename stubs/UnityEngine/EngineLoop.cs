@@ -23,7 +23,7 @@ namespace UnityEngine.StandIn
         static readonly List<string> s_SceneOrder = new List<string>();
         static readonly Dictionary<string, string> s_PrefabScripts = new Dictionary<string, string>();
         static readonly Dictionary<string, Type> s_TypeCache = new Dictionary<string, Type>();
-        static readonly Dictionary<string, MethodInfo> s_MethodCache = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, Type, bool), MethodInfo> s_MethodCache = new Dictionary<(Type, string, Type, bool), MethodInfo>();
         static readonly List<Assembly> s_Assemblies = new List<Assembly>();
 
         static string s_PendingScene;
@@ -654,7 +654,7 @@ namespace UnityEngine.StandIn
         /// taking it is preferred, then one with no parameters; without a value, the reverse.</summary>
         internal static MethodInfo FindMethod(Type type, string name, object arg, bool withArg)
         {
-            string key = type.FullName + ":" + name + ":" + (withArg ? (arg == null ? "null" : arg.GetType().FullName) : "-");
+            var key = (type, name, arg == null ? null : arg.GetType(), withArg);
             MethodInfo found;
             if (s_MethodCache.TryGetValue(key, out found))
                 return found;

@@ -109,6 +109,9 @@ public class CountryWarLogInfo
   			WarEnd,
   		}
   		
+  		// fight_result 的特殊值：国战还没有结果
+  		public static class FightResult { public const int NOT_FINISHED = 0; }
+
   		public enum WarResult:int
   		{
   			None = 0,

@@ -7,10 +7,10 @@ public partial class Proto
     public partial class C2SStars
     {
         // subid 的取值
-        public enum SubId
+        public static class SubId
         {
-            opStarSoul = 1,
-            opStarSoulOneClick = 2,
+            public const int opStarSoul = 1;
+            public const int opStarSoulOneClick = 2;
         }
 
         public class StarsSoulUpResult //C2SStars::StarsSoulUpResult

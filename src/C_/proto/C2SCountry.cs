@@ -6,16 +6,16 @@ public partial class Proto
 	public partial class C2SCountry  
 	{
 	// 国战的 subid 取值
-	public enum WarSubID
+	public static class WarSubID
 	{
-		summary = 1,
-		rank = 2,
-		my_rank = 3,
-		log = 4,
-		defence = 5,
-		crystal_info = 6,
-		buy_item = 7,
-		war_end = 8,
+		public const int summary = 1;
+		public const int rank = 2;
+		public const int my_rank = 3;
+		public const int log = 4;
+		public const int defence = 5;
+		public const int crystal_info = 6;
+		public const int buy_item = 7;
+		public const int war_end = 8;
 	}
 
 

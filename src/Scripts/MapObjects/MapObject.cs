@@ -12,6 +12,7 @@ public class MapObject : WorldObject
     public int sn { get; private set; }
     public int refid { get; private set; }
     public MapObjectReference reference { get; private set; }
+    public Vector3 direction { get; private set; }
 
     MapObject(int sn, int refid, int apprid) : base(apprid)
     {
@@ -32,6 +33,10 @@ public class MapObject : WorldObject
         if (!mo.GameObject)
             return null;
         mo.Transform.position = XYClientCommon.AdjustToGround(new Vector3(Proto.MapObjectAppear.get_x(ptr), 0f, Proto.MapObjectAppear.get_y(ptr)));
+        // 朝向：movedata 低两字节为 x、z 方向（百分比）
+        int movedata = Proto.MapObjectAppear.get_movedata(ptr);
+        Vector3 dir = new Vector3((sbyte)(movedata & 0xff) * 0.01f, 0f, (sbyte)((movedata >> 8) & 0xff) * 0.01f);
+        mo.direction = dir == Vector3.zero ? Vector3.forward : dir.normalized;
         Sn2Mo[sn] = mo;
         WorldObjectDict.Add(mo);
         mo.init();

@@ -30,6 +30,12 @@ public class Protocol
     }
 
 
+public struct ItemType
+     {
+		 // 物品一级分类(IK1): 装备
+		 public const int ITEM_TYPE_NORMAL = 0;
+     }
+
 public struct Relation
      {
 		 

@@ -6,11 +6,11 @@ public partial class Proto
 {
 	public class SpiritualPulse {
 		// subid 的取值
-		public enum SubId
+		public static class SubId
 		{
-			opUpgradePulse = 1,
-			opUpgradePulseBack = 2,
-			opWash = 3,
+			public const int opUpgradePulse = 1;
+			public const int opUpgradePulseBack = 2;
+			public const int opWash = 3;
 		}
 
 		/* required int32 subid =  1*/

@@ -1,5 +1,5 @@
 using ClientDataModel;
-using Proto;
+using static Proto;
 using UnityEngine;
 /// <summary>
 /// 快捷变强

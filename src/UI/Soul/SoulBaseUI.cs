@@ -38,11 +38,8 @@ public class SoulBaseUI : MonoBehaviour
         return QueryPlayer.GetInstance().MainSoul;
     }
 
-    public Soul GetSoul(int index)
+    public virtual Soul GetSoul(int index)
     {
-        // 主角的界面出战神魂是主角的, 就从主角身上取
-        if (GetMainSoul() == MainPlayer.Instance.MainSoul)
-            return MainPlayer.Instance.GetSoul(index);
         return QueryPlayer.GetInstance().GetSoul(index);
     }
 
@@ -86,10 +83,23 @@ public class SoulBaseUI : MonoBehaviour
             return;
         soulfaceName.text = soul.Prop.Name;
         soulfaceFight.text = soul.FightValue.ToString();
-        for (int i = 0; i < soulstars.Length; i++)
+        UpdateSoulStep(soulstars, soul.Step);
+    }
+
+    /// <summary>
+    /// 星级: 点亮前step颗星
+    /// </summary>
+    protected void UpdateSoulStep(UISprite[] stars, int step)
+    {
+        for (int i = 0; i < stars.Length; i++)
         {
-            soulstars[i].enabled = i < soul.Step;
+            stars[i].enabled = i < step;
         }
+    }
+
+    public virtual void Close()
+    {
+        gameObject.SetActive(false);
     }
 
     public virtual void Clear()

@@ -274,6 +274,24 @@ public class ScheduledReference : PropDefine
 public class ActivityReference : PropDefine
 {
     public const int ANY = -1;
+
+    /// <summary>
+    /// 活动ID（同ActivityType）
+    /// </summary>
+    public enum ActivityType
+    {
+        ELITE_DUNGEON = 1,
+        RIDING_DUNGEON = 2,
+        GROUP_DEFEND = 3,
+        PEAK_ARENAL = 5,
+        OFFLINE_ARENA = 6,
+        WORLD_BOSS = 7,
+        EMPEROR = 14,
+        LIMIT_TIME = 23,
+        LIMIT_TIME_CROSS = 24,
+        MONEYTREE = 28,
+        NEVER_OVER = 0,
+    }
 	
 	[Editor("ID,100", "ActivityType")]
 	public Int16    ID = 0;

@@ -1,10 +1,8 @@
 namespace Quest
 {
-    // 任务类型（任务表 TaskType）
+    // 任务类型（任务表 TaskType，见 QuestReferenceManager：1 日常、2 节日、4 帮会）
     public enum TaskType
     {
-        TASK_TYPE_MAIN = 0,     //主线
-        TASK_TYPE_BRANCH = 1,   //支线
-        TASK_TYPE_DAILY = 2,    //日常
+        TASK_TYPE_DAILY = 1,    //日常
     }
 }

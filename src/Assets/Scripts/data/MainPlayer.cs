@@ -539,7 +539,7 @@ partial class MainPlayer : ClientRole
         {
             msg.Send();
         }
-        open_server_gift.Set(dayIndex);
+        open_server_gift.Set(dayIndex, true);
         OnRcvdOpenServerGift();
     }
 

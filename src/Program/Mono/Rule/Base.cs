@@ -27,6 +27,9 @@ namespace QuestCompleteCondition
             public int Level;
             public bool HasLevelMonster;
 
+            // 条件指向的 NPC（对话类条件）
+            public int Data { get { return NpcId; } }
+
             public CompleteDescInfo(Base condition, bool completed, string text)
             {
                 Condition = condition;

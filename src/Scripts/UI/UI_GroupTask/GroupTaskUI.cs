@@ -1,4 +1,4 @@
-using Proto;
+using static Proto;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -13,7 +13,7 @@ internal static class AutoMove
 		}
 	}
 
-	public static void GotoNpc(int mapId, int roleId, bool autoHorse)
+	public static void GotoNpc(int mapId, int roleId, bool autoHorse = false)
 	{
 		if (mapId <= 0)
 		{
@@ -222,7 +222,7 @@ internal static class AutoMove
 		}
 	}
 
-	public static void Goto(float xWorld, float zWorld, int mapId, bool autoHorse)
+	public static void Goto(float xWorld, float zWorld, int mapId, bool autoHorse = false)
 	{
 		AutoMove.Goto(xWorld, zWorld, mapId, AutoMove.StopStrategy_Null.Instance, autoHorse);
 	}

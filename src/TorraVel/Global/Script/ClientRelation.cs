@@ -34,6 +34,9 @@ public struct RankDigest
 
 public class ClientRelationMem
 {
+    // 关系位（Relation.rs）
+    public enum RSBits { Firend = 1, Black = 2 }
+
     public int YourSN;
     public string YourName;
     public int YourRelationBits;

@@ -32,7 +32,7 @@ public class TerritoryResult : MonoBehaviour,IUIEntry
 
     public static void Initialize()
     {
-        Games.World.DungeonResultUIOpener.RegisterOpener(33, OpenTerritoryResult);
+        World.DungeonResultUIOpener.RegisterOpener(33, OpenTerritoryResult);
     }
 
     private static void OpenTerritoryResult(int type)

@@ -314,7 +314,7 @@ public class SkillHotKeywindow:MonoBehaviour
             UpdateHotKey();
             OnSendOK();
         }
-        else if (info.drapItemType == NDragDropItemType.HotkeyItem && info.dropItemType == NDragDropItemType.Default)
+        else if (info.drapItemType == NDragDropItemType.HotkeyItem && info.dropItemType == NDragDropItemType.NONE)
         {
             SetData(null, info.drapItemIndex);
             UpdateHotKey();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Proto;
+using static Proto;
 
 public class HotTLLevelRank : HotActivityLogic, IUIEntry
 {

@@ -433,7 +433,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
             return;
         }
 
-        ClientServiceEx.ItemList ilist = new ClientServiceEx.ItemList();
+        ItemList ilist = new ItemList();
 
         int money = 0;
         int exp = 0;
@@ -617,13 +617,13 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
 
     public void RequestQuestAccept()
     {
-        int id = cr_ == null ? Common.INVALID_SN : cr_.Sn;
+        int id = cr_ == null ? MainPlayer.Common.INVALID_SN : cr_.Sn;
         MainPlayer.Instance.RequestQuestAccept(id, quest_.ID);
     }
 
     public void RequestQuestSubmit()
     {
-        int id = cr_ == null ? Common.INVALID_SN : cr_.Sn;
+        int id = cr_ == null ? MainPlayer.Common.INVALID_SN : cr_.Sn;
         MainPlayer.Instance.RequestQuestSubmit(id, quest_.ID);
     }
 
@@ -660,7 +660,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
             }
             else
             {
-                ClientServiceEx.QuestCompleteCondition.Base.CompleteDescInfo desc = pcq.GetNextUnCompleteDesc();
+                QuestCompleteCondition.Base.CompleteDescInfo desc = pcq.GetNextUnCompleteDesc();
                 if (desc.MonsterId > 0)
                 {
                     AutoMove.Goto_QuestKillMonster(desc.X, desc.Z, desc.MapId, quest.QuestId, desc.Condition, desc.MonsterId);

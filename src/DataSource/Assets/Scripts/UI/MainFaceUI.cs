@@ -95,6 +95,10 @@ public class FuncUI : MonoBehaviour, IUIEntry {
         toyLabel.text = ErrorCodes.GetText(ErrorCodes.TOY);
 
         instance_ = this;
+        LeftTp_.eventReceiver = gameObject;     // 功能栏收放完成的回调（预制体中的设置）
+        LeftTp_.callWhenFinished = "LeftFinished";
+        TopLeftTp_.eventReceiver = gameObject;
+        TopLeftTp_.callWhenFinished = "TopLeftFinished";
         MainPlayer.Instance.RegBasePropertyHandler(BasePropertyChanged,
             (int)PropertyID.PROPERTY_ROLE_EXP);
         MainPlayer.Instance.OnRequestListCountChanged += OnGroupRequestCountChanged;

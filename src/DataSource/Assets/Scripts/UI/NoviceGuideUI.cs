@@ -70,6 +70,11 @@ public class NoviceGuideUI : MonoBehaviour
 
     public static void SetNoviceAction(int action)
     {
+        // 引导步骤结束：记下引导标记，以后不再引导这一步
+        if (action < 0 && action_ >= 0)
+        {
+            MainPlayer.Instance.SetGuideFlag(action_, true);
+        }
         action_ = action;
         if (action < 0)
         {
@@ -92,7 +97,7 @@ public class NoviceGuideUI : MonoBehaviour
     /// </summary>
     public static bool IsDoNoviceGuideOrFuncOpen()
     {
-        return action_ >= 0 || WindowControl.CheckWindowShow(GameUIDefine.FUNCOPENSYSTEM);
+        return action_ >= 0 || FuncOpenSystemUI.IsDoOpenSystem();
     }
 
     public static void SetGuideUI_static(Camera camera, GameObject target, string funcName, GameObject receiver,

@@ -98,9 +98,9 @@ partial class MainPlayer : ClientRole
     {
         month_sign = Proto.Misc.MonthSignResult.get_days(ptr);
         month_sign_reward = Proto.Misc.MonthSignResult.get_rewarded(ptr);
-        if (this.MonthSignEvent != null)
+        if (MonthSignEvent != null)
         {
-            this.MonthSignEvent(month_sign, month_sign_reward);
+            MonthSignEvent(month_sign, month_sign_reward);
         }
     }
 

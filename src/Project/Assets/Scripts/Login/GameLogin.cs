@@ -23,6 +23,8 @@ static class GameLogin
     // 创建角色结果 (RoleCreateResult)
     public static event Action<int> CreateResult;
 
+    const int MAX_NAME_LENGTH = 14;            // 角色名最长字节数 (汉字算2)
+
     static LoginStrategy strategy_;
     static LoginRole[] roles_ = new LoginRole[0];
 
@@ -73,9 +75,14 @@ static class GameLogin
 
     public static bool CreateRole(string name, int occupation)
     {
-        if (string.IsNullOrEmpty(name) || name.Trim().Length == 0)
+        if (string.IsNullOrEmpty(name))
         {
             RoleSelectUI.Open(RoleSelectUI.Status.RoleNameEmpty);
+            return false;
+        }
+        if (!NameChecker.IsValid(name, MAX_NAME_LENGTH) || Global.chatBadWord_.Match(name))
+        {
+            RoleSelectUI.Open(RoleSelectUI.Status.InvalidRoleName);
             return false;
         }
 

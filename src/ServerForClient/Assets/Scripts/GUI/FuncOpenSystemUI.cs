@@ -42,6 +42,8 @@ public class FuncOpenSystemUI : MonoBehaviour
 	void Awake()
 	{
 		instance_ = this;
+		tp_.eventReceiver = gameObject;     // 图标飞到位后OnFinish（预制体中的设置）
+		tp_.callWhenFinished = "OnFinish";
 	}
 
 	void OnDestroy() {

@@ -393,9 +393,9 @@ partial class MainPlayer : ClientRole
     {
         base.OnLevelUp(level);
         this.OnPlayerPropertyChanged(PlayerProperty.Level);
-        if (this.OnEvent_LevelUp != null)
+        if (OnEvent_LevelUp != null)
         {
-            this.OnEvent_LevelUp(level);
+            OnEvent_LevelUp(level);
         }
 
         GamePL.StatisticsLevelUp( instance_.Name, level );

@@ -130,6 +130,8 @@ public class GameMessgeUI : MonoBehaviour
     {
         instance_ = this;
         form_ = tp_.from;
+        tp_.eventReceiver = gameObject;     // 跑马灯滚完后显示下一条（预制体中的设置）
+        tp_.callWhenFinished = "Finished";
     }
 
     public static void CreateGameMessgeUI()

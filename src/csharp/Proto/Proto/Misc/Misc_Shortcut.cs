@@ -9,6 +9,12 @@ public partial class Proto
         //快捷方式
         public class Shortcut
         {
+            // 快捷方式的类型 (MainPlayer.ShortcutSetSkill 发 0, ShortcutSetItem 发 1)
+            public enum Type
+            {
+                Skill = 0,
+                Item = 1,
+            }
             [System.Runtime.InteropServices.DllImport("libproto",EntryPoint = "create_Proto_Misc_Shortcut",CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
             public static extern IntPtr Create();
             [System.Runtime.InteropServices.DllImport("libproto",EntryPoint = "free_Proto_Misc_Shortcut",CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
@@ -55,7 +61,7 @@ public partial class Proto
             public static extern void set_type(IntPtr obj, Int32 val);
 
             [System.Runtime.InteropServices.DllImport("libproto",EntryPoint = "Proto_Misc_Shortcut_get_type",CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-            public static extern Int32 get_type(IntPtr obj);
+            public static extern Type get_type(IntPtr obj);
             
             // 快捷ID
             [System.Runtime.InteropServices.DllImport("libproto",EntryPoint = "Proto_Misc_Shortcut_has_id",CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]

@@ -22,6 +22,15 @@ public class HotAwardItemTpl : MonoBehaviour
         iconSprite.spriteName = UIManager.GetUISprintname(icon);
     }
 
+    /// <summary>
+    /// 配置里的图标编号, 图标图集里同名的图
+    /// </summary>
+    public void SetIcon(int icon)
+    {
+        iconSprite.atlas = UIManager.GetIconAtlas();
+        iconSprite.spriteName = icon.ToString();
+    }
+
     public void SetDescription(string desc)
     {
         descLabel.text = desc;

@@ -24,6 +24,11 @@ public class ReferenceManager<T> where T : PropDefine
         return reference;
     }
 
+    public T this[int id]
+    {
+        get { return GetReference(id); }
+    }
+
     public void ForEach(Action<T> action)
     {
         foreach (T reference in container_.Values)

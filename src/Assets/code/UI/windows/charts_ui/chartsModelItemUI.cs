@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Proto;
+using static Proto;
 
 public class chartsModelItemUI : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using Proto;
+using static Proto;
 using UnityEngine;
 
 

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Proto;
+using static Proto;
 
 public class chartsUIItem : MonoBehaviour
 {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using Network;
 using ProtoBuf;
-using Protocol;
+using static Protocol;
 
 /// <summary>
 /// 以前叫活动UI, 后改为活动列表。 而真是的活动功能就是 OperateActivity 及其子类的功能。

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Network;
 using ProtoBuf;
-using Protocol;
+using static Protocol;
 
 public class PushActivityUI : MonoBehaviour
 {

@@ -934,20 +934,20 @@ internal partial class MainPlayer : ClientRole
     {
         if (!CanActionNow_Quest())
         {
-            GameMessgeUI.ShowPrompt(Constants.ErrorCodes.TASK_NOW_NOT_ACCEPT_TASK);
+            GameMessgeUI.ShowPrompt(ErrorCodes.TASK_NOW_NOT_ACCEPT_TASK);
             return;
         }
 
         QuestReference questRef = Global.quest_mgr.GetReference(questId);
         if (questRef == null)
         {
-            GameMessgeUI.ShowPrompt(Constants.ErrorCodes.TASK_NOTEXISTS);
+            GameMessgeUI.ShowPrompt(ErrorCodes.TASK_NOTEXISTS);
             return;
         }
 
         if (Instance.Level < questRef.MinPlayerLevel)
         {
-            string msg = string.Format(Constants.ErrorCodes.GetText(Constants.ErrorCodes.TASK_ACCEPT_LEVEL), questRef.MinPlayerLevel);
+            string msg = string.Format(ErrorCodes.GetText(ErrorCodes.TASK_ACCEPT_LEVEL), questRef.MinPlayerLevel);
             GameMessgeUI.ShowPrompt(msg);
             return;
         }

@@ -1,0 +1,13 @@
+// 宠物技能：技能编号、等级与经验（Proto.ToySkillData）
+public class ToySkill : ClientSkill
+{
+    public int exp;
+
+    public override void Read(System.IntPtr obj)
+    {
+        refid = Proto.ToySkillData.get_ref_id(obj);
+        level = Proto.ToySkillData.get_level(obj);
+        exp = Proto.ToySkillData.get_exp(obj);
+        reference = Global.sr_mgr.GetReference(refid);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// 福运红包领取记录的一行: 时间, 玩家, 元宝
+/// </summary>
+public class LuckRedEnvelopeItem : MonoBehaviour
+{
+    public UILabel timeLabel;
+    public UILabel nameLabel;
+    public UILabel amountLabel;
+
+    public void SetItem(string time, string name, int amount)
+    {
+        timeLabel.text = time;
+        nameLabel.text = name;
+        amountLabel.text = amount.ToString();
+    }
+}
