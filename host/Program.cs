@@ -6,7 +6,8 @@
 // Input file, one step a line ('#' starts a comment):
 //   wait scene NAME        wait until scene NAME is the loaded scene
 //   wait frames N          run N frames
-//   type PATH TEXT         set UIInput.text of the widget at the GameObject path PATH (Root/Child/...) to TEXT
+//   type PATH TEXT         set UIInput.text (or, with no UIInput there, UILabel.text) of the widget at the
+//                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
 //   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
 //   send PATH METHOD       SendMessage(METHOD) to the GameObject at PATH, as a button wired in a scene
 //                          (UIButtonMessage: target + function name) would; scenes are not in the repo
@@ -29,7 +30,7 @@ static class Program
     };
 
     // Window prefab (GameUIDefine's UIDefineAttribute name, loaded from UI/UIPrefab/) -> its script, where the names
-    // differ and the script sets itself up in Awake (others are added by GetComponent on the placeholder).
+    // differ (the others carry the script of their own name, or get it from GetComponent on the placeholder).
     static readonly (string Prefab, string Script)[] Prefabs =
     {
         ("Mianface", "MianFaceUI"),
@@ -42,6 +43,21 @@ static class Program
         ("EquipEnchanceMain", "EquipEnchanceMainUI"),
         ("ReliveDialogImmedUI", "ReliveDialogImmediate"),
         ("GroupOprateMember", "GroupOperateMemberView"),
+        ("HeadUI", "HeadUIManager"),
+        ("ItemTip", "ItemTipUI"),
+        ("EquipTip", "EquipTipUI"),
+        ("CompareEquipTip", "CompareEquipTipUI"),
+        ("skill", "SkillUI"),
+        ("SkillTips", "SkillTipsUI"),
+        ("storyDumplicate", "StoryDumplicate"),
+        ("Reward", "DungeonResult"),
+        ("EliteDungeonResult", "EliteDumplicateResult"),
+        ("LittleAssistant", "LittleAssistantUI"),
+        ("Recharge", "RechargeView"),
+        ("Chat", "ChatUI"),
+        ("MagicWeapon", "MagicWeaponView"),
+        ("SpiritualPulseUI", "SpiritualPulseView"),
+        ("HotActivity", "HotContainer"),
     };
 
     const int PathWaitFrames = 300;
@@ -132,10 +148,13 @@ static class Program
                     GameObject go = EngineLoop.FindPath(p[1]);
                     if (go == null)
                         return WaitPath;
-                    Component input = go.GetComponent(EngineLoop.FindType("UIInput"));
+                    // the UIInput there, else the UILabel the game reads, else (a placeholder) a new UIInput
+                    Type inputType = EngineLoop.FindType("UIInput"), labelType = EngineLoop.FindType("UILabel");
+                    Component input = go.GetComponents(inputType).FirstOrDefault() ?? go.GetComponents(labelType).FirstOrDefault()
+                        ?? go.GetComponent(inputType);
                     if (input == null)
                     {
-                        Console.WriteLine("[host] no UIInput at " + p[1]);
+                        Console.WriteLine("[host] no UIInput or UILabel at " + p[1]);
                         return Done;
                     }
                     input.GetType().GetProperty("text").SetValue(input, p.Length > 2 ? p[2] : "");

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """libproto 的生成器：读 src/ 下所有 DllImport("libproto") 的声明，按声明的签名生成 C 入口。
 每个消息的字段按字段名排序编号（1, 2, ...）；同一消息在几个绑定文件里声明时合为一个。
-用法: gen.py SRC_DIR OUT.c"""
+用法: gen.py SRC_DIR [SRC_DIR ...] OUT.c（stubs/GameServer 里补充声明服务器要写的字段入口）"""
 import os, re, sys
 
 ATTR = re.compile(r'\[\s*(?:System\.Runtime\.InteropServices\.)?DllImport\s*\(\s*"libproto"(.*?)\)\s*\]', re.S)
@@ -36,9 +36,9 @@ def params(s):
     return out
 
 
-def scan(src):
+def scan(srcs):
     decls = {}
-    for dp, dn, fn in sorted(os.walk(src)):
+    for dp, dn, fn in [w for src in srcs for w in sorted(os.walk(src))]:
         dn.sort()
         for f in sorted(fn):
             if not f.endswith('.cs'):
@@ -128,8 +128,8 @@ def body(op, num, ret, ps):
     return None
 
 
-def main(src, out):
-    decls = scan(src)
+def main(srcs, out):
+    decls = scan(srcs)
     kinds = classify(decls)
     fields = {}
     for ep, k in kinds.items():
@@ -163,4 +163,4 @@ def main(src, out):
 
 
 if __name__ == '__main__':
-    main(sys.argv[1], sys.argv[2])
+    main(sys.argv[1:-1], sys.argv[-1])

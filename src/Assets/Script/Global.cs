@@ -49,6 +49,7 @@ public class Global
     internal static MapObjectReferenceManager mapobj_r_mgr = new MapObjectReferenceManager();
     internal static MapObjectConfigReferenceManager mapobj_config_mgr = new MapObjectConfigReferenceManager();
     internal static BuffReferenceManager buff_r_mgr = new BuffReferenceManager();
+    internal static SoulManager soul_mgr = new SoulManager();
     internal static StarReferenceManager stars_mgr = new StarReferenceManager();
     internal static TitleReferenceManager title_mgr = new TitleReferenceManager();
     internal static SuitReferenceManager suit_mgr = new SuitReferenceManager();
@@ -67,6 +68,8 @@ public class Global
     public static bool InCrossServer { get { return IsCrossing; } }   // 在跨服中（界面据此禁止跨服时不能用的功能）
 
     // ---- P6 player and world ----
+    // 杂项表中的 VIP 表编号（MiscConfig.VIP：每个 VIP 等级一行，p2 成长值、p3 竞技场次数……p10 商城元宝打折）
+    public enum VipConst { LVIndex = 6 }
 
     // ---- P7-P10 windows ----
 }

@@ -15,4 +15,15 @@ public class LuckRedEnvelopeItem : MonoBehaviour
         nameLabel.text = name;
         amountLabel.text = amount.ToString();
     }
+
+    /// <summary>
+    /// 列表满了往前挪: 显示另一行的内容
+    /// </summary>
+    public void CopyAs(LuckRedEnvelopeItem other)
+    {
+        timeLabel.text = other.timeLabel.text;
+        nameLabel.text = other.nameLabel.text;
+        amountLabel.text = other.amountLabel.text;
+        gameObject.SetActive(other.gameObject.activeSelf);
+    }
 }

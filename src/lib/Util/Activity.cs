@@ -292,6 +292,21 @@ public class ActivityReference : PropDefine
         MONEYTREE = 28,
         NEVER_OVER = 0,
     }
+
+    /// <summary>
+    /// 活动图标所对应的活动ID（同ActivityType）
+    /// </summary>
+    public enum TYPE
+    {
+        FIND_GEM = 8,
+        SERVER_OPEN_GIFT = 20,
+        NEW_SERVER_GIFT = 20,
+        MONEY_TREE = 28,
+        CONSUME_AWARD = 40,
+        SINGLE_RECHARGE = 57,
+        CONSUME_INGOT_AWARD = 61,
+        RECHARGE_AWARD_N1 = 63,
+    }
 	
 	[Editor("ID,100", "ActivityType")]
 	public Int16    ID = 0;

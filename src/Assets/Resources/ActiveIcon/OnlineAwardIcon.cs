@@ -65,7 +65,7 @@ public class OnlineAwardIcon : RewardType, IUIEntry
     {
         switch (type)
         {
-            case CDScheduleType.ONLINE_TIME_CD:
+            case CDScheduleType.MazeFindGem:
                 Check();
                 break;
         }

@@ -72,13 +72,14 @@ public static class XYClientCommon
         if (nav) nav.transform.position = pos;
     }
 
-    public static void ForEachChildren(GameObject go, Action<GameObject> action)
+    // 遍历所有子孙节点；includeSelf 时先对 go 自身执行
+    public static void ForEachChildren(GameObject go, Action<GameObject> action, bool includeSelf = false)
     {
         if (!go) return;
+        if (includeSelf) action(go);
         foreach (Transform child in go.transform)
         {
-            action(child.gameObject);
-            ForEachChildren(child.gameObject, action);
+            ForEachChildren(child.gameObject, action, true);
         }
     }
 

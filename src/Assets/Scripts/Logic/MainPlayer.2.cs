@@ -106,6 +106,13 @@ partial class MainPlayer : ClientRole
         return reference == null ? -1 : reference.Level;
     }
 
+    // 神兵淬炼冷却的剩余秒数
+    public int MagicWeaponLeftTime()
+    {
+        int left = MagicWeaponCD - (GameTimer.mtime / 1000 - MagicCDStartTime);
+        return left > 0 ? left : 0;
+    }
+
     public int GetMagicWeaponStepLevel()
     {
         return (GetMagicWeaponLevel() - 1) * 10 + MagicWeaponProgress;
@@ -193,9 +200,26 @@ partial class MainPlayer : ClientRole
         return GetCount(dungeonEnterCount_, mapId);
     }
 
+    public int GetDungeonEnterCount(int mapId)
+    {
+        return GetCount(dungeonEnterCount_, mapId);
+    }
+
     public int GetActEnterCount(int actId)
     {
         return GetCount(actEnterCount_, actId);
+    }
+
+    // 某类活动副本（MiscDungeon 的副本类型，如 1 精英副本）已进入的总次数
+    public int GetDungeonEnterCountByType(int type)
+    {
+        int count = 0;
+        foreach (KeyValuePair<int, int> kv in dungeonEnterCount_)
+        {
+            if (MiscDungeon.getDungeonType(kv.Key) == type)
+                count += kv.Value;
+        }
+        return count;
     }
 
     public int GetBlessTempleCount(int index)
@@ -255,7 +279,7 @@ partial class MainPlayer : ClientRole
     }
     #endregion
 
-    // 福运红包：本轮已领取的标记
+    // 福运红包：已领取的轮次（第 round 轮记在第 round+1 位）
     void ReadLuckRedEnvelopeEx(IntPtr extObj)
     {
         luckRedEnvelopFlag.Reset();
@@ -263,8 +287,125 @@ partial class MainPlayer : ClientRole
             return;
         IntPtr p = ExtData.get_luck_red_envelope_data(extObj);
         if (LuckRedEnvelope.has_round(p) && LuckRedEnvelope.has_award(p))
-            luckRedEnvelopFlag.Set(LuckRedEnvelope.get_round(p), true);
+            luckRedEnvelopFlag.Set(LuckRedEnvelope.get_round(p) + 1, true);
     }
+
+    // 当前这一轮红包还没领
+    public bool CanRcvLuckRedEnvelope()
+    {
+        int round = LuckRedEnvelopeProxy.GetCurTimes();
+        return round >= 0 && !luckRedEnvelopFlag.IsSet(round + 1);
+    }
+
+    public void ReqLuckRedEnvelopeRcv()
+    {
+        using (var msg = new MsgPacket.LuckRedEnvelopeMsg())
+        {
+            msg.ReqRcvAward();
+            msg.Send();
+        }
+    }
+
+    public void ReqLuckRedEnvelopeRemain()
+    {
+        using (var msg = new MsgPacket.LuckRedEnvelopeMsg())
+        {
+            msg.ReqEnvelopeCount();
+            msg.Send();
+        }
+    }
+
+    #region 公会请求
+    public void RequestGroupList(int pageIndex)
+    {
+        using (var msg = new MsgPacket.GroupListRequest())
+        {
+            msg.setPageIndex(pageIndex);
+            msg.setIsOnlyCanJoin(false);
+            msg.Send();
+        }
+    }
+
+    public void CreateGroup(string name, string notice)
+    {
+        using (var msg = new MsgPacket.CreateGroupMsg())
+        {
+            msg.setName(name);
+            msg.setNoice(notice);
+            msg.Send();
+        }
+    }
+
+    public void JoinGroup(int groupSn)
+    {
+        using (var msg = new MsgPacket.JoinGroup())
+        {
+            msg.setGroupSn(groupSn);
+            msg.Send();
+        }
+    }
+
+    public void GetGroupRequestList()
+    {
+        using (var msg = new MsgPacket.GroupRequestListMsg())
+        {
+            msg.Send();
+        }
+    }
+
+    // 会长处理入会申请
+    public void HandleGroupReuqest(int playerSn, bool accept)
+    {
+        using (var msg = new MsgPacket.GroupRequestProcess())
+        {
+            msg.setPlayerSn(playerSn);
+            msg.setFlag(accept);
+            msg.Send();
+        }
+    }
+
+    public void UpgradeGroup()
+    {
+        using (var msg = new MsgPacket.UpgradeGroup())
+        {
+            msg.Send();
+        }
+    }
+
+    public void ReceiveGroupWalfare()
+    {
+        using (var msg = new MsgPacket.GroupWalfare())
+        {
+            msg.Send();
+        }
+    }
+
+    public void ExitGroup()
+    {
+        using (var msg = new MsgPacket.ExitGroupMessage())
+        {
+            msg.Send();
+        }
+    }
+
+    public void GroupChangeNoice(string notice)
+    {
+        using (var msg = new MsgPacket.GroupChangeNoice())
+        {
+            msg.SetNoice(notice);
+            msg.Send();
+        }
+    }
+
+    public void OpenGroupActivity(int activityId)
+    {
+        using (var msg = new MsgPacket.OpenGroupActivity())
+        {
+            msg.SetID(activityId);
+            msg.Send();
+        }
+    }
+    #endregion
 
     #region 公会邀请
     // 收到公会邀请（Proto.Group.InviteJoin），同一公会只留最新的一条
@@ -286,7 +427,103 @@ partial class MainPlayer : ClientRole
     }
     #endregion
 
+    #region VIP
+    // VIP 表（杂项表 VipConst.LVIndex，每级一行）第 index 个参数：2 成长值、3 竞技场次数、4 千里走单骑次数、
+    // 5 扫荡打折、6 军令额外购买、7 摇钱树额外次数、10 商城元宝打折（万分比）、11 扫荡立即结束
+    public int GetVipParam(int index, int level)
+    {
+        MiscReference miscRef = Global.misc_mgr.GetMiscReference((int)Global.VipConst.LVIndex);
+        if (miscRef == null || miscRef.misc_conf == null || level < 0 || level >= miscRef.misc_conf.Length)
+            return 0;
+        MiscConfig conf = miscRef.misc_conf[level];
+        switch (index)
+        {
+            case 1: return conf.p1;
+            case 2: return conf.p2;
+            case 3: return conf.p3;
+            case 4: return conf.p4;
+            case 5: return conf.p5;
+            case 6: return conf.p6;
+            case 7: return conf.p7;
+            case 8: return conf.p8;
+            case 9: return conf.p9;
+            case 10: return conf.p10;
+            case 11: return conf.p11;
+        }
+        return 0;
+    }
+
+    // 商城元宝价格的 VIP 折扣（万分比，没有折扣为 10000）
+    public int GetIBAmountVipSale()
+    {
+        int sale = GetVipParam(10, vipLevel);
+        return sale > 0 ? sale : 10000;
+    }
+
+    public int getVipOfflineArenaExtEnter() { return GetVipParam(3, vipLevel); }
+    public int getVipRideAloneExtEnter(int level) { return GetVipParam(4, level); }
+    public int getVipSaodangDazhe() { return GetVipParam(5, vipLevel); }
+    public int getMilitrayOrdersExtBuy() { return GetVipParam(6, vipLevel); }
+    public int getMoneyTreeExtTimes() { return GetVipParam(7, vipLevel); }
+    public bool getVipSaodangCanLijijiehsu() { return GetVipParam(11, vipLevel) > 0; }
+    #endregion
+
+    // 服务器的 VIP 消息：VIP 卡使用结果、领奖
+    public void OnVip(IntPtr ptr)
+    {
+        if (Vip.has_use_item_result(ptr) && vipCardUseEvent != null)
+        {
+            ItemReference ir = Global.item_mgr.GetReference(Vip.VipItemUseResult.get_item_id(Vip.get_use_item_result(ptr)));
+            vipCardUseEvent(ir == null ? string.Empty : ir.Name);
+        }
+        if (Vip.has_get_reward(ptr) && vipAwardEvent != null)
+            vipAwardEvent();
+    }
+
+    #region 军令
+    // 进入副本需要的军令（地图表 MilitaryOrderPay）与当前军令，够则返回 true
+    public bool GetDungonMilitrayOrders(int mapId, out int need, out int cur)
+    {
+        MapReference mr = Global.mapr_mgr.GetReference(mapId);
+        need = mr == null ? 0 : mr.MilitaryOrderPay;
+        cur = military_orders;
+        return cur >= need;
+    }
+
+    public bool CheckDungonMilitrayOrders(int mapId)
+    {
+        int need, cur;
+        return GetDungonMilitrayOrders(mapId, out need, out cur);
+    }
+
+    // 元宝补满军令前的检查：已满、今日购买次数用完（含 VIP 额外次数）、元宝不足
+    public int SupplyMilitrayOrdersCheck()
+    {
+        MilitaryOrderConfig config = Global.config.military_order_config;
+        if (military_orders >= config.MaxOrders)
+            return ErrorCodes.MILITARY_IS_MAX;
+        if (military_orders_buy_count >= config.DayMaxBuy + getMilitrayOrdersExtBuy())
+            return ErrorCodes.VIP_NO_BUY_MILITARY;
+        if (!AmountIsEnough(config.AmountPrice))
+            return ErrorCodes.COMMON_NOT_ENOUGH_AMOUNT;
+        return ErrorCodes.NONE;
+    }
+
+    public void SupplyMilitrayOrders()
+    {
+        using (var msg = new MsgPacket.SupplyMilitrayOrders())
+        {
+            msg.Send();
+        }
+    }
+    #endregion
+
     #region 坐骑
+    public int HorseAdvanceLevel
+    {
+        get { return horse.AdvanceLevel_; }
+    }
+
     void HorseRead(IntPtr extObj)
     {
         horse.ReadFromProto(ExtData.get_horse(extObj));
@@ -340,6 +577,84 @@ partial class MainPlayer : ClientRole
                 OnWingUpEvent();
         }
     }
+    static int FightValueOf(RolePropertyConfig p)
+    {
+        return p == null ? 0 : (int)HoldEffect.GetFightValue(p.max_hp, p.atk, p.def, p.hit, p.dodge, p.crit, p.crit_avoid,
+            p.wind_atk, p.wind_def, p.thunder_atk, p.thunder_def, p.fire_atk, p.fire_def);
+    }
+
+    public int ProcessWingFightValue()
+    {
+        return FightValueOf(wing.GetAllProperty());
+    }
+
+    public int ProcessWingStarFightValue(int starLevel)
+    {
+        return FightValueOf(MiscWing.GetWingStarProperty(starLevel));
+    }
+
+    // 进阶：未到顶且进阶材料够
+    public bool CheckWingAdvanceCondition(bool prompt = true)
+    {
+        int itemId = 0, count = 0, count1 = 0, rate = 0;
+        if (wing.AdvanceMax() || !MiscWing.GetAdvanceConfig(wing.advanceLevel, ref itemId, ref count, ref count1, ref rate))
+            return false;
+        if (BagGetAvailableCount(itemId) < count)
+        {
+            if (prompt)
+                PromptItemNotEnough(Global.item_mgr.GetReference(itemId));
+            return false;
+        }
+        return true;
+    }
+
+    // 升星：未到顶且金钱够
+    public bool CheckWingStarCondition(bool prompt = true)
+    {
+        int cost = 0, maxLucky = 0, rate = 0;
+        if (wing.StarMax() || !MiscWing.GetStarConfig(wing.starLevel, ref cost, ref maxLucky, ref rate))
+            return false;
+        if (!MoneyIsEnough(cost))
+        {
+            if (prompt)
+                PromptMoneyNotEnough();
+            return false;
+        }
+        return true;
+    }
+
+    public void SendWingAdvanceRequest()
+    {
+        using (var msg = new MsgPacket.WingAdvanceRequest())
+        {
+            msg.Send();
+        }
+    }
+
+    public void SendWingStarRequest()
+    {
+        using (var msg = new MsgPacket.WingStarRequest())
+        {
+            msg.Send();
+        }
+    }
+
+    public void SendEquipWing()
+    {
+        using (var msg = new MsgPacket.EquipWingRequest())
+        {
+            msg.Send();
+        }
+    }
+
+    public void SendUnEquipWing()
+    {
+        using (var msg = new MsgPacket.UnEquipWingRequest())
+        {
+            msg.Send();
+        }
+    }
+
     #endregion
 
     #region 扩展数据按需获取

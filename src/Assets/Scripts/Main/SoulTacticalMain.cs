@@ -7,7 +7,6 @@ using System.Xml.Schema;
 using ProtoBuf.Meta;
 using ICSharpCode.SharpZipLib.Zip;
 using UnityEngine;
-using Global = GlobalRes.Global;
 using proto;
 using Common;
 

@@ -48,6 +48,7 @@ public class ClientRole {
         Online = true;
         ObjectType = type;
     }
+    public ClientRole() : this(0) { }   // 界面展示用的玩家模型
 
     public void RaisePropertyUIChanged(int Type, object value1, int value2) {
         if(PropertyUIChanged != null) {
@@ -56,6 +57,12 @@ public class ClientRole {
     }
 
     protected Action<ClientRole, int, object>[] BasePropertyChanged;
+    // 基础属性编号（即 Proto.PropertyType，RegBasePropertyHandler 按它登记）
+    public enum property_index {
+        level = Proto.PropertyType.PROP_LEVEL,
+        accumulate_pay = Proto.PropertyType.PROP_ACCUMULATE_PAY,
+        TLAccumulateCost = Proto.PropertyType.PROP_TL_ACCUMULATE_CONSUME,
+    }
     public void RegBasePropertyHandler(Action<ClientRole, int, object> handler, params int[] property_types) {
         foreach(var stateType in property_types) {
             BasePropertyChanged[stateType] += handler;

@@ -11,7 +11,7 @@ public class SoulEquipItem : MonoBehaviour
 
     private bool IsEquiped = false;
 
-    public void setInfo(ClientItem item, int bagindex,bool isequiped)
+    public void setInfo(ClientItem item, int bagindex,bool isequiped = false)
     {
         if (item == null)
         {

@@ -19,8 +19,12 @@ public class FightValueParamConfig
     public int[] soul_quality { get; set; }
     public int[] soul_equip_enchance { get; set; }
     public int[] soul_equip_quality { get; set; }
-    public int[] spirtualpulse_layer { get; set; }
+    public SpirtualPulseFightValue[] spirtualpulse_layer { get; set; }
     public int[] spirtualpulse_pulpwash { get; set; }
+    [Description("普通丹药（按品质）")]
+    public int[] spirtualpulse_medicines { get; set; }
+    [Description("特殊丹药（按物品）")]
+    public PreciousMedicinesFightValue[] spirtualpulse_special_medicines { get; set; }
     public int[] star_tanlang { get; set; }
     public int[] star_pojun { get; set; }
     public int[] star_jidu { get; set; }

@@ -10,6 +10,8 @@ public class WingConfig
     public WingApprConfig[] apprConfig { get; set; }
     [Description("进阶")]
     public WingAdvanceConfig[] advanceConfig { get; set; }
+    [Description("升星")]
+    public WingStarConfig[] starConfig { get; set; }
     [Description("特效")]
     public string[] wingEffectPath { get; set; }
 }

@@ -4116,6 +4116,10 @@ internal static partial class ErrorCodes
     public static int NONE = 0;
     [EditorEnum("10000")]
     public static int LANGUAGE_VERSION = 10000;
+    [EditorEnum("客户端版本过旧，请下载最新版本")]
+    public static int UpdateTooOld;
+    [EditorEnum("装备")]
+    public static int ITEM_EQUIP_TIP;
 
     public static Dictionary<int, string> hints_ = new Dictionary<int, string>();
 

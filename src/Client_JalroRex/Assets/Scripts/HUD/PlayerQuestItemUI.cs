@@ -13,6 +13,8 @@ public class PlayerQuestItemUI : MonoBehaviour
         Quest = 1,
         WarpPoint = 2,
         Soul = 3,
+        Normal = 4,     // 战魂预览：未拥有
+        HAVE = 5,       // 战魂预览：已拥有
     };
     private QuestReference quest;
     /// <summary>

@@ -150,6 +150,21 @@ public class EquipEnchanceMainUI : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// 按装备所在的位置重新选中(操作完刷新)
+    /// </summary>
+    public void SelectItem(int bagIndex)
+    {
+        for (int i = 0; i < itemList.Count; i++)
+        {
+            if (itemList[i].bagIndex == bagIndex)
+            {
+                Select(itemList[i]);
+                return;
+            }
+        }
+    }
+
     void Select(EnchanceItem ui)
     {
         if (selected_ != null)

@@ -324,7 +324,7 @@ class AchieveUI : MonoBehaviour
             {
                 BlanketPanelAchieveItem1.gameObject.SetActive(true);
             }
-            BlanketPanelAchieveItem1.SetInfo(Global.achieve_mgr.GetReference((uint)MainPlayer.Instance.last_achieve[0]),true,MainPlayer.Instance.IsAchieveRewarded((UInt32)MainPlayer.Instance.last_achieve[0]));
+            BlanketPanelAchieveItem1.SetInfo(Global.achieve_mgr.GetReference(MainPlayer.Instance.last_achieve[0]),true,MainPlayer.Instance.IsAchieveRewarded(MainPlayer.Instance.last_achieve[0]));
         }
         else
         {
@@ -339,7 +339,7 @@ class AchieveUI : MonoBehaviour
             {
                 BlanketPanelAchieveItem2.gameObject.SetActive(true);
             }
-            BlanketPanelAchieveItem2.SetInfo(Global.achieve_mgr.GetReference((uint)MainPlayer.Instance.last_achieve[1]),true,MainPlayer.Instance.IsAchieveRewarded((UInt32)MainPlayer.Instance.last_achieve[1]));
+            BlanketPanelAchieveItem2.SetInfo(Global.achieve_mgr.GetReference(MainPlayer.Instance.last_achieve[1]),true,MainPlayer.Instance.IsAchieveRewarded(MainPlayer.Instance.last_achieve[1]));
         }
         else
         {
@@ -354,7 +354,7 @@ class AchieveUI : MonoBehaviour
             {
                 BlanketPanelAchieveItem3.gameObject.SetActive(true);
             }
-            BlanketPanelAchieveItem3.SetInfo(Global.achieve_mgr.GetReference((uint)MainPlayer.Instance.last_achieve[2]),true,MainPlayer.Instance.IsAchieveRewarded((UInt32)MainPlayer.Instance.last_achieve[2]));
+            BlanketPanelAchieveItem3.SetInfo(Global.achieve_mgr.GetReference(MainPlayer.Instance.last_achieve[2]),true,MainPlayer.Instance.IsAchieveRewarded(MainPlayer.Instance.last_achieve[2]));
         }
         else
         {

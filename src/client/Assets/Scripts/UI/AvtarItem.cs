@@ -3,8 +3,6 @@ using System;
 using Talritec.UI;
 using Module.Log;
 
-using ResData = ResInfo.ResData;
-using ResInfo = ResInfo.ResInfo;
 
 
 

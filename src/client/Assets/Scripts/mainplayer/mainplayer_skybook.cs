@@ -557,7 +557,7 @@ partial class MainPlayer : ClientRole
             packet.Send();
         }
     }
-    public void SendUpgradeSoul(int index, int prop)
+    public void SendUpgradeSoul(int index, int prop = 0)
     {
         if (StateDead)
         {
@@ -595,7 +595,7 @@ partial class MainPlayer : ClientRole
             packet.Send();
         }
     }
-    public void SendPracticegradeSoul(int index, int prop)
+    public void SendPracticegradeSoul(int index, int prop = 0)
     {
         if (StateDead)
         {

@@ -21,6 +21,11 @@ public class CmdHeadUILoader : XYCoroutineEngine.IQueueCmd
         if (!go)
             return;
 
+        // 头顶 UI 的脚本（占位的预制体上由 GetComponent 补上）
+        if (ro.cr.IsMonster)
+            go.GetComponent<HeadUI_Monster>();
+        else if (ro.cr.IsPlayer)
+            go.GetComponent<HeadUI_Player>();
         go.SendMessage("Init", ro, SendMessageOptions.DontRequireReceiver);
         ro.SetHeadUI(go.GetComponent<HeadUI>());
     }

@@ -266,7 +266,7 @@ public class AvtarUI : MonoBehaviour
                     }
                     else
                     {
-                        using (var packet = new MsgPacket.QuickBuyItemMsg(itemref.ID))
+                        using (var packet = new MsgPacket.QuickBuyItemMsg(itemref.ID, 1))
                         {
                             packet.Send();
                         }
