@@ -58,6 +58,16 @@ partial class MainPlayer : ClientRole
         ClientRole.AddRole(this);
     }
 
+    // 主场景载入后：主角在地图上的模型（挂移动控制与技能控制）与跟随主角的摄像机
+    public void OnMainSceneLoaded()
+    {
+        RoleObject.CreateGameObject(this);
+        Camera cam = Camera.main;
+        if (cam && !cam.GetComponent<CameraControll>())
+            cam.gameObject.AddComponent<CameraControll>();
+        ControlState.Reset();
+    }
+
     // 现在能否做任务、装备、技能操作（死亡时不能）
     bool CanActionNow_Quest() { return !StateDead; }
     bool CanActionNow_Equip() { return !StateDead; }
@@ -111,6 +121,46 @@ partial class MainPlayer : ClientRole
     {
         int left = MagicWeaponCD - (GameTimer.mtime / 1000 - MagicCDStartTime);
         return left > 0 ? left : 0;
+    }
+
+    // 淬炼：有神兵、本级未满（10 步）、冷却已过
+    public bool CanGodWeaponIncrease()
+    {
+        return MagicWeaponID != 0 && MagicWeaponProgress < 9 && MagicWeaponLeftTime() == 0;
+    }
+
+    // 进阶：本级淬炼满且进阶材料够
+    public bool CanGodWeaponLevelUp()
+    {
+        int level = GetMagicWeaponLevel();
+        GodWeaponLevelUp[] levelup = Global.config.godweapon_config.levelup;
+        if (MagicWeaponID == 0 || MagicWeaponProgress < 9 || levelup == null || level < 0 || level >= levelup.Length)
+            return false;
+        return CheckItemEnoughNormal(levelup[level].ItemCostID, levelup[level].ItemCostCount);
+    }
+
+    // 下一步淬炼增加的属性（下一步与当前的差）
+    public static GodWeaponPropertyConfig GodWeaponNextStepAddtion(GodWeaponReference weaponRef, int progress)
+    {
+        GodWeaponPropertyConfig cur = Formula.GodWeaponLevelup(weaponRef, progress);
+        GodWeaponPropertyConfig next = Formula.GodWeaponLevelup(weaponRef, progress + 1);
+        next.max_hp -= cur.max_hp;
+        next.normal_atk -= cur.normal_atk;
+        next.normal_def -= cur.normal_def;
+        next.hit_value -= cur.hit_value;
+        next.dodge_value -= cur.dodge_value;
+        next.crit_value -= cur.crit_value;
+        next.critavoid_value -= cur.critavoid_value;
+        next.all_attr_atk -= cur.all_attr_atk;
+        next.all_attr_def -= cur.all_attr_def;
+        return next;
+    }
+
+    // 加速淬炼的元宝：基础消耗减去 VIP 的递减（VIP 表第 9 项）
+    public int GodWeaponResetCdConsume()
+    {
+        int cost = Global.config.godweapon_config.consume - GetVipParam(9, vipLevel);
+        return cost > 0 ? cost : 0;
     }
 
     public int GetMagicWeaponStepLevel()
@@ -230,6 +280,18 @@ partial class MainPlayer : ClientRole
     void LevelGiftReadAll(IntPtr extObj)
     {
         levelGiftRcvdMask.Read(ExtData.get_level_gift_bag(extObj));
+    }
+
+    // 已达到、还没领的等级礼包数（第 n 级记在第 n 位）
+    public int GetLevelGiftCanRcvCount()
+    {
+        int count = 0;
+        for (int lv = 1, max = Math.Min(Level, maxlevelGift); lv <= max; ++lv)
+        {
+            if (!levelGiftRcvdMask.IsSet(lv))
+                ++count;
+        }
+        return count;
     }
 
     public int FinishedStoryIndex
@@ -524,6 +586,40 @@ partial class MainPlayer : ClientRole
         get { return horse.AdvanceLevel_; }
     }
 
+    // 坐骑进阶：进阶材料够
+    public bool CheckConditionAdvance(bool prompt = true)
+    {
+        int itemId = 0, count = 0, basePer = 0;
+        if (!MiscHorse.GetHorseAdvanceConfig(horse.AdvanceLevel_, ref itemId, ref count, ref basePer))
+            return false;
+        if (CheckItemEnoughNormal(itemId, count))
+            return true;
+        if (prompt)
+            PromptItemNotEnough(Global.item_mgr.GetReference(itemId));
+        return false;
+    }
+
+    // 坐骑装备强化：材料与金钱够
+    public bool CheckConditionEquipUp(int equipIndex, bool prompt = true)
+    {
+        int itemId = 0, count = 0, money = 0, basePer = 0;
+        if (!MiscHorse.GetHorseEquipConfig(horse.GetEquipLevel(equipIndex), ref itemId, ref count, ref money, ref basePer))
+            return false;
+        if (!CheckItemEnoughNormal(itemId, count))
+        {
+            if (prompt)
+                PromptItemNotEnough(Global.item_mgr.GetReference(itemId));
+            return false;
+        }
+        if (!MoneyIsEnough(money))
+        {
+            if (prompt)
+                PromptMoneyNotEnough();
+            return false;
+        }
+        return true;
+    }
+
     void HorseRead(IntPtr extObj)
     {
         horse.ReadFromProto(ExtData.get_horse(extObj));
@@ -556,6 +652,17 @@ partial class MainPlayer : ClientRole
             OnHorseTrainEvent();
     }
     #endregion
+
+    // 有战魂的装备可以升星
+    public bool CanSoulLevelUp()
+    {
+        foreach (Soul soul in soul_)
+        {
+            if (soul != null && soul.CanEquipLevelUp())
+                return true;
+        }
+        return false;
+    }
 
     #region 翅膀
     void OnWing(IntPtr ptr)

@@ -59,6 +59,97 @@ public class Toy
         return prop == null ? -1 : CurretnLeveConfig().ApprId;
     }
 
+    // 喂养能升到的最高等级：本星级的等级上限（没有配置时为等级表的最后一级）
+    int MaxFeedLevel()
+    {
+        if (prop == null || prop.LevelConfig == null || prop.LevelConfig.Length == 0)
+            return level;
+        int max = prop.LevelConfig.Length - 1;
+        int starMax = CurretnStarLeveConfig().needLevel;
+        return starMax > 0 ? Math.Min(starMax, max) : max;
+    }
+
+    // 还能喂养（没到本星级的等级上限）
+    public bool CanFeed()
+    {
+        return level < MaxFeedLevel();
+    }
+
+    // 喂 addExp 经验能升到的等级；canup 为其中用得上的经验（到上限为止）
+    public int FeedLevel(int addExp, out int canup)
+    {
+        int max = MaxFeedLevel();
+        int lv = level;
+        int left = exp;
+        int used = 0;
+        while (lv < max && used < addExp)
+        {
+            int need = prop.LevelConfig[lv].NeedExp - left;
+            if (addExp - used < need)
+            {
+                used = addExp;
+                break;
+            }
+            used += need;
+            left = 0;
+            lv++;
+        }
+        canup = used;
+        return lv;
+    }
+
+    // 技能喂 addExp 经验能升到的等级（技能每级的花费即升级所需经验）
+    public int FeedSkillLevel(int skillRefid, int addExp, out int canup)
+    {
+        canup = 0;
+        ToySkill skill = Array.Find(skils, s => s != null && s.refid == skillRefid);
+        if (skill == null || skill.reference == null || skill.reference.level_effect == null)
+            return 0;
+        SkillLevelConfig[] levels = skill.reference.level_effect;
+        int lv = skill.level;
+        int left = skill.exp;
+        int used = 0;
+        while (lv < levels.Length - 1 && used < addExp)
+        {
+            int need = levels[lv].cost - left;
+            if (addExp - used < need)
+            {
+                used = addExp;
+                break;
+            }
+            used += need;
+            left = 0;
+            lv++;
+        }
+        canup = used;
+        return lv;
+    }
+
+    // 作为喂养材料时给出的经验：已升过的各级所需经验加当前经验
+    public int GetExpOut()
+    {
+        int total = exp;
+        for (int i = 0; prop != null && prop.LevelConfig != null && i < level && i < prop.LevelConfig.Length; i++)
+        {
+            total += prop.LevelConfig[i].NeedExp;
+        }
+        return total;
+    }
+
+    // 战斗力：当前等级属性按星级系数折算后的总和（同宠物面板上显示的属性）
+    public int fightVale
+    {
+        get
+        {
+            if (prop == null)
+                return 0;
+            ToyLevelUpConfig c = CurretnLeveConfig();
+            long sum = (long)c.max_hp + c.atk + c.def + c.hit + c.dodge + c.crit + c.crit_avoid
+                + c.wind_atk + c.thunder_atk + c.fire_atk + c.wind_def + c.thunder_def + c.fire_def;
+            return (int)(sum * CurretnStarLeveConfig().StarPropertyParam / 10000);
+        }
+    }
+
     // 合成升星的主宠：已到本星级的等级上限，并且还有下一星级
     public bool CanBeAdmixMain()
     {

@@ -10,4 +10,12 @@ public class ToySkill : ClientSkill
         exp = Proto.ToySkillData.get_exp(obj);
         reference = Global.sr_mgr.GetReference(refid);
     }
+
+    // 元宝直接升一级的花费（技能等级表的花费）
+    public int NeedMoney()
+    {
+        if (reference == null || reference.level_effect == null || level < 0 || level >= reference.level_effect.Length)
+            return 0;
+        return reference.level_effect[level].cost;
+    }
 }

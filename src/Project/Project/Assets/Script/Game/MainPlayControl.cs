@@ -295,6 +295,8 @@ public class MainPlayControl : MonoBehaviour, IRoleController
 		}
 		
 		ControlState.UpdateState();
+		MainPlayer.Instance.CheckQuestTimeout(Time.time);
+		CDScheduleManager.CheckCD();
 		
 		UpdateJoy();
 	}
