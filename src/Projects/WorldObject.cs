@@ -60,12 +60,12 @@ public class WorldObject : BaseObject
     public SkillController mSkillController { get; protected set; }
     public RideObject RideObject { get; protected set; }
 
-    // 挂上移动控制、动作特效与技能控制（非 UI 显示的物体）
+    // 挂上移动控制、动作特效与技能控制（非 UI 显示的物体；主角的操控只在游戏场景里）
     protected void InitializeComponent()
     {
         if (!GameObject) return;
         mActionPerformer = GameObject.AddComponent<ActionPerformer>();
-        if (IsMainPlayer())
+        if (IsMainPlayer() && GameManager.isInGame)
         {
             RoleController = GameObject.AddComponent<MainPlayControl>();
             mSkillController = GameObject.AddComponent<SkillController>();

@@ -59,5 +59,22 @@ namespace Tests.WIN
                 Assert.Equal(i, data.rankList[i].box_count);
             }
         }
+
+        // A lucky-wheel top-10 row is read from the server's LuckyWheelRankInfo: player sn, name and score.
+        [Fact]
+        public void LuckyWheelRankRow_ReadsPlayerAndScore()
+        {
+            IntPtr info = Proto.LuckyWheelRankInfo.Create();
+            Proto.LuckyWheelRankInfo.set_player_sn(info, 10086);
+            Proto.LuckyWheelRankInfo.set_name(info, "貂蝉");
+            Proto.LuckyWheelRankInfo.set_score(info, 2400);
+
+            LuckyWheelPlayerData row = LuckyWheelPlayerData.CreateFromProto(info);
+            Proto.LuckyWheelRankInfo.Free(info);
+
+            Assert.Equal(10086, row.Sn);
+            Assert.Equal("貂蝉", row.Name);
+            Assert.Equal(2400, row.Score);
+        }
     }
 }

@@ -25,7 +25,7 @@ public class MiscFightValueParamConfigProxy : MiscProxyT<FightValueParamConfig>
     /// </summary>
     public static int GetSpiritualPulseMedicinesParam(int quality)
     {
-        if (config == null || config.spirtualpulse_medicines == null || quality < 1 || quality > config.spirtualpulse_medicines.Length)
+        if (config.spirtualpulse_medicines == null || quality < 1 || quality > config.spirtualpulse_medicines.Length)
             return 0;
         return config.spirtualpulse_medicines[quality - 1];
     }
@@ -35,7 +35,7 @@ public class MiscFightValueParamConfigProxy : MiscProxyT<FightValueParamConfig>
     /// </summary>
     public static int GetSpiritualPulseSpecialMedicinesParam(int itemId)
     {
-        if (config == null || config.spirtualpulse_special_medicines == null)
+        if (config.spirtualpulse_special_medicines == null)
             return 0;
         foreach (PreciousMedicinesFightValue value in config.spirtualpulse_special_medicines)
         {

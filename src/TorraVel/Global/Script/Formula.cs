@@ -88,8 +88,8 @@ public static class Formula
     public static GodWeaponPropertyConfig GodWeaponLevelup(GodWeaponReference r, int progress)
     {
         GodWeaponPropertyConfig p = new GodWeaponPropertyConfig();
-        int[] factor = Global.config.godweapon_config != null ? Global.config.godweapon_config.factor : null;
-        if (r == null || factor == null)
+        int[] factor = Global.config.godweapon_config.factor;
+        if (factor == null)
             return p;
 
         int times = r.Level * 100 + progress;

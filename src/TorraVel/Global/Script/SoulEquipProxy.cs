@@ -25,7 +25,7 @@ public class SoulEquipProxy : MiscProxyT<SoulEquipConfig>
     /// </summary>
     public static int GetEquipPosFromIK3(int ik3)
     {
-        if (config == null || config.EquipIK3 == null)
+        if (config.EquipIK3 == null)
             return -1;
         return System.Array.IndexOf(config.EquipIK3, ik3);
     }
@@ -35,7 +35,7 @@ public class SoulEquipProxy : MiscProxyT<SoulEquipConfig>
     /// </summary>
     public static int GetEquipToSoul(int itemId)
     {
-        if (config == null || config.ExclusiveItemIds == null || config.ExclusiveSoulIds == null)
+        if (config.ExclusiveItemIds == null || config.ExclusiveSoulIds == null)
             return -1;
         int i = System.Array.IndexOf(config.ExclusiveItemIds, itemId);
         return i >= 0 && i < config.ExclusiveSoulIds.Length ? config.ExclusiveSoulIds[i] : -1;
@@ -46,7 +46,7 @@ public class SoulEquipProxy : MiscProxyT<SoulEquipConfig>
     /// </summary>
     public static SoulEquipLevelUpCostConfig GetSoulEquipLevelUpCostConfig(int stars)
     {
-        return config == null ? null : Get(config.LevelUpCost, stars);
+        return Get(config.LevelUpCost, stars);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ public class SoulEquipProxy : MiscProxyT<SoulEquipConfig>
     /// </summary>
     public static SoulEquipLevelUpCostConfig GetSoulEquipRecastBackConfig(int stars)
     {
-        return config == null ? null : Get(config.RecastBack, stars);
+        return Get(config.RecastBack, stars);
     }
 
     static SoulEquipLevelUpCostConfig Get(SoulEquipLevelUpCostConfig[] configs, int stars)

@@ -41,9 +41,6 @@ public class Treasury
     public static bool IsTreasuryRange()
     {
         MainPlayer player = MainPlayer.Instance;
-        if (player == null)
-            return false;
-
         for (int i = 0; i < player.bagSize; ++i)
         {
             ClientItem ci = player.Bag[i];

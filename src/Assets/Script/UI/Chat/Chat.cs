@@ -56,7 +56,7 @@ public class Chat
         chat.isVip = chat.vipLevel > 0;
 
         //别人对自己的私聊, 记下这个玩家
-        if (chat.channelType == (int)ChatSystem.ChannelType.Private && MainPlayer.Instance != null && chat.senderSN != MainPlayer.Instance.Sn)
+        if (chat.channelType == (int)ChatSystem.ChannelType.Private && chat.senderSN != MainPlayer.Instance.Sn)
         {
             RecentPlayer player = new RecentPlayer();
             player.playerName = chat.senderName;

@@ -61,6 +61,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
         if (GameManager.isInGame && !UIManager.IsSpecielUIEffect)
         {
             UIManager.OpenSpecielUIFace();
+            LOG.Trace("MianFaceUI: 主界面显示 {0}", IsShow());
         }
     }
 

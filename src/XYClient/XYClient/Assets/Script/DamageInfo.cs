@@ -38,6 +38,11 @@ public class DamageInfo : MonoBehaviour
         return result;
     }
 
+    public static string getNumberString(float value, NumberType type)
+    {
+        return getNumberString((int)value, type);
+    }
+
     public static string getSignedNumberString(int value, NumberType type)
     {
         char cType = '0';

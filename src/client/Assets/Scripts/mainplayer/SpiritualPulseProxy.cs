@@ -23,7 +23,7 @@ public class SpiritualPulseProxy : MiscProxyT<SpiritualPulseConfig>
 
     static SpiritualPulseInfoConfig Layer(int layer)
     {
-        if (config == null || config.Infos == null || layer < 1 || layer > config.Infos.Length)
+        if (config.Infos == null || layer < 1 || layer > config.Infos.Length)
             return null;
         return config.Infos[layer - 1];
     }
@@ -75,7 +75,7 @@ public class SpiritualPulseProxy : MiscProxyT<SpiritualPulseConfig>
 
     public static PulpWashingConfig QualityInfo(int washingId)
     {
-        if (config == null || config.PulpWashing == null || washingId < 1 || washingId > config.PulpWashing.Length)
+        if (config.PulpWashing == null || washingId < 1 || washingId > config.PulpWashing.Length)
             return null;
         return config.PulpWashing[washingId - 1];
     }
@@ -85,7 +85,7 @@ public class SpiritualPulseProxy : MiscProxyT<SpiritualPulseConfig>
     /// </summary>
     public static int MaxQuality()
     {
-        return config == null || config.PulpWashing == null ? 0 : config.PulpWashing.Length;
+        return config.PulpWashing == null ? 0 : config.PulpWashing.Length;
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ public class SpiritualPulseProxy : MiscProxyT<SpiritualPulseConfig>
     /// </summary>
     public static RolePropertyConfig GetMedicineProperty(int itemId)
     {
-        if (config == null || config.medicine_effect_config == null)
+        if (config.medicine_effect_config == null)
             return null;
         foreach (PreciousMedicinesEffect effect in config.medicine_effect_config)
         {
@@ -108,8 +108,6 @@ public class SpiritualPulseProxy : MiscProxyT<SpiritualPulseConfig>
     /// </summary>
     public static PreciousMedicinesRecycle GetPreciousMedicinesRecycle(int needInfo)
     {
-        if (config == null)
-            return null;
         PreciousMedicinesRecycle recycle = FindRecycle(config.medicine_recycle_config, needInfo);
         return recycle != null ? recycle : FindRecycle(config.special_medicine_recycle_config, needInfo);
     }

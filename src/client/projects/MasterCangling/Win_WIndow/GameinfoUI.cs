@@ -11,7 +11,10 @@ public class GameinfoUI : MonoBehaviour
 
     public void SetMessge(string messge, float time, bool addani, int offset, int speed)
     {
-        LOG.Trace("GameinfoUI: {0}", messge);
+        if (!gameObject.activeSelf || Info.text != messge)
+        {
+            LOG.Trace("GameinfoUI: {0}", messge);
+        }
         gameObject.SetActive(true);
         Info.text = messge;
         Info.transform.localPosition = new Vector3(0, offset, 0);
