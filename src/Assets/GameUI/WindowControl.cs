@@ -163,6 +163,7 @@ public static class WindowControl
             }
 
             CheckWindowCoExist(wind, go);
+            LOG.Trace("WindowControl: {0}({1}) 显示, 显示中的窗口 {2}", name, wind, string.Join(",", new List<int>(WindowsShow.Keys).FindAll(CheckWindowShow)));
 
             if (fullscreen)
             {
