@@ -411,24 +411,11 @@ public class SpringPosition : MonoBehaviour
 /// <summary>Plays an animation clip forward or back (AnimationOrTween.Direction); nothing is animated here.</summary>
 public class ActiveAnimation : MonoBehaviour
 {
-    public delegate void OnFinished(ActiveAnimation anim);
-
-    public OnFinished onFinished;
-    public GameObject eventReceiver;
-    public string callWhenFinished;
-
-    Animation mAnim;
-    int mLastDirection = 0;
-
-    public bool isPlaying { get { return false; } }
-
     static public ActiveAnimation Play(Animation anim, System.Enum playDirection)
     {
         if (anim == null) return null;
         ActiveAnimation aa = anim.GetComponent<ActiveAnimation>();
         if (aa == null) aa = anim.gameObject.AddComponent<ActiveAnimation>();
-        aa.mAnim = anim;
-        aa.mLastDirection = System.Convert.ToInt32(playDirection);
         aa.enabled = true;
         return aa;
     }

@@ -64,6 +64,11 @@ public class Global
     public static RoleReference[,] player_property = new RoleReference[4, 101];
     public static SoulDeployReference[,] deploy_property = new SoulDeployReference[8, 13];
 
+    internal static ItemReferenceManager item_mgr = new ItemReferenceManager();
+    internal static QuestReferenceManager quest_mgr = new QuestReferenceManager();
+    internal static ActivityManager activity_mgr = new ActivityManager();
+    internal static ScheudleManager schedule_mgr = new ScheudleManager();
+
     // ---- P5 UI ----
     public static bool InCrossServer { get { return IsCrossing; } }   // 在跨服中（界面据此禁止跨服时不能用的功能）
 

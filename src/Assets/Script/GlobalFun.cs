@@ -115,4 +115,58 @@ public static class GlobalFun
         }
         return Vector3.zero;
     }
+
+    /// <summary>
+    /// 带阵营颜色的阵营名
+    /// </summary>
+    public static string GetCampColorName(int camp)
+    {
+        return CampType.GetCampColorName(camp);
+    }
+
+    /// <summary>
+    /// 阵营的国名（蜀国、魏国、吴国）
+    /// </summary>
+    public static string GetSpecielCampName(int camp)
+    {
+        switch (camp)
+        {
+            case 0: return ErrorCodes.GetText(ErrorCodes.CAMP_SHU_GUO);
+            case 1: return ErrorCodes.GetText(ErrorCodes.CAMP_WEI_GUO);
+            case 2: return ErrorCodes.GetText(ErrorCodes.CAMP_WU_GUO);
+        }
+        return string.Empty;
+    }
+
+    private static readonly string[] ChineseDigits = { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
+
+    /// <summary>
+    /// 品质（阶）的中文写法：3 → "三阶"；withStep 为 false 时只有数字 "三"
+    /// </summary>
+    public static string getQualityLevelZh(int level, bool withStep = true)
+    {
+        string number;
+        if (level < 10)
+        {
+            number = ChineseDigits[level];
+        }
+        else
+        {
+            number = (level / 10 > 1 ? ChineseDigits[level / 10] : string.Empty) + "十" + (level % 10 > 0 ? ChineseDigits[level % 10] : string.Empty);
+        }
+        return withStep ? number + "阶" : number;
+    }
+
+    /// <summary>
+    /// 隐藏属性变化时的提示：该隐藏属性的描述；index 无效（没有隐藏属性）时为空
+    /// </summary>
+    public static string getHiddenChangedPrompt(int index)
+    {
+        HiddenAttrsConfig config = Global.config.hidden_attr_config;
+        if (config == null || config.attrs == null || index < 0 || index >= config.attrs.Length)
+        {
+            return string.Empty;
+        }
+        return config.attrs[index].Comment;
+    }
 }

@@ -9,5 +9,6 @@ namespace G9ZModel
         public string MeshPath;
         public TextureConfig[] Textures = new TextureConfig[0];
         public EffectConfig[] Effects = new EffectConfig[0];
+        public Vector3 Rotation;    // 模型的局部欧拉角
     }
 }

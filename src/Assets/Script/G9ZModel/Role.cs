@@ -14,5 +14,7 @@ namespace G9ZModel
         public Vector3 ColliderBoxSize;
         public float TitleHeight;
         public AnimationConfig[] Animations = new AnimationConfig[0];
+        public int RideId;          // 非玩家角色的坐骑外观，0 为无
+        public string RootBone;
     }
 }

@@ -38,6 +38,7 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
     void Awake()
     {
         instance_ = this;
+        pushClientItemUI.gameObject.SetActive(false);   // 有新物品推送时才显示
     }
 
     void OnDestroy()
