@@ -12,54 +12,11 @@
 //   send PATH METHOD       SendMessage(METHOD) to the GameObject at PATH, as a button wired in a scene
 //                          (UIButtonMessage: target + function name) would; scenes are not in the repo
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
 
 static class Program
 {
-    // Scene name -> the game's scripts at its root (read off the code: LevelSelect starts the game,
-    // AsyncLevelLoader.LoadLevel goes through the "AsyncLevelLoader" scene to "Login", "RoleSelection", "Main").
-    static readonly (string Scene, string[] Roots)[] Scenes =
-    {
-        ("LevelSelect", new[] { "LevelSelect" }),
-        ("AsyncLevelLoader", new[] { "AsyncLevelLoader" }),
-        ("Login", new[] { "GameLoginUI" }),
-        ("RoleSelection", new[] { "RoleSelectUI" }),
-        ("Main", new[] { "EventObjectManager" }),
-    };
-
-    // Window prefab (GameUIDefine's UIDefineAttribute name, loaded from UI/UIPrefab/) -> its script, where the names
-    // differ (the others carry the script of their own name, or get it from GetComponent on the placeholder).
-    static readonly (string Prefab, string Script)[] Prefabs =
-    {
-        ("Mianface", "MianFaceUI"),
-        ("MainfaceChat", "MianFaceChatUI"),
-        ("taskmianface", "TaskMianFaceUI"),
-        ("GameMessge", "GameMessgeUI"),
-        ("CommonMsgBox", "CommonMsgBoxUI"),
-        ("ModalDlg1", "ModalDlg1UI"),
-        ("NoviceGuide", "NoviceGuideUI"),
-        ("EquipEnchanceMain", "EquipEnchanceMainUI"),
-        ("ReliveDialogImmedUI", "ReliveDialogImmediate"),
-        ("GroupOprateMember", "GroupOperateMemberView"),
-        ("HeadUI", "HeadUIManager"),
-        ("ItemTip", "ItemTipUI"),
-        ("EquipTip", "EquipTipUI"),
-        ("CompareEquipTip", "CompareEquipTipUI"),
-        ("skill", "SkillUI"),
-        ("SkillTips", "SkillTipsUI"),
-        ("storyDumplicate", "StoryDumplicate"),
-        ("Reward", "DungeonResult"),
-        ("EliteDungeonResult", "EliteDumplicateResult"),
-        ("LittleAssistant", "LittleAssistantUI"),
-        ("Recharge", "RechargeView"),
-        ("Chat", "ChatUI"),
-        ("MagicWeapon", "MagicWeaponView"),
-        ("SpiritualPulseUI", "SpiritualPulseView"),
-        ("HotActivity", "HotContainer"),
-    };
-
     const int PathWaitFrames = 300;
 
     static int Main(string[] args)
@@ -79,12 +36,7 @@ static class Program
             }
         }
 
-        EngineLoop.AddScriptAssembly(Assembly.Load("Assembly-CSharp"));
-        EngineLoop.AddScriptAssembly(Assembly.Load("NGUI"));
-        foreach (var (scene, roots) in Scenes)
-            EngineLoop.RegisterScene(scene, roots);
-        foreach (var (prefab, script) in Prefabs)
-            EngineLoop.RegisterPrefabScript(prefab, script);
+        GameTables.Register();
 
         Queue<string> steps = new Queue<string>();
         if (inputFile != null)
@@ -95,7 +47,7 @@ static class Program
         bool reached = false;
         EngineLoop.SceneLoaded += name => { if (name == untilScene) reached = true; };
 
-        EngineLoop.LoadScene(Scenes[0].Scene);
+        EngineLoop.LoadScene(GameTables.FirstScene);
         int waitUntil = 0, pathWait = 0;
         while (maxFrames < 0 || EngineLoop.FrameCount < maxFrames)
         {

@@ -84,6 +84,10 @@ namespace GameServer
             catch (ObjectDisposedException)
             {
             }
+            catch (InvalidOperationException)
+            {
+                // Stop() 之后
+            }
         }
 
         internal event Action<Session> Connected;

@@ -77,7 +77,8 @@ namespace UnityEngine
             get { return dataPath; }
         }
 
-        /// <summary>A writable folder: $GAME_PERSISTENT_DIR, or a folder under the system's temp folder.</summary>
+        /// <summary>A writable folder: $GAME_PERSISTENT_DIR, or a folder under the system's temp folder, one for each
+        /// data/ folder (so that two checkouts on one machine do not share it).</summary>
         public static string persistentDataPath
         {
             get
@@ -86,12 +87,20 @@ namespace UnityEngine
                 {
                     string env = Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR");
                     s_PersistentDir = !string.IsNullOrEmpty(env) ? Path.GetFullPath(env)
-                        : Path.Combine(Path.GetTempPath(), "unity-standin-persistent");
+                        : Path.Combine(Path.GetTempPath(), "unity-standin-persistent", DataDirKey());
                     s_PersistentDir = s_PersistentDir.Replace('\\', '/').TrimEnd('/');
                     Directory.CreateDirectory(s_PersistentDir);
                 }
                 return s_PersistentDir;
             }
+        }
+
+        static string DataDirKey()
+        {
+            uint h = 2166136261;
+            foreach (char c in dataPath)
+                h = (h ^ c) * 16777619;
+            return h.ToString("x8");
         }
 
         public static string temporaryCachePath

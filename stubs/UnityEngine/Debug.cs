@@ -44,6 +44,11 @@ namespace UnityEngine
 
         public static void LogException(Exception exception, Object context) { LogException(exception); }
 
+        internal static void LogExceptionText(string text, string stack)
+        {
+            Write("Exception: ", text, LogType.Exception, stack);
+        }
+
         public static void Assert(bool condition)
         {
             if (!condition)

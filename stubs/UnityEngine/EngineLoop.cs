@@ -63,6 +63,7 @@ namespace UnityEngine.StandIn
         public static void RegisterPrefabScript(string prefabName, string scriptType)
         {
             s_PrefabScripts[prefabName] = scriptType;
+            Resources.ForgetPlaceholder(prefabName);
         }
 
         internal static string PrefabScriptName(string prefabName)
@@ -745,9 +746,16 @@ namespace UnityEngine.StandIn
             }
         }
 
+        /// <summary>An exception out of a script, logged as Unity does and without the stand-in's reflection frames.</summary>
         internal static void LogException(Exception ex)
         {
-            Debug.LogException(ex);
+            string text = ex.ToString();
+            int cut = text.IndexOf("\n   at System.Reflection.", StringComparison.Ordinal);
+            if (cut < 0)
+                cut = text.IndexOf("\n   at UnityEngine.StandIn.", StringComparison.Ordinal);
+            if (cut > 0)
+                text = text.Substring(0, cut);
+            Debug.LogExceptionText(text.TrimEnd('\r'), ex.StackTrace);
         }
 
         /// <summary>SendMessage: calls the method on every script of the object that has it (not on inactive objects,

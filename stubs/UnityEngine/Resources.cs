@@ -4,7 +4,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using System.Text.Json;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -35,6 +37,20 @@ namespace UnityEngine
             }
             ext = null;
             return null;
+        }
+
+        /// <summary>Drops a cached placeholder prefab of that name (its script was registered after it was made).</summary>
+        internal static void ForgetPlaceholder(string name)
+        {
+            List<string> keys = new List<string>();
+            foreach (KeyValuePair<string, Object> kv in s_Cache)
+            {
+                GameObject go = kv.Value as GameObject;
+                if (go != null && go.m_Placeholder && go.m_IsAsset && Path.GetFileName(kv.Key.Split('|')[0]) == name)
+                    keys.Add(kv.Key);
+            }
+            foreach (string k in keys)
+                s_Cache.Remove(k);
         }
 
         public static Object Load(string path)
@@ -178,9 +194,11 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A bundle read through WWW: the repo holds no Unity bundles, so its main asset is a placeholder named
-    /// after the bundle's file: a blank Texture2D (.tex), AudioClip (.audio), AnimationClip (.action, .anim) or a
-    /// placeholder prefab GameObject (.go and the rest); a TextAsset of the bytes when asked for one.</summary>
+    /// <summary>A bundle read through WWW. The repo holds no Unity bundles: a bundle file in data/ that is a JSON object
+    /// with "$type" (a ScriptableObject type of the game, e.g. {"$type": "G9ZModel.Role", "ApprId": 10001, ...}) has
+    /// that object, its fields set from the JSON, as main asset; otherwise the main asset is a placeholder named after
+    /// the bundle's file: a blank Texture2D (.tex), AudioClip (.audio), AnimationClip (.action, .anim) or a placeholder
+    /// prefab GameObject (.go and the rest). A TextAsset of the bytes when asked for one.</summary>
     public class AssetBundle : Object
     {
         static readonly string[] s_BundleExt = { ".go", ".tex", ".audio", ".action", ".anim", ".scene", ".assetbundle", ".unity3d", ".prefab", ".mat" };
@@ -220,6 +238,8 @@ namespace UnityEngine
             get
             {
                 if (m_Main == null)
+                    m_Main = FromJson(m_Bytes);
+                if (m_Main == null)
                 {
                     if (m_Ext == ".tex")
                         m_Main = new Texture2D(2, 2);
@@ -232,6 +252,43 @@ namespace UnityEngine
                     m_Main.name = name;
                 }
                 return m_Main;
+            }
+        }
+
+        static Object FromJson(byte[] bytes)
+        {
+            string text = Encoding.UTF8.GetString(bytes ?? new byte[0]).Trim('\uFEFF', ' ', '\t', '\r', '\n');
+            if (!text.StartsWith("{"))
+                return null;
+            try
+            {
+                using (JsonDocument doc = JsonDocument.Parse(text))
+                {
+                    JsonElement typeName;
+                    if (!doc.RootElement.TryGetProperty("$type", out typeName))
+                        return null;
+                    Type type = EngineLoop.FindType(typeName.GetString());
+                    if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type))
+                    {
+                        Debug.LogError("[engine] asset type not found: " + typeName.GetString());
+                        return null;
+                    }
+                    ScriptableObject o = ScriptableObject.CreateInstance(type);
+                    JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+                    foreach (JsonProperty p in doc.RootElement.EnumerateObject())
+                    {
+                        FieldInfo f = type.GetField(p.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (f == null || !EngineLoop.IsSerialized(f))
+                            continue;
+                        f.SetValue(o, JsonSerializer.Deserialize(p.Value.GetRawText(), f.FieldType, options));
+                    }
+                    return o;
+                }
+            }
+            catch (Exception ex)
+            {
+                Debug.LogError("[engine] asset JSON: " + ex.Message);
+                return null;
             }
         }
 

@@ -22,13 +22,23 @@ namespace Tests.P1
             Global.server_version.assetlist = new List<string> { "a,res/a.txt,2", "b,res/b.txt,3", "c,res/c.txt,1", "d,res/d.txt,2" };
             Global.update_list.Clear();
 
-            IEnumerator e = new PrepareUpdateLoader(0, 1).Execute();
-            while (e.MoveNext())
+            try
             {
-            }
+                IEnumerator e = new PrepareUpdateLoader(0, 1).Execute();
+                while (e.MoveNext())
+                {
+                }
 
-            List<string> names = Global.update_list.ConvertAll(ai => ai.name + ai.revision);
-            Assert.Equal(new List<string> { "a2", "c1" }, names);
+                List<string> names = Global.update_list.ConvertAll(ai => ai.name + ai.revision);
+                Assert.Equal(new List<string> { "a2", "c1" }, names);
+            }
+            finally
+            {
+                // the start (StartTests) begins with an empty update list and table, as the game does
+                Global.update_list.Clear();
+                Global.asset_table = new LocalAssetTable();
+                Global.server_version = null;
+            }
         }
     }
 }

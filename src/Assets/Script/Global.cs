@@ -6,6 +6,10 @@ public class Global
 {
     // ---- P1 start: edition, versions, urls, server list ----
     public static int edition_type = 0;
+    public enum EDITION
+    {
+        FACE = 6,   // Facebook 版（时装界面不显示战力，显示提示）
+    }
     public static bool IsSoutheastAsia
     {
         get { return edition_type == Common.NETWORKEDITION.TYPE_DONGNANYA; }

@@ -208,10 +208,7 @@ static class GameLogin
     static void OnPlayerData(IntPtr ptr)
     {
         MainPlayer player = MainPlayer.Instance;
-        player.Sn = Proto.DBPlayer.get_sn(ptr);
-        player.Name = Proto.DBPlayer.get_name(ptr);
-        player.Apprid = Proto.DBPlayer.get_apprid(ptr);
-        player.ReadBase(Proto.DBPlayer.get_base(ptr));
+        player.ReadAll(ptr);
         Debug.Log(string.Format("GameLogin: main player {0} {1} occupation {2} camp {3} level {4}", player.Sn, player.Name, player.Occupation, player.Camp, player.Level));
     }
 

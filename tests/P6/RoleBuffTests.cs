@@ -6,7 +6,6 @@ using Xunit;
 namespace Tests.P6
 {
     // 角色身上的 BUFF：服务器的 SyncEvent（buff add=true 带 Proto.Buff / add=false 带 ref_id）经 ClientRole.Sync 加上、去掉
-    // （待 ClientRole 进入构建后改名为 .cs）
     public class RoleBuffTests
     {
         static void LoadBuffTable()

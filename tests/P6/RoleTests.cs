@@ -4,7 +4,6 @@ using Xunit;
 namespace Tests.P6
 {
     // 地图上的角色：进入地图的 ClientRole 登记后按 SN、名字可找到，离开后移除并通知
-    // （待 ClientRole 进入构建后改名为 .cs）
     public class RoleTests
     {
         static ClientRole Appear(int sn, string name)

@@ -9,7 +9,6 @@ namespace Tests.P6
 {
     // 复活：主角选择回城复活时，经 NetworkManager 发出 Misc 包（item_relive 的序号为 E_Relive_OnTown）
     // 本机的监听端口当作服务器，读出客户端发来的帧
-    // （待 MainPlayer 进入构建后改名为 .cs）
     public class ReliveTests
     {
         static readonly Assembly Game = typeof(ClientBuff).Assembly;

@@ -5,7 +5,6 @@ using Xunit;
 namespace Tests.P6
 {
     // 死亡与复活：服务器同步的状态位 STATE_DEAD 让主角进入死亡（通知 OnEvent_MainPlayerDeadStateChanged），清除后复活
-    // （待 MainPlayer 进入构建后改名为 .cs）
     public class DeathTests
     {
         static readonly Assembly Game = typeof(ClientBuff).Assembly;

@@ -6,7 +6,6 @@ using Xunit;
 namespace Tests.P6
 {
     // 背包：服务器的 C2SItem（加物品、数量变化）经 MainPlayer 登记的 ITEM_MAIN 处理进入背包；叠加、移除与背包满
-    // （待 MainPlayer 进入构建后改名为 .cs）
     public class BagTests
     {
         static readonly Assembly Game = typeof(ClientBuff).Assembly;

@@ -1,0 +1,88 @@
+// The host's tables of what Unity's scenes and prefabs hold (the repo has neither): scene name -> root scripts, and
+// window prefab -> script where the names differ. Public so that tests can register the same tables before they run.
+using System.Reflection;
+using UnityEngine.StandIn;
+
+public static class GameTables
+{
+    public const string FirstScene = "LevelSelect";
+
+    // Scene name -> the game's scripts at its root (read off the code: LevelSelect starts the game,
+    // AsyncLevelLoader.LoadLevel goes through the "AsyncLevelLoader" scene to "Login", "RoleSelection", "Main").
+    public static readonly (string Scene, string[] Roots)[] Scenes =
+    {
+        ("LevelSelect", new[] { "LevelSelect" }),
+        ("AsyncLevelLoader", new[] { "AsyncLevelLoader" }),
+        ("Login", new[] { "GameLoginUI" }),
+        ("RoleSelection", new[] { "RoleSelectUI" }),
+        ("Main", new[] { "EventObjectManager" }),
+    };
+
+    // Window prefab (GameUIDefine's UIDefineAttribute name, loaded from UI/UIPrefab/) -> its script, where the names
+    // differ (the others carry the script of their own name, or get it from GetComponent on the placeholder).
+    public static readonly (string Prefab, string Script)[] Prefabs =
+    {
+        ("Mianface", "MianFaceUI"),
+        ("MainfaceChat", "MianFaceChatUI"),
+        ("taskmianface", "TaskMianFaceUI"),
+        ("GameMessge", "GameMessgeUI"),
+        ("CommonMsgBox", "CommonMsgBoxUI"),
+        ("ModalDlg1", "ModalDlg1UI"),
+        ("NoviceGuide", "NoviceGuideUI"),
+        ("EquipEnchanceMain", "EquipEnchanceMainUI"),
+        ("ReliveDialogImmedUI", "ReliveDialogImmediate"),
+        ("GroupOprateMember", "GroupOperateMemberView"),
+        ("HeadUI", "HeadUIManager"),
+        ("ItemTip", "ItemTipUI"),
+        ("EquipTip", "EquipTipUI"),
+        ("CompareEquipTip", "CompareEquipTipUI"),
+        ("skill", "SkillUI"),
+        ("SkillTips", "SkillTipsUI"),
+        ("storyDumplicate", "StoryDumplicate"),
+        ("Reward", "DungeonResult"),
+        ("EliteDungeonResult", "EliteDumplicateResult"),
+        ("LittleAssistant", "LittleAssistantUI"),
+        ("Recharge", "RechargeView"),
+        ("Chat", "ChatUI"),
+        ("MagicWeapon", "MagicWeaponView"),
+        ("SpiritualPulseUI", "SpiritualPulseView"),
+        ("HotActivity", "HotContainer"),
+        ("ActivitySignIn", "SignInUI"),
+        ("OffLineExp", "OfflineExpUI"),
+        ("MoneyTree", "MoneyTreeUI"),
+        ("ConsumeAward", "ConsumeView"),
+        ("ConsumeIngotAward", "ConsumeIngotUI"),
+        ("VIPTLAward", "VipTLAwardView"),
+        ("ActivityGiftKey", "CDKeyUI"),
+        ("ActivityLevelGift", "SignOrLevelGiftUI"),
+        ("RechargeAwardN1Select", "RechargeAwardN1SelectView"),
+        ("Shop", "ShopUI"),
+        ("MianPlayerProperty", "MainPlayerUI"),
+        ("SealedBook", "SealedBookUI"),
+        ("Astrology", "AstrologyUI"),
+        ("ActivitySign", "ActivitySignUI"),
+        ("CastSoulWindow", "MagicWeaponCastSoulWindow"),
+        ("EquipCompose", "EquipComposeUI"),
+        ("GroupContribute", "GroupContribution"),
+        ("TlPayBackIngegral", "HotTlPayBackIntegral"),
+        ("Creategroup", "CreateGroupView"),
+        ("Group", "GroupView"),
+        ("MAZEUI", "MazeUI"),
+    };
+
+    static bool s_Registered;
+
+    /// <summary>Finds the game's scripts (Assembly-CSharp, NGUI) and registers the scenes and prefabs with the engine.</summary>
+    public static void Register()
+    {
+        if (s_Registered)
+            return;
+        s_Registered = true;
+        EngineLoop.AddScriptAssembly(Assembly.Load("Assembly-CSharp"));
+        EngineLoop.AddScriptAssembly(Assembly.Load("NGUI"));
+        foreach (var (scene, roots) in Scenes)
+            EngineLoop.RegisterScene(scene, roots);
+        foreach (var (prefab, script) in Prefabs)
+            EngineLoop.RegisterPrefabScript(prefab, script);
+    }
+}

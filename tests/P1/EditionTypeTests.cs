@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P1
+{
+    // LevelSelect reads res/TXT/EditionType.txt: edition_type as a number or as a field name of EditionType;
+    // a missing or empty file is logged and the start goes on with the edition it has.
+    public class EditionTypeTests
+    {
+        static EditionTypeTests()
+        {
+            EngineLoop.AddScriptAssembly(typeof(LevelSelect).Assembly);
+        }
+
+        static string RunLevelSelect(string editionFile)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p1-edition-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir + "res/TXT");
+            if (editionFile != null)
+            {
+                File.WriteAllText(dir + "res/TXT/EditionType.txt", editionFile);
+            }
+            Global.edition_type = -1;
+            EngineLoop.RegisterScene("LevelSelect", "LevelSelect");
+            EngineLoop.RegisterScene("AsyncLevelLoader");
+            EngineLoop.LoadScene("LevelSelect");
+            EngineLoop.Step();  // LevelSelect.Start: XYDirectory.Init, LoadEditionType waits a frame
+            typeof(XYDirectory).GetProperty("Res").SetValue(null, dir);
+            return StartTests.Run(() => EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
+        }
+
+        [Fact]
+        public void EditionType_ByNumber()
+        {
+            RunLevelSelect("{\"edition_type\": 3}");
+            Assert.Equal(3, Global.edition_type);
+            Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
+        }
+
+        [Fact]
+        public void EditionType_ByName_IsUpperCasedToTheField()
+        {
+            RunLevelSelect("\uFEFF{\"edition_type\": \"en_oversea\"}");
+            Assert.Equal((int)EditionType.EN_OVERSEA, Global.edition_type);
+        }
+
+        [Fact]
+        public void EditionType_MissingFile_IsLoggedAndTheStartGoesOn()
+        {
+            string log = RunLevelSelect(null);
+            Assert.Contains("WWW download:", log);
+            Assert.Equal(-1, Global.edition_type);
+            Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
+        }
+
+        [Fact]
+        public void EditionType_EmptyFile_TheStartGoesOn()
+        {
+            string log = RunLevelSelect("");
+            Assert.Contains("res/TXT/EditionType.txt", log);
+            Assert.Equal(-1, Global.edition_type);
+            Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
+        }
+    }
+}
