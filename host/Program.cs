@@ -1,5 +1,5 @@
-// The short example that does Unity's part and no more: it registers the scenes (name -> root scripts), loads the
-// first scene, runs frames and feeds the player's input from a file of steps. Its output is the game's log.
+// The short example that does Unity's part and no more: it registers the scenes and prefabs (GameTables.cs), loads
+// the first scene, runs frames and feeds the player's input from a file of steps. Its output is the game's log.
 //
 //   dotnet run --project host -- [--frames N] [--until-scene NAME] [--input FILE]
 //

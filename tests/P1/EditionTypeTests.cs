@@ -22,20 +22,33 @@ namespace Tests.P1
             {
                 File.WriteAllText(dir + "res/TXT/EditionType.txt", editionFile);
             }
+            int before = Global.edition_type;
             Global.edition_type = -1;
-            EngineLoop.RegisterScene("LevelSelect", "LevelSelect");
-            EngineLoop.RegisterScene("AsyncLevelLoader");
-            EngineLoop.LoadScene("LevelSelect");
-            EngineLoop.Step();  // LevelSelect.Start: XYDirectory.Init, LoadEditionType waits a frame
-            typeof(XYDirectory).GetProperty("Res").SetValue(null, dir);
-            return StartTests.Run(() => EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
+            StartTests.RegisterHostScenes();
+            EngineLoop.RegisterScene("AsyncLevelLoader");   // the start goes as far as the loading scene, no further
+            try
+            {
+                EngineLoop.LoadScene("LevelSelect");
+                EngineLoop.Step();  // LevelSelect.Start: XYDirectory.Init, LoadEditionType waits a frame
+                typeof(XYDirectory).GetProperty("Res").SetValue(null, dir);
+                return StartTests.Run(() => EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
+            }
+            finally
+            {
+                StartTests.RegisterHostScenes();
+                XYDirectory.Init();
+                edition_ = Global.edition_type;
+                Global.edition_type = before;
+            }
         }
+
+        static int edition_;    // the edition the start read
 
         [Fact]
         public void EditionType_ByNumber()
         {
             RunLevelSelect("{\"edition_type\": 3}");
-            Assert.Equal(3, Global.edition_type);
+            Assert.Equal(3, edition_);
             Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
         }
 
@@ -43,7 +56,7 @@ namespace Tests.P1
         public void EditionType_ByName_IsUpperCasedToTheField()
         {
             RunLevelSelect("\uFEFF{\"edition_type\": \"en_oversea\"}");
-            Assert.Equal((int)EditionType.EN_OVERSEA, Global.edition_type);
+            Assert.Equal((int)EditionType.EN_OVERSEA, edition_);
         }
 
         [Fact]
@@ -51,7 +64,7 @@ namespace Tests.P1
         {
             string log = RunLevelSelect(null);
             Assert.Contains("WWW download:", log);
-            Assert.Equal(-1, Global.edition_type);
+            Assert.Equal(-1, edition_);
             Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
         }
 
@@ -60,7 +73,7 @@ namespace Tests.P1
         {
             string log = RunLevelSelect("");
             Assert.Contains("res/TXT/EditionType.txt", log);
-            Assert.Equal(-1, Global.edition_type);
+            Assert.Equal(-1, edition_);
             Assert.Equal("AsyncLevelLoader", EngineLoop.LoadedSceneName);
         }
     }

@@ -19,6 +19,16 @@ namespace Tests.P1
             EngineLoop.AddScriptAssembly(typeof(LevelSelect).Assembly);
         }
 
+        // the host's scene table (host/Program.cs)
+        internal static void RegisterHostScenes()
+        {
+            EngineLoop.RegisterScene("LevelSelect", "LevelSelect");
+            EngineLoop.RegisterScene("AsyncLevelLoader", "AsyncLevelLoader");
+            EngineLoop.RegisterScene("Login", "GameLoginUI");
+            EngineLoop.RegisterScene("RoleSelection", "RoleSelectUI");
+            EngineLoop.RegisterScene("Main", "EventObjectManager");
+        }
+
         internal static string Run(Func<bool> until, int maxFrames)
         {
             TextWriter old = Console.Out;
@@ -48,9 +58,7 @@ namespace Tests.P1
             File.Delete(Application.persistentDataPath + "/version.txt");
             Global.asset_table = new LocalAssetTable();
             Global.update_list.Clear();
-            EngineLoop.RegisterScene("LevelSelect", "LevelSelect");
-            EngineLoop.RegisterScene("AsyncLevelLoader", "AsyncLevelLoader");
-            EngineLoop.RegisterScene("Login");
+            RegisterHostScenes();
 
             EngineLoop.LoadScene("LevelSelect");
             string log = Run(() => EngineLoop.LoadedSceneName == "Login", 5000);

@@ -39,6 +39,9 @@ namespace Tests.P6
                 {
                     NetworkStream s = server.GetStream();
                     s.ReadTimeout = 5000;
+                    // 连接是异步完成的，连上之前 Send 会丢包
+                    for (int i = 0; i < 500 && !NetworkManager.IsConnected(); i++)
+                        System.Threading.Thread.Sleep(10);
 
                     Type mp = Game.GetType("MainPlayer", true);
                     object player = mp.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
