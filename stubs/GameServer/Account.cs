@@ -21,5 +21,9 @@ namespace GameServer
         public int Map;
         public float X;
         public float Y;
+        public int Hp = 100;
+        public int BagSize = 60;
+        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
+        public List<int> Skills = new List<int>();      // 技能refid (1级)
     }
 }

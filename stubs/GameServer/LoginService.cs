@@ -141,6 +141,10 @@ namespace GameServer
                     SaveTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
                     Map = server_.StartMap,
                 };
+                // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
+                role.Bag.Add(new[] { 0, 20001, 5 });
+                role.Bag.Add(new[] { 1, 30001, 1 });
+                role.Skills.Add(1001);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -213,6 +217,10 @@ namespace GameServer
             ServerProto.PlayerBase.set_occupation(b, role.Occupation);
             ServerProto.PlayerBase.set_level(b, role.Level);
             ServerProto.PlayerBase.set_camp(b, role.Camp);
+            ServerProto.PlayerBase.set_hp(b, role.Hp);
+            ServerProto.PlayerBase.set_exp(b, 0);
+            ServerProto.PlayerBase.set_money(b, 0);
+            ServerProto.PlayerBase.set_bag_size(b, role.BagSize);
             ServerProto.PlayerBase.set_x(b, role.X);
             ServerProto.PlayerBase.set_y(b, role.Y);
         }
@@ -244,6 +252,25 @@ namespace GameServer
             ServerProto.DBPlayer.set_account(player, session.Account.Name);
             ServerProto.DBPlayer.set_apprid(player, 10001 + role.Occupation);     // 同客户端 ClientRole.GetAppridByOcc
             WriteBase(Proto.DBPlayer.get_base(player), role);
+            IntPtr bag = Proto.DBPlayer.get_item(player);
+            foreach (int[] slot in role.Bag)
+            {
+                Proto.ItemArray.add_index(bag, slot[0]);
+                IntPtr item = Proto.ItemArray.add_item(bag);
+                Proto.Item.set_sn(item, role.Sn * 100 + slot[0]);
+                Proto.Item.set_refid(item, slot[1]);
+                Proto.Item.set_count(item, slot[2]);
+            }
+            IntPtr skills = Proto.DBPlayer.get_skill(player);
+            foreach (int refid in role.Skills)
+            {
+                IntPtr skill = Proto.SkillArray.add_skill(skills);
+                Proto.Skill.set_refid(skill, refid);
+                Proto.Skill.set_level(skill, 1);
+            }
+            Proto.DBPlayer.get_equip(player);
+            Proto.DBPlayer.get_quest(player);
+            Proto.DBPlayer.get_ext(player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 
@@ -259,6 +286,26 @@ namespace GameServer
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
+
+            // 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService)
+            session.GuardSn = 900000 + role.Sn % 100000;
+            IntPtr sync = Proto.Sync.Create();
+            Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
+            IntPtr appear = Proto.Sync.get_enter_role(sync);
+            ServerProto.RoleAppear.set_type(appear, 1);
+            ServerProto.RoleAppear.set_refid(appear, 20001);
+            ServerProto.RoleAppear.set_sn(appear, session.GuardSn);
+            ServerProto.RoleAppear.set_name(appear, "守城兵");
+            ServerProto.RoleAppear.set_apprid(appear, 20001);
+            ServerProto.RoleAppear.set_level(appear, 10);
+            ServerProto.RoleAppear.set_maxhp(appear, 100);
+            ServerProto.RoleAppear.set_hp(appear, 100);
+            ServerProto.RoleAppear.set_speed(appear, 3f);
+            ServerProto.RoleAppear.set_x(appear, role.X + 2f);
+            ServerProto.RoleAppear.set_y(appear, role.Y + 2f);
+            session.Send(ProtoID.Sync, sync);
+            Proto.Sync.Free(sync);
+            Console.WriteLine("GameServer: session {0}: guard {1} enters near role {2}", session.NetId, session.GuardSn, role.Sn);
         }
     }
 }

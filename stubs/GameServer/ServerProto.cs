@@ -29,9 +29,41 @@ namespace GameServer
             public static extern void set_camp(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_hp", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_hp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_exp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_exp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_money", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_money(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_bag_size", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_bag_size(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_x", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_x(IntPtr obj, float val);
             [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_y", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_y(IntPtr obj, float val);
+        }
+
+        public static class RoleAppear
+        {
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_type", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_type(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_refid", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_refid(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_sn", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_sn(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_name", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_apprid", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_apprid(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_level", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_level(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_maxhp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_maxhp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_hp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_hp(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_speed", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_speed(IntPtr obj, float val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_x", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_x(IntPtr obj, float val);
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_y", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_y(IntPtr obj, float val);
         }
 

@@ -20,6 +20,7 @@ namespace GameServer
         public string LoginKey { get; set; }
         public Account Account { get; set; }
         public Role Role { get; set; }
+        public int GuardSn { get; set; }              // 进入地图时出现在主角身边的守城兵
 
         public Session(Server server, Socket socket, int netid)
         {

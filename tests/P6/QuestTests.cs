@@ -27,8 +27,6 @@ namespace Tests.P6
             // 宿主的那一份：游戏脚本与提示框预制体（GameMessge -> GameMessgeUI），任务进度的提示显示在上面
             EngineLoop.AddScriptAssembly(Game);
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
-            EngineLoop.Reset();            // 别的测试留下的场景加载、协程与物体
-            UIManager.DestroyAllWnd();     // 换场景时游戏自己的清理：丢掉指向已销毁物体的窗口缓存
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
                 dir = dir.Parent;

@@ -547,6 +547,7 @@ public class LevelDataLoader : AsyncDataLoader
 
         }
 
+        ResourceManager.DoPreload();
         isStart = true;
     }
 
