@@ -1,5 +1,6 @@
 // Stand-in for the game server: the login requests (ProtoID.Login) — random key, account login, role list,
-// create/remove/select role, relogin after a reconnect — and the world entry of the selected role.
+// create/remove/select role, relogin after a reconnect — the world entry of the selected role, and once the client has
+// loaded the map (World.show_player) a guard that appears next to the player.
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -25,6 +26,7 @@ namespace GameServer
             server_ = server;
             server.Connected += SendLoginKey;
             server.Register(ProtoID.Login, OnLogin);
+            server.Register(ProtoID.World, OnWorld);
         }
 
         void SendLoginKey(Session session)
@@ -287,7 +289,14 @@ namespace GameServer
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
 
-            // 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService)
+        }
+
+        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService)
+        void OnWorld(Session session, IntPtr msg)
+        {
+            if (!Proto.World.has_show_player(msg) || session.Role == null)
+                return;
+            Role role = session.Role;
             session.GuardSn = 900000 + role.Sn % 100000;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
