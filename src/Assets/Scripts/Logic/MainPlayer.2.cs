@@ -29,6 +29,7 @@ partial class MainPlayer : ClientRole
         BuffReadAll(DBPlayer.get_buff(ptr));
         QuestReadAll(DBPlayer.get_quest(ptr));
         ReadExtData(DBPlayer.get_ext(ptr));
+        FuncOpenDefine.Init();
         if (OnEventAllDataRead != null)
             OnEventAllDataRead();
     }

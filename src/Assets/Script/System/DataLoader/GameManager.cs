@@ -57,6 +57,10 @@ public class GameManager : MonoBehaviour
     void OnLevelWasLoaded(int level)
     {
         isInGame = Application.loadedLevelName == "Main";
+        if (isInGame)
+        {
+            MainPlayer.Instance.OnMainSceneLoaded();
+        }
         if (Application.loadedLevelName != "AsyncLevelLoader")
         {
             NetworkManager.SetHolding(false);
