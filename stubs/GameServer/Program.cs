@@ -14,20 +14,17 @@ namespace GameServer
         // data/update/serverlist.txt (客户端读的服务器列表) 里本机服务器的端口
         static int PortFromServerList()
         {
-            for (string dir = Directory.GetCurrentDirectory(); dir != null; dir = Path.GetDirectoryName(dir))
+            string path = Server.FindDataFile("update/serverlist.txt");
+            if (path == null)
+                return DEFAULT_PORT;
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path)))
             {
-                string path = Path.Combine(dir, "data", "update", "serverlist.txt");
-                if (!File.Exists(path))
-                    continue;
-                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path)))
+                foreach (JsonElement part in doc.RootElement.GetProperty("parts").EnumerateArray())
                 {
-                    foreach (JsonElement part in doc.RootElement.GetProperty("parts").EnumerateArray())
+                    foreach (JsonElement server in part.GetProperty("ServerList").EnumerateArray())
                     {
-                        foreach (JsonElement server in part.GetProperty("ServerList").EnumerateArray())
-                        {
-                            if (server.GetProperty("IP").GetString() == "127.0.0.1")
-                                return server.GetProperty("Port").GetInt32();
-                        }
+                        if (server.GetProperty("IP").GetString() == "127.0.0.1")
+                            return server.GetProperty("Port").GetInt32();
                     }
                 }
             }

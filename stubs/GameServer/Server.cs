@@ -2,6 +2,7 @@
 // and hands each request to the handler registered for its packet type (ProtoID).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -26,11 +27,27 @@ namespace GameServer
             listener_ = new TcpListener(IPAddress.Loopback, port);
             new LoginService(this);
             new MiscService(this);
+            new SkillService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
         {
             handlers_[pid] = handler;
+        }
+
+        // data/ 下的文件 (客户端读的那份): 从当前目录和程序目录往上找
+        public static string FindDataFile(string relative)
+        {
+            foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            {
+                for (string dir = start; dir != null; dir = Path.GetDirectoryName(dir))
+                {
+                    string path = Path.Combine(dir, "data", relative);
+                    if (File.Exists(path))
+                        return path;
+                }
+            }
+            return null;
         }
 
         public void LoadAccounts(string path)

@@ -60,6 +60,7 @@ public class GameManager : MonoBehaviour
         if (isInGame)
         {
             MainPlayer.Instance.OnMainSceneLoaded();
+            World.ShowPlayer();
         }
         if (Application.loadedLevelName != "AsyncLevelLoader")
         {
