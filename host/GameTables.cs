@@ -91,6 +91,7 @@ public static class GameTables
         ("HotTLWingValUI", "HotTLWingVal"),
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
+        ("DeadUI", "XYDeadCountController"),
     };
 
     static bool s_Registered;

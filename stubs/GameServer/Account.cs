@@ -22,6 +22,7 @@ namespace GameServer
         public float X;
         public float Y;
         public int Hp = 100;
+        public int State;                               // 状态位 (死亡 0x20)
         public int BagSize = 60;
         public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
         public List<int> Skills = new List<int>();      // 技能refid (1级)

@@ -248,6 +248,17 @@ namespace GameServer
         {
             session.Role = role;
 
+            // 游戏配置 (FixGameConfig): 客户端判断地图类型 (跨服战地图) 要的几节, 这里没有跨服战
+            IntPtr config = Proto.FixGameConfig.Create();
+            foreach (string key in new[] { "cross_1v1_config", "cross_3v3_config" })
+            {
+                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
+                Proto.KeyValue.set_key(kv, key);
+                Proto.KeyValue.set_value(kv, "{}");
+            }
+            session.Send(ProtoID.FixGameConfig, config);
+            Proto.FixGameConfig.Free(config);
+
             IntPtr player = Proto.DBPlayer.Create();
             ServerProto.DBPlayer.set_sn(player, role.Sn);
             ServerProto.DBPlayer.set_name(player, role.Name);

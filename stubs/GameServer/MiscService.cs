@@ -1,11 +1,17 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
-// the connection; the first ping after entering the map lets the guard that appeared there leave again.
+// the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
+// (Property: hp 0, state dead) and leaves again. A relive request (item_relive) of a dead player revives him with full hp.
 using System;
 
 namespace GameServer
 {
     class MiscService
     {
+        const int PROP_STATE = 0;                // Proto.PropertyType
+        const int PROP_HP = 12;
+        const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
+        const int MAX_HP = 100;
+
         public MiscService(Server server)
         {
             server.Register(ProtoID.Misc, OnMisc);
@@ -17,6 +23,12 @@ namespace GameServer
             {
                 if (session.GuardSn != 0)
                 {
+                    // 守城兵击杀主角
+                    session.Role.Hp = 0;
+                    session.Role.State |= STATE_DEAD;
+                    SendHpState(session);
+                    Console.WriteLine("GameServer: session {0}: guard {1} kills role {2}", session.NetId, session.GuardSn, session.Role.Sn);
+
                     // 守城兵离开
                     IntPtr sync = Proto.Sync.Create();
                     Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
@@ -28,7 +40,33 @@ namespace GameServer
                 }
                 return;
             }
+            if (Proto.Misc.has_item_relive(msg) && session.Role != null)
+            {
+                int mode = Proto.Index.get_index(Proto.Misc.get_item_relive(msg));
+                if ((session.Role.State & STATE_DEAD) == 0)
+                {
+                    Console.WriteLine("GameServer: session {0}: relive {1}: role {2} is not dead", session.NetId, mode, session.Role.Sn);
+                    return;
+                }
+                session.Role.Hp = MAX_HP;
+                session.Role.State &= ~STATE_DEAD;
+                SendHpState(session);
+                Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
+                return;
+            }
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
+        }
+
+        // 主角的血量和状态 (ProtoID.Property)
+        static void SendHpState(Session session)
+        {
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, PROP_HP);
+            Proto.Property.add_value(prop, session.Role.Hp);
+            Proto.Property.add_type(prop, PROP_STATE);
+            Proto.Property.add_value(prop, session.Role.State);
+            session.Send(ProtoID.Property, prop);
+            Proto.Property.Free(prop);
         }
     }
 }

@@ -1,67 +1,7 @@
-using UnityEngine;
-
 /// <summary>
 /// 主界面战神殿图标：点击打开战神殿；新功能开放时图标飞到这里并播放开放特效
 /// </summary>
-public class SoulTempleIcon : MonoBehaviour, IUIEntry
+public class SoulTempleIcon : FuncOpenIcon<SoulTempleIcon>
 {
-    public Camera Camera_;
-    private static SoulTempleIcon instance_;
-    GameObject EffectObj = null;
-
-    public int GetDefineID()
-    {
-        return GameUIDefine.SOUL_FACTORY_UI;
-    }
-
-    void Awake()
-    {
-        instance_ = this;
-    }
-
-    void OnDestroy()
-    {
-        instance_ = null;
-    }
-
-    void OnClick()
-    {
-        WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.SOUL_FACTORY_UI);
-    }
-
-    public static Vector3 GetPos()
-    {
-        if (instance_)
-        {
-            return instance_.Camera_.WorldToScreenPoint(instance_.transform.position);
-        }
-        return Vector3.zero;
-    }
-
-    public static void FuncOpenEffect()
-    {
-        if (instance_)
-        {
-            XYSingleAssetLoader.AsyncLoad("res/effect/go_ui_eff_019.go", instance_.EffectLoad);
-        }
-    }
-
-    void EffectLoad(object context, UnityEngine.Object res)
-    {
-        if (null == res || null == instance_)
-        {
-            return;
-        }
-        if (EffectObj)
-        {
-            GameObject.Destroy(EffectObj);
-            EffectObj = null;
-        }
-        EffectObj = res as GameObject;
-        EffectObj.transform.parent = transform;
-        XYClientCommon.ChangeLayer(EffectObj, gameObject.layer);
-        EffectObj.transform.localPosition = new Vector3(0, 0, -50);
-        EffectObj.transform.localEulerAngles = Vector3.zero;
-        EffectObj.transform.localScale = Vector3.one * 40f;
-    }
+    protected override int WindowId { get { return GameUIDefine.SOUL_FACTORY_UI; } }
 }
