@@ -9,8 +9,10 @@
 //   type PATH TEXT         set UIInput.text (or, with no UIInput there, UILabel.text) of the widget at the
 //                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
 //   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
-//   send PATH METHOD       SendMessage(METHOD) to the GameObject at PATH, as a button wired in a scene
-//                          (UIButtonMessage: target + function name) would; scenes are not in the repo
+//   send PATH METHOD [ARG] SendMessage(METHOD[, ARG]) to the GameObject at PATH, as a button wired in a scene
+//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number or text
+//   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
+//                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -131,8 +133,22 @@ static class Program
                     GameObject go = EngineLoop.FindPath(p[1]);
                     if (go == null || !go.activeInHierarchy)
                         return WaitPath;
+                    string[] m = p[2].Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
                     Console.WriteLine("[host] send " + p[1] + " " + p[2]);
-                    go.SendMessage(p[2].Trim(), SendMessageOptions.RequireReceiver);
+                    if (m.Length == 1)
+                        go.SendMessage(m[0], SendMessageOptions.RequireReceiver);
+                    else
+                        go.SendMessage(m[0], int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
+                    return Done;
+                }
+                break;
+            case "call":
+                if (p.Length >= 2)
+                {
+                    int dot = p[1].LastIndexOf('.');
+                    Type type = EngineLoop.FindType(p[1].Substring(0, dot));
+                    Console.WriteLine("[host] call " + p[1]);
+                    type.GetMethod(p[1].Substring(dot + 1), Type.EmptyTypes).Invoke(null, null);
                     return Done;
                 }
                 break;
