@@ -327,6 +327,7 @@ public static class WindowControl
                 return true;
             }
             FullScreenWindows.Pop();
+            LOG.Trace("WindowControl: {0} 出栈, 全屏窗口栈 {1}, 显示中的窗口 {2}", go != null ? go.name : "null", FullScreenWindows.Count, string.Join(",", new List<int>(WindowsShow.Keys).FindAll(CheckWindowShow)));
         } while (FullScreenWindows.Count > 0);
         return false;
     }
