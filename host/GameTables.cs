@@ -23,6 +23,7 @@ public static class GameTables
     public static readonly (string Prefab, string Script)[] Prefabs =
     {
         ("Mianface", "MianFaceUI"),
+        ("Mianface/MianFaceSkillCtrl", "MianFaceSkillCtrl"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
         ("GameMessge", "GameMessgeUI"),

@@ -147,6 +147,8 @@ namespace GameServer
                 role.Bag.Add(new[] { 0, 20001, 5 });
                 role.Bag.Add(new[] { 1, 30001, 1 });
                 role.Skills.Add(1001);
+                role.Skills.Add(1002);
+                role.ShortCuts.Add(1002);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -283,7 +285,9 @@ namespace GameServer
             }
             Proto.DBPlayer.get_equip(player);
             Proto.DBPlayer.get_quest(player);
-            Proto.DBPlayer.get_ext(player);
+            IntPtr ext = Proto.DBPlayer.get_ext(player);
+            foreach (int refid in role.ShortCuts)
+                ServerProto.ExtData.add_shortcut(ext, refid);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 

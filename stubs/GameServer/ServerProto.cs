@@ -78,5 +78,11 @@ namespace GameServer
             [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_apprid", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_apprid(IntPtr obj, int val);
         }
+
+        public static class ExtData
+        {
+            [DllImport("libproto", EntryPoint = "Proto_ExtData_add_shortcut", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_shortcut(IntPtr obj, int val);
+        }
     }
 }

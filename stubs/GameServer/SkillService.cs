@@ -19,11 +19,13 @@ namespace GameServer
             string path = Server.FindDataFile("res/resource/Skill.txt");
             if (path == null)
                 return;
-            foreach (string line in File.ReadAllLines(path))
+            string[] lines = File.ReadAllLines(path);
+            int effect = Array.IndexOf(lines[0].Split('\t'), "level_effect");
+            foreach (string line in lines)
             {
                 string[] cols = line.Split('\t');
                 int refid;
-                Match cd = cols.Length > 2 ? Regex.Match(cols[2], "cd=\"(\\d+)\"") : Match.Empty;
+                Match cd = effect >= 0 && cols.Length > effect ? Regex.Match(cols[effect], "cd=\"(\\d+)\"") : Match.Empty;
                 if (int.TryParse(cols[0], out refid) && cd.Success)
                     cds_[refid] = int.Parse(cd.Groups[1].Value);
             }

@@ -63,7 +63,7 @@ namespace UnityEngine.StandIn
         public static void RegisterPrefabScript(string prefabName, string scriptType)
         {
             s_PrefabScripts[prefabName] = scriptType;
-            Resources.ForgetPlaceholder(prefabName);
+            Resources.ForgetPlaceholder(prefabName.Split('/')[0]);
         }
 
         internal static string PrefabScriptName(string prefabName)
@@ -530,6 +530,13 @@ namespace UnityEngine.StandIn
                 Type t = FindType(PrefabScriptName(name));
                 if (t != null && CanAdd(t))
                     AddComponent(go, t, 1);
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+                {
+                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
+                    if (ct != null && CanAdd(ct))
+                        AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                }
                 return go;
             }
             finally
