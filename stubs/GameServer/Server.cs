@@ -28,6 +28,7 @@ namespace GameServer
             new LoginService(this);
             new MiscService(this);
             new SkillService(this);
+            new RenameService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
