@@ -26,6 +26,7 @@ public static class GameTables
         ("Mianface/MianFaceSkillCtrl", "MianFaceSkillCtrl"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
+        ("npcQuest", "NpcQuestUI"),
         ("GameMessge", "GameMessgeUI"),
         ("CommonMsgBox", "CommonMsgBoxUI"),
         ("ModalDlg1", "ModalDlg1UI"),

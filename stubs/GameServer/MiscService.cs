@@ -1,6 +1,7 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
-// (Property: hp 0, state dead) and leaves again. A relive request (item_relive) of a dead player revives him with full hp.
+// (Property: hp 0, state dead) and leaves again; the player strikes down the monster of a quest he holds (QuestService).
+// A relive request (item_relive) of a dead player revives him with full hp.
 using System;
 
 namespace GameServer
@@ -21,6 +22,7 @@ namespace GameServer
         {
             if (Proto.Misc.has_ping(msg))
             {
+                QuestService.OnPing(session);
                 if (session.GuardSn != 0)
                 {
                     // 守城兵击杀主角

@@ -29,6 +29,7 @@ namespace GameServer
             new MiscService(this);
             new SkillService(this);
             new RenameService(this);
+            new QuestService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

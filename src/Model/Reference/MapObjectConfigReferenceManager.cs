@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 class MapObjectConfigReferenceManager : ReferenceManager<MapObjectConfigReference>
 {
@@ -32,6 +33,28 @@ class MapObjectConfigReferenceManager : ReferenceManager<MapObjectConfigReferenc
             }
         }
         LOG.Debug("{0} loaded, total:{1} ", typeof(MapObjectConfigReference).Name, Count);
+        ResetRolePositionTable();
+    }
+
+    // 地图上摆放的角色 (isRole) 按地图归入坐标表，供自动寻路找NPC
+    void ResetRolePositionTable()
+    {
+        Dictionary<int, PositionTable> roleList = new Dictionary<int, PositionTable>();
+        ForEach(mocr =>
+        {
+            if (!mocr.isRole)
+            {
+                return;
+            }
+            PositionTable table;
+            if (!roleList.TryGetValue(mocr.map, out table))
+            {
+                table = new PositionTable();
+                roleList.Add(mocr.map, table);
+            }
+            table.Add(mocr.refid, mocr.position, mocr.available);
+        });
+        MapRolePositionTable.Reset(roleList);
     }
 
     bool ReadOneReference(ResourceUtilReader reader)

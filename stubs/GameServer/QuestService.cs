@@ -1,0 +1,181 @@
+// Stand-in for the game server: the quest requests (ProtoID.C2SQuest). Accepting a quest of data/res/resource/Quest.txt
+// stores it with its kill condition (column KillMonster: <list><item role_ref=".." count=".." /></list>) and answers
+// Accept with the quest data (condition KillMonster {require, already, role refids...}, as QuestCompleteCondition reads it);
+// a monster of that kind (Role.txt) then enters near the player. At the player's next ping (MiscService) he strikes it down:
+// MonsterKilled {quest id, role refid} (and the next one enters while the condition wants more).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+
+namespace GameServer
+{
+    class QuestService
+    {
+        const int COND_KILL_MONSTER = 0;         // QuestCompleteConditionType.KillMonster
+        const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
+
+        static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
+        static readonly Dictionary<int, string[]> roles_ = new Dictionary<int, string[]>();    // Role.txt: refid -> {名字, 等级}
+
+        public QuestService(Server server)
+        {
+            server.Register(ProtoID.C2SQuest, OnQuest);
+            foreach (Dictionary<string, string> row in ReadTable("res/resource/Quest.txt"))
+            {
+                int id;
+                if (!int.TryParse(row["ID"], out id))
+                    continue;
+                List<int> kill = new List<int> { 0 };
+                string xml;
+                if (row.TryGetValue("KillMonster", out xml) && xml.Length > 0)
+                {
+                    XmlDocument doc = new XmlDocument();
+                    doc.LoadXml(xml);
+                    foreach (XmlElement item in doc.DocumentElement.SelectNodes("item"))
+                    {
+                        kill.Add(int.Parse(item.GetAttribute("role_ref")));
+                        kill[0] = Math.Max(kill[0], int.Parse(item.GetAttribute("count")));
+                    }
+                }
+                kills_[id] = kill.ToArray();
+            }
+            foreach (Dictionary<string, string> row in ReadTable("res/resource/Role.txt"))
+                roles_[int.Parse(row["ID"])] = new[] { row["Name"], row["level"] };
+        }
+
+        // data/ 下制表符分隔、首行为列名的表
+        static IEnumerable<Dictionary<string, string>> ReadTable(string relative)
+        {
+            string path = Server.FindDataFile(relative);
+            if (path == null)
+                yield break;
+            string[] lines = File.ReadAllLines(path);
+            string[] head = lines[0].Split('\t');
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Length == 0)
+                    continue;
+                string[] cols = lines[i].Split('\t');
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                for (int c = 0; c < head.Length; c++)
+                    row[head[c]] = c < cols.Length ? cols[c] : string.Empty;
+                yield return row;
+            }
+        }
+
+        void OnQuest(Session session, IntPtr msg)
+        {
+            if (session.Role == null || Proto.C2SQuest.get_action(msg) != (int)Proto.C2SQuest.Action.Accept)
+            {
+                Console.WriteLine("GameServer: session {0}: quest request without an answer here", session.NetId);
+                return;
+            }
+            int questId = Proto.C2SQuest.get_quest_id(msg);
+            int[] kill;
+            int error = 0;
+            if (!kills_.TryGetValue(questId, out kill))
+                error = (int)AcceptQuestResult.QuestNotExists;
+            else if (session.Role.Quests.ContainsKey(questId))
+                error = (int)AcceptQuestResult.AlreadyAccepted;
+            else
+            {
+                // 条件数据: {需要数, 已击杀数, 怪物refid...}
+                int[] cond = new int[kill.Length + 1];
+                cond[0] = kill[0];
+                Array.Copy(kill, 1, cond, 2, kill.Length - 1);
+                session.Role.Quests[questId] = cond;
+            }
+
+            IntPtr answer = Proto.C2SQuest.Create();
+            Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Accept);
+            Proto.C2SQuest.set_error(answer, error);
+            Proto.C2SQuest.set_quest_id(answer, questId);
+            Proto.C2SQuest.set_npc_sn(answer, Proto.C2SQuest.get_npc_sn(msg));
+            Proto.C2SQuest.set_param1(answer, session.Role.Quests.Count - 1);
+            if (error == 0)
+                FillQuest(Proto.C2SQuest.get_pcq(answer), questId, session.Role.Quests[questId]);
+            session.Send(ProtoID.C2SQuest, answer);
+            Proto.C2SQuest.Free(answer);
+            Console.WriteLine("GameServer: session {0}: accept quest {1} from npc {2}: error {3}", session.NetId, questId, Proto.C2SQuest.get_npc_sn(msg), error);
+            if (error == 0)
+                MonsterEnters(session, questId);
+        }
+
+        // 任务要杀的怪出现在主角身边
+        static void MonsterEnters(Session session, int questId)
+        {
+            int[] cond = session.Role.Quests[questId];
+            if (cond[1] >= cond[0])
+                return;
+            int refid = cond[2];
+            string[] role;
+            roles_.TryGetValue(refid, out role);
+            IntPtr sync = Proto.Sync.Create();
+            Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
+            IntPtr appear = Proto.Sync.get_enter_role(sync);
+            ServerProto.RoleAppear.set_type(appear, 1);
+            ServerProto.RoleAppear.set_refid(appear, refid);
+            ServerProto.RoleAppear.set_sn(appear, MonsterSn(session, questId));
+            ServerProto.RoleAppear.set_name(appear, role != null ? role[0] : string.Empty);
+            ServerProto.RoleAppear.set_apprid(appear, refid);
+            ServerProto.RoleAppear.set_level(appear, role != null ? int.Parse(role[1]) : 1);
+            ServerProto.RoleAppear.set_maxhp(appear, 100);
+            ServerProto.RoleAppear.set_hp(appear, 100);
+            ServerProto.RoleAppear.set_speed(appear, 3f);
+            ServerProto.RoleAppear.set_x(appear, session.Role.X - 2f);
+            ServerProto.RoleAppear.set_y(appear, session.Role.Y + 2f);
+            session.Send(ProtoID.Sync, sync);
+            Proto.Sync.Free(sync);
+            Console.WriteLine("GameServer: session {0}: quest {1}: monster {2} ({3}) enters near role {4}", session.NetId, questId, MonsterSn(session, questId), refid, session.Role.Sn);
+        }
+
+        static int MonsterSn(Session session, int questId)
+        {
+            return MONSTER_SN + questId * 100 + session.Role.Sn % 100;
+        }
+
+        // 主角的 ping (MiscService): 他击倒身边的任务怪, 任务进度加一 (MonsterKilled), 怪物离开
+        public static void OnPing(Session session)
+        {
+            if (session.Role == null)
+                return;
+            foreach (KeyValuePair<int, int[]> quest in session.Role.Quests)
+            {
+                int[] cond = quest.Value;
+                if (cond[1] >= cond[0])
+                    continue;
+                cond[1]++;
+                IntPtr answer = Proto.C2SQuest.Create();
+                Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.MonsterKilled);
+                Proto.C2SQuest.set_quest_id(answer, quest.Key);
+                Proto.C2SQuest.set_param1(answer, cond[2]);
+                session.Send(ProtoID.C2SQuest, answer);
+                Proto.C2SQuest.Free(answer);
+
+                IntPtr sync = Proto.Sync.Create();
+                Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
+                Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), MonsterSn(session, quest.Key));
+                session.Send(ProtoID.Sync, sync);
+                Proto.Sync.Free(sync);
+                Console.WriteLine("GameServer: session {0}: quest {1}: role {2} kills monster {3}: {4}/{5}", session.NetId, quest.Key, session.Role.Sn, cond[2], cond[1], cond[0]);
+                MonsterEnters(session, quest.Key);
+            }
+        }
+
+        static void FillQuest(IntPtr pcq, int questId, int[] cond)
+        {
+            Proto.Quest.set_questid(pcq, questId);
+            Proto.Quest.set_status(pcq, (int)Quest.Status.Unknown);
+            if (cond[0] <= 0)
+                return;
+            IntPtr c = Proto.Quest.add_condition(pcq);
+            Proto.Quest.Condition.set_type(c, COND_KILL_MONSTER);
+            string[] role;
+            if (roles_.TryGetValue(cond[2], out role))
+                Proto.Quest.Condition.set_str(c, role[0]);
+            foreach (int data in cond)
+                Proto.Quest.Condition.add_data(c, data);
+        }
+    }
+}
