@@ -2,7 +2,7 @@
 // stores it with its kill condition (column KillMonster: <list><item role_ref=".." count=".." /></list>) and answers
 // Accept with the quest data (condition KillMonster {require, already, role refids...}, as QuestCompleteCondition reads it);
 // a monster of that kind (Role.txt) then enters near the player. At the player's next ping (MiscService) he strikes it down:
-// MonsterKilled {quest id, role refid} (and the next one enters while the condition wants more).
+// MonsterKilled {quest id, role refid} (and the next one enters while the condition wants more). Cancel drops a held quest.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -66,6 +66,11 @@ namespace GameServer
 
         void OnQuest(Session session, IntPtr msg)
         {
+            if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.Cancel)
+            {
+                OnCancel(session, Proto.C2SQuest.get_quest_id(msg));
+                return;
+            }
             if (session.Role == null || Proto.C2SQuest.get_action(msg) != (int)Proto.C2SQuest.Action.Accept)
             {
                 Console.WriteLine("GameServer: session {0}: quest request without an answer here", session.NetId);
@@ -100,6 +105,39 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: accept quest {1} from npc {2}: error {3}", session.NetId, questId, Proto.C2SQuest.get_npc_sn(msg), error);
             if (error == 0)
                 MonsterEnters(session, questId);
+        }
+
+        // 放弃任务: 已接的任务删掉 (它的怪离开), 回 Cancel
+        static void OnCancel(Session session, int questId)
+        {
+            int[] cond;
+            int error = (int)CancelQuestResult.Ok;
+            if (!kills_.ContainsKey(questId))
+                error = (int)CancelQuestResult.QuestNotExists;
+            else if (!session.Role.Quests.TryGetValue(questId, out cond))
+                error = (int)CancelQuestResult.QuestNotAccept;
+            else
+            {
+                session.Role.Quests.Remove(questId);
+                if (cond[1] < cond[0])
+                    MonsterLeaves(session, questId);
+            }
+            IntPtr answer = Proto.C2SQuest.Create();
+            Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Cancel);
+            Proto.C2SQuest.set_error(answer, error);
+            Proto.C2SQuest.set_quest_id(answer, questId);
+            session.Send(ProtoID.C2SQuest, answer);
+            Proto.C2SQuest.Free(answer);
+            Console.WriteLine("GameServer: session {0}: cancel quest {1}: error {2}", session.NetId, questId, error);
+        }
+
+        static void MonsterLeaves(Session session, int questId)
+        {
+            IntPtr sync = Proto.Sync.Create();
+            Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
+            Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), MonsterSn(session, questId));
+            session.Send(ProtoID.Sync, sync);
+            Proto.Sync.Free(sync);
         }
 
         // 任务要杀的怪出现在主角身边
@@ -153,11 +191,7 @@ namespace GameServer
                 session.Send(ProtoID.C2SQuest, answer);
                 Proto.C2SQuest.Free(answer);
 
-                IntPtr sync = Proto.Sync.Create();
-                Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
-                Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), MonsterSn(session, quest.Key));
-                session.Send(ProtoID.Sync, sync);
-                Proto.Sync.Free(sync);
+                MonsterLeaves(session, quest.Key);
                 Console.WriteLine("GameServer: session {0}: quest {1}: role {2} kills monster {3}: {4}/{5}", session.NetId, quest.Key, session.Role.Sn, cond[2], cond[1], cond[0]);
                 MonsterEnters(session, quest.Key);
             }
