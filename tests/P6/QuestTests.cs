@@ -110,5 +110,23 @@ namespace Tests.P6
             Killed(2, 5001);
             Assert.True((bool)Call(player, "IsQuestCompleted", 2));
         }
+
+        // 自动寻路找接任务的 NPC：地图摆放表 (MapObjectConfig) 的角色行按地图进 MapRolePositionTable；
+        // 只在一张地图上的角色有单一坐标，在两张地图上的走多地图查询，非角色行 (isRole 0) 不进表
+        [Fact]
+        public void MapObjectConfigPlacesRolesForAutoMove()
+        {
+            Global.mapobj_config_mgr.ReloadDataFromMem("ID\tmap\trefid\tposition\tindex\tisRole\tavailable\n" +
+                "1\t1\t30001\t3,0,4\t0\t1\t1\n2\t1\t20001\t1,0,1\t1\t1\t1\n3\t2\t20001\t5,0,6\t0\t1\t1\n4\t1\t40001\t7,0,8\t2\t0\t1\n", 1, false);
+            MapAndPos pos;
+            Assert.True(MapRolePositionTable.GetRolePositionIfInSingleMap(30001, out pos));
+            Assert.Equal(1, pos.MapId);
+            Assert.Equal(3, pos.Position.X);
+            Assert.Equal(4, pos.Position.Z);
+            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(20001, out pos));
+            Assert.Equal(2, new System.Collections.Generic.List<MapAndPos>(MapRolePositionTable.GetRolePositionIfInMultiMap(20001)).Count);
+            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(40001, out pos));
+            Assert.Null(MapRolePositionTable.GetRolePositionIfInMultiMap(40001));
+        }
     }
 }
