@@ -5,7 +5,6 @@
 // MonsterKilled {quest id, role refid} (and the next one enters while the condition wants more). Cancel drops a held quest.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 
 namespace GameServer
@@ -21,7 +20,7 @@ namespace GameServer
         public QuestService(Server server)
         {
             server.Register(ProtoID.C2SQuest, OnQuest);
-            foreach (Dictionary<string, string> row in ReadTable("res/resource/Quest.txt"))
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Quest.txt"))
             {
                 int id;
                 if (!int.TryParse(row["ID"], out id))
@@ -40,28 +39,8 @@ namespace GameServer
                 }
                 kills_[id] = kill.ToArray();
             }
-            foreach (Dictionary<string, string> row in ReadTable("res/resource/Role.txt"))
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Role.txt"))
                 roles_[int.Parse(row["ID"])] = new[] { row["Name"], row["level"] };
-        }
-
-        // data/ 下制表符分隔、首行为列名的表
-        static IEnumerable<Dictionary<string, string>> ReadTable(string relative)
-        {
-            string path = Server.FindDataFile(relative);
-            if (path == null)
-                yield break;
-            string[] lines = File.ReadAllLines(path);
-            string[] head = lines[0].Split('\t');
-            for (int i = 1; i < lines.Length; i++)
-            {
-                if (lines[i].Length == 0)
-                    continue;
-                string[] cols = lines[i].Split('\t');
-                Dictionary<string, string> row = new Dictionary<string, string>();
-                for (int c = 0; c < head.Length; c++)
-                    row[head[c]] = c < cols.Length ? cols[c] : string.Empty;
-                yield return row;
-            }
         }
 
         void OnQuest(Session session, IntPtr msg)

@@ -4,7 +4,6 @@
 // Otherwise the card is used up and the role's new name goes out in a SyncEvent (changename).
 using System;
 using System.Collections.Generic;
-using System.IO;
 
 namespace GameServer
 {
@@ -19,15 +18,10 @@ namespace GameServer
         {
             server_ = server;
             server.Register(ProtoID.C2SChangePlayerName, OnChangeName);
-            string path = Server.FindDataFile("res/resource/Item.txt");
-            if (path == null)
-                return;
-            foreach (string line in File.ReadAllLines(path))
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
             {
-                string[] cols = line.Split('\t');
-                int refid, ik3;
-                if (cols.Length > 5 && int.TryParse(cols[0], out refid) && int.TryParse(cols[5], out ik3) && ik3 == IK3_RENAME_CARD)
-                    cards_.Add(refid);
+                if (row["IK3"] == IK3_RENAME_CARD.ToString())
+                    cards_.Add(int.Parse(row["ID"]));
             }
         }
 

@@ -52,6 +52,26 @@ namespace GameServer
             return null;
         }
 
+        // data/ 下制表符分隔、首行为列名的表
+        public static IEnumerable<Dictionary<string, string>> ReadTable(string relative)
+        {
+            string path = FindDataFile(relative);
+            if (path == null)
+                yield break;
+            string[] lines = File.ReadAllLines(path);
+            string[] head = lines[0].Split('\t');
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Length == 0)
+                    continue;
+                string[] cols = lines[i].Split('\t');
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                for (int c = 0; c < head.Length; c++)
+                    row[head[c]] = c < cols.Length ? cols[c] : string.Empty;
+                yield return row;
+            }
+        }
+
         public void LoadAccounts(string path)
         {
             foreach (string line in System.IO.File.ReadAllLines(path))

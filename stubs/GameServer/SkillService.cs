@@ -2,7 +2,6 @@
 // starts its cool-down: Misc set_cd {type CD_TYPE_SKILL, kind = skill refid, cd = level 1 cd of data/res/resource/Skill.txt}.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text.RegularExpressions;
 
 namespace GameServer
@@ -16,18 +15,11 @@ namespace GameServer
         public SkillService(Server server)
         {
             server.Register(ProtoID.C2SSkill, OnSkill);
-            string path = Server.FindDataFile("res/resource/Skill.txt");
-            if (path == null)
-                return;
-            string[] lines = File.ReadAllLines(path);
-            int effect = Array.IndexOf(lines[0].Split('\t'), "level_effect");
-            foreach (string line in lines)
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Skill.txt"))
             {
-                string[] cols = line.Split('\t');
-                int refid;
-                Match cd = effect >= 0 && cols.Length > effect ? Regex.Match(cols[effect], "cd=\"(\\d+)\"") : Match.Empty;
-                if (int.TryParse(cols[0], out refid) && cd.Success)
-                    cds_[refid] = int.Parse(cd.Groups[1].Value);
+                Match cd = Regex.Match(row["level_effect"], "cd=\"(\\d+)\"");
+                if (cd.Success)
+                    cds_[int.Parse(row["ID"])] = int.Parse(cd.Groups[1].Value);
             }
         }
 
