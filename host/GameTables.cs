@@ -24,6 +24,13 @@ public static class GameTables
     {
         ("Mianface", "MianFaceUI"),
         ("Mianface/MianFaceSkillCtrl", "MianFaceSkillCtrl"),
+        ("Mianface/HotActivityIcon", "HotActivityIcon"),
+        ("Mianface/NewSeverActivityIcon", "NewSeverActivityIcon"),
+        ("Mianface/PushActivity", "PushActivityUI"),
+        ("Mianface/LuckRedEnvelopIcon", "LuckRedEnvelopIcon"),
+        ("Mianface/SignInIcon", "SignInIcon"),
+        ("Mianface/MonthSignIcon", "MonthSignIcon"),
+        ("Mianface/GiftKeyIcon", "GiftKeyIcon"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
         ("npcQuest", "NpcQuestUI"),

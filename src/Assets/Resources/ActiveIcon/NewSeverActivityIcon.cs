@@ -23,10 +23,16 @@ public class NewSeverActivityIcon : MonoBehaviour
     void OnDestroy()
     {
         instance_ = null;
+        ActivityManager.OnEvent_ActivityOpen -= OnActivityOpen;
+        ActivityManager.OnEvent_ActiveHotCount -= OnHotActivityCountChanged;
     }
 
     void OnEnable()
     {
+        ActivityManager.OnEvent_ActivityOpen -= OnActivityOpen;
+        ActivityManager.OnEvent_ActivityOpen += OnActivityOpen;
+        ActivityManager.OnEvent_ActiveHotCount -= OnHotActivityCountChanged;
+        ActivityManager.OnEvent_ActiveHotCount += OnHotActivityCountChanged;
     }
 
     void OnActivityOpen(ActivityReference ar, int count)

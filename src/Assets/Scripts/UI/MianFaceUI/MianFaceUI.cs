@@ -41,6 +41,19 @@ public class MianFaceUI : MonoBehaviour, IUIEntry
         pushClientItemUI.gameObject.SetActive(false);   // 有新物品推送时才显示
     }
 
+    /// <summary>
+    /// 客户端每分钟对所有活动进行显示检查
+    /// </summary>
+    void Start()
+    {
+        InvokeRepeating("CheckActivity", 0f, 60f);
+    }
+
+    void CheckActivity()
+    {
+        Global.activity_mgr.CheckCurrentActivity();
+    }
+
     void OnDestroy()
     {
         if (instance_ == this)

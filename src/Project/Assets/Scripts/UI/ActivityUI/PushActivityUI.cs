@@ -15,6 +15,25 @@ public class PushActivityUI : MonoBehaviour
     private bool isOpen_ = false;
     private int cdRemain_ = 0;
 
+    void Awake()
+    {
+        ActivityManager.OnEvent_ActivityOpen += OnActivityOpen;
+    }
+
+    void OnDestroy()
+    {
+        ActivityManager.OnEvent_ActivityOpen -= OnActivityOpen;
+    }
+
+    // 有推送图标的活动即将开始或进行中
+    void OnActivityOpen(ActivityReference ar, int cdRemain)
+    {
+        if (!string.IsNullOrEmpty(ar.PushIcon) && (Ar_ == null || Ar_ == ar))
+        {
+            SetPushActivity(ar, cdRemain);
+        }
+    }
+
     public int GetActivityID()
     {
         if (Ar_ != null)

@@ -1,0 +1,216 @@
+// Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
+// A role entering the world gets FixGameConfig (the rows of data/res/resource/GameConfig.txt: tl_common_config holds the
+// tiers of the limited-time pages) and FixScheduled: each activity of data/res/resource/Activity.txt that has a server
+// schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
+// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
+// C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
+// tl_common_config levelup (role level >= value[0]) / equipval (the bag holds equipment, Item.txt IK1 0, of at least each
+// quality of value[]): its items go into the bag (C2SItem add or count) and the answer carries the claimed tiers
+// (LimitTimeCommon result: bit i = tier i claimed). Nothing to claim: GameMessage 1311 (tier not reached) or 1315 (claimed);
+// no room in the bag: 1306.
+using System;
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace GameServer
+{
+    class ActivityService
+    {
+        const int NOT_REACHED = 1311, CLAIMED = 1315, BAG_FULL = 1306;     // StrDef MISC_LEVEL_GIFTBAG_DONT_GET, REWARD_HAS_TO_RECEIVE, MISC_CARD_BAGSIZE
+
+        readonly List<Dictionary<string, string>> config_ = new List<Dictionary<string, string>>();
+        readonly List<Dictionary<string, string>> activities_ = new List<Dictionary<string, string>>();
+        readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
+        JsonElement tiers_;                                                                     // tl_common_config
+        readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+
+        public ActivityService(Server server)
+        {
+            server.Register(ProtoID.C2SActivity, OnActivity);
+            server.EnteredWorld += SendActivities;
+            config_.AddRange(Server.ReadTable("res/resource/GameConfig.txt"));
+            activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
+                items_[int.Parse(row["ID"])] = new[] { int.Parse(row["Quality"]), int.Parse(row["IK1"]) };
+            Dictionary<string, string> tl = config_.Find(r => r["Key"] == "tl_common_config");
+            if (tl != null)
+                tiers_ = JsonDocument.Parse(tl["Value"]).RootElement;
+        }
+
+        void SendActivities(Session session)
+        {
+            IntPtr config = Proto.FixGameConfig.Create();
+            foreach (Dictionary<string, string> row in config_)
+            {
+                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
+                Proto.KeyValue.set_key(kv, row["Key"]);
+                Proto.KeyValue.set_value(kv, row["Value"]);
+            }
+            session.Send(ProtoID.FixGameConfig, config);
+            Proto.FixGameConfig.Free(config);
+
+            DateTime now = DateTime.Now;
+            IntPtr fix = Proto.FixScheduled.Create();
+            List<string> open = new List<string>();
+            foreach (Dictionary<string, string> row in activities_)
+            {
+                string v;
+                DateTime b, e;
+                bool dated = row.TryGetValue("Days", out v) && v.Length > 0;
+                if (dated)
+                {
+                    b = now.Date.AddDays(int.Parse(row["OpenDay"]));
+                    e = b.AddDays(int.Parse(v));
+                }
+                else if (row.TryGetValue("StartIn", out v) && v.Length > 0)
+                {
+                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(int.Parse(v));
+                    e = b.AddMinutes(int.Parse(row["Minutes"]));
+                }
+                else
+                    continue;
+                IntPtr a = Proto.FixScheduled.add_activity(fix);
+                Proto.FixScheduled.Fix.set_id(a, int.Parse(row["ID"]));
+                Proto.FixScheduled.Fix.set_begin_month(a, dated ? b.Month : -1);
+                Proto.FixScheduled.Fix.set_begin_day(a, dated ? b.Day : -1);
+                Proto.FixScheduled.Fix.set_begin_weekday(a, -1);
+                Proto.FixScheduled.Fix.set_begin_hour(a, b.Hour);
+                Proto.FixScheduled.Fix.set_begin_minute(a, b.Minute);
+                Proto.FixScheduled.Fix.set_end_month(a, dated ? e.Month : -1);
+                Proto.FixScheduled.Fix.set_end_day(a, dated ? e.Day : -1);
+                Proto.FixScheduled.Fix.set_end_weekday(a, -1);
+                Proto.FixScheduled.Fix.set_end_hour(a, e.Hour);
+                Proto.FixScheduled.Fix.set_end_minute(a, e.Minute);
+                open.Add(string.Format("{0} {1} {2:MM-dd HH:mm}-{3:MM-dd HH:mm}", row["ID"], row["Name"], b, e));
+            }
+            session.Send(ProtoID.FixScheduled, fix);
+            Proto.FixScheduled.Free(fix);
+            Console.WriteLine("GameServer: session {0}: activity times: {1}", session.NetId, string.Join(", ", open));
+        }
+
+        void OnActivity(Session session, IntPtr msg)
+        {
+            if (session.Role == null)
+                return;
+            if (Proto.C2SActivity.has_new_levelup(msg))
+                Claim(session, "levelup", Proto.C2SActivity.get_new_levelup);
+            else if (Proto.C2SActivity.has_equipment_val(msg))
+                Claim(session, "equipval", Proto.C2SActivity.get_equipment_val);
+        }
+
+        bool Reached(Role role, string kind, int[] value)
+        {
+            if (kind == "levelup")
+                return role.Level >= value[0];
+            // 装备: 每个要求的品质 (从高到低) 各要背包里一件不低于它的装备
+            List<int> quality = new List<int>();
+            foreach (int[] slot in role.Bag)
+            {
+                int[] item;
+                if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
+                    quality.Add(item[0]);
+            }
+            quality.Sort((x, y) => y - x);
+            List<int> want = new List<int>(value);
+            want.Sort((x, y) => y - x);
+            for (int i = 0; i < want.Count; i++)
+            {
+                if (i >= quality.Count || quality[i] < want[i])
+                    return false;
+            }
+            return true;
+        }
+
+        void Claim(Session session, string kind, Func<IntPtr, IntPtr> field)
+        {
+            Role role = session.Role;
+            Dictionary<string, int> flags;
+            if (!claimed_.TryGetValue(role, out flags))
+                claimed_[role] = flags = new Dictionary<string, int>();
+            int flag;
+            flags.TryGetValue(kind, out flag);
+            JsonElement list;
+            int code = NOT_REACHED, tier = 0;
+            List<int[]> award = new List<int[]>();
+            if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
+            {
+                foreach (JsonElement section in list.EnumerateArray())
+                {
+                    tier++;
+                    List<int> value = new List<int>();
+                    foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
+                        value.Add(v.GetInt32());
+                    if (!Reached(role, kind, value.ToArray()))
+                        continue;
+                    if ((flag & (1 << (tier - 1))) != 0)
+                    {
+                        code = CLAIMED;
+                        continue;
+                    }
+                    flag |= 1 << (tier - 1);
+                    foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
+                        award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
+                }
+            }
+            if (award.Count > 0 && role.Bag.Count + award.Count > role.BagSize)
+                code = BAG_FULL;
+            else if (award.Count > 0)
+                code = 0;
+            if (code != 0)
+            {
+                IntPtr gm = Proto.GameMessage.Create();
+                Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
+                Proto.GameMessage.set_code(gm, code);
+                session.Send(ProtoID.GameMessage, gm);
+                Proto.GameMessage.Free(gm);
+                Console.WriteLine("GameServer: session {0}: {1} award of role {2} (level {3}) refused: message code {4}", session.NetId, kind, role.Sn, role.Level, code);
+                return;
+            }
+            flags[kind] = flag;
+            foreach (int[] item in award)
+                PutIntoBag(session, item[0], item[1]);
+
+            IntPtr answer = Proto.C2SActivity.Create();
+            Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);
+        }
+
+        // 同种物品叠到已有的格子 (C2SItem 数量), 否则放进第一个空格子 (C2SItem 加物品)
+        static void PutIntoBag(Session session, int refid, int count)
+        {
+            Role role = session.Role;
+            IntPtr msg = Proto.C2SItem.Create();
+            Proto.C2SItem.set_bag_type(msg, 0);
+            int[] slot = role.Bag.Find(s => s[1] == refid);
+            if (slot != null)
+            {
+                slot[2] += count;
+                Proto.C2SItem.set_subid(msg, 4);
+                IntPtr data = Proto.C2SItem.get_item_data(msg);
+                Proto.C2SItem.ItemData.set_index(data, slot[0]);
+                Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
+                Proto.C2SItem.ItemData.set_value(data, slot[2]);
+            }
+            else
+            {
+                int index = 0;
+                while (role.Bag.Exists(s => s[0] == index))
+                    index++;
+                slot = new[] { index, refid, count };
+                role.Bag.Add(slot);
+                Proto.C2SItem.set_subid(msg, 5);
+                IntPtr add = Proto.C2SItem.get_add_item(msg);
+                Proto.C2SItem.AddItem.set_index(add, index);
+                IntPtr item = Proto.C2SItem.AddItem.get_item(add);
+                Proto.Item.set_sn(item, role.Sn * 100 + index);
+                Proto.Item.set_refid(item, refid);
+                Proto.Item.set_count(item, count);
+            }
+            session.Send(ProtoID.C2SItem, msg);
+            Proto.C2SItem.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} bag slot {2}: item {3} x{4}", session.NetId, role.Sn, slot[0], refid, slot[2]);
+        }
+    }
+}

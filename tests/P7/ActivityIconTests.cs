@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P7
+{
+    // 主界面活动图标: 服务器的活动时间 (FixScheduled) 经 DataHandler 进活动表, 主界面每分钟的检查
+    // (ActivityManager.CheckCurrentActivity) 让图标显示、计数、倒计时
+    public class ActivityIconTests
+    {
+        static ActivityIconTests()
+        {
+            EngineLoop.AddScriptAssembly(typeof(HotActivityIcon).Assembly);
+        }
+
+        // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它)
+        internal static void LoadActivities()
+        {
+            EngineLoop.RegisterScene("P7Empty");
+            EngineLoop.LoadScene("P7Empty");
+            EngineLoop.Step();
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", "Activity.txt")), 1, false);
+            MiscHelper.Init(new EliteDungeonConfig { elite = new EliteDungeon[0] });
+        }
+
+        // 服务器发来的一个活动的开放时间: 日期段 (begin, days) 或今天的时段 (month/day -1)
+        internal static void Schedule(int id, DateTime begin, DateTime end, bool dated)
+        {
+            IntPtr msg = Proto.FixScheduled.Create();
+            IntPtr a = Proto.FixScheduled.add_activity(msg);
+            Proto.FixScheduled.Fix.set_id(a, id);
+            Proto.FixScheduled.Fix.set_begin_month(a, dated ? begin.Month : -1);
+            Proto.FixScheduled.Fix.set_begin_day(a, dated ? begin.Day : -1);
+            Proto.FixScheduled.Fix.set_begin_weekday(a, -1);
+            Proto.FixScheduled.Fix.set_begin_hour(a, begin.Hour);
+            Proto.FixScheduled.Fix.set_begin_minute(a, begin.Minute);
+            Proto.FixScheduled.Fix.set_end_month(a, dated ? end.Month : -1);
+            Proto.FixScheduled.Fix.set_end_day(a, dated ? end.Day : -1);
+            Proto.FixScheduled.Fix.set_end_weekday(a, -1);
+            Proto.FixScheduled.Fix.set_end_hour(a, end.Hour);
+            Proto.FixScheduled.Fix.set_end_minute(a, end.Minute);
+            typeof(DataHandler).GetMethod("OnFixScheduled", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { msg });
+            Proto.FixScheduled.Free(msg);
+        }
+
+        internal static void OpenHotActivities()
+        {
+            DateTime today = XYTime.Now.Date;
+            foreach (int id in new[] { 35, 50, 51 })
+                Schedule(id, today, today.AddDays(7), true);
+            Schedule(70, today.AddDays(-3), today.AddDays(-1), true);
+        }
+
+        static T Icon<T>() where T : Component
+        {
+            GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(typeof(T).Name));
+            return go.GetComponent<T>();
+        }
+
+        [Fact]
+        public void ServerTimesShowTheHotActivityCountAndHideAClosedActivity()
+        {
+            LoadActivities();
+            OpenHotActivities();
+            HotActivityIcon hot = Icon<HotActivityIcon>();
+            LuckRedEnvelopIcon envelope = Icon<LuckRedEnvelopIcon>();
+            EngineLoop.Step();
+
+            Global.activity_mgr.CheckCurrentActivity();
+
+            // 开着的热门活动 35/50/51 都有效, 其中 50/51 还有可进次数
+            Assert.True(hot.Target.activeSelf);
+            Assert.Equal("2", hot.countLabel.text);
+            Assert.Equal(2, hot.GetCount());
+            Assert.False(envelope.Target.activeSelf);
+        }
+
+        // 两分钟后开始的活动 (有推送图标): 推送图标倒计时; 开始前点它只提示, 不去活动
+        [Fact]
+        public void PushIconCountsDownToAnActivityAboutToStart()
+        {
+            LoadActivities();
+            DateTime now = XYTime.Now;
+            DateTime begin = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(2);
+            Schedule(11, begin, begin.AddMinutes(30), false);
+            PushActivityUI push = Icon<PushActivityUI>();
+            // 推送图标只在城里显示
+            FieldInfo map = typeof(World).GetField("currentMap_", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = map.GetValue(null);
+            map.SetValue(null, new MapReference { Type = 0 });
+            try
+            {
+                EngineLoop.Step();
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+
+                Assert.Equal(11, push.GetActivityID());
+                Assert.Equal("血战到底", push.Activityname.text);
+                int remain = push.remain;
+                Assert.InRange(remain, 60, 120);
+                for (int i = 0; i < 91; i++)
+                    EngineLoop.Step();
+                Assert.True(push.gameObject.activeSelf);
+                Assert.InRange(push.remain, remain - 4, remain - 2);
+                Assert.Equal(XYTime.GetCountDownMinuteStr((uint)push.remain), push.cd_.text);
+            }
+            finally
+            {
+                map.SetValue(null, before);
+            }
+        }
+    }
+}
