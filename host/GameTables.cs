@@ -94,6 +94,7 @@ public static class GameTables
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
         ("DeadUI", "XYDeadCountController"),
+        ("Mianface/MonthSignIcon", "MonthSignIcon"),
     };
 
     static bool s_Registered;

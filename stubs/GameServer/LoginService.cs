@@ -260,6 +260,7 @@ namespace GameServer
             }
             session.Send(ProtoID.FixGameConfig, config);
             Proto.FixGameConfig.Free(config);
+            DailyAwardService.EnterWorld(session);
 
             IntPtr player = Proto.DBPlayer.Create();
             ServerProto.DBPlayer.set_sn(player, role.Sn);

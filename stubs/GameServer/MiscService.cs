@@ -56,6 +56,8 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
                 return;
             }
+            if (DailyAwardService.OnMisc(session, msg))
+                return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }
 

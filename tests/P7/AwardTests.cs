@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P7
+{
+    // 每日奖励：替身服务器发来的配置节与回答经游戏自己的处理（FixGameConfig、Misc）进入主角数据和奖励界面
+    public class AwardTests
+    {
+        static AwardTests()
+        {
+            EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            Global.item_mgr.ReloadDataFromMem(File.ReadAllText(DataFile("res/resource/Item.txt")), 1, false);
+        }
+
+        internal static string DataFile(string relative)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "data", relative)))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "data", relative);
+        }
+
+        // 服务器的一节游戏配置 (data/gameconfig/KEY.json) 交给 DataHandler 的 FixGameConfig 处理
+        internal static void Config(string key)
+        {
+            IntPtr msg = Proto.FixGameConfig.Create();
+            IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(msg);
+            Proto.KeyValue.set_key(kv, key);
+            Proto.KeyValue.set_value(kv, File.ReadAllText(DataFile("gameconfig/" + key + ".json")));
+            typeof(DataHandler).GetMethod("OnFixGameConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { msg });
+            Proto.FixGameConfig.Free(msg);
+        }
+
+        static void MonthSignResult(int days, bool rewarded)
+        {
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.month_sign_days);
+            IntPtr r = Proto.Misc.get_month_sign_days(msg);
+            Proto.Misc.MonthSignResult.set_days(r, days);
+            typeof(Proto.Misc.MonthSignResult).GetMethod("_set_rewarded", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { r, rewarded ? 1 : 0 });
+            MiscProcessor.OnMisc(msg);
+            Proto.Misc.Free(msg);
+        }
+
+        // 月签到界面：服务器回的签到天数使签到按钮变灰，累计天数到了的全勤奖打上已领取
+        [Fact]
+        public void MonthSign_ServerAnswerGreysTheButtonAndMarksReachedRewards()
+        {
+            Config("month_sign_config");
+            MonthSignResult(1, false);
+            MonthSignUI ui = MonthSignUI.OpenMonthSign().GetComponent<MonthSignUI>();
+            EngineLoop.Step();
+            Assert.True(ui.SignButton.bc.enabled);
+
+            MonthSignResult(2, true);
+
+            Assert.Equal(2, MainPlayer.Instance.month_sign);
+            Assert.False(ui.SignButton.bc.enabled);
+            Assert.True(ui.RewardedIcon1.gameObject.activeSelf);     // 累计 2 天
+            Assert.False(ui.RewardedIcon2.gameObject.activeSelf);    // 累计 7 天
+            Assert.Equal("强化石", Global.item_mgr.GetReference(Global.config.month_sign_config.month_rewards[0].item_id1).Name);
+        }
+
+        // 每天的奖励格：签过的天变暗并显示日子，今天没签时高亮放大，签了就不再高亮
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(true, false)]
+        public void MonthSignDayCell_SignedDaysDimmedTodayHighlighted(bool signedToday, bool highlighted)
+        {
+            Config("month_sign_config");
+            MonthDaySignReward[] days = Global.config.month_sign_config.day_rewards;
+            MonthSignListItem past = new GameObject("day1").AddComponent<MonthSignListItem>();
+            MonthSignListItem today = new GameObject("day2").AddComponent<MonthSignListItem>();
+            foreach (MonthSignListItem cell in new[] { past, today })
+            {
+                foreach (FieldInfo f in typeof(MonthSignListItem).GetFields())
+                {
+                    if (typeof(Component).IsAssignableFrom(f.FieldType))
+                        f.SetValue(cell, new GameObject(f.Name).AddComponent(f.FieldType));
+                }
+            }
+
+            past.SetItemInfo(0, days[0], 1, signedToday);
+            today.SetItemInfo(1, days[1], 1, signedToday);
+
+            Assert.True(past.SigndIcon.gameObject.activeSelf);
+            Assert.Equal("1", past.DayLabel.text);
+            Assert.Equal(string.Empty, past.CountLabel.text);
+            Assert.False(today.SigndIcon.gameObject.activeSelf);
+            Assert.Equal(days[1].item_count.ToString(), today.CountLabel.text);
+            Assert.Equal(highlighted, today.light.gameObject.activeSelf);
+            Assert.Equal(highlighted ? 1.1f : 1f, today.transform.localScale.x, 3);
+        }
+    }
+}
