@@ -23,6 +23,7 @@ namespace GameServer
 
         public DailyAwardService(Server server)
         {
+            server.EnteredWorld += EnterWorld;
         }
 
         // 进入地图时发给客户端的游戏配置 (data/gameconfig/*.json, 文件名即配置项名)

@@ -260,7 +260,6 @@ namespace GameServer
             }
             session.Send(ProtoID.FixGameConfig, config);
             Proto.FixGameConfig.Free(config);
-            DailyAwardService.EnterWorld(session);
 
             IntPtr player = Proto.DBPlayer.Create();
             ServerProto.DBPlayer.set_sn(player, role.Sn);
@@ -304,6 +303,7 @@ namespace GameServer
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
+            server_.OnEnteredWorld(session);
 
         }
 

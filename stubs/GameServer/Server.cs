@@ -35,6 +35,8 @@ namespace GameServer
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
         {
+            if (handlers_.ContainsKey(pid))
+                handler = handlers_[pid] + handler;     // 同一类型的请求, 几个服务各答各的部分
             handlers_[pid] = handler;
         }
 
@@ -131,6 +133,13 @@ namespace GameServer
         }
 
         internal event Action<Session> Connected;
+        internal event Action<Session> EnteredWorld;     // 角色进入地图之后 (LoginService)
+
+        internal void OnEnteredWorld(Session session)
+        {
+            if (EnteredWorld != null)
+                EnteredWorld(session);
+        }
 
         internal void OnConnected(Session session)
         {
