@@ -46,6 +46,7 @@ public static class GameTables
         ("LittleAssistant", "LittleAssistantUI"),
         ("Recharge", "RechargeView"),
         ("Chat", "ChatUI"),
+        ("Chat/ChatPrivateObj", "ChatPrivateObj"),
         ("MagicWeapon", "MagicWeaponView"),
         ("SpiritualPulseUI", "SpiritualPulseView"),
         ("HotActivity", "HotContainer"),

@@ -21,6 +21,8 @@ namespace GameServer
         internal int NextRoleSn = 10001;
         public int StartMap = 1;          // 新角色进入的地图
         public int Port { get; private set; }
+        internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
+        internal List<Session> Sessions { get { return sessions_; } }
 
         public Server(int port)
         {
@@ -30,6 +32,7 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new ChatService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

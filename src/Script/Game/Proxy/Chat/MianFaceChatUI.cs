@@ -76,6 +76,7 @@ public class MianFaceChatUI : MonoBehaviour
         {
             chatText_.text += string.Format("\n{0}", ChatMiddle.GetChannelColorText(chat.channelType, TestMsg));
         }
+        LOG.Trace("MianFaceChatUI: {0}", TestMsg);
         chatCount++;
         if (chatCount > 10)
         {
@@ -95,6 +96,7 @@ public class MianFaceChatUI : MonoBehaviour
             chatText_.text = string.Empty;
         }
         chatCount = 0;
+        LOG.Trace("MianFaceChatUI: 聊天框隐藏");
     }
 
     void Update()

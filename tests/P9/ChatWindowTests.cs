@@ -1,0 +1,66 @@
+using Xunit;
+
+namespace Tests.P9
+{
+    // 聊天面板: 发言经替身服务器回到面板和主界面聊天框; 空的不发, 黑名单里的人说的话不显示, 私聊不在的人得到系统消息
+    [Collection("P9")]
+    public class ChatWindowTests
+    {
+        static ChatUI OpenChat()
+        {
+            ChatUI.OpenChatMianFace();
+            ChatUI chat = P9Net.Find<ChatUI>();
+            chat.chatText_.text = string.Empty;
+            return chat;
+        }
+
+        static void Say(ChatUI chat, string text)
+        {
+            chat.input_.text = text;
+            chat.SendMessage("OnSend");
+        }
+
+        [Fact]
+        public void WorldLine_EchoedByServer_ShowsInChatWindow()
+        {
+            using (new P9Net())
+            {
+                ChatUI.RecvName = string.Empty;
+                ChatUI chat = OpenChat();
+                Say(chat, "大家好");
+                Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                Assert.StartsWith("[FFFF00]赵云: 大家好[-]\n[FFFF00]貂蝉: 赵云，你好[-]", chat.chatText_.text);
+            }
+        }
+
+        [Fact]
+        public void EmptyLine_NotSent_BlacklistedSender_Skipped_UnknownReceiver_SystemLine()
+        {
+            using (new P9Net())
+            {
+                ChatUI.RecvName = string.Empty;
+                ChatUI chat = OpenChat();
+                uint sent = NetworkManager.GetSendCount();
+                Say(chat, "  ");
+                Assert.Equal(sent, NetworkManager.GetSendCount());
+
+                MainPlayer.Instance.Blacks[50002] = new ClientRelationMem { YourSN = 50002, YourName = "吕布" };
+                try
+                {
+                    Say(chat, "集合");
+                    Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                    Assert.DoesNotContain("吕布", chat.chatText_.text);
+                }
+                finally
+                {
+                    MainPlayer.Instance.Blacks.Remove(50002);
+                }
+
+                ChatUI.setPrivateChat("无名氏");
+                Say(chat, "在吗");
+                Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("无名氏 不在线")));
+                ChatUI.RecvName = string.Empty;
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P9
+{
+    // 社交窗口的测试: 进程内的替身服务器 (端口 0), 客户端的 NetworkManager 连上它; 服务器这一端的会话直接带上主角的角色
+    // (登录和进入世界由 P3 的测试走过), 服务器的回答经 NetworkManager.Breath 交给游戏登记的处理函数
+    internal sealed class P9Net : IDisposable
+    {
+        public readonly GameServer.Server Server = new GameServer.Server(0);
+        public readonly GameServer.Session Session;
+        public readonly GameServer.Role Role;
+
+        [ModuleInitializer]
+        internal static void RegisterPrefabs()
+        {
+            EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
+            EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
+        }
+
+        public P9Net()
+        {
+            Server.Start();
+            DataHandler.Init();
+            MainPlayer player = MainPlayer.Instance;
+            NetworkManager.SetHolding(false);
+            Assert.True(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
+            Assert.True(Pump(() => NetworkManager.IsConnected() && Server.Sessions.Count > 0));
+            Session = Server.Sessions[0];
+            Role = new GameServer.Role { Sn = player.Sn, Name = "赵云", Level = player.Level };
+            Session.Account = new GameServer.Account { Name = "test" };
+            Session.Account.Roles.Add(Role);
+            Server.Accounts["test"] = Session.Account;
+            Session.Role = Role;
+        }
+
+        public static bool Pump(Func<bool> until, int max = 500)
+        {
+            for (int i = 0; i < max; i++)
+            {
+                if (until())
+                    return true;
+                NetworkManager.Breath();
+                EngineLoop.Step();
+                Thread.Sleep(2);
+            }
+            return until();
+        }
+
+        public static T Find<T>() where T : UnityEngine.Object
+        {
+            return UnityEngine.Object.FindObjectOfType<T>();
+        }
+
+        public void Dispose()
+        {
+            NetworkManager.Disconnect();
+            Server.Stop();
+        }
+    }
+}
