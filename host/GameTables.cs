@@ -93,6 +93,8 @@ public static class GameTables
         ("HotTLWingValUI", "HotTLWingVal"),
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
+        ("BossSelect/select_item0", "BossSelectItem"),
+        ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
     };
 

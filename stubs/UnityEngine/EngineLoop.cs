@@ -528,8 +528,7 @@ namespace UnityEngine.StandIn
             {
                 GameObject go = new GameObject(name);
                 Type t = FindType(PrefabScriptName(name));
-                if (t != null && CanAdd(t))
-                    AddComponent(go, t, 1);
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
                 // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
@@ -537,6 +536,9 @@ namespace UnityEngine.StandIn
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
                 }
+                // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
+                if (main != null)
+                    FillBlanks(main, 1);
                 return go;
             }
             finally
@@ -585,8 +587,8 @@ namespace UnityEngine.StandIn
                     else if (ft.IsArray && IsBlankable(ft.GetElementType()))
                     {
                         Array a = (Array)v;
-                        if (a == null)
-                            f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        if (a == null || a.Length == 0)
+                            f.SetValue(c, ChildArray(c, f.Name, ft.GetElementType()));
                         else
                             for (int i = 0; i < a.Length; i++)
                                 if (a.GetValue(i) == null)
@@ -598,6 +600,18 @@ namespace UnityEngine.StandIn
                     }
                 }
             }
+        }
+
+        // the children named name0, name1, ... (their object, or their component of the element type)
+        static Array ChildArray(Component c, string name, Type et)
+        {
+            List<object> items = new List<object>();
+            for (Transform ch; (ch = c.m_GameObject.m_Transform.FindExisting(name + items.Count)) != null; )
+                items.Add(et == typeof(GameObject) ? ch.gameObject : et == typeof(Transform) ? ch : ch.gameObject.FindComponent(et));
+            Array a = Array.CreateInstance(et, items.Count);
+            for (int i = 0; i < items.Count; i++)
+                a.SetValue(items[i], i);
+            return a;
         }
 
         static bool IsBlankable(Type t)
