@@ -34,6 +34,7 @@ namespace GameServer
             new QuestService(this);
             new DailyAwardService(this);
             new ChatService(this);
+            new MiniGameService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
