@@ -53,6 +53,7 @@ public static class GameTables
         ("LittleAssistant", "LittleAssistantUI"),
         ("Recharge", "RechargeView"),
         ("Chat", "ChatUI"),
+        ("Chat/ChatPrivateObj", "ChatPrivateObj"),
         ("MagicWeapon", "MagicWeaponView"),
         ("SpiritualPulseUI", "SpiritualPulseView"),
         ("HotActivity", "HotContainer"),
@@ -100,7 +101,10 @@ public static class GameTables
         ("HotTLWingValUI", "HotTLWingVal"),
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
+        ("BossSelect/select_item0", "BossSelectItem"),
+        ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
+        ("Mianface/MonthSignIcon", "MonthSignIcon"),
     };
 
     static bool s_Registered;
