@@ -13,7 +13,7 @@
 //                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
-//   print PATH             print whether the GameObject at PATH is shown and the text of its UILabel (what the screen shows)
+//   print PATH             print whether the GameObject at PATH is shown and the texts of the labels shown in it
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -146,13 +146,12 @@ static class Program
             case "print":
                 if (p.Length >= 2)
                 {
-                    // what the screen would show there: shown or hidden, and the widget's text
+                    // what the screen would show there: shown or hidden, and the texts of the labels shown in it
                     GameObject go = EngineLoop.FindPath(p[1]);
                     if (go == null)
                         return WaitPath;
-                    Component label = go.GetComponents(EngineLoop.FindType("UILabel")).FirstOrDefault();
-                    Console.WriteLine("[host] print " + p[1] + ": " + (go.activeInHierarchy ? "shown" : "hidden")
-                        + (label != null ? " \"" + label.GetType().GetProperty("text").GetValue(label) + "\"" : ""));
+                    Console.WriteLine("[host] print " + p[1] + ": " + (go.activeInHierarchy ? "shown" : "hidden") + string.Concat(
+                        go.GetComponentsInChildren(EngineLoop.FindType("UILabel")).Select(l => " \"" + l.GetType().GetProperty("text").GetValue(l) + "\"")));
                     return Done;
                 }
                 break;

@@ -1,15 +1,15 @@
 // Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
-// A role entering the world gets FixGameConfig (the rows of data/res/resource/GameConfig.txt: tl_common_config holds the
-// tiers of the limited-time pages) and FixScheduled: each activity of data/res/resource/Activity.txt that has a server
+// A role entering the world gets FixScheduled: each activity of data/res/resource/Activity.txt that has a server
 // schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
 // StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
-// tl_common_config levelup (role level >= value[0]) / equipval (the bag holds equipment, Item.txt IK1 0, of at least each
-// quality of value[]): its items go into the bag (C2SItem add or count) and the answer carries the claimed tiers
-// (LimitTimeCommon result: bit i = tier i claimed). Nothing to claim: GameMessage 1311 (tier not reached) or 1315 (claimed);
-// no room in the bag: 1306.
+// the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
+// equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
+// (C2SItem add or count) and the answer carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
+// Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text.Json;
 
 namespace GameServer
@@ -18,7 +18,6 @@ namespace GameServer
     {
         const int NOT_REACHED = 1311, CLAIMED = 1315, BAG_FULL = 1306;     // StrDef MISC_LEVEL_GIFTBAG_DONT_GET, REWARD_HAS_TO_RECEIVE, MISC_CARD_BAGSIZE
 
-        readonly List<Dictionary<string, string>> config_ = new List<Dictionary<string, string>>();
         readonly List<Dictionary<string, string>> activities_ = new List<Dictionary<string, string>>();
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
@@ -28,27 +27,16 @@ namespace GameServer
         {
             server.Register(ProtoID.C2SActivity, OnActivity);
             server.EnteredWorld += SendActivities;
-            config_.AddRange(Server.ReadTable("res/resource/GameConfig.txt"));
             activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
                 items_[int.Parse(row["ID"])] = new[] { int.Parse(row["Quality"]), int.Parse(row["IK1"]) };
-            Dictionary<string, string> tl = config_.Find(r => r["Key"] == "tl_common_config");
+            string tl = Server.FindDataFile("gameconfig/tl_common_config.json");
             if (tl != null)
-                tiers_ = JsonDocument.Parse(tl["Value"]).RootElement;
+                tiers_ = JsonDocument.Parse(File.ReadAllText(tl)).RootElement;
         }
 
         void SendActivities(Session session)
         {
-            IntPtr config = Proto.FixGameConfig.Create();
-            foreach (Dictionary<string, string> row in config_)
-            {
-                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
-                Proto.KeyValue.set_key(kv, row["Key"]);
-                Proto.KeyValue.set_value(kv, row["Value"]);
-            }
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
-
             DateTime now = DateTime.Now;
             IntPtr fix = Proto.FixScheduled.Create();
             List<string> open = new List<string>();
@@ -130,7 +118,7 @@ namespace GameServer
             int flag;
             flags.TryGetValue(kind, out flag);
             JsonElement list;
-            int code = NOT_REACHED, tier = 0;
+            int code = CLAIMED, tier = 0;
             List<int[]> award = new List<int[]>();
             if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
             {
@@ -141,12 +129,9 @@ namespace GameServer
                     foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
                         value.Add(v.GetInt32());
                     if (!Reached(role, kind, value.ToArray()))
+                        code = NOT_REACHED;
+                    if (code == NOT_REACHED || (flag & (1 << (tier - 1))) != 0)
                         continue;
-                    if ((flag & (1 << (tier - 1))) != 0)
-                    {
-                        code = CLAIMED;
-                        continue;
-                    }
                     flag |= 1 << (tier - 1);
                     foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
                         award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });

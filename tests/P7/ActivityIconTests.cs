@@ -16,17 +16,15 @@ namespace Tests.P7
             EngineLoop.AddScriptAssembly(typeof(HotActivityIcon).Assembly);
         }
 
-        // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它)
+        // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它), 从一个空场景开始
         internal static void LoadActivities()
         {
             EngineLoop.RegisterScene("P7Empty");
             EngineLoop.LoadScene("P7Empty");
             EngineLoop.Step();
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", "Activity.txt")), 1, false);
-            MiscHelper.Init(new EliteDungeonConfig { elite = new EliteDungeon[0] });
+            WindowControl.CloseAll();
+            Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(AwardTests.DataFile("res/resource/Activity.txt")), 1, false);
+            AwardTests.Config("elite_dungeon");
         }
 
         // 服务器发来的一个活动的开放时间: 日期段 (begin, days) 或今天的时段 (month/day -1)

@@ -34,11 +34,17 @@ public class HotContainer : MonoBehaviour
             if (!ar.IsOpen)
                 return;
             ActivityButtonItem button = ActivityButtonItem.Create(buttonGrid.gameObject, buttonTemplate);
+            button.gameObject.name = ar.ID.ToString();      // 按活动ID排序
             button.gameObject.SetActive(true);
             button.Init(ar);
             buttons_.Add(button);
         });
         buttonGrid.repositionNow = true;
+        Invoke("SelectFirst", 0f);     // 本窗口显示(共存检查)之后再打开活动页, 活动页与本窗口共存
+    }
+
+    void SelectFirst()
+    {
         if (buttons_.Count > 0)
         {
             buttons_[0].Select(true);
