@@ -95,6 +95,14 @@ public static class GameTables
         ("BossSelect", "BossSelectUI"),
         ("DeadUI", "XYDeadCountController"),
         ("Mianface/MonthSignIcon", "MonthSignIcon"),
+        ("Mianface/MonthCardIcon", "MonthCardIcon"),
+        ("Mianface/RebateActivityIcon", "RebateActivityIcon"),
+        ("Recharge/Total", "ChargeAwardView"),
+        ("Recharge/Award0", "ChargeRewardItem"),
+        ("Shop/Item0", "ShopItem"),
+        ("Shop/Item1", "ShopItem"),
+        ("ConsumeAward/Award0", "ConsumeRewardItem"),
+        ("ConsumeAward/Award1", "ConsumeRewardItem"),
     };
 
     static bool s_Registered;

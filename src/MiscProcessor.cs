@@ -13,6 +13,9 @@ public static class MiscProcessor
             case Proto.Misc.day_change:
                 player.OnDayChanged(Proto.Misc.DayChange.get_server_time(Proto.Misc.get_day_change(ptr)));
                 break;
+            case Proto.Misc.extend_cells:
+                player.ProcessExtendsCells(Proto.Misc.ExtendCells.get_bag_type(Proto.Misc.get_extend_cells(ptr)), Proto.Misc.ExtendCells.get_cells(Proto.Misc.get_extend_cells(ptr)));
+                break;
             case Proto.Misc.shortcut:
                 player.OnShortCut(Proto.Misc.get_shortcut(ptr));
                 break;

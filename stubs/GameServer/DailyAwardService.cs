@@ -1,4 +1,4 @@
-// Stand-in for the game server: the daily awards. At world entry each file data/gameconfig/KEY.json goes out as the game
+// Stand-in for the game server: the daily awards. At world entry the bag size goes out (Misc extend_cells) and each file data/gameconfig/KEY.json goes out as the game
 // config section KEY (FixGameConfig). Month sign-in (Misc month_sign_request): once a day; the reward of the day
 // (month_sign_config.day_rewards[days signed]) and each cumulative reward (month_rewards) whose need_day is reached go
 // into the bag (C2SItem add_item), the answer is MonthSignResult {days, rewarded today}. A second sign-in the same day is
@@ -26,9 +26,16 @@ namespace GameServer
             server.EnteredWorld += EnterWorld;
         }
 
-        // 进入地图时发给客户端的游戏配置 (data/gameconfig/*.json, 文件名即配置项名)
+        // 进入地图时发给客户端的背包格数 (Misc extend_cells) 和游戏配置 (data/gameconfig/*.json, 文件名即配置项名)
         public static void EnterWorld(Session session)
         {
+            IntPtr cells = Proto.Misc.Create();
+            Proto.Misc.set_subid(cells, Proto.Misc.extend_cells);
+            Proto.Misc.ExtendCells.set_bag_type(Proto.Misc.get_extend_cells(cells), 0);
+            Proto.Misc.ExtendCells.set_cells(Proto.Misc.get_extend_cells(cells), session.Role.BagSize);
+            session.Send(ProtoID.Misc, cells);
+            Proto.Misc.Free(cells);
+
             string any = Server.FindDataFile("gameconfig/month_sign_config.json");
             if (any == null)
                 return;

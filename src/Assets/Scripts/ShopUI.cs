@@ -18,4 +18,18 @@ public class ShopUI : MonoBehaviour
         currentTab = "rush";
         MianFaceUI.ReqShopData();
     }
+
+    /// <summary>
+    /// 商品格依次显示服务器发来的商城列表
+    /// </summary>
+    void OnEnable()
+    {
+        ShopItem[] items = GetComponentsInChildren<ShopItem>(true);
+        int i = 0;
+        foreach (StoreReference store in MainPlayer.Instance.storeData.Values)
+        {
+            if (i < items.Length)
+                items[i++].storeReference = store;
+        }
+    }
 }

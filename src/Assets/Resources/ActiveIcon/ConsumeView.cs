@@ -9,4 +9,15 @@ public class ConsumeView : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.CONSUME_UI);
     }
+
+    /// <summary>
+    /// 奖励行依次显示累计消费的各档 (Global.config.cost_amount)
+    /// </summary>
+    void OnEnable()
+    {
+        ConsumeRewardItem[] items = GetComponentsInChildren<ConsumeRewardItem>(true);
+        TLCostAmountConfig[] tiers = Global.config.cost_amount.config;
+        for (int i = 0; tiers != null && i < tiers.Length && i < items.Length; i++)
+            items[i].SetItem(i, tiers[i]);
+    }
 }

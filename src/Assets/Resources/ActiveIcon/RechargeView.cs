@@ -17,4 +17,18 @@ public class RechargeView : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.RECHARGE_UI);
     }
+
+    /// <summary>
+    /// 累计充值奖励行依次显示各档 (MiscPayAwardsConfig)
+    /// </summary>
+    void OnEnable()
+    {
+        ChargeRewardItem[] items = GetComponentsInChildren<ChargeRewardItem>(true);
+        int i = 0;
+        MiscPayAwardsConfig.ForEachAward(award =>
+        {
+            if (i < items.Length)
+                items[i++].SetItem(award);
+        });
+    }
 }

@@ -1,0 +1,170 @@
+// Stand-in for the game server: recharge, the shop and the consumption rebate. Paid things stay unpaid: no order is
+// ever paid, the recharge total (Property ACCUMULATE_PAY) is Paid, 0 unless a test sets it, and a cumulative-recharge
+// reward (C2SActivity pay_amount) above it is refused. A new role holds START_INGOTS ingots (Store sync_amount). The shop
+// list is data/res/resource/Store.txt; a purchase (Store store_buy) spends its price from the ingots the role holds, puts
+// the goods into the bag and adds the ingots spent to the consumption total (Property ACCUMULATE_CONSUME). A rebate tier
+// of gameconfig cost_amount reached and not yet taken (C2SActivity cost_amount get_award) gives its award; the taken
+// tiers go back as flags (cost_amount subid 3).
+using System;
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace GameServer
+{
+    class RechargeService
+    {
+        const int START_INGOTS = 300;            // 新角色带的元宝 (游戏内货币)
+        const int COST_INGOTS = 1;               // Store.txt CostType: 元宝 (客户端 TYPE_STORE_COST_BD)
+
+        internal class Purse
+        {
+            public int Ingots = START_INGOTS;
+            public int Consumed;
+            public int Paid;
+            public List<int> Rebates = new List<int>();
+        }
+
+        internal static readonly Dictionary<Role, Purse> Purses = new Dictionary<Role, Purse>();
+        static readonly Dictionary<int, Dictionary<string, string>> stores_ = new Dictionary<int, Dictionary<string, string>>();
+
+        public RechargeService(Server server)
+        {
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Store.txt"))
+                stores_[int.Parse(row["ID"])] = row;
+            server.EnteredWorld += OnEnteredWorld;
+            server.Register(ProtoID.Store, OnStore);
+            server.Register(ProtoID.C2SActivity, OnActivity);
+        }
+
+        static Purse Of(Role role)
+        {
+            Purse p;
+            if (!Purses.TryGetValue(role, out p))
+                Purses[role] = p = new Purse();
+            return p;
+        }
+
+        // 进入地图: 元宝、累计充值与消费、商城列表
+        void OnEnteredWorld(Session session)
+        {
+            Purse purse = Of(session.Role);
+            SendIngots(session, purse);
+            SendTotals(session, purse);
+            IntPtr msg = Proto.Store.Create();
+            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreUpdate);
+            IntPtr update = Proto.Store.get_store_update(msg);
+            Proto.Store.StoreUpdate.set_version(update, 1);
+            foreach (Dictionary<string, string> row in stores_.Values)
+            {
+                IntPtr one = Proto.Store.StoreUpdate.add_stores(update);
+                Proto.Store.StoreOne.set_id(one, int.Parse(row["ID"]));
+                Proto.Store.StoreOne.set_name(one, row["Name"]);
+                Proto.Store.StoreOne.set_item_id(one, int.Parse(row["ItemID"]));
+                Proto.Store.StoreOne.set_item_cnt(one, int.Parse(row["ItemCnt"]));
+                Proto.Store.StoreOne.set_main_type(one, int.Parse(row["MainType"]));
+                Proto.Store.StoreOne.set_cost_type(one, int.Parse(row["CostType"]));
+                Proto.Store.StoreOne.set_price(one, int.Parse(row["Price"]));
+                Proto.Store.StoreOne.set_sort(one, int.Parse(row["Sort"]));
+            }
+            session.Send(ProtoID.Store, msg);
+            Proto.Store.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1}: {2} ingots, paid {3}, {4} goods in the shop", session.NetId, session.Role.Sn, purse.Ingots, purse.Paid, stores_.Count);
+        }
+
+        static void SendIngots(Session session, Purse purse)
+        {
+            IntPtr msg = Proto.Store.Create();
+            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), purse.Ingots);
+            session.Send(ProtoID.Store, msg);
+            Proto.Store.Free(msg);
+        }
+
+        static void SendTotals(Session session, Purse purse)
+        {
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_ACCUMULATE_PAY);
+            Proto.Property.add_value(prop, purse.Paid);
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_ACCUMULATE_CONSUME);
+            Proto.Property.add_value(prop, purse.Consumed);
+            session.Send(ProtoID.Property, prop);
+            Proto.Property.Free(prop);
+        }
+
+        // 商城购买: 元宝够、背包放得下才买
+        void OnStore(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.Store.has_store_buy(msg))
+                return;
+            IntPtr buy = Proto.Store.get_store_buy(msg);
+            int id = Proto.Store.StoreBuy.get_store_id(buy), count = Proto.Store.StoreBuy.get_count(buy);
+            Dictionary<string, string> row;
+            Purse purse = Of(session.Role);
+            int code = !stores_.TryGetValue(id, out row) || count <= 0 || int.Parse(row["CostType"]) != COST_INGOTS ? StrDef.INVALID_PARAMETER : 0;
+            int cost = code == 0 ? int.Parse(row["Price"]) * count : 0;
+            List<int[]> goods = code == 0 ? new List<int[]> { new[] { int.Parse(row["ItemID"]), int.Parse(row["ItemCnt"]) * count } } : null;
+            if (code == 0 && cost > purse.Ingots)
+                code = StrDef.DUNGONE_AMOUNT_NOT_ENOUGH;
+            else if (code == 0 && !DailyAwardService.HasRoom(session.Role, goods))
+                code = StrDef.AWARD_BAG_NOT_ENOUGH;
+            if (code != 0)
+            {
+                DailyAwardService.Refuse(session, code, "buying goods " + id);
+                return;
+            }
+            purse.Ingots -= cost;
+            purse.Consumed += cost;
+            DailyAwardService.AddItem(session, goods[0][0], goods[0][1]);
+            SendIngots(session, purse);
+            SendTotals(session, purse);
+            Console.WriteLine("GameServer: session {0}: role {1} buys goods {2} x{3} for {4} ingots: {5} left, {6} spent in all", session.NetId, session.Role.Sn, id, count, cost, purse.Ingots, purse.Consumed);
+        }
+
+        void OnActivity(Session session, IntPtr msg)
+        {
+            if (session.Role == null)
+                return;
+            Purse purse = Of(session.Role);
+            if (Proto.C2SActivity.has_pay_amount(msg))
+            {
+                // 累计充值奖励: 充值总额没到 (替身服务器从不收款) 就拒绝
+                int amount = Proto.Index.get_index(Proto.C2SActivity.get_pay_amount(msg));
+                if (purse.Paid < amount)
+                    DailyAwardService.Refuse(session, StrDef.INVALID_PARAMETER, string.Format("recharge reward {0} (paid {1})", amount, purse.Paid));
+                return;
+            }
+            if (!Proto.C2SActivity.has_cost_amount(msg) || !Proto.C2SActivity.CostAmount.has_get_award(Proto.C2SActivity.get_cost_amount(msg)))
+                return;
+            int index = Proto.Index.get_index(Proto.C2SActivity.CostAmount.get_get_award(Proto.C2SActivity.get_cost_amount(msg)));
+            JsonElement tiers = DailyAwardService.Config("cost_amount").GetProperty("config");
+            List<int[]> award = new List<int[]>();
+            if (index >= 0 && index < tiers.GetArrayLength())
+            {
+                foreach (JsonElement item in tiers[index].GetProperty("award").EnumerateArray())
+                    award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
+            }
+            int code = award.Count == 0 || purse.Consumed < tiers[index].GetProperty("value").GetInt32() ? StrDef.INVALID_PARAMETER
+                     : purse.Rebates.Contains(index) ? StrDef.REWARD_HAS_TO_RECEIVE : !DailyAwardService.HasRoom(session.Role, award) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            if (code != 0)
+            {
+                DailyAwardService.Refuse(session, code, string.Format("consumption rebate {0} (spent {1})", index, purse.Consumed));
+                return;
+            }
+            purse.Rebates.Add(index);
+            foreach (int[] item in award)
+                DailyAwardService.AddItem(session, item[0], item[1]);
+            IntPtr answer = Proto.C2SActivity.Create();
+            IntPtr cost = Proto.C2SActivity.get_cost_amount(answer);
+            Proto.C2SActivity.CostAmount.set_subid(cost, 3);
+            IntPtr flags = Proto.C2SActivity.CostAmount.get_flag_info(cost);
+            foreach (int taken in purse.Rebates)
+            {
+                Proto.C2SActivity.CostAmount.FlagInfo.add_index(flags, taken);
+                Proto.C2SActivity.CostAmount.FlagInfo.add_flag(flags, true);
+            }
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: role {1} takes consumption rebate {2} (spent {3})", session.NetId, session.Role.Sn, index, purse.Consumed);
+        }
+    }
+}

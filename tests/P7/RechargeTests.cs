@@ -1,0 +1,135 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P7
+{
+    // 充值与返利：累计消费、累计充值来自服务器的属性，返利界面按档显示能领、已领；没付过钱的累计充值奖励不能领
+    public class RechargeTests
+    {
+        // 同宿主的预制体表：消费返利界面和它的两行奖励、商城的商品格
+        [ModuleInitializer]
+        internal static void RegisterPrefabs()
+        {
+            EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            EngineLoop.RegisterPrefabScript("ConsumeAward", "ConsumeView");
+            EngineLoop.RegisterPrefabScript("ConsumeAward/Award0", "ConsumeRewardItem");
+            EngineLoop.RegisterPrefabScript("ConsumeAward/Award1", "ConsumeRewardItem");
+            EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
+            EngineLoop.RegisterPrefabScript("Shop", "ShopUI");
+            EngineLoop.RegisterPrefabScript("Shop/Item0", "ShopItem");
+        }
+
+        static void Property(Proto.PropertyType type, int value)
+        {
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, (int)type);
+            Proto.Property.add_value(prop, value);
+            MainPlayer.Instance.SyncProperty(prop);
+            Proto.Property.Free(prop);
+        }
+
+        static ConsumeRewardItem[] OpenConsumeView()
+        {
+            WindowControl.CloseAll();
+            ConsumeView.OpenConsumeView();
+            EngineLoop.Step();
+            return UnityEngine.Object.FindObjectOfType<ConsumeView>().GetComponentsInChildren<ConsumeRewardItem>(true);
+        }
+
+        // 累计消费 250 元宝够两档；服务器回的已领标记 (cost_amount flags) 使第一档显示已领取
+        [Fact]
+        public void ConsumptionRebate_ReachedTiersClaimable_ServerFlagMarksTaken()
+        {
+            AwardTests.Config("cost_amount");
+            Property(Proto.PropertyType.PROP_ACCUMULATE_CONSUME, 250);
+            ConsumeRewardItem[] rows = OpenConsumeView();
+            Assert.True(rows[0].canReceiveObj.activeSelf && rows[1].canReceiveObj.activeSelf);
+
+            IntPtr msg = Proto.C2SActivity.Create();
+            IntPtr cost = Proto.C2SActivity.get_cost_amount(msg);
+            Proto.C2SActivity.CostAmount.set_subid(cost, 3);
+            Proto.C2SActivity.CostAmount.FlagInfo.add_index(Proto.C2SActivity.CostAmount.get_flag_info(cost), 0);
+            Proto.C2SActivity.CostAmount.FlagInfo.add_flag(Proto.C2SActivity.CostAmount.get_flag_info(cost), true);
+            ActivityData.Instance.OnActivity(msg);
+            Proto.C2SActivity.Free(msg);
+
+            rows = OpenConsumeView();
+            Assert.True(rows[0].receivedObj.activeSelf);
+            Assert.False(rows[0].canReceiveObj.activeSelf);
+            Assert.True(rows[1].canReceiveObj.activeSelf);
+        }
+
+        // 消费没到的档不能领，领取按钮不显示
+        [Fact]
+        public void ConsumptionRebate_TierNotReachedShowsNoButton()
+        {
+            AwardTests.Config("cost_amount");
+            Property(Proto.PropertyType.PROP_ACCUMULATE_CONSUME, 100);
+            ConsumeRewardItem[] rows = OpenConsumeView();
+            Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetConsumeAwardStatus(1, 250));
+            Assert.False(rows[1].canReceiveObj.activeSelf || rows[1].receivedObj.activeSelf);
+        }
+
+        // 累计充值奖励：替身服务器的总额 0 时不够；测试自己给出已付 100 时这一档能领，领过后为已领取
+        [Fact]
+        public void RechargeReward_NeedsThePaidTotal()
+        {
+            AwardTests.Config("payawards_config");
+            Property(Proto.PropertyType.PROP_ACCUMULATE_PAY, 0);
+            Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetChargeAwardStatus(100));
+            MainPlayer.Instance.RcvSpecifyAward(100);
+            Assert.False(MainPlayer.Instance.IsRcvdChargeAward(100));
+
+            Property(Proto.PropertyType.PROP_ACCUMULATE_PAY, 100);
+            Assert.Equal(ChargeAwardStatus.CAN_RECEIVE, MainPlayer.Instance.GetChargeAwardStatus(100));
+            Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetChargeAwardStatus(500));
+            MainPlayer.Instance.RcvSpecifyAward(100);
+            Assert.Equal(ChargeAwardStatus.RECEIVED, MainPlayer.Instance.GetChargeAwardStatus(100));
+            Property(Proto.PropertyType.PROP_ACCUMULATE_PAY, 0);
+        }
+
+        static void FromStore(int subid, Action<IntPtr> fill)
+        {
+            IntPtr msg = Proto.Store.Create();
+            Proto.Store.set_subid(msg, subid);
+            fill(msg);
+            typeof(MainPlayer).GetMethod("OnStore", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainPlayer.Instance, new object[] { msg });
+            Proto.Store.Free(msg);
+        }
+
+        // 商城：商品格的购买框带上服务器列表里的元宝价；身上元宝不够时客户端不下单，问要不要充值
+        [Fact]
+        public void ShopPurchase_ShortOfIngotsAsksToRecharge()
+        {
+            FromStore(Proto.Store.SubId.opStoreUpdate, msg =>
+            {
+                IntPtr update = Proto.Store.get_store_update(msg);
+                Proto.Store.StoreUpdate.set_version(update, 77);
+                IntPtr one = Proto.Store.StoreUpdate.add_stores(update);
+                Proto.Store.StoreOne.set_id(one, 1);
+                Proto.Store.StoreOne.set_item_id(one, 20001);
+                Proto.Store.StoreOne.set_cost_type(one, 1);
+                Proto.Store.StoreOne.set_price(one, 100);
+            });
+            FromStore(Proto.Store.SubId.opStoreSyncAmount, msg => Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), 50));
+            WindowControl.CloseAll();
+            MianFaceUI.ReqShopData();
+            EngineLoop.Step();
+            ShopItem item = UnityEngine.Object.FindObjectOfType<ShopUI>().GetComponentInChildren<ShopItem>();
+
+            item.SendMessage("OnClick");
+            Assert.True(item.buyPropTip.gameObject.activeSelf);
+            Assert.Equal(100, item.buyPropTip.price);
+            item.buyPropTip.SendMessage("OnBuy");
+            EngineLoop.Step();
+
+            CommonMsgBoxUI box = UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>();
+            Assert.True(box != null && box.gameObject.activeInHierarchy);
+            Assert.Equal(ErrorCodes.GetText(ErrorCodes.RECHARGE_ASK_RECHARGE), box.Content.text);
+            Assert.Equal(50, MainPlayer.Instance.amount);
+        }
+    }
+}
