@@ -105,6 +105,14 @@ public static class GameTables
         ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
         ("Mianface/MonthSignIcon", "MonthSignIcon"),
+        ("Mianface/MonthCardIcon", "MonthCardIcon"),
+        ("Mianface/RebateActivityIcon", "RebateActivityIcon"),
+        ("Recharge/Total", "ChargeAwardView"),
+        ("Recharge/Award0", "ChargeRewardItem"),
+        ("Shop/Item0", "ShopItem"),
+        ("Shop/Item1", "ShopItem"),
+        ("ConsumeAward/Award0", "ConsumeRewardItem"),
+        ("ConsumeAward/Award1", "ConsumeRewardItem"),
     };
 
     static bool s_Registered;

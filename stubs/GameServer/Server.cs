@@ -36,6 +36,7 @@ namespace GameServer
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new RechargeService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
