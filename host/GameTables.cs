@@ -104,7 +104,6 @@ public static class GameTables
         ("BossSelect/select_item0", "BossSelectItem"),
         ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
-        ("Mianface/MonthSignIcon", "MonthSignIcon"),
         ("Mianface/MonthCardIcon", "MonthCardIcon"),
         ("Mianface/RebateActivityIcon", "RebateActivityIcon"),
         ("Recharge/Total", "ChargeAwardView"),
