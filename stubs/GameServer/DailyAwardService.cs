@@ -2,7 +2,8 @@
 // config section KEY (FixGameConfig). Month sign-in (Misc month_sign_request): once a day; the reward of the day
 // (month_sign_config.day_rewards[days signed]) and each cumulative reward (month_rewards) whose need_day is reached go
 // into the bag (C2SItem add_item), the answer is MonthSignResult {days, rewarded today}. A second sign-in the same day is
-// refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE).
+// refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE). A gift code (Misc card)
+// of data/res/resource/GiftCard.txt gives its items once per role (MISC_CARD_OK); an unknown one is refused (MISC_CARD).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,7 @@ namespace GameServer
         }
 
         static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
+        static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
 
         public DailyAwardService(Server server)
         {
@@ -58,6 +60,11 @@ namespace GameServer
         // MiscService 转来的 Misc 请求: 处理了返回 true
         public static bool OnMisc(Session session, IntPtr msg)
         {
+            if (Proto.Misc.has_card(msg) && session.Role != null)
+            {
+                OnGiftCode(session, Proto.Misc.Card.get_card(Proto.Misc.get_card(msg)));
+                return true;
+            }
             if (!Proto.Misc.has_month_sign_request(msg) || session.Role == null)
                 return false;
             SignState sign;
@@ -74,7 +81,7 @@ namespace GameServer
             int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
             if (code != 0)
             {
-                Refuse(session, code, "month sign-in");
+                Tell(session, code, "month sign-in refused");
                 return true;
             }
             sign.Days++;
@@ -92,15 +99,39 @@ namespace GameServer
             return true;
         }
 
-        // 拒绝: GameMessage (类型 Player, 错误码 StrDef)
-        public static void Refuse(Session session, int code, string what)
+        // 礼包码 (data/res/resource/GiftCard.txt): 没有的码、这个角色用过的码、背包放不下都拒绝; 兑换成功回 MISC_CARD_OK
+        static void OnGiftCode(Session session, string code)
+        {
+            List<int[]> items = new List<int[]>();
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/GiftCard.txt"))
+            {
+                if (row["Code"] == code)
+                    items.Add(new[] { int.Parse(row["ItemID"]), int.Parse(row["Count"]) });
+            }
+            List<string> used;
+            if (!codes_.TryGetValue(session.Role, out used))
+                codes_[session.Role] = used = new List<string>();
+            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
+            if (result != 0)
+            {
+                Tell(session, result, "gift code " + code + " refused");
+                return;
+            }
+            used.Add(code);
+            foreach (int[] item in items)
+                AddItem(session, item[0], item[1]);
+            Tell(session, StrDef.MISC_CARD_OK, "gift code " + code + " used");
+        }
+
+        // 提示 (多为拒绝): GameMessage (类型 Player, 错误码 StrDef)
+        public static void Tell(Session session, int code, string what)
         {
             IntPtr gm = Proto.GameMessage.Create();
             Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
             Proto.GameMessage.set_code(gm, code);
             session.Send(ProtoID.GameMessage, gm);
             Proto.GameMessage.Free(gm);
-            Console.WriteLine("GameServer: session {0}: {1} refused: message code {2}", session.NetId, what, code);
+            Console.WriteLine("GameServer: session {0}: {1}: message code {2}", session.NetId, what, code);
         }
 
         // 背包放得下这些 {refid, 数量}: 同种物品叠在已有的格子上, 其余各占一个空格

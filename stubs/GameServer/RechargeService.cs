@@ -109,7 +109,7 @@ namespace GameServer
                 code = StrDef.AWARD_BAG_NOT_ENOUGH;
             if (code != 0)
             {
-                DailyAwardService.Refuse(session, code, "buying goods " + id);
+                DailyAwardService.Tell(session, code, "buying goods " + id + " refused");
                 return;
             }
             purse.Ingots -= cost;
@@ -130,7 +130,7 @@ namespace GameServer
                 // 累计充值奖励: 充值总额没到 (替身服务器从不收款) 就拒绝
                 int amount = Proto.Index.get_index(Proto.C2SActivity.get_pay_amount(msg));
                 if (purse.Paid < amount)
-                    DailyAwardService.Refuse(session, StrDef.INVALID_PARAMETER, string.Format("recharge reward {0} (paid {1})", amount, purse.Paid));
+                    DailyAwardService.Tell(session, StrDef.INVALID_PARAMETER, string.Format("recharge reward {0} refused (paid {1})", amount, purse.Paid));
                 return;
             }
             if (!Proto.C2SActivity.has_cost_amount(msg) || !Proto.C2SActivity.CostAmount.has_get_award(Proto.C2SActivity.get_cost_amount(msg)))
@@ -147,7 +147,7 @@ namespace GameServer
                      : purse.Rebates.Contains(index) ? StrDef.REWARD_HAS_TO_RECEIVE : !DailyAwardService.HasRoom(session.Role, award) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
             if (code != 0)
             {
-                DailyAwardService.Refuse(session, code, string.Format("consumption rebate {0} (spent {1})", index, purse.Consumed));
+                DailyAwardService.Tell(session, code, string.Format("consumption rebate {0} refused (spent {1})", index, purse.Consumed));
                 return;
             }
             purse.Rebates.Add(index);

@@ -5,8 +5,18 @@ using UnityEngine;
 /// </summary>
 public class CDKeyUI : MonoBehaviour
 {
+    public UIInput input;
+
     public static void ShowUI()
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_GIFT_KEY);
+    }
+
+    /// <summary>
+    /// 领取按钮: 用输入的礼包码兑换
+    /// </summary>
+    void OnOK()
+    {
+        MainPlayer.Instance.ChangeCDKeyCard(input.text);
     }
 }
