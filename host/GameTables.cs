@@ -105,6 +105,7 @@ public static class GameTables
         ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
         ("Mianface/MonthCardIcon", "MonthCardIcon"),
+        ("Mianface/DegreeIcon", "DegreeIcon"),
         ("Mianface/RebateActivityIcon", "RebateActivityIcon"),
         ("Recharge/Total", "ChargeAwardView"),
         ("Recharge/Award0", "ChargeRewardItem"),

@@ -4,6 +4,9 @@
 // into the bag (C2SItem add_item), the answer is MonthSignResult {days, rewarded today}. A second sign-in the same day is
 // refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE). A gift code (Misc card)
 // of data/res/resource/GiftCard.txt gives its items once per role (MISC_CARD_OK); an unknown one is refused (MISC_CARD).
+// Daily activity points (gameconfig active): the sign-in is daily option 0, a used gift code option 1; each done option
+// goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
+// whose points are reached and not yet taken (active_value_update: points used); none reached: INVALID_PARAMETER.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,12 +26,21 @@ namespace GameServer
         static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
         static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
 
+        class Points
+        {
+            public int[] Done = new int[2];      // 每日活跃项完成次数
+            public int Used;                     // 已领宝箱用掉的活跃点
+        }
+
+        static readonly Dictionary<Role, Points> points_ = new Dictionary<Role, Points>();
+
         public DailyAwardService(Server server)
         {
+            server.Connected += SendConfig;
             server.EnteredWorld += EnterWorld;
         }
 
-        // 进入地图时发给客户端的背包格数 (Misc extend_cells) 和游戏配置 (data/gameconfig/*.json, 文件名即配置项名)
+        // 进入地图时发给客户端的背包格数 (Misc extend_cells)
         public static void EnterWorld(Session session)
         {
             IntPtr cells = Proto.Misc.Create();
@@ -37,7 +49,11 @@ namespace GameServer
             Proto.Misc.ExtendCells.set_cells(Proto.Misc.get_extend_cells(cells), session.Role.BagSize);
             session.Send(ProtoID.Misc, cells);
             Proto.Misc.Free(cells);
+        }
 
+        // 连上时发给客户端的游戏配置 (data/gameconfig/*.json, 文件名即配置项名), 在角色数据之前
+        static void SendConfig(Session session)
+        {
             string any = Server.FindDataFile("gameconfig/month_sign_config.json");
             if (any == null)
                 return;
@@ -63,6 +79,11 @@ namespace GameServer
             if (Proto.Misc.has_card(msg) && session.Role != null)
             {
                 OnGiftCode(session, Proto.Misc.Card.get_card(Proto.Misc.get_card(msg)));
+                return true;
+            }
+            if (Proto.Misc.has_request_active_reward(msg) && session.Role != null)
+            {
+                OnChest(session);
                 return true;
             }
             if (!Proto.Misc.has_month_sign_request(msg) || session.Role == null)
@@ -96,7 +117,79 @@ namespace GameServer
             session.Send(ProtoID.Misc, answer);
             Proto.Misc.Free(answer);
             Console.WriteLine("GameServer: session {0}: role {1} month sign-in, day {2}", session.NetId, session.Role.Sn, sign.Days);
+            Done(session, 0);
             return true;
+        }
+
+        static Points PointsOf(Role role)
+        {
+            Points p;
+            if (!points_.TryGetValue(role, out p))
+                points_[role] = p = new Points();
+            return p;
+        }
+
+        // 活跃点: 各项完成次数 (到上限为止) 乘它的点数
+        static int Has(Points p, JsonElement options)
+        {
+            int has = 0;
+            for (int i = 0; i < p.Done.Length && i < options.GetArrayLength(); i++)
+                has += Math.Min(p.Done[i], options[i].GetProperty("activeGetMax").GetInt32()) * options[i].GetProperty("activeValueGet").GetInt32();
+            return has;
+        }
+
+        // 完成一次每日活跃项 option: 它的次数发给客户端 (active_data_update, 每日)
+        static void Done(Session session, int option)
+        {
+            Points p = PointsOf(session.Role);
+            p.Done[option]++;
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.active_data_update);
+            IntPtr update = Proto.Misc.get_active_data_update(msg);
+            Proto.Misc.ActiveDataUpdate.set_active_degree_type(update, 0);
+            IntPtr o = Proto.Misc.ActiveDataUpdate.add_active_options(update);
+            Proto.Misc.ActiveOption.set_type_id(o, option);
+            Proto.Misc.ActiveOption.set_value(o, p.Done[option]);
+            session.Send(ProtoID.Misc, msg);
+            Proto.Misc.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} daily activity {2} done, {3} points", session.NetId, session.Role.Sn, option, Has(p, Config("active").GetProperty("activeOption")));
+        }
+
+        // 领活跃宝箱: 点数够、还没领的最低一档
+        static void OnChest(Session session)
+        {
+            Points p = PointsOf(session.Role);
+            JsonElement cfg = Config("active");
+            int has = Has(p, cfg.GetProperty("activeOption")), need = 0;
+            List<int[]> items = new List<int[]>();
+            foreach (JsonElement chest in cfg.GetProperty("activeReward").EnumerateArray())
+            {
+                int n = chest.GetProperty("needActiveValue").GetInt32();
+                if (n > p.Used && n <= has && (need == 0 || n < need))
+                    need = n;
+            }
+            foreach (JsonElement chest in cfg.GetProperty("activeReward").EnumerateArray())
+            {
+                if (chest.GetProperty("needActiveValue").GetInt32() == need)
+                    items.Add(new[] { chest.GetProperty("rewardItemID").GetInt32(), chest.GetProperty("rewardItemCount").GetInt32() });
+            }
+            int code = need == 0 ? StrDef.INVALID_PARAMETER : !HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            if (code != 0)
+            {
+                Tell(session, code, string.Format("activity chest refused ({0} points, {1} used)", has, p.Used));
+                return;
+            }
+            p.Used = need;
+            foreach (int[] item in items)
+                AddItem(session, item[0], item[1]);
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.active_value_update);
+            IntPtr update = Proto.Misc.get_active_value_update(msg);
+            Proto.Misc.ActiveValueUpdate.set_active_degree_type(update, 0);
+            Proto.Misc.ActiveValueUpdate.set_active_used(update, need);
+            session.Send(ProtoID.Misc, msg);
+            Proto.Misc.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} opens the {2}-point activity chest", session.NetId, session.Role.Sn, need);
         }
 
         // 礼包码 (data/res/resource/GiftCard.txt): 没有的码、这个角色用过的码、背包放不下都拒绝; 兑换成功回 MISC_CARD_OK
@@ -121,6 +214,7 @@ namespace GameServer
             foreach (int[] item in items)
                 AddItem(session, item[0], item[1]);
             Tell(session, StrDef.MISC_CARD_OK, "gift code " + code + " used");
+            Done(session, 1);
         }
 
         // 提示 (多为拒绝): GameMessage (类型 Player, 错误码 StrDef)

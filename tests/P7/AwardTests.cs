@@ -95,5 +95,40 @@ namespace Tests.P7
             Assert.Equal(highlighted, today.light.gameObject.activeSelf);
             Assert.Equal(highlighted ? 1.1f : 1f, today.transform.localScale.x, 3);
         }
+
+        static void Misc(int subid, Action<IntPtr> fill)
+        {
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, subid);
+            fill(msg);
+            MiscProcessor.OnMisc(msg);
+            Proto.Misc.Free(msg);
+        }
+
+        // 活跃度：每日活跃项的完成次数换成点数，够一档宝箱就多一个可领的；服务器回的已用点数使可领数减少
+        [Fact]
+        public void ActivityPoints_ReachChestsAndUsedPointsCountDown()
+        {
+            Config("active");
+            MainPlayer.Instance.StepDegree();
+            Misc(Proto.Misc.active_value_clear, msg => Proto.Misc.ActiveValueClear.set_active_degree_type(Proto.Misc.get_active_value_clear(msg), 0));
+            Assert.Equal(0, MainPlayer.Instance.GetDegreeAwardNumber(ActiveDegreeType.Day));
+            for (int option = 0; option < 2; option++)
+            {
+                Misc(Proto.Misc.active_data_update, msg =>
+                {
+                    IntPtr update = Proto.Misc.get_active_data_update(msg);
+                    IntPtr o = Proto.Misc.ActiveDataUpdate.add_active_options(update);
+                    Proto.Misc.ActiveOption.set_type_id(o, option);
+                    Proto.Misc.ActiveOption.set_value(o, 1);
+                });
+                Assert.Equal(option + 1, MainPlayer.Instance.GetDegreeAwardNumber(ActiveDegreeType.Day));
+            }
+
+            Misc(Proto.Misc.active_value_update, msg => Proto.Misc.ActiveValueUpdate.set_active_used(Proto.Misc.get_active_value_update(msg), 20));
+
+            Assert.Equal(1, MainPlayer.Instance.GetDegreeAwardNumber(ActiveDegreeType.Day));
+            Assert.True(MainPlayer.Instance.hasReward(ActiveDegreeType.Day));
+        }
     }
 }

@@ -9,4 +9,12 @@ public class ActivityDegreeUI : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_DEGREE_UI);
     }
+
+    /// <summary>
+    /// 每日宝箱的领取按钮
+    /// </summary>
+    void OnGetDayAward()
+    {
+        MainPlayer.Instance.RequestActiveReward(ActiveDegreeType.Day);
+    }
 }
