@@ -20,6 +20,8 @@ namespace Tests.P7
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
             EngineLoop.RegisterPrefabScript("Shop", "ShopUI");
             EngineLoop.RegisterPrefabScript("Shop/Item0", "ShopItem");
+            EngineLoop.RegisterPrefabScript("Recharge", "RechargeView");
+            EngineLoop.RegisterPrefabScript("Recharge/Option0", "RechargeItem");
         }
 
         static void Property(Proto.PropertyType type, int value)
@@ -130,6 +132,30 @@ namespace Tests.P7
             Assert.True(box != null && box.gameObject.activeInHierarchy);
             Assert.Equal(ErrorCodes.GetText(ErrorCodes.RECHARGE_ASK_RECHARGE), box.Content.text);
             Assert.Equal(50, MainPlayer.Instance.amount);
+        }
+
+        // 充值档位：人民币按汇率折成元宝，多给的显示为赠送；点它只向 GamePL 下单，替身服务器的累计充值仍是 0
+        [Fact]
+        public void RechargeOption_ShowsIngotsAndBonus_OrderStaysUnpaid()
+        {
+            AwardTests.Config("pay");
+            Property(Proto.PropertyType.PROP_ACCUMULATE_PAY, 0);
+            WindowControl.CloseAll();
+            RechargeView.OpenRechargeView();
+            EngineLoop.Step();
+            RechargeItem item = UnityEngine.Object.FindObjectOfType<RechargeView>().GetComponentInChildren<RechargeItem>();
+
+            item.SetRechargeItem(MiscPayConfig.config.zw[1]);
+            Assert.Equal("30", item.RMBLabel.text);
+            Assert.Equal("300", item.YuanbaoLabel.text);
+            Assert.True(item.HandselObject.activeSelf);
+            Assert.Equal("30", item.HandselLabel.text);
+            item.SetRechargeItem(MiscPayConfig.config.zw[0]);
+            Assert.False(item.HandselObject.activeSelf);
+
+            item.SendMessage("OnHandleClick");
+            Assert.Equal(0, MainPlayer.Instance.AccumulatePay);
+            Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetChargeAwardStatus(100));
         }
     }
 }
