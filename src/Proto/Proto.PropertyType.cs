@@ -52,7 +52,7 @@ public partial class Proto
         PROP_HP_BOTTLE = 46,
         PROP_KILL_COMBO = 47,
         PROP_KING_ATTIRED = 48,
-        PROP_LEVEL_FUND_TYPE = 49,
+        PROP_LEVEL_FUND_TYPE = 69,          // 49 是 MainPlayer.OnPropertySync 里的新竞技场奖励数
         PROP_MAGIC_WEAPON_APPRID = 50,
         PROP_MILITARY_ORDERS_BUY_COUNT = 51,
         PROP_MONTHCARD_BUY_DAY = 52,

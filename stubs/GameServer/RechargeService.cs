@@ -4,7 +4,9 @@
 // list is data/res/resource/Store.txt; a purchase (Store store_buy) spends its price from the ingots the role holds, puts
 // the goods into the bag and adds the ingots spent to the consumption total (Property ACCUMULATE_CONSUME). A rebate tier
 // of gameconfig cost_amount reached and not yet taken (C2SActivity cost_amount get_award) gives its award; the taken
-// tiers go back as flags (cost_amount subid 3).
+// tiers go back as flags (cost_amount subid 3). Level fund (C2SActivity level_fund, gameconfig levelfund_config): Buy
+// spends the fund's amount of ingots once (Property LEVEL_FUND_TYPE); Get returns the ingots of each level reached and not
+// yet taken (result: bit i = level row i taken, BitMask bit i+1); nothing reached: MISC_LEVEL_GIFTBAG_DONT_GET.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -22,6 +24,8 @@ namespace GameServer
             public int Consumed;
             public int Paid;
             public List<int> Rebates = new List<int>();
+            public int Fund;                     // 买了的等级基金档位
+            public int FundTaken;                // 已领的等级返还 (第 i 行记在第 i+1 位)
         }
 
         internal static readonly Dictionary<Role, Purse> Purses = new Dictionary<Role, Purse>();
@@ -133,6 +137,11 @@ namespace GameServer
                     DailyAwardService.Tell(session, StrDef.INVALID_PARAMETER, string.Format("recharge reward {0} refused (paid {1})", amount, purse.Paid));
                 return;
             }
+            if (Proto.C2SActivity.has_level_fund(msg))
+            {
+                OnLevelFund(session, purse, Proto.C2SActivity.get_level_fund(msg));
+                return;
+            }
             if (!Proto.C2SActivity.has_cost_amount(msg) || !Proto.C2SActivity.CostAmount.has_get_award(Proto.C2SActivity.get_cost_amount(msg)))
                 return;
             int index = Proto.Index.get_index(Proto.C2SActivity.CostAmount.get_get_award(Proto.C2SActivity.get_cost_amount(msg)));
@@ -165,6 +174,57 @@ namespace GameServer
             session.Send(ProtoID.C2SActivity, answer);
             Proto.C2SActivity.Free(answer);
             Console.WriteLine("GameServer: session {0}: role {1} takes consumption rebate {2} (spent {3})", session.NetId, session.Role.Sn, index, purse.Consumed);
+        }
+
+        void OnLevelFund(Session session, Purse purse, IntPtr req)
+        {
+            JsonElement fund = default(JsonElement);
+            int type = Proto.C2SActivity.LevelFund.get_action(req) == Proto.C2SActivity.LevelFund.Action.Buy ? Proto.C2SActivity.LevelFund.get_type(req) : purse.Fund;
+            foreach (JsonElement f in DailyAwardService.Config("levelfund_config").GetProperty("android").EnumerateArray())
+            {
+                if (f.GetProperty("type").GetInt32() == type)
+                    fund = f;
+            }
+            int code = fund.ValueKind == JsonValueKind.Undefined ? StrDef.INVALID_PARAMETER : 0, gain = 0, taken = purse.FundTaken;
+            if (code == 0 && Proto.C2SActivity.LevelFund.get_action(req) == Proto.C2SActivity.LevelFund.Action.Buy)
+            {
+                code = purse.Fund != 0 ? StrDef.INVALID_PARAMETER : purse.Ingots < fund.GetProperty("amount").GetInt32() ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+                gain = code == 0 ? -fund.GetProperty("amount").GetInt32() : 0;
+            }
+            else if (code == 0)
+            {
+                JsonElement rows = fund.GetProperty("levelFundItemInfo");
+                for (int i = 0; i < rows.GetArrayLength(); i++)
+                {
+                    if (rows[i].GetProperty("level").GetInt32() <= session.Role.Level && (taken & (1 << i)) == 0)
+                    {
+                        taken |= 1 << i;
+                        gain += rows[i].GetProperty("value").GetInt32();
+                    }
+                }
+                code = gain == 0 ? StrDef.MISC_LEVEL_GIFTBAG_DONT_GET : 0;
+            }
+            if (code != 0)
+            {
+                DailyAwardService.Tell(session, code, string.Format("level fund {0} refused (type {1}, level {2})", Proto.C2SActivity.LevelFund.get_action(req), type, session.Role.Level));
+                return;
+            }
+            purse.Ingots += gain;
+            purse.Consumed += Math.Max(-gain, 0);
+            purse.Fund = type;
+            purse.FundTaken = taken;
+            SendIngots(session, purse);
+            SendTotals(session, purse);
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL_FUND_TYPE);
+            Proto.Property.add_value(prop, type);
+            session.Send(ProtoID.Property, prop);
+            Proto.Property.Free(prop);
+            IntPtr answer = Proto.C2SActivity.Create();
+            Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(answer)), taken);
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: role {1} level fund {2}: {3:+#;-#;0} ingots, {4} left, levels taken 0x{5:x}", session.NetId, session.Role.Sn, type, gain, purse.Ingots, taken);
         }
     }
 }

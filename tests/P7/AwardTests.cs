@@ -13,6 +13,8 @@ namespace Tests.P7
         static AwardTests()
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            EngineLoop.RegisterPrefabScript("LevelFundUI/Award0", "FundAwardItem");
+            EngineLoop.RegisterPrefabScript("LevelFundUI/Award1", "FundAwardItem");
             Global.item_mgr.ReloadDataFromMem(File.ReadAllText(DataFile("res/resource/Item.txt")), 1, false);
         }
 
@@ -129,6 +131,36 @@ namespace Tests.P7
 
             Assert.Equal(1, MainPlayer.Instance.GetDegreeAwardNumber(ActiveDegreeType.Day));
             Assert.True(MainPlayer.Instance.hasReward(ActiveDegreeType.Day));
+        }
+
+        // 等级基金：买了的档位各等级的返还，等级不够、可领、服务器回的已领标记 (level_fund result) 各自显示
+        [Fact]
+        public void LevelFund_RowsShowTooLowClaimableAndTaken()
+        {
+            Config("levelfund_config");
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL);
+            Proto.Property.add_value(prop, 1);
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL_FUND_TYPE);
+            Proto.Property.add_value(prop, 1);
+            MainPlayer.Instance.SyncProperty(prop);
+            Proto.Property.Free(prop);
+            WindowControl.CloseAll();
+            LevelFundUI.OpenUI();
+            EngineLoop.Step();
+            FundAwardItem[] rows = UnityEngine.Object.FindObjectOfType<LevelFundUI>().GetComponentsInChildren<FundAwardItem>(true);
+            Assert.Equal("kelingqu", rows[0].stateSprite.spriteName);
+            Assert.Equal("dengjibuzu", rows[1].stateSprite.spriteName);
+            Assert.True(ActivityData.Instance.HasLevelFundAward());
+
+            IntPtr msg = Proto.C2SActivity.Create();
+            Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(msg)), 1);
+            ActivityData.Instance.OnActivity(msg);
+            Proto.C2SActivity.Free(msg);
+
+            Assert.Equal("yilingqu", rows[0].stateSprite.spriteName);
+            Assert.Equal("150", rows[1].countLabel.text);
+            Assert.False(ActivityData.Instance.HasLevelFundAward());
         }
     }
 }
