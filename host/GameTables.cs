@@ -107,6 +107,7 @@ public static class GameTables
         ("Mianface/MonthCardIcon", "MonthCardIcon"),
         ("Mianface/DegreeIcon", "DegreeIcon"),
         ("Mianface/LevelFundIcon", "LevelFundIcon"),
+        ("Mianface/luckyPackageIcon", "luckyPackageIcon"),
         ("LevelFundUI/Fund0", "FundItem"),
         ("LevelFundUI/Fund1", "FundItem"),
         ("LevelFundUI/Award0", "FundAwardItem"),

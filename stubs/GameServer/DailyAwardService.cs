@@ -7,6 +7,8 @@
 // Daily activity points (gameconfig active): the sign-in is daily option 0, a used gift code option 1; each done option
 // goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
 // whose points are reached and not yet taken (active_value_update: points used); none reached: INVALID_PARAMETER.
+// The lucky bag (C2SActivity lucklybag, activity 39, one a role) gives the items of data/res/resource/LuckyBag.txt;
+// a second one is refused (REWARD_HAS_TO_RECEIVE).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,6 +27,7 @@ namespace GameServer
 
         static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
         static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
+        static readonly List<Role> bags_ = new List<Role>();
 
         class Points
         {
@@ -37,6 +40,7 @@ namespace GameServer
         public DailyAwardService(Server server)
         {
             server.Connected += SendConfig;
+            server.Register(ProtoID.C2SActivity, OnLuckyBag);
             server.EnteredWorld += EnterWorld;
         }
 
@@ -190,6 +194,26 @@ namespace GameServer
             session.Send(ProtoID.Misc, msg);
             Proto.Misc.Free(msg);
             Console.WriteLine("GameServer: session {0}: role {1} opens the {2}-point activity chest", session.NetId, session.Role.Sn, need);
+        }
+
+        // 福利红包: 每个角色一个
+        static void OnLuckyBag(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.C2SActivity.has_lucklybag(msg))
+                return;
+            List<int[]> items = new List<int[]>();
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/LuckyBag.txt"))
+                items.Add(new[] { int.Parse(row["ItemID"]), int.Parse(row["Count"]) });
+            int code = bags_.Contains(session.Role) ? StrDef.REWARD_HAS_TO_RECEIVE : !HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            if (code != 0)
+            {
+                Tell(session, code, "lucky bag refused");
+                return;
+            }
+            bags_.Add(session.Role);
+            foreach (int[] item in items)
+                AddItem(session, item[0], item[1]);
+            Console.WriteLine("GameServer: session {0}: role {1} opens the lucky bag", session.NetId, session.Role.Sn);
         }
 
         // 礼包码 (data/res/resource/GiftCard.txt): 没有的码、这个角色用过的码、背包放不下都拒绝; 兑换成功回 MISC_CARD_OK
