@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -161,6 +162,31 @@ namespace Tests.P7
             Assert.Equal("yilingqu", rows[0].stateSprite.spriteName);
             Assert.Equal("150", rows[1].countLabel.text);
             Assert.False(ActivityData.Instance.HasLevelFundAward());
+        }
+
+        // 每日活动列表：每日活动各一行，剩余次数/总次数来自活动表的免费次数和主角已进的次数；
+        // 按下一行去参加，活动没开时提示活动未开启
+        [Fact]
+        public void DailyActivityList_ShowsEntriesLeft_GoToNeedsTheActivityOpen()
+        {
+            ActivityIconTests.LoadActivities();
+            EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            XYCoroutineEngine.Load();       // 行图标的异步载入 (载入链建的基础组件)
+            XYSingleAssetLoader.Init();
+            DateTime now = XYTime.Now;
+            ActivityIconTests.Schedule(11, now.AddHours(1), now.AddHours(2), false);
+            WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYS_UI);
+            EngineLoop.Step();
+
+            PerActivityItem[] rows = ActivitysUI.instance_.listGrid_.GetComponentsInChildren<PerActivityItem>();
+            Assert.Equal(new[] { 1, 7, 11 }, Array.ConvertAll(rows, r => r.activityId).OrderBy(id => id));
+            PerActivityItem boss = Array.Find(rows, r => r.activityId == 7), war = Array.Find(rows, r => r.activityId == 11);
+            Assert.Equal("世界BOSS", boss.name_Label.text);
+            Assert.Equal("1/1", boss.count_Label_.text);
+
+            war.SendMessage("OnPress", false);
+            EngineLoop.Step();
+            Assert.Equal(ErrorCodes.GetText(ErrorCodes.ACTIVITY_IS_CLOSED), GameMessgeUI.instance_.Gameinfos.Info.text);
         }
     }
 }
