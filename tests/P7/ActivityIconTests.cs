@@ -79,7 +79,53 @@ namespace Tests.P7
             Assert.False(envelope.Target.activeSelf);
         }
 
-        // 两分钟后开始的活动 (有推送图标): 推送图标倒计时; 开始前点它只提示, 不去活动
+        // 图标只在城里显示: 当前地图换成城 (测试后换回)
+        static void InCity(Action body)
+        {
+            FieldInfo map = typeof(World).GetField("currentMap_", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = map.GetValue(null);
+            map.SetValue(null, new MapReference { Type = 0 });
+            try
+            {
+                body();
+            }
+            finally
+            {
+                map.SetValue(null, before);
+            }
+        }
+
+        // 奖励折叠按钮: 各奖励图标显示中的数目相加; 背板按显示中的图标排成的行数拉高, 图标开了一个就多一行
+        [Fact]
+        public void FoldOutSumsItsIconsAndGrowsWithTheShownOnes()
+        {
+            LoadActivities();
+            OpenHotActivities();
+            InCity(() =>
+            {
+                HotActivityIcon hot = Icon<HotActivityIcon>();
+                LuckRedEnvelopIcon envelope = Icon<LuckRedEnvelopIcon>();
+                TotalClientReWardIcon fold = Icon<TotalClientReWardIcon>();
+                fold.Rewards = new RewardType[] { hot, envelope };
+                fold.GridSelf.maxPerLine = 1;
+                fold.GridSelf.cellHeight = 80;
+                EngineLoop.Step();
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+
+                Assert.Equal("2", fold.Countlabel.text);
+                Assert.Equal(90f, fold.backTF_.localScale.y);
+
+                DateTime today = XYTime.Now.Date;
+                Schedule(70, today, today.AddDays(1), true);
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+                Assert.True(envelope.Target.activeSelf);
+                Assert.Equal(170f, fold.backTF_.localScale.y);
+            });
+        }
+
+        // 两分钟后开始的活动 (有推送图标): 推送图标显示它并倒计时
         [Fact]
         public void PushIconCountsDownToAnActivityAboutToStart()
         {
@@ -88,11 +134,7 @@ namespace Tests.P7
             DateTime begin = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(2);
             Schedule(11, begin, begin.AddMinutes(30), false);
             PushActivityUI push = Icon<PushActivityUI>();
-            // 推送图标只在城里显示
-            FieldInfo map = typeof(World).GetField("currentMap_", BindingFlags.Static | BindingFlags.NonPublic);
-            object before = map.GetValue(null);
-            map.SetValue(null, new MapReference { Type = 0 });
-            try
+            InCity(() =>
             {
                 EngineLoop.Step();
                 Global.activity_mgr.CheckCurrentActivity();
@@ -107,11 +149,7 @@ namespace Tests.P7
                 Assert.True(push.gameObject.activeSelf);
                 Assert.InRange(push.remain, remain - 4, remain - 2);
                 Assert.Equal(XYTime.GetCountDownMinuteStr((uint)push.remain), push.cd_.text);
-            }
-            finally
-            {
-                map.SetValue(null, before);
-            }
+            });
         }
     }
 }
