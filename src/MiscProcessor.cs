@@ -16,6 +16,9 @@ public static class MiscProcessor
             case Proto.Misc.shortcut:
                 player.OnShortCut(Proto.Misc.get_shortcut(ptr));
                 break;
+            case Proto.Misc.set_enter:
+                player.OnSetEnter(Proto.Misc.get_set_enter(ptr));
+                break;
             case Proto.Misc.set_cd:
                 player.OnSetCD(Proto.Misc.get_set_cd(ptr));
                 break;

@@ -5,7 +5,8 @@
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
 // equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
-// (C2SItem add or count) and the answer carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
+// (C2SItem add or count), the activity's entry is used up (Misc set_enter: activity 50 / 51, count 1) and the answer
+// carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
 // Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
 using System;
 using System.Collections.Generic;
@@ -154,6 +155,15 @@ namespace GameServer
             flags[kind] = flag;
             foreach (int[] item in award)
                 PutIntoBag(session, item[0], item[1]);
+            // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
+            IntPtr enter = Proto.Misc.get_set_enter(misc);
+            Proto.EnterCount.set_type(enter, 1);
+            Proto.EnterCount.set_id(enter, kind == "levelup" ? 50 : 51);
+            Proto.EnterCount.set_count(enter, 1);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
 
             IntPtr answer = Proto.C2SActivity.Create();
             Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);

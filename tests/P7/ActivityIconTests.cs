@@ -77,6 +77,24 @@ namespace Tests.P7
             Assert.Equal("2", hot.countLabel.text);
             Assert.Equal(2, hot.GetCount());
             Assert.False(envelope.Target.activeSelf);
+
+            // 服务器说 50 的可领次数用完了 (Misc set_enter): 下一次检查只剩 51
+            SetEnter(50, 1);
+            Global.activity_mgr.CheckCurrentActivity();
+            Assert.Equal("1", hot.countLabel.text);
+            SetEnter(50, 0);
+        }
+
+        static void SetEnter(int activity, int count)
+        {
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.set_enter);
+            IntPtr ec = Proto.Misc.get_set_enter(msg);
+            Proto.EnterCount.set_type(ec, 1);
+            Proto.EnterCount.set_id(ec, activity);
+            Proto.EnterCount.set_count(ec, count);
+            MiscProcessor.OnMisc(msg);
+            Proto.Misc.Free(msg);
         }
 
         // 图标只在城里显示: 当前地图换成城 (测试后换回)

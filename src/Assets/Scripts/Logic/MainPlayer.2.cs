@@ -236,6 +236,17 @@ partial class MainPlayer : ClientRole
         }
     }
 
+    // 服务器改了一项进入次数 (Misc set_enter)
+    public void OnSetEnter(IntPtr ec)
+    {
+        Dictionary<int, int> table = EnterCountTable(EnterCount.get_type(ec));
+        if (table == null)
+            return;
+        table[EnterCount.get_id(ec)] = EnterCount.get_count(ec);
+        if (table == actEnterCount_ && OnEvent_ActiveEnterCount != null)
+            OnEvent_ActiveEnterCount(EnterCount.get_id(ec), EnterCount.get_count(ec));
+    }
+
     static int GetCount(Dictionary<int, int> table, int id)
     {
         int count;
