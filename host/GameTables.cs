@@ -94,6 +94,15 @@ public static class GameTables
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
         ("DeadUI", "XYDeadCountController"),
+        ("BagUI/QuickSellWnd", "-QuickSellUI"),
+        ("BagUI/StoreHouseWnd", "-"),
+        ("BagUI/EquipWnd", "PlayerEquip"),
+        ("BagUI/EquipWnd/weapon", "EquipItemUI"),
+        ("BagUI/EquipWnd/HiddenPropertyIcon", "HiddenPropertyIcon"),
+        ("StoreHouse", "StoreHouseWndUI"),
+        ("StoreHouse/StoreHouseWnd", "StoreHouseUI"),
+        ("StoreHouse/BagWnd", "BagUI"),
+        ("StoreHouse/BagWnd/QuickSellWnd", "-QuickSellUI"),
     };
 
     static bool s_Registered;

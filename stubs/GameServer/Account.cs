@@ -24,7 +24,13 @@ namespace GameServer
         public int Hp = 100;
         public int State;                               // 状态位 (死亡 0x20)
         public int BagSize = 60;
-        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
+        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量, 星级, 品质, 随机属性 x3} (ItemService.NewItem)
+        public List<int[]> Equip = new List<int[]>();   // 身上的装备: 格子为装备位 (IK3)
+        public List<int[]> Store = new List<int[]>();   // 仓库
+        public int StoreSize = 16;
+        public int Money;                               // 银两
+        public int Ingot;                               // 元宝 (点券)
+        public int Exp;
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}

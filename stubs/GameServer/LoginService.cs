@@ -144,8 +144,7 @@ namespace GameServer
                     Map = server_.StartMap,
                 };
                 // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
-                role.Bag.Add(new[] { 0, 20001, 5 });
-                role.Bag.Add(new[] { 1, 30001, 1 });
+                ItemService.StartingGoods(role);
                 role.Skills.Add(1001);
                 role.Skills.Add(1002);
                 role.ShortCuts.Add(1002);
@@ -223,10 +222,11 @@ namespace GameServer
             ServerProto.PlayerBase.set_camp(b, role.Camp);
             ServerProto.PlayerBase.set_hp(b, role.Hp);
             ServerProto.PlayerBase.set_exp(b, 0);
-            ServerProto.PlayerBase.set_money(b, 0);
+            ServerProto.PlayerBase.set_money(b, role.Money);
             ServerProto.PlayerBase.set_bag_size(b, role.BagSize);
             ServerProto.PlayerBase.set_x(b, role.X);
             ServerProto.PlayerBase.set_y(b, role.Y);
+            ItemService.WriteBase(b, role);
         }
 
         // 角色列表 (DBPlayerList)
@@ -267,15 +267,8 @@ namespace GameServer
             ServerProto.DBPlayer.set_account(player, session.Account.Name);
             ServerProto.DBPlayer.set_apprid(player, 10001 + role.Occupation);     // 同客户端 ClientRole.GetAppridByOcc
             WriteBase(Proto.DBPlayer.get_base(player), role);
-            IntPtr bag = Proto.DBPlayer.get_item(player);
-            foreach (int[] slot in role.Bag)
-            {
-                Proto.ItemArray.add_index(bag, slot[0]);
-                IntPtr item = Proto.ItemArray.add_item(bag);
-                Proto.Item.set_sn(item, role.Sn * 100 + slot[0]);
-                Proto.Item.set_refid(item, slot[1]);
-                Proto.Item.set_count(item, slot[2]);
-            }
+            ItemService.WriteItems(Proto.DBPlayer.get_item(player), role.Bag);
+            ItemService.WriteItems(Proto.DBPlayer.get_storehouse(player), role.Store);
             IntPtr skills = Proto.DBPlayer.get_skill(player);
             foreach (int refid in role.Skills)
             {
@@ -283,13 +276,14 @@ namespace GameServer
                 Proto.Skill.set_refid(skill, refid);
                 Proto.Skill.set_level(skill, 1);
             }
-            Proto.DBPlayer.get_equip(player);
+            ItemService.WriteItems(Proto.DBPlayer.get_equip(player), role.Equip);
             Proto.DBPlayer.get_quest(player);
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
+            ItemService.OnEnterWorld(session);
 
             IntPtr world = Proto.World.Create();
             Proto.World.set_subid(world, 2);

@@ -530,12 +530,14 @@ namespace UnityEngine.StandIn
                 Type t = FindType(PrefabScriptName(name));
                 if (t != null && CanAdd(t))
                     AddComponent(go, t, 1);
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden)
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
-                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
+                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                    if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
+                        MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
                 return go;
             }

@@ -357,9 +357,11 @@ namespace UnityEngine
                 if (part.Length == 0)
                     continue;
                 Transform next = null;
+                int lb = part.LastIndexOf('['), nth = 0;       // "Name[N]": the Nth child of that name (host paths)
+                string cname = part.EndsWith("]") && lb > 0 && int.TryParse(part.Substring(lb + 1, part.Length - lb - 2), out nth) ? part.Substring(0, lb) : part;
                 foreach (Transform c in t.m_Children)
                 {
-                    if (c.gameObject.name == part && !c.m_Destroyed)
+                    if (c.gameObject.name == cname && !c.m_Destroyed && nth-- == 0)
                     {
                         next = c;
                         break;

@@ -102,6 +102,7 @@ class PlayerEquip : MonoBehaviour
         if (type == CreatureBaseInfo.ROLE_PROP_FIGHT_VALUE)
         {
             FightValue.text = ErrorCodes.GetTextFormat(ErrorCodes.COMMON_FIGHT_VALUE, MainPlayer.Instance.FightValue);
+            LOG.Trace("PlayerEquip: {0}, 攻击 {1} 防御 {2}", FightValue.text, MainPlayer.Instance.NormalAtk, MainPlayer.Instance.NormalDef);
         }
         else if (type == CreatureBaseInfo.Level)
         {

@@ -21,6 +21,10 @@ partial class MainPlayer : ClientRole
         Name = DBPlayer.get_name(ptr);
         Apprid = DBPlayer.get_apprid(ptr);
         ReadBase(DBPlayer.get_base(ptr));
+        Money = PlayerBase.get_money(DBPlayer.get_base(ptr));
+        FightValue = PlayerBase.get_fight_value(DBPlayer.get_base(ptr));
+        ProcessExtendsCells((int)BagType.BAG, PlayerBase.get_bag_size(DBPlayer.get_base(ptr)));
+        ProcessExtendsCells((int)BagType.STOREHOUSE, PlayerBase.get_storehouse_size(DBPlayer.get_base(ptr)));
         ReadEquip(DBPlayer.get_equip(ptr));
         BagReadAll(DBPlayer.get_item(ptr));
         StorehouseReadAll(DBPlayer.get_storehouse(ptr));

@@ -71,7 +71,7 @@ public class CommonMsgBoxUI : MonoBehaviour
         ui.Title.text = title;
         ui.Content.text = content;
         ui.Content.pivot = pivot;
-        ui.SetButton(ui.FirstBtn, ui.FirstLabel, first);
+        ui.SetButton(ui.FirstBtn, ui.FirstLabel, first ?? (callback != null ? ErrorCodes.GetText(ErrorCodes.COMMON_OK) : null));   // 有回调没给按钮字: 确定
         ui.SetButton(ui.SecondBtn, ui.SecondLabel, second);
     }
 

@@ -91,10 +91,12 @@ public class EquipItemUI : MonoBehaviour
         if (MainPlayer.Instance.Equip == null||MainPlayer.Instance.Equip[ik3]==null)
         { 
             Clear();
+            LOG.Trace("EquipItemUI: 装备位 {0}: 空", ik3);
             return;
         }
 
         item = MainPlayer.Instance.Equip[ik3];
+        LOG.Trace("EquipItemUI: 装备位 {0}: {1}", ik3, item.reference.Name);
 
         if (!Icon.enabled)
             Icon.enabled = true;

@@ -197,6 +197,8 @@ public class EquipTipUI : MonoBehaviour
         }
         else
             Score.text = string.Empty;
+        LOG.Trace("EquipTipUI: {0} ({1}) {2} [{3}] 按钮 {4}{5}", Name.text, UseType, Score.text, string.Join(", ", holdEffect), EquipBtnSprite.text,
+            suitEffect.Count > 0 ? ", 套装: " + string.Join(" ", suitEffect).Replace("\n", " ") : "");
 
         UIDraggablePanel temp = DragPanel.GetComponent<UIDraggablePanel>();
         if (temp.panel)

@@ -59,6 +59,7 @@ public class StoreHouseUI : MonoBehaviour{
         int StoreSize = MainPlayer.Instance.storehouseSize;
         item.SetItemInfo(index, index >= StoreSize, itemInfo, -1);
         BagSize.text = MainPlayer.Instance.curStoreHosueSize + "/" + MainPlayer.Instance.storehouseSize;
+        LOG.Trace("StoreHouseUI: 仓库 {0}, 格子 {1}: {2}", BagSize.text, index, itemInfo != null ? itemInfo.reference.Name + " x" + itemInfo.count : "空");
     }
     private void OnStoreHouseSizeChange(int oldSize, int newSize)
     {
@@ -108,7 +109,7 @@ public class StoreHouseUI : MonoBehaviour{
         }
 		
 		BagSize.text = MainPlayer.Instance.curStoreHosueSize + "/" + MainPlayer.Instance.storehouseSize;
-
+		LOG.Trace("StoreHouseUI: 仓库 {0}", BagSize.text);
 	}
 	
 	void OnPageIndexChange(int index)
@@ -231,6 +232,7 @@ public class StoreHouseUI : MonoBehaviour{
 		if(om.ct_ == CommonMsgBoxUI.ClickType.First)
 		{
 			int ret = MainPlayer.Instance.QuickBuyGrids(BagType.STOREHOUSE);
+			LOG.Trace("StoreHouseUI: 买仓库格子: {0}", ErrorCodes.GetText(ret));
 			if(ret != ErrorCodes.NONE)
 			{
 				GameMessgeUI.ShowAskRecharge();

@@ -193,12 +193,14 @@ public class BagUI : MonoBehaviour
 		if ( type == ( int )GlobeVar.ROLE_BASE_MONEY_TIED_COIN )
 		{
 			MoneyLabel.text = MainPlayer.Instance.Money + "";
+			LOG.Trace("BagUI: 银两 {0}", MoneyLabel.text);
 		}
 	}
 
 	void OnAmountChanged()
 	{
 		AmountLabel.text = MainPlayer.Instance.amount + "";
+		LOG.Trace("BagUI: 元宝 {0}", AmountLabel.text);
 	}
 	
 	// 背包物品改变
@@ -217,6 +219,7 @@ public class BagUI : MonoBehaviour
 			return;
 		}
 		UIBagItem item = Items_[index];
+		LOG.Trace("BagUI: 格子 {0}: {1}", index, itemInfo != null ? itemInfo.reference.Name + " x" + itemInfo.count : "空");
 		bool b_notnull_first = item.GetCurItemInfo() == null ? false : true;
 		bool b_notnull_second = itemInfo == null ? false : true;
 		if (b_notnull_first == true && b_notnull_second == false)
@@ -392,6 +395,8 @@ public class BagUI : MonoBehaviour
 				}
 			}
 		}
+		LOG.Trace("BagUI: 背包 {0}/{1} 分类 {2}: {3}", MainPlayer.Instance.curBagSize, _BagSize, CurSelectType, string.Join(", ",
+			Items_.FindAll(i => i.GetCurItemInfo() != null).ConvertAll(i => i.UIIndex_ + ":" + i.GetCurItemInfo().reference.Name + " x" + i.GetCurItemInfo().count)));
 	}
 
 	// 初始化背包
@@ -438,6 +443,7 @@ public class BagUI : MonoBehaviour
 		BagSize_ = MainPlayer.Instance.bagSize;
 		CurBagSize_ = MainPlayer.Instance.curBagSize; 
     	BagSize.text = CurBagSize_ + "/" + BagSize_;
+		LOG.Trace("BagUI: 银两 {0} 元宝 {1}", MoneyLabel.text, AmountLabel.text);
 	}
 
 	//滚动到选中物品位置

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class QuickSellUI : MonoBehaviour
 {
-    public UIBagItem[] items;
+    public UIBagItem[] items = new UIBagItem[8];         // 出售列表的 8 格
     public UILabel priceLabel;
 
     List<int> bagIndexs_ = new List<int>();
@@ -52,6 +52,7 @@ public class QuickSellUI : MonoBehaviour
         {
             priceLabel.text = price.ToString();
         }
+        LOG.Trace("QuickSellUI: 出售 {0} 件, 共 {1} 银两", sellItems_.Count, price);
     }
 
     void OnSell()

@@ -127,7 +127,7 @@ public class UIBagItem : MonoBehaviour
         }
         if (OnItemClick2 != null)
         {
-            OnItemClick2(UIIndex_, BagIndex_);
+            OnItemClick2(UIIndex_, BagIndex_ < 0 ? UIIndex_ : BagIndex_);     // 背包界面按格子顺序放物品 (传 -1)
         }
     }
 
@@ -139,7 +139,7 @@ public class UIBagItem : MonoBehaviour
         }
         if (OnItemDoubleClick2 != null)
         {
-            OnItemDoubleClick2(UIIndex_, BagIndex_);
+            OnItemDoubleClick2(UIIndex_, BagIndex_ < 0 ? UIIndex_ : BagIndex_);
         }
     }
 

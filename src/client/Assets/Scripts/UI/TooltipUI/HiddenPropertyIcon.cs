@@ -47,6 +47,7 @@ public class HiddenPropertyIcon : MonoBehaviour {
 		if (suitTipPanel)
 		{
 			suitTipPanel.SetActive ( true );
+			LOG.Trace("HiddenPropertyIcon: 套装提示 {0}", gameObject.GetComponent<UISprite>().spriteName);
 		}
 	}
 

@@ -1,0 +1,417 @@
+// Stand-in for the game server: the role's bag, equipment and warehouse (ProtoID.C2SItem, ProtoID.StoreHouse) by the item
+// table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
+// attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
+// buy bag or warehouse cells with yuanbao (prices in data/server/gameconfig.json, the game config sent to the client).
+// A new role's starting goods and money come from here too.
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+
+namespace GameServer
+{
+    class ItemService
+    {
+        const int BAG = 0, STOREHOUSE = 2;                       // 客户端 BagType
+        const int FUNC_MONEY = 1, FUNC_EXP = 2;                  // 替身的道具功能 (ItemFunParam FuncID): 加银两, 加经验
+        const int PROP_EXP = 3, PROP_MONEY = 5, PROP_FIGHT_VALUE = 11, PROP_ATK = 14, PROP_DEF = 15;   // Proto.PropertyType
+        const int HAS_IQE = 2;                                   // Proto.FLAG: 物品带星级、品质、随机属性
+
+        public static readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
+        public static JsonElement Config;                        // 游戏配置 (FixGameConfig 的各节)
+
+        public ItemService(Server server)
+        {
+            server.Register(ProtoID.C2SItem, OnItem);
+            server.Register(ProtoID.StoreHouse, OnStoreHouse);
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
+                Items[int.Parse(row["ID"])] = row;
+            using (JsonDocument doc = JsonDocument.Parse(System.IO.File.ReadAllText(Server.FindDataFile("server/gameconfig.json"))))
+                Config = doc.RootElement.Clone();
+        }
+
+        public static int Conf(string section, string key)
+        {
+            return Config.GetProperty(section).GetProperty(key).GetInt32();
+        }
+
+        static int Col(int refid, string col)
+        {
+            Dictionary<string, string> row;
+            int v;
+            return Items.TryGetValue(refid, out row) && row.TryGetValue(col, out string s) && int.TryParse(s, out v) ? v : 0;
+        }
+
+        // 物品: {格子, refid, 数量, 星级, 品质, 随机属性 x3}
+        public static int[] NewItem(int slot, int refid, int count)
+        {
+            return new[] { slot, refid, count, 0, Col(refid, "Quality"), 0, 0, 0 };
+        }
+
+        // 新角色的初始物品与钱
+        public static void StartingGoods(Role role)
+        {
+            int[][] goods = { new[] { 20001, 10 }, new[] { 30001, 1 }, new[] { 30002, 1 }, new[] { 20003, 2 }, new[] { 20004, 2 }, new[] { 30003, 1 }, new[] { 20002, 6 } };
+            for (int i = 0; i < goods.Length; i++)
+                role.Bag.Add(NewItem(i, goods[i][0], goods[i][1]));
+            role.Money = 1000;
+            role.Ingot = 100;
+        }
+
+        public static void WriteItem(IntPtr item, int[] it)
+        {
+            Proto.Item.set_sn(item, RuntimeHelpers.GetHashCode(it));
+            Proto.Item.set_refid(item, it[1]);
+            Proto.Item.set_count(item, it[2]);
+            if (Col(it[1], "IK1") != 0)
+                return;
+            Proto.Item.set_flag(item, HAS_IQE);
+            Proto.Item.set_stars(item, it[3]);
+            Proto.Item.set_quality(item, it[4]);
+            for (int i = 5; i < 8 && it[i] != 0; i++)
+                Proto.Item.add_randattr(item, it[i]);
+        }
+
+        public static void WriteItems(IntPtr array, List<int[]> items)
+        {
+            foreach (int[] it in items)
+            {
+                Proto.ItemArray.add_index(array, it[0]);
+                WriteItem(Proto.ItemArray.add_item(array), it);
+            }
+        }
+
+        // DBPlayer.base 里的钱、仓库格数、战斗力
+        public static void WriteBase(IntPtr b, Role role)
+        {
+            Native.set_storehouse_size(b, role.StoreSize);
+            Native.set_fight_value(b, Stats(role)[2]);
+        }
+
+        // 进入地图: 游戏配置 (gameconfig.json) 与元宝数
+        public static void OnEnterWorld(Session session)
+        {
+            IntPtr config = Proto.FixGameConfig.Create();
+            foreach (JsonProperty p in Config.EnumerateObject())
+            {
+                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
+                Proto.KeyValue.set_key(kv, p.Name);
+                Proto.KeyValue.set_value(kv, p.Value.GetRawText());
+            }
+            session.Send(ProtoID.FixGameConfig, config);
+            Proto.FixGameConfig.Free(config);
+            SendIngot(session);
+        }
+
+        public static void SendIngot(Session session)
+        {
+            IntPtr store = Proto.Store.Create();
+            Proto.Store.set_subid(store, Proto.Store.SubId.opStoreSyncAmount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(store), session.Role.Ingot);
+            session.Send(ProtoID.Store, store);
+            Proto.Store.Free(store);
+        }
+
+        // 装备的属性: 攻击, 防御 (HoldEffect funcid 为属性类型 14/15, 值 p1 x 品质系数 + 星级 x fp1, 同客户端), 战斗力 = 10 x (攻击 + 防御) + 100 x 等级
+        public static int[] Stats(Role role)
+        {
+            int[] s = new int[3];
+            foreach (int[] it in role.Equip)
+            {
+                Dictionary<string, string> row;
+                if (!Items.TryGetValue(it[1], out row))
+                    continue;
+                foreach (Match m in Regex.Matches(row["HoldEffect"], "funcid=\"(\\d+)\" p1=\"(\\d+)\"(?: enchanceFuncId=\"1\" fp1=\"(\\d+)\")?"))
+                {
+                    int v = (int)((long)int.Parse(m.Groups[2].Value) * Config.GetProperty("equip_quality_affect").GetProperty("values")[it[4]].GetInt32() / 10000)
+                        + (m.Groups[3].Success ? it[3] * int.Parse(m.Groups[3].Value) : 0);
+                    if (m.Groups[1].Value == PROP_ATK.ToString())
+                        s[0] += v;
+                    else if (m.Groups[1].Value == PROP_DEF.ToString())
+                        s[1] += v;
+                }
+            }
+            s[2] = 10 * (s[0] + s[1]) + 100 * role.Level;
+            return s;
+        }
+
+        public static void SendProps(Session session, params int[] typeValue)
+        {
+            IntPtr prop = Proto.Property.Create();
+            for (int i = 0; i + 1 < typeValue.Length; i += 2)
+            {
+                Proto.Property.add_type(prop, typeValue[i]);
+                Proto.Property.add_value(prop, typeValue[i + 1]);
+            }
+            session.Send(ProtoID.Property, prop);
+            Proto.Property.Free(prop);
+        }
+
+        static void SendStats(Session session)
+        {
+            int[] s = Stats(session.Role);
+            SendProps(session, PROP_ATK, s[0], PROP_DEF, s[1], PROP_FIGHT_VALUE, s[2]);
+            Console.WriteLine("GameServer: session {0}: role {1} attack {2} defence {3} fight value {4}", session.NetId, session.Role.Sn, s[0], s[1], s[2]);
+        }
+
+        // 物品数量变了 (0: 没了)
+        public static void SendCount(Session session, int bagType, int slot, int count)
+        {
+            IntPtr msg = Proto.C2SItem.Create();
+            Proto.C2SItem.set_subid(msg, 4);
+            Proto.C2SItem.set_bag_type(msg, bagType);
+            IntPtr data = Proto.C2SItem.get_item_data(msg);
+            Proto.C2SItem.ItemData.set_index(data, slot);
+            Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
+            Proto.C2SItem.ItemData.set_value(data, count);
+            session.Send(ProtoID.C2SItem, msg);
+            Proto.C2SItem.Free(msg);
+        }
+
+        public static void SendAdd(Session session, int bagType, int[] it)
+        {
+            IntPtr msg = Proto.C2SItem.Create();
+            Proto.C2SItem.set_subid(msg, 5);
+            Proto.C2SItem.set_bag_type(msg, bagType);
+            IntPtr add = Proto.C2SItem.get_add_item(msg);
+            Proto.C2SItem.AddItem.set_index(add, it[0]);
+            WriteItem(Proto.C2SItem.AddItem.get_item(add), it);
+            session.Send(ProtoID.C2SItem, msg);
+            Proto.C2SItem.Free(msg);
+        }
+
+        public static int FreeSlot(List<int[]> items, int size)
+        {
+            for (int i = 0; i < size; i++)
+            {
+                if (!items.Exists(it => it[0] == i))
+                    return i;
+            }
+            return -1;
+        }
+
+        // 物品数减 n, 告诉客户端
+        public static void Take(Session session, int[] it, int n)
+        {
+            it[2] -= n;
+            if (it[2] <= 0)
+                session.Role.Bag.Remove(it);
+            SendCount(session, BAG, it[0], Math.Max(it[2], 0));
+        }
+
+        void OnItem(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            if (role == null)
+                return;
+            int bagType = Proto.C2SItem.get_bag_type(msg);
+            List<int[]> bag = bagType == STOREHOUSE ? role.Store : role.Bag;
+            if (Proto.C2SItem.has_use_item(msg))
+                UseItem(session, role.Bag.Find(i => i[0] == Proto.C2SItem.UseItem.get_index(Proto.C2SItem.get_use_item(msg))));
+            else if (Proto.C2SItem.has_item_equip(msg))
+                Equip(session, role.Bag.Find(i => i[0] == Proto.C2SItem.ItemEquip.get_itemindex(Proto.C2SItem.get_item_equip(msg), 0)));
+            else if (Proto.C2SItem.has_unequip(msg))
+                UnEquip(session, Proto.Index.get_index(Proto.C2SItem.get_unequip(msg)));
+            else if (Proto.C2SItem.has_quicksell_item(msg))
+            {
+                IntPtr sell = Proto.C2SItem.get_quicksell_item(msg);
+                int silver = 0;
+                for (int i = 0; i < Proto.C2SItem.QuickSellItem.index_size(sell); i++)
+                {
+                    int[] it = role.Bag.Find(x => x[0] == Proto.C2SItem.QuickSellItem.get_index(sell, i));
+                    if (it == null)
+                        continue;
+                    silver += Col(it[1], "SellPrice") * it[2];
+                    Take(session, it, it[2]);
+                }
+                role.Money += silver;
+                SendProps(session, PROP_MONEY, role.Money);
+                Console.WriteLine("GameServer: session {0}: sold {1} items for {2} silver, silver {3}", session.NetId, Proto.C2SItem.QuickSellItem.index_size(sell), silver, role.Money);
+            }
+            else if (Proto.C2SItem.has_collation_bag(msg))
+                Arrange(session, Proto.C2SItem.get_collation_bag(msg), bagType, bag);
+            else if (Proto.C2SItem.has_quick_buy_grids(msg))
+                BuyCells(session, bagType);
+        }
+
+        void UseItem(Session session, int[] it)
+        {
+            Role role = session.Role;
+            Match f = it == null ? Match.Empty : Regex.Match(Items[it[1]]["ItemFunParam"], "FuncID=\"(\\d+)\" p1=\"(\\d+)\"");
+            if (!f.Success || Col(it[1], "CanUse") == 0)
+            {
+                Console.WriteLine("GameServer: session {0}: use item: not a usable item", session.NetId);
+                return;
+            }
+            int p1 = int.Parse(f.Groups[2].Value);
+            if (f.Groups[1].Value == FUNC_MONEY.ToString())
+                SendProps(session, PROP_MONEY, role.Money += p1);
+            else if (f.Groups[1].Value == FUNC_EXP.ToString())
+                SendProps(session, PROP_EXP, role.Exp += p1);
+            Console.WriteLine("GameServer: session {0}: use item {1} at {2}: {3} +{4}, silver {5} exp {6}", session.NetId, it[1], it[0],
+                f.Groups[1].Value == FUNC_MONEY.ToString() ? "silver" : "exp", p1, role.Money, role.Exp);
+            Take(session, it, 1);
+        }
+
+        static void SendEquip(Session session, bool equip, int slot, int part)
+        {
+            IntPtr sync = Proto.SyncEvent.Create();
+            Proto.SyncEvent.set_sn(sync, session.Role.Sn);
+            IntPtr e = Proto.SyncEvent.add_equip(sync);
+            Proto.SyncEvent.Equip.set_equip(e, equip);
+            Proto.SyncEvent.Equip.add_index(e, slot);
+            Proto.SyncEvent.Equip.add_part(e, part);
+            session.Send(ProtoID.SyncEvent, sync);
+            Proto.SyncEvent.Free(sync);
+        }
+
+        // 穿上: 背包格子的装备换到装备位 (IK3), 原来的装备回到那个格子
+        void Equip(Session session, int[] it)
+        {
+            Role role = session.Role;
+            if (it == null || Col(it[1], "IK1") != 0 || Col(it[1], "level") > role.Level)
+            {
+                Console.WriteLine("GameServer: session {0}: equip refused", session.NetId);
+                return;
+            }
+            int part = Col(it[1], "IK3"), slot = it[0];
+            int[] old = role.Equip.Find(e => e[0] == part);
+            role.Bag.Remove(it);
+            role.Equip.Remove(old);
+            it[0] = part;
+            role.Equip.Add(it);
+            if (old != null)
+            {
+                old[0] = slot;
+                role.Bag.Add(old);
+            }
+            SendEquip(session, true, slot, part);
+            Console.WriteLine("GameServer: session {0}: role {1} equips {2} ({3}) from bag {4}", session.NetId, role.Sn, it[1], Items[it[1]]["Name"], slot);
+            SendStats(session);
+        }
+
+        void UnEquip(Session session, int part)
+        {
+            Role role = session.Role;
+            int[] it = role.Equip.Find(e => e[0] == part);
+            int slot = FreeSlot(role.Bag, role.BagSize);
+            if (it == null || slot < 0)
+                return;
+            role.Equip.Remove(it);
+            it[0] = slot;
+            role.Bag.Add(it);
+            SendEquip(session, false, slot, part);
+            Console.WriteLine("GameServer: session {0}: role {1} takes off {2} ({3}) to bag {4}", session.NetId, role.Sn, it[1], Items[it[1]]["Name"], slot);
+            SendStats(session);
+        }
+
+        // 整理: 先按客户端给的叠加 (src 叠到 to), 再按给的顺序重排 (新格子 i 放原来格子 index[i] 的物品)
+        void Arrange(Session session, IntPtr col, int bagType, List<int[]> items)
+        {
+            for (int s = 0; s < Proto.C2SItem.CollationBag.stack_info_size(col); s++)
+            {
+                IntPtr stack = Proto.C2SItem.CollationBag.get_stack_info(col, s);
+                int[] to = items.Find(i => i[0] == Proto.C2SItem.StackBagItems.get_to_index(stack));
+                for (int k = 0; to != null && k < Proto.C2SItem.StackBagItems.src_index_size(stack); k++)
+                {
+                    int[] src = items.Find(i => i[0] == Proto.C2SItem.StackBagItems.get_src_index(stack, k));
+                    if (src == null || src == to || src[1] != to[1])
+                        continue;
+                    to[2] += src[2];
+                    items.Remove(src);
+                    SendCount(session, bagType, src[0], 0);
+                    SendCount(session, bagType, to[0], to[2]);
+                }
+            }
+            int n = Proto.C2SItem.CollationBag.index_size(col);
+            Dictionary<int, int[]> old = new Dictionary<int, int[]>();
+            foreach (int[] it in items)
+                old[it[0]] = it;
+            IntPtr msg = Proto.C2SItem.Create();
+            Proto.C2SItem.set_subid(msg, 13);
+            Proto.C2SItem.set_bag_type(msg, bagType);
+            IntPtr answer = Proto.C2SItem.get_collation_bag(msg);
+            for (int i = 0; i < n; i++)
+            {
+                int from = Proto.C2SItem.CollationBag.get_index(col, i);
+                if (old.ContainsKey(from))
+                    old[from][0] = i;
+                Proto.C2SItem.CollationBag.add_index(answer, from);
+            }
+            session.Send(ProtoID.C2SItem, msg);
+            Proto.C2SItem.Free(msg);
+            items.Sort((a, b) => a[0] - b[0]);
+            Console.WriteLine("GameServer: session {0}: arranged {1}: {2}", session.NetId, bagType == STOREHOUSE ? "warehouse" : "bag",
+                string.Join(", ", items.ConvertAll(i => i[0] + ":" + Items[i[1]]["Name"] + "x" + i[2])));
+        }
+
+        // 买格子: 元宝够才买
+        void BuyCells(Session session, int bagType)
+        {
+            Role role = session.Role;
+            string kind = bagType == STOREHOUSE ? "Store" : "Bag";
+            int count = Math.Min(Conf("quick_buygrids_config", kind + "BuyCount"), bagType == STOREHOUSE ? 32 - role.StoreSize : 60 - role.BagSize);
+            int cost = count * Conf("quick_buygrids_config", kind + "BuyPrice");
+            if (count <= 0 || role.Ingot < cost)
+            {
+                Console.WriteLine("GameServer: session {0}: buy {1} cells for {2} yuanbao refused: yuanbao {3}", session.NetId, count, cost, role.Ingot);
+                return;
+            }
+            role.Ingot -= cost;
+            int size = bagType == STOREHOUSE ? (role.StoreSize += count) : (role.BagSize += count);
+            SendIngot(session);
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.extend_cells);
+            Proto.Misc.ExtendCells.set_bag_type(Proto.Misc.get_extend_cells(misc), bagType);
+            Proto.Misc.ExtendCells.set_cells(Proto.Misc.get_extend_cells(misc), size);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
+            Console.WriteLine("GameServer: session {0}: bought {1} cells for {2} yuanbao: size {3}, yuanbao {4}", session.NetId, count, cost, size, role.Ingot);
+        }
+
+        // 仓库: 打开时的物品表, 存入 (背包 -> 仓库), 取出 (仓库 -> 背包)
+        void OnStoreHouse(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            if (role == null)
+                return;
+            if (Proto.StoreHouse.has_check_pasw(msg))
+            {
+                IntPtr list = Proto.StoreHouse.Create();
+                Proto.StoreHouse.set_subid(list, 13);
+                WriteItems(Proto.StoreHouse.get_item_list(list), role.Store);
+                session.Send(ProtoID.StoreHouse, list);
+                Proto.StoreHouse.Free(list);
+                Console.WriteLine("GameServer: session {0}: warehouse {1}/{2}", session.NetId, role.Store.Count, role.StoreSize);
+                return;
+            }
+            bool store = Proto.StoreHouse.has_store_item(msg);
+            int index = Proto.Index.get_index(store ? Proto.StoreHouse.get_store_item(msg) : Proto.StoreHouse.get_fetch_item(msg));
+            List<int[]> from = store ? role.Bag : role.Store, to = store ? role.Store : role.Bag;
+            int[] it = from.Find(i => i[0] == index);
+            int slot = FreeSlot(to, store ? role.StoreSize : role.BagSize);
+            if (it == null || slot < 0)
+            {
+                Console.WriteLine("GameServer: session {0}: {1} {2}: refused", session.NetId, store ? "store" : "fetch", index);
+                return;
+            }
+            from.Remove(it);
+            SendCount(session, store ? BAG : STOREHOUSE, it[0], 0);
+            it[0] = slot;
+            to.Add(it);
+            SendAdd(session, store ? STOREHOUSE : BAG, it);
+            Console.WriteLine("GameServer: session {0}: {1} {2} ({3}x{4}) to {5} {6}", session.NetId, store ? "store" : "fetch", it[1],
+                Items[it[1]]["Name"], it[2], store ? "warehouse" : "bag", slot);
+        }
+
+        static class Native
+        {
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_storehouse_size", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_storehouse_size(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_fight_value", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_fight_value(IntPtr obj, int val);
+        }
+    }
+}
