@@ -113,6 +113,15 @@ public static class GameTables
         ("Shop/Item1", "ShopItem"),
         ("ConsumeAward/Award0", "ConsumeRewardItem"),
         ("ConsumeAward/Award1", "ConsumeRewardItem"),
+        ("BagUI/QuickSellWnd", "-QuickSellUI"),
+        ("BagUI/StoreHouseWnd", "-"),
+        ("BagUI/EquipWnd", "PlayerEquip"),
+        ("BagUI/EquipWnd/weapon", "EquipItemUI"),
+        ("BagUI/EquipWnd/HiddenPropertyIcon", "HiddenPropertyIcon"),
+        ("StoreHouse", "StoreHouseWndUI"),
+        ("StoreHouse/StoreHouseWnd", "StoreHouseUI"),
+        ("StoreHouse/BagWnd", "BagUI"),
+        ("StoreHouse/BagWnd/QuickSellWnd", "-QuickSellUI"),
     };
 
     static bool s_Registered;

@@ -37,6 +37,7 @@ namespace GameServer
             new ChatService(this);
             new MiniGameService(this);
             new RechargeService(this);
+            new ItemService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
