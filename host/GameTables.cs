@@ -98,6 +98,19 @@ public static class GameTables
         ("BossSelect/select_item1", "BossSelectItem"),
         ("DeadUI", "XYDeadCountController"),
         ("Mianface/MonthSignIcon", "MonthSignIcon"),
+        ("skill/roleWind_/items_0", "SkillSelectItem"),
+        ("skill/roleWind_/items_1", "SkillSelectItem"),
+        ("skill/roleWind_", "RoleSkillwindow"),
+        ("skill/hotkeyWind_/hotKeyList_0", "HotkeyListItem"),
+        ("skill/hotkeyWind_/hotKeyList_1", "HotkeyListItem"),
+        ("skill/hotkeyWind_/hotkeyitem_0", "hotKeyItem"),
+        ("skill/hotkeyWind_/hotkeyitem_1", "hotKeyItem"),
+        ("skill/hotkeyWind_/hotkeyitem_2", "hotKeyItem"),
+        ("skill/hotkeyWind_/hotkeyitem_3", "hotKeyItem"),
+        ("skill/hotkeyWind_", "SkillHotKeywindow"),
+        ("skill/dialog", "SkillRepointwindow"),
+        ("MianPlayerProperty/propertyTab", "MianPlayerProperty"),
+        ("MianPlayerProperty/titleTab", "PlayerTitleUI"),
     };
 
     static bool s_Registered;

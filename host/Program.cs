@@ -13,6 +13,7 @@
 //                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
+//   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -139,6 +140,17 @@ static class Program
                         go.SendMessage(m[0], SendMessageOptions.RequireReceiver);
                     else
                         go.SendMessage(m[0], int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
+                    return Done;
+                }
+                break;
+            case "show":
+                if (p.Length >= 2)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    Component label = go == null ? null : go.GetComponents(EngineLoop.FindType("UILabel")).FirstOrDefault();
+                    if (label == null)
+                        return WaitPath;
+                    Console.WriteLine("[host] show " + p[1] + ": " + label.GetType().GetProperty("text").GetValue(label) + " (" + label.GetType().GetProperty("color").GetValue(label) + ")");
                     return Done;
                 }
                 break;

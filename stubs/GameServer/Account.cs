@@ -28,5 +28,12 @@ namespace GameServer
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
+        public int SkillPoint = 1;                      // 未用的技能点 (共有等级数那么多)
+        public Dictionary<int, int> SkillLevels = new Dictionary<int, int>();  // 升过级的技能: refid -> 等级
+        public List<int> Titles = new List<int>();      // 拥有的称号
+        public int Title;                               // 佩戴的称号
+        public int[] AchieveFlags = new int[20];        // 成就位 (客户端 BitMask: 第 id*2-1 位完成, 第 id*2 位已领奖)
+        public List<int> LastAchieves = new List<int>();    // 最近完成的成就 (新的在前)
+        public int AchievePoint;
     }
 }

@@ -149,6 +149,10 @@ namespace GameServer
                 role.Skills.Add(1001);
                 role.Skills.Add(1002);
                 role.ShortCuts.Add(1002);
+                role.Skills.Add(1003);
+                role.Titles.Add(1);
+                role.Titles.Add(2);
+                role.Bag.Add(new[] { role.Bag.Count, 20101, 1 });      // 技能重置符 (Misc.txt 3)
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -288,6 +292,7 @@ namespace GameServer
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
+            GrowthService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 

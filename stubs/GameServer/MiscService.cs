@@ -58,6 +58,8 @@ namespace GameServer
             }
             if (DailyAwardService.OnMisc(session, msg))
                 return;
+            if (GrowthService.Answers(msg))
+                return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }
 

@@ -35,6 +35,7 @@ namespace GameServer
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new GrowthService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
