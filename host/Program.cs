@@ -14,6 +14,7 @@
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
 //   print PATH             print whether the GameObject at PATH is shown and the texts of the labels shown in it
+//   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -152,6 +153,17 @@ static class Program
                         return WaitPath;
                     Console.WriteLine("[host] print " + p[1] + ": " + (go.activeInHierarchy ? "shown" : "hidden") + string.Concat(
                         go.GetComponentsInChildren(EngineLoop.FindType("UILabel")).Select(l => " \"" + l.GetType().GetProperty("text").GetValue(l) + "\"")));
+                    return Done;
+                }
+                break;
+            case "show":
+                if (p.Length >= 2)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    Component label = go == null ? null : go.GetComponents(EngineLoop.FindType("UILabel")).FirstOrDefault();
+                    if (label == null)
+                        return WaitPath;
+                    Console.WriteLine("[host] show " + p[1] + ": " + label.GetType().GetProperty("text").GetValue(label) + " (" + label.GetType().GetProperty("color").GetValue(label) + ")");
                     return Done;
                 }
                 break;

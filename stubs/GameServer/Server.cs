@@ -38,6 +38,7 @@ namespace GameServer
             new MiniGameService(this);
             new RechargeService(this);
             new ItemService(this);
+            new GrowthService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
