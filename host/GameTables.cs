@@ -47,6 +47,7 @@ public static class GameTables
         ("Recharge", "RechargeView"),
         ("Chat", "ChatUI"),
         ("Chat/ChatPrivateObj", "ChatPrivateObj"),
+        ("InterActive/FriendSubwndMgr", "FriendSubwndMgr"),
         ("MagicWeapon", "MagicWeaponView"),
         ("SpiritualPulseUI", "SpiritualPulseView"),
         ("HotActivity", "HotContainer"),

@@ -16,8 +16,11 @@ public class Relation {
 
 	public enum ErrorCode {
 		Success = 0,
+		[Describe("查无此人")]
 		NotFound = 1,
+		[Describe("已在列表中")]
 		AlreadyIn = 2,
+		[Describe("列表已满")]
 		ListFull = 3,
 	}
 

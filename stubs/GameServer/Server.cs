@@ -33,6 +33,7 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new ChatService(this);
+            new RelationService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -21,6 +21,7 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
             EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
             EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
+            EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
         }
 
         public P9Net()

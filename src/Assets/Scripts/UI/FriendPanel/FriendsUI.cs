@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// 社交界面的好友/黑名单列表
+/// 社交界面的好友/黑名单列表, 按名字加好友
 /// </summary>
 public class FriendsUI : MonoBehaviour
 {
@@ -13,7 +13,8 @@ public class FriendsUI : MonoBehaviour
     }
 
     public UIGrid grid;
-    public UIFriendListItem itemTemplate;
+    public GameObject itemTemplate;
+    public UIInput findInput;
 
     ListTypes curType_ = ListTypes.Friend;
     List<UIFriendListItem> items_ = new List<UIFriendListItem>();
@@ -21,23 +22,51 @@ public class FriendsUI : MonoBehaviour
     void OnEnable()
     {
         MainPlayer.RelationShipChanged += Refresh;
+        MainPlayer.FindPlayerInfoBack += OnFindPlayerBack;
     }
 
     void OnDisable()
     {
         MainPlayer.RelationShipChanged -= Refresh;
+        MainPlayer.FindPlayerInfoBack -= OnFindPlayerBack;
     }
 
     public void ShowFriendPanel()
     {
         curType_ = ListTypes.Friend;
-        Refresh();
+        if (MainPlayer.Instance.RequestRelationships())
+        {
+            Refresh();
+        }
     }
 
     public void ShowBlackPanel()
     {
         curType_ = ListTypes.Black;
         Refresh();
+    }
+
+    /// <summary>
+    /// 加好友按钮: 先按名字查找玩家
+    /// </summary>
+    void OnAddFriend()
+    {
+        if (string.IsNullOrEmpty(findInput.text))
+        {
+            GameMessgeUI.ShowPrompt(ErrorCodes.RELATION_INPUT_PLAYER_NAME, false, 0, 40, 1.5f);
+            return;
+        }
+        MainPlayer.Instance.FindPlayerInfo(findInput.text);
+    }
+
+    void OnFindPlayerBack(bool found, ClientRelationMem mem)
+    {
+        if (!found)
+        {
+            GameMessgeUI.ShowPrompt(ErrorCodes.RELATION_NOT_FIND_THE_PLAYER, false, 0, 40, 1.5f);
+            return;
+        }
+        MainPlayer.Instance.SendAddRelationMsg(mem.YourSN, mem.YourName, (int)ClientRelationMem.RSBits.Firend);
     }
 
     void Refresh()
@@ -53,7 +82,8 @@ public class FriendsUI : MonoBehaviour
             }
             else
             {
-                GameObject obj = Instantiate(itemTemplate.gameObject) as GameObject;
+                GameObject obj = Instantiate(itemTemplate) as GameObject;
+                obj.name = index.ToString();
                 obj.transform.parent = grid.transform;
                 obj.transform.localScale = Vector3.one;
                 item = obj.GetComponent<UIFriendListItem>();
@@ -63,6 +93,7 @@ public class FriendsUI : MonoBehaviour
             item.SetFriendInfo(index, curType_, mem);
             index++;
         }
+        LOG.Trace("FriendsUI: {0} {1}", curType_, string.Join(", ", new List<ClientRelationMem>(mems.Values).ConvertAll(m => m.YourName + (m.OnLine ? " 在线" : " 离线"))));
         for (int i = index; i < items_.Count; i++)
         {
             items_[i].gameObject.SetActive(false);

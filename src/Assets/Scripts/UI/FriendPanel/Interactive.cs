@@ -5,7 +5,7 @@ public class InterActive : MonoBehaviour
     private static InterActive instance_;
 
     public UISprite titleText;
-    public InteractiveCheck[] checkBt_;
+    public InteractiveCheck[] checkBt_ = new InteractiveCheck[3];     //好友, 邮箱, 黑名单
     public GameObject friendWnd_;
     public FriendsUI friendsUI;
     public GameObject mailWnd_;

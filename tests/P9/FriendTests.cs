@@ -1,0 +1,57 @@
+using Xunit;
+
+namespace Tests.P9
+{
+    // 社交面板的好友页: 按名字加好友 (先查找, 再加), 替身服务器的回答进好友列表和列表行; 查无此人, 拉黑把好友移进黑名单, 删除
+    [Collection("P9")]
+    public class FriendTests
+    {
+        static FriendsUI Open()
+        {
+            MainPlayer.Instance.Friends.Clear();
+            MainPlayer.Instance.Blacks.Clear();
+            InterActive.OpenInterActive();
+            return P9Net.Find<FriendsUI>();
+        }
+
+        static void Add(FriendsUI friends, string name)
+        {
+            friends.findInput.text = name;
+            friends.SendMessage("OnAddFriend");
+        }
+
+        [Fact]
+        public void AddFriendByName_ShowsItsRow()
+        {
+            using (new P9Net())
+            {
+                FriendsUI friends = Open();
+                Add(friends, "貂蝉");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.ContainsKey(50001)));
+                UIFriendListItem row = friends.grid.transform.Find("0").GetComponent<UIFriendListItem>();
+                Assert.Equal("貂蝉  Lv.30", row.playerNameLabel_.text);
+            }
+        }
+
+        [Fact]
+        public void UnknownNameRefused_BlacklistMovesFriend_DeleteRemoves()
+        {
+            using (P9Net net = new P9Net())
+            {
+                FriendsUI friends = Open();
+                Add(friends, "无名氏");
+                Add(friends, "吕布");
+                Add(friends, "小乔");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == 2));
+                Assert.DoesNotContain(MainPlayer.Instance.Friends.Values, m => m.YourName == "无名氏");
+
+                MainPlayer.Instance.SendAddRelationMsg(0, "吕布", (int)ClientRelationMem.RSBits.Black);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Blacks.ContainsKey(50002)));
+                Assert.False(MainPlayer.Instance.Friends.ContainsKey(50002));
+
+                MainPlayer.Instance.SendRemoveRelationMsg(50003, (int)ClientRelationMem.RSBits.Firend);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == 0));
+            }
+        }
+    }
+}
