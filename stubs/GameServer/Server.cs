@@ -34,6 +34,7 @@ namespace GameServer
             new QuestService(this);
             new ChatService(this);
             new RelationService(this);
+            new MailService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine.StandIn;
@@ -22,6 +23,9 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
             EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
         }
 
         public P9Net()
@@ -38,6 +42,15 @@ namespace Tests.P9
             Session.Account.Roles.Add(Role);
             Server.Accounts["test"] = Session.Account;
             Session.Role = Role;
+        }
+
+        // data/ 下的表 (物品表: 邮件附件, 背包)
+        public static string Table(string name)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            return File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", name));
         }
 
         public static bool Pump(Func<bool> until, int max = 500)

@@ -136,6 +136,7 @@ public class MailBox : MonoBehaviour
                 }
             }
             maiboxGrid_.repositionNow = true;
+            LOG.Trace("MailBox: {0} {1}", mailNumbers_.text, string.Join(", ", new List<MailListItems>(mailList_.ToArray(typeof(MailListItems)) as MailListItems[]).ConvertAll(m => m.mailTitle + (m.isReaded ? "" : " 未读") + (m.hasAttach ? " 有附件" : ""))));
         }
         else
         {

@@ -10,7 +10,7 @@ public class MailContent : MonoBehaviour
     public UILabel mainGold_;
     public UILabel mailMoney_;
     public UILabel mailContent_;
-    public MailAttachitem[] AttachList_;
+    public MailAttachitem[] AttachList_ = new MailAttachitem[4];     //附件格
     public UIImageButton UpButton_;
     public UIImageButton DownButton_;
     private int ArrayIndex_;
@@ -165,6 +165,7 @@ public class MailContent : MonoBehaviour
                 }
                 hasAttach = true;
             }
+            LOG.Trace("MailContent: {0} {1} 附件 {2}", mailTitle_.text, text, attach != null ? string.Join(", ", attach.ConvertAll(i => i.reference.Name + " x" + i.count)) : "无");
         }
     }
 
