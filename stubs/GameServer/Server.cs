@@ -39,6 +39,8 @@ namespace GameServer
             new RechargeService(this);
             new ItemService(this);
             new GrowthService(this);
+            new RelationService(this);
+            new MailService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
