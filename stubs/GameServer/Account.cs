@@ -27,6 +27,10 @@ namespace GameServer
         public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
+        public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负)
+        public int Money;                               // 银两
+        public int Achieve;                             // 成就点
+        public string Group = "";                       // 帮派名
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
     }
 }

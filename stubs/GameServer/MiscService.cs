@@ -13,8 +13,11 @@ namespace GameServer
         const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
         const int MAX_HP = 100;
 
+        readonly Server server_;
+
         public MiscService(Server server)
         {
+            server_ = server;
             server.Register(ProtoID.Misc, OnMisc);
         }
 
@@ -56,6 +59,9 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
                 return;
             }
+            foreach (Func<Session, IntPtr, bool> hook in server_.MiscHooks)
+                if (session.Role != null && hook(session, msg))
+                    return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }
 

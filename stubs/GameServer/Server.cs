@@ -19,6 +19,7 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
         public int Port { get; private set; }
 
@@ -30,6 +31,7 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new RankService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -62,7 +62,7 @@ public class chartsModelItemUI : MonoBehaviour
         }
         cr.Apprid = ApprId;
         
-        ro_ = RoleObject.CreateGameObject(cr);
+        ro_ = RoleObject.CreateGameObject(cr, true);
         ro_.Setlayer(11);
         ro_.Transform.parent = modelParent;
         ro_.Transform.localScale = Vector3.one;

@@ -1,0 +1,103 @@
+// Stand-in for the game server: the leaderboards (Misc query_rank_info). Ranks the roles the stand-in keeps (those created
+// in the run and the other players' roles of roles.txt) by level, fight value, money or achievement points, and the guilds
+// of their guild names by the members' summed fight value; answers query_rank_info_result (type, rank_info or group_rank).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace GameServer
+{
+    class RankService
+    {
+        internal static readonly List<Role> Others = new List<Role>();     // roles.txt: 其他玩家的角色
+
+        readonly Server server_;
+
+        static RankService()
+        {
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "roles.txt")))
+            {
+                string[] c = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (c.Length < 9 || c[0].StartsWith("#"))
+                    continue;
+                Others.Add(new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]),
+                    Fight = int.Parse(c[5]), Money = int.Parse(c[6]), Achieve = int.Parse(c[7]), Group = c[8] == "-" ? "" : c[8] });
+            }
+        }
+
+        public RankService(Server server)
+        {
+            server_ = server;
+            server.MiscHooks.Add(OnMisc);
+        }
+
+        // 替身服务器保存的所有角色
+        internal static IEnumerable<Role> AllRoles(Server server)
+        {
+            return server.Accounts.Values.SelectMany(a => a.Roles).Concat(Others);
+        }
+
+        internal static int Value(Role r, Proto.RankInfo.Type type)
+        {
+            switch (type)
+            {
+                case Proto.RankInfo.Type.Level: return r.Level;
+                case Proto.RankInfo.Type.Equip: return r.Fight;
+                case Proto.RankInfo.Type.Money: return r.Money;
+                case Proto.RankInfo.Type.Achieve: return r.Achieve;
+            }
+            return 0;
+        }
+
+        bool OnMisc(Session session, IntPtr msg)
+        {
+            if (!Proto.Misc.has_query_rank_info(msg))
+                return false;
+            Proto.RankInfo.Type type = Proto.Misc.QueryRankInfo.get_type(Proto.Misc.get_query_rank_info(msg));
+            IntPtr answer = Proto.Misc.Create();
+            Proto.Misc.set_subid(answer, Proto.Misc.query_rank_info_result);
+            IntPtr result = Proto.Misc.get_query_rank_info_result(answer);
+            Proto.Misc.QueryRankInfoResult.set_type(result, type);
+            List<string> shown = new List<string>();
+            if (type == Proto.RankInfo.Type.Group)
+            {
+                var groups = AllRoles(server_).Where(r => r.Group.Length > 0).GroupBy(r => r.Group).OrderByDescending(g => g.Sum(r => r.Fight)).ToList();
+                foreach (var g in groups)
+                {
+                    Role leader = g.OrderByDescending(r => r.Level).First();
+                    IntPtr info = Proto.Misc.QueryRankInfoResult.add_group_rank(result);
+                    Proto.GroupRankInfo.set_sn(info, leader.Sn);
+                    Proto.GroupRankInfo.set_name(info, g.Key);
+                    Proto.GroupRankInfo.set_leader_name(info, leader.Name);
+                    Proto.GroupRankInfo.set_level(info, 1);
+                    Proto.GroupRankInfo.set_member_count(info, g.Count());
+                    Proto.GroupRankInfo.set_fightvalue(info, g.Sum(r => r.Fight));
+                    Proto.GroupRankInfo.set_camp(info, leader.Camp);
+                    shown.Add(g.Key + " " + g.Sum(r => r.Fight));
+                }
+            }
+            else
+            {
+                foreach (Role r in AllRoles(server_).OrderByDescending(r => Value(r, type)).ThenBy(r => r.Sn))
+                {
+                    IntPtr info = Proto.Misc.QueryRankInfoResult.add_rank_info(result);
+                    Proto.PlayerRankInfo.set_sn(info, r.Sn);
+                    Proto.PlayerRankInfo.set_name(info, r.Name);
+                    Proto.PlayerRankInfo.set_occupation(info, r.Occupation);
+                    Proto.PlayerRankInfo.set_camp(info, r.Camp);
+                    Proto.PlayerRankInfo.set_groupname(info, r.Group);
+                    Proto.PlayerRankInfo.set_level(info, r.Level);
+                    Proto.PlayerRankInfo.set_money(info, r.Money);
+                    Proto.PlayerRankInfo.set_fightvalue(info, r.Fight);
+                    Proto.PlayerRankInfo.set_achievepoint(info, r.Achieve);
+                    shown.Add(r.Name + " " + Value(r, type));
+                }
+            }
+            session.Send(ProtoID.Misc, answer);
+            Proto.Misc.Free(answer);
+            Console.WriteLine("GameServer: session {0}: rank {1}: {2}", session.NetId, type, string.Join(", ", shown));
+            return true;
+        }
+    }
+}

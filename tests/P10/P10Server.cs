@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using GameServer;
+using UnityEngine.StandIn;
+
+namespace Tests.P10
+{
+    // 同进程的替身服务器：客户端经 NetworkManager 连上它，主角是服务器上账号 test 的角色 赵云 (sn 10001)；
+    // Pump 让网络和引擎跑几帧，直到条件满足
+    internal sealed class P10Server : IDisposable
+    {
+        public readonly Server Server = new Server(0);
+        public readonly Role Role = new Role { Sn = 10001, Name = "赵云", Level = 1 };
+
+        public P10Server()
+        {
+            EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            DataHandler.Init();
+            // 从空场景开始 (其他测试留下的场景脚本先清掉)，窗口全关
+            EngineLoop.RegisterScene("P10Empty");
+            EngineLoop.LoadScene("P10Empty");
+            WindowControl.CloseAll();
+            NetworkManager.SetHolding(false);
+            Server.Accounts["test"] = new Account { Name = "test", Roles = { Role } };
+            Server.Start();
+            Assert(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
+            Pump(() => NetworkManager.IsConnected());
+            List<Session> sessions = (List<Session>)typeof(Server).GetField("sessions_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server);
+            Pump(() => sessions.Count > 0);
+            sessions[0].Account = Server.Accounts["test"];
+            sessions[0].Role = Role;
+            MainPlayer.Instance.Sn = Role.Sn;
+        }
+
+        static void Assert(bool ok)
+        {
+            if (!ok) throw new InvalidOperationException("no connection");
+        }
+
+        public static bool Pump(Func<bool> done, int frames = 300)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+            {
+                NetworkManager.Breath();
+                EngineLoop.Step();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        public void Dispose()
+        {
+            NetworkManager.Disconnect();
+            Server.Stop();
+        }
+    }
+}
