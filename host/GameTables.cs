@@ -94,6 +94,9 @@ public static class GameTables
         ("HotTLMonthCardUI", "HotTLMonthCard"),
         ("BossSelect", "BossSelectUI"),
         ("DeadUI", "XYDeadCountController"),
+        ("OfflineArena/MatchList0", "OfflineArenaMatchItem"),
+        ("OfflineArena/MatchList1", "OfflineArenaMatchItem"),
+        ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),
     };
 
     static bool s_Registered;

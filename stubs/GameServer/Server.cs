@@ -32,11 +32,12 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new RankService(this);
+            new ArenaService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
         {
-            handlers_[pid] = handler;
+            handlers_[pid] = handlers_.TryGetValue(pid, out var first) ? first + handler : handler;   // 同一协议的几个服务都收到
         }
 
         // data/ 下的文件 (客户端读的那份): 从当前目录和程序目录往上找

@@ -84,5 +84,20 @@ namespace GameServer
             [DllImport("libproto", EntryPoint = "Proto_ExtData_add_shortcut", CallingConvention = CallingConvention.Cdecl)]
             public static extern void add_shortcut(IntPtr obj, int val);
         }
+        public static class ArenaRankInfo
+        {
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_sn", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_sn(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_rank", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_rank(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_name", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_level", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_level(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_occupation", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_occupation(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_fight_value", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_fight_value(IntPtr obj, int val);
+        }
     }
 }

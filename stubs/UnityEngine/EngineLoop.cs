@@ -527,16 +527,17 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                if (t != null && CanAdd(t))
-                    AddComponent(go, t, 1);
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script), before the prefab's
+                // own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
                     Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
                 }
+                Type t = FindType(PrefabScriptName(name));
+                if (t != null && CanAdd(t))
+                    AddComponent(go, t, 1);
                 return go;
             }
             finally
@@ -594,7 +595,12 @@ namespace UnityEngine.StandIn
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                        f.SetValue(c, list);
                     }
                 }
             }

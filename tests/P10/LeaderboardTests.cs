@@ -19,17 +19,17 @@ namespace Tests.P10
             {
                 chartsUI ui = Open();
                 ui.SendMessage("LevelClick", true);
-                Assert.True(P10Server.Pump(() => ui.chart.text == "5"));
+                Assert.True(P10Server.Pump(() => ui.chart.text == "6"));
                 Assert.Equal("吕布", ui.modelitems[0].name_.text);
                 Assert.Equal("张飞", ui.modelitems[2].name_.text);
 
                 // 第二页从第 4 名起：主角的行用自己的颜色，点它的私聊不打开聊天 (不能和自己私聊)
                 ui.SendMessage("UpPage");
                 Assert.Equal("4", ui.items[0].chart.text);
-                Assert.Equal("赵云", ui.items[1].name_.text);
-                Assert.Equal("1", ui.items[1].level.text);
-                Assert.False(ui.items[2].gameObject.activeSelf);
-                ui.items[1].SendMessage("OnChatClick");
+                Assert.Equal("赵云", ui.items[2].name_.text);
+                Assert.Equal("1", ui.items[2].level.text);
+                Assert.False(ui.items[3].gameObject.activeSelf);
+                ui.items[2].SendMessage("OnChatClick");
                 Assert.False(WindowControl.CheckWindowShow(GameUIDefine.CHAT));
             }
         }

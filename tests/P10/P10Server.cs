@@ -13,6 +13,16 @@ namespace Tests.P10
         public readonly Server Server = new Server(0);
         public readonly Role Role = new Role { Sn = 10001, Name = "赵云", Level = 1 };
 
+        // 宿主的那几行 (host/GameTables.cs)：界面预制体的脚本和子物体
+        static P10Server()
+        {
+            EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
+            EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            for (int i = 0; i < 3; i++)
+                EngineLoop.RegisterPrefabScript("OfflineArena/MatchList" + i, "OfflineArenaMatchItem");
+        }
+
         public P10Server()
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);

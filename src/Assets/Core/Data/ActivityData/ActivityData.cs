@@ -514,6 +514,13 @@ public class ActivityData
             IntPtr info = Proto.C2SActivity.OfflineArenaMsg.get_info(ptr);
             mOfflineArenaData.rank = Proto.C2SActivity.OfflineArenaMsg.Details.get_rank(info);
             ReadArenaPlayers(info, mOfflineArenaMatchData);
+            mOfflineArenaRecords.Clear();
+            for (int i = 0; i < Proto.C2SActivity.OfflineArenaMsg.Details.records_size(info); i++)
+            {
+                IntPtr r = Proto.C2SActivity.OfflineArenaMsg.Details.get_records(info, i);
+                mOfflineArenaRecords.Add(new OfflineArenaRecord { Name = Proto.OfflineArena.FightRecord.get_name(r), Rank_change = Proto.OfflineArena.FightRecord.get_rank_change(r),
+                    success = Proto.OfflineArena.FightRecord.get_win(r), active = Proto.OfflineArena.FightRecord.get_active(r) });
+            }
             Raise(OnOfflineArenaInfoResult);
         }
         if (Proto.C2SActivity.OfflineArenaMsg.has_top_rank(ptr))

@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P10
+{
+    // 离线竞技场：替身服务器发来名次、前面的三个对手和挑战记录，OfflineArena 窗口显示；战斗力高的一方赢，赢了名次互换
+    public class ArenaTests
+    {
+        static OfflineArena Reopen()
+        {
+            WindowControl.CloseAll();
+            OfflineArena.OnHandleOfflineArena();
+            P10Server.Pump(() => OfflineArena.Instance != null && OfflineArena.Instance.gameObject.activeSelf);
+            return OfflineArena.Instance;
+        }
+
+        static void Challenge(OfflineArena ui, int index)
+        {
+            ui.MatchList[index].SendMessage("OnPress", false);
+            GameObject.Find("CommonMsgBox").transform.Find("FirstBtn").gameObject.SendMessage("OnClick");
+        }
+
+        [Fact]
+        public void AWinOverAWeakerOpponentSwapsTheRanks()
+        {
+            using (new P10Server())
+            {
+                OfflineArena ui = Reopen();
+                Assert.Equal("6", ui.LabelRank.text);
+                Assert.Equal("吕布", ui.MatchList[0].LabelName.text);
+                Assert.Equal("小乔", ui.MatchList[2].LabelName.text);
+
+                Challenge(ui, 2);
+                P10Server.Pump(() => false, 20);
+                ui = Reopen();
+                Assert.True(P10Server.Pump(() => ui.LabelRank.text == "5"));
+                Assert.Equal("张飞", ui.MatchList[0].LabelName.text);
+                Assert.Single(ActivityData.Instance.mOfflineArenaRecords);
+                Assert.True(ActivityData.Instance.mOfflineArenaRecords[0].success);
+            }
+        }
+
+        // 输了名次不变；两次免费挑战用完后服务器拒绝 (没有记录)；每日奖励只领一次，领后按钮的奖励数归零
+        [Fact]
+        public void LossKeepsTheRankAndTheDayHasTwoChallenges()
+        {
+            using (new P10Server())
+            {
+                OfflineArena ui = Reopen();
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 1));
+                ui.OnHandleGetAward();
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 0));
+
+                for (int i = 0; i < 3; i++)
+                    MainPlayer.Instance.StartOfflineArenaFight(50004, 4);
+                P10Server.Pump(() => false, 20);
+                ui = Reopen();
+                Assert.True(P10Server.Pump(() => ActivityData.Instance.mOfflineArenaRecords.Count == 2));
+                Assert.Equal("6", ui.LabelRank.text);
+                Assert.False(ActivityData.Instance.mOfflineArenaRecords[0].success);
+            }
+        }
+    }
+}
