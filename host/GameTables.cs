@@ -139,6 +139,9 @@ public static class GameTables
         ("skill/dialog", "SkillRepointwindow"),
         ("MianPlayerProperty/propertyTab", "MianPlayerProperty"),
         ("MianPlayerProperty/titleTab", "PlayerTitleUI"),
+        ("OfflineArena/MatchList0", "OfflineArenaMatchItem"),
+        ("OfflineArena/MatchList1", "OfflineArenaMatchItem"),
+        ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),
     };
 
     static bool s_Registered;

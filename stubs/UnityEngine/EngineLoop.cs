@@ -527,9 +527,8 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
+                // before the prefab's own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
                     Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
@@ -538,6 +537,8 @@ namespace UnityEngine.StandIn
                     if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
                         MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
+                Type t = FindType(PrefabScriptName(name));
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
                 if (main != null)
                     FillBlanks(main, 1);
@@ -598,7 +599,12 @@ namespace UnityEngine.StandIn
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                        f.SetValue(c, list);
                     }
                 }
             }

@@ -1,0 +1,152 @@
+// Stand-in for the game server: the leaderboards (Misc query_rank_info). Ranks the roles the stand-in keeps (those created
+// in the run and the other players' roles of roles.txt) by level, fight value, money or achievement points, and the guilds
+// of their guild names by the members' summed fight value; answers query_rank_info_result (type, rank_info or group_rank).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace GameServer
+{
+    class RankService
+    {
+        internal static readonly List<Role> Others = new List<Role>();     // roles.txt: 其他玩家的角色
+
+        readonly Server server_;
+
+        static RankService()
+        {
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "roles.txt")))
+            {
+                string[] c = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (c.Length < 9 || c[0].StartsWith("#"))
+                    continue;
+                Others.Add(new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]),
+                    Fight = int.Parse(c[5]), Money = int.Parse(c[6]), Achieve = int.Parse(c[7]), Group = c[8] == "-" ? "" : c[8] });
+            }
+        }
+
+        public RankService(Server server)
+        {
+            server_ = server;
+            server.MiscHooks.Add(OnMisc);
+        }
+
+        // 替身服务器保存的所有角色
+        internal static IEnumerable<Role> AllRoles(Server server)
+        {
+            return server.Accounts.Values.SelectMany(a => a.Roles).Concat(Others);
+        }
+
+        internal static int Value(Role r, Proto.RankInfo.Type type)
+        {
+            switch (type)
+            {
+                case Proto.RankInfo.Type.Level: return r.Level;
+                case Proto.RankInfo.Type.Equip: return r.Fight;
+                case Proto.RankInfo.Type.Money: return r.Money;
+                case Proto.RankInfo.Type.Achieve: return r.Achieve;
+            }
+            return 0;
+        }
+
+        bool OnMisc(Session session, IntPtr msg)
+        {
+            if (!Proto.Misc.has_query_rank_info(msg))
+                return false;
+            Proto.RankInfo.Type type = Proto.Misc.QueryRankInfo.get_type(Proto.Misc.get_query_rank_info(msg));
+            IntPtr answer = Proto.Misc.Create();
+            Proto.Misc.set_subid(answer, Proto.Misc.query_rank_info_result);
+            IntPtr result = Proto.Misc.get_query_rank_info_result(answer);
+            Proto.Misc.QueryRankInfoResult.set_type(result, type);
+            List<string> shown = new List<string>();
+            if (type == Proto.RankInfo.Type.Group)
+            {
+                var groups = AllRoles(server_).Where(r => r.Group.Length > 0).GroupBy(r => r.Group).OrderByDescending(g => g.Sum(r => r.Fight)).ToList();
+                foreach (var g in groups)
+                {
+                    Role leader = g.OrderByDescending(r => r.Level).First();
+                    IntPtr info = Proto.Misc.QueryRankInfoResult.add_group_rank(result);
+                    Proto.GroupRankInfo.set_sn(info, leader.Sn);
+                    Proto.GroupRankInfo.set_name(info, g.Key);
+                    Proto.GroupRankInfo.set_leader_name(info, leader.Name);
+                    Proto.GroupRankInfo.set_level(info, 1);
+                    Proto.GroupRankInfo.set_member_count(info, g.Count());
+                    Proto.GroupRankInfo.set_fightvalue(info, g.Sum(r => r.Fight));
+                    Proto.GroupRankInfo.set_camp(info, leader.Camp);
+                    shown.Add(g.Key + " " + g.Sum(r => r.Fight));
+                }
+            }
+            else
+            {
+                foreach (Role r in AllRoles(server_).OrderByDescending(r => Value(r, type)).ThenBy(r => r.Sn))
+                {
+                    IntPtr info = Proto.Misc.QueryRankInfoResult.add_rank_info(result);
+                    Proto.PlayerRankInfo.set_sn(info, r.Sn);
+                    Proto.PlayerRankInfo.set_name(info, r.Name);
+                    Proto.PlayerRankInfo.set_occupation(info, r.Occupation);
+                    Proto.PlayerRankInfo.set_camp(info, r.Camp);
+                    Proto.PlayerRankInfo.set_groupname(info, r.Group);
+                    Proto.PlayerRankInfo.set_level(info, r.Level);
+                    Proto.PlayerRankInfo.set_money(info, r.Money);
+                    Proto.PlayerRankInfo.set_fightvalue(info, r.Fight);
+                    Proto.PlayerRankInfo.set_achievepoint(info, r.Achieve);
+                    shown.Add(r.Name + " " + Value(r, type));
+                }
+            }
+            session.Send(ProtoID.Misc, answer);
+            Proto.Misc.Free(answer);
+            Console.WriteLine("GameServer: session {0}: rank {1}: {2}", session.NetId, type, string.Join(", ", shown));
+            return true;
+        }
+        // 服务器提示 (GameMessage, StrDef 的错误码)
+        internal static void Message(Session session, int code)
+        {
+            IntPtr gm = Proto.GameMessage.Create();
+            Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
+            Proto.GameMessage.set_code(gm, code);
+            session.Send(ProtoID.GameMessage, gm);
+            Proto.GameMessage.Free(gm);
+        }
+
+        // 物品进背包: 同种的叠上 (C2SItem 数量变化)，否则放进第一个空格 (C2SItem add_item)；背包满了提示 AWARD_BAG_NOT_ENOUGH
+        internal static bool GiveItem(Session session, int refid, int count)
+        {
+            Role role = session.Role;
+            int[] slot = role.Bag.Find(s => s[1] == refid);
+            IntPtr msg = Proto.C2SItem.Create();
+            Proto.C2SItem.set_bag_type(msg, 0);
+            if (slot != null)
+            {
+                slot[2] += count;
+                Proto.C2SItem.set_subid(msg, 4);
+                IntPtr data = Proto.C2SItem.get_item_data(msg);
+                Proto.C2SItem.ItemData.set_index(data, slot[0]);
+                Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
+                Proto.C2SItem.ItemData.set_value(data, slot[2]);
+            }
+            else
+            {
+                int index = Enumerable.Range(0, role.BagSize).FirstOrDefault(i => !role.Bag.Exists(s => s[0] == i), -1);
+                if (index < 0)
+                {
+                    Proto.C2SItem.Free(msg);
+                    Message(session, StrDef.AWARD_BAG_NOT_ENOUGH);
+                    return false;
+                }
+                role.Bag.Add(slot = new[] { index, refid, count });
+                Proto.C2SItem.set_subid(msg, 5);
+                IntPtr add = Proto.C2SItem.get_add_item(msg);
+                Proto.C2SItem.AddItem.set_index(add, index);
+                IntPtr item = Proto.C2SItem.AddItem.get_item(add);
+                Proto.Item.set_sn(item, role.Sn * 100 + index);
+                Proto.Item.set_refid(item, refid);
+                Proto.Item.set_count(item, count);
+            }
+            session.Send(ProtoID.C2SItem, msg);
+            Proto.C2SItem.Free(msg);
+            Console.WriteLine("GameServer: session {0}: item {1} x{2} into bag slot {3} (now {4})", session.NetId, refid, count, slot[0], slot[2]);
+            return true;
+        }
+    }
+}
