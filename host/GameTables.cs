@@ -95,6 +95,10 @@ public static class GameTables
         ("BossSelect", "BossSelectUI"),
         ("BossSelect/select_item0", "BossSelectItem"),
         ("BossSelect/select_item1", "BossSelectItem"),
+        ("QuestionUI/AnswerOption_0", "QuestionItem"),
+        ("QuestionUI/AnswerOption_1", "QuestionItem"),
+        ("QuestionUI/AnswerOption_2", "QuestionItem"),
+        ("QuestionUI/AnswerOption_3", "QuestionItem"),
         ("DeadUI", "XYDeadCountController"),
     };
 

@@ -27,6 +27,8 @@ namespace GameServer
         public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
+        public int Amount = 100;                        // 元宝 (游戏内货币, 新角色自带; 充值总额另算, 始终 0)
+        public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
     }
 }

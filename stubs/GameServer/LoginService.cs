@@ -303,6 +303,7 @@ namespace GameServer
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
+            server_.OnRoleEntered(session);
 
         }
 

@@ -131,6 +131,13 @@ namespace GameServer
         }
 
         internal event Action<Session> Connected;
+        internal event Action<Session> RoleEntered;     // 角色进入地图之后 (LoginService)
+
+        internal void OnRoleEntered(Session session)
+        {
+            if (RoleEntered != null)
+                RoleEntered(session);
+        }
 
         internal void OnConnected(Session session)
         {

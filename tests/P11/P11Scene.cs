@@ -16,6 +16,29 @@ namespace Tests.P11
             EngineLoop.RegisterPrefabScript("BossSelect", "BossSelectUI");
             EngineLoop.RegisterPrefabScript("BossSelect/select_item0", "BossSelectItem");
             EngineLoop.RegisterPrefabScript("BossSelect/select_item1", "BossSelectItem");
+            for (int i = 0; i < 4; i++)
+                EngineLoop.RegisterPrefabScript("QuestionUI/AnswerOption_" + i, "QuestionItem");
+            EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
+        }
+
+        // data/res/resource 的表交给 Global 的管理器 (field 为 null: 杂项表, 它的管理器自己登记到 Global.misc_mgr)
+        internal static void Table(string field, string file)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            object mgr = field == null ? Activator.CreateInstance(typeof(Global).Assembly.GetType("MiscReferenceManager"), true)
+                : typeof(Global).GetField(field, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+            mgr.GetType().GetMethod("ReloadDataFromMem").Invoke(mgr, new object[] { File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", file)), 1, false });
+        }
+
+        // 服务器的活动消息 (C2SActivity) 交给客户端的 ActivityData
+        internal static void Activity(Action<IntPtr> fill)
+        {
+            IntPtr msg = Proto.C2SActivity.Create();
+            fill(msg);
+            ActivityData.Instance.OnActivity(msg);
+            Proto.C2SActivity.Free(msg);
         }
 
         // 替身服务器下发的一节游戏配置 (gameconfig.txt 的一行) 交给客户端的 FixGameConfig 处理 (DataHandler)

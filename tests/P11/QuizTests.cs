@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P11
+{
+    // 答题：服务器出的题 (refid) 按题库显示，答案的判定、累计经验铜钱；元宝不够时元宝答题被客户端拒绝
+    public class QuizTests
+    {
+        static QuestionUI Open()
+        {
+            XYCoroutineEngine.Load();
+            if (MainPlayer.Instance.Level < 1)
+                MainPlayer.Instance.Level = 1;
+            P11Scene.Table("question_mgr", "Question.txt");
+            P11Scene.Table("activity_mgr", "Activity.txt");
+            P11Scene.Table(null, "Misc.txt");
+            P11Scene.GameConfig("question");
+            GameObject go = QuestionUI.OpenQuestionUI();
+            EngineLoop.Step();
+            return go.GetComponent<QuestionUI>();
+        }
+
+        [Fact]
+        public void QuestionFromTheServerIsShownAndTheAnswerScored()
+        {
+            QuestionUI ui = Open();
+            P11Scene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
+            Assert.Equal("  桃园结义有几人？", ui.questionContent_.text);
+            Assert.Contains(ui.AnswerOption_, o => o.answerLabel_.text.EndsWith("三人") && o.AnswerId == 2);
+
+            // 选了 A (两人), 服务器回正确答案 B 和本轮累计
+            MainPlayer.Instance.QuestionAnswerId = 1;
+            int right = MainPlayer.Instance.QuestionRightCount;
+            P11Scene.Activity(m =>
+            {
+                System.IntPtr a = Proto.C2SActivity.Question.get_begin_question_resp(Proto.C2SActivity.get_question(m));
+                Proto.C2SActivity.Question.Answer.set_question_refid(a, 2);
+                Proto.C2SActivity.Question.Answer.set_answer_index(a, 2);
+                Proto.C2SActivity.Question.Answer.set_total_exp(a, 175);
+                Proto.C2SActivity.Question.Answer.set_total_money(a, 87);
+            });
+            Assert.Equal(right, MainPlayer.Instance.QuestionRightCount);
+            Assert.Equal(175, MainPlayer.Instance.QuestionCumExp);
+            Assert.Equal(87, MainPlayer.Instance.QuestionCumMoney);
+        }
+
+        [Fact]
+        public void GoldAnswerWithoutEnoughYuanbaoAsksToRecharge()
+        {
+            QuestionUI ui = Open();
+            Assert.False(MainPlayer.Instance.AmountIsEnough(MiscQuestionConfProxy.GetAmount()));
+            ui.SendMessage("OnAnserByAmount");
+            EngineLoop.Step();
+            Assert.True(WindowControl.CheckWindowShow(GameUIDefine.COMMON_MSG_BOX));
+            Assert.NotEqual(100, MainPlayer.Instance.QuestionAnswerId);
+        }
+    }
+}
