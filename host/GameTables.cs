@@ -46,6 +46,7 @@ public static class GameTables
         ("LittleAssistant", "LittleAssistantUI"),
         ("Recharge", "RechargeView"),
         ("Chat", "ChatUI"),
+        ("Chat/ChatPrivateObj", "ChatPrivateObj"),
         ("MagicWeapon", "MagicWeaponView"),
         ("SpiritualPulseUI", "SpiritualPulseView"),
         ("HotActivity", "HotContainer"),
@@ -100,6 +101,7 @@ public static class GameTables
         ("QuestionUI/AnswerOption_2", "QuestionItem"),
         ("QuestionUI/AnswerOption_3", "QuestionItem"),
         ("DeadUI", "XYDeadCountController"),
+        ("Mianface/MonthSignIcon", "MonthSignIcon"),
     };
 
     static bool s_Registered;

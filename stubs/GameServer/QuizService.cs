@@ -1,9 +1,9 @@
 // Stand-in for the game server: the quiz (C2SActivity question, activity 10). A round asks the questions of
 // data/res/resource/Question.txt in turn (question_resp: the refid); an answer is scored against the row's Answer column
 // (begin_question_resp: the right answer's index, the round's exp and money so far). A question's reward is the level's
-// exp/money of Misc row 11 (p2, p3) times the rate of its place in the round and the right/wrong rate of the "question"
-// config; the gold answer (amount_answer_req) spends its AmountCost yuanbao and is scored right. The round's end counts
-// one entry of activity 10; with no free entry left no question is given.
+// exp/money of Misc row 11 (p2, p3) times the rate of its place in the round and the right/wrong rate of the config
+// data/gameconfig/question.json; the gold answer (amount_answer_req) spends its AmountCost yuanbao and is scored right.
+// The round's end counts one entry of activity 10; with no free entry left no question is given.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -20,9 +20,9 @@ namespace GameServer
         readonly Dictionary<Role, int[]> rounds_ = new Dictionary<Role, int[]>();   // {第几题, 当前题, 累计经验, 累计铜钱}
         int free_;
 
-        public QuizService()
+        public QuizService(Server server)
         {
-            MiniGameService.AddGame(OnActivity);
+            server.Register(ProtoID.C2SActivity, OnActivity);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Question.txt"))
                 questions_.Add(new[] { int.Parse(row["ID"]), int.Parse(row["Answer"]) });
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Misc.txt"))
@@ -41,14 +41,14 @@ namespace GameServer
 
         void OnActivity(Session session, IntPtr msg)
         {
-            if (!Proto.C2SActivity.has_question(msg))
+            if (!Proto.C2SActivity.has_question(msg) || session.Role == null)
                 return;
             IntPtr q = Proto.C2SActivity.get_question(msg);
             Role role = session.Role;
             int[] round;
             if (!rounds_.TryGetValue(role, out round))
                 rounds_[role] = round = new int[4];
-            JsonElement config = MiniGameService.Config("question");
+            JsonElement config = DailyAwardService.Config("question");
             if (Proto.C2SActivity.Question.has_question_status(q))
                 Console.WriteLine("GameServer: session {0}: quiz window {1}", session.NetId, Proto.Boolean.get_value(Proto.C2SActivity.Question.get_question_status(q)) ? "open" : "closed");
             if (Proto.C2SActivity.Question.has_question_req(q))
