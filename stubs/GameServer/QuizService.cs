@@ -3,7 +3,7 @@
 // (begin_question_resp: the right answer's index, the round's exp and money so far). A question's reward is the level's
 // exp/money of Misc row 11 (p2, p3) times the rate of its place in the round and the right/wrong rate of the config
 // data/gameconfig/question.json; the gold answer (amount_answer_req) spends its AmountCost yuanbao and is scored right.
-// The round's end counts one entry of activity 10; with no free entry left no question is given.
+// The round's end counts one entry of activity 10; with no free entry left a question is refused (GameMessage).
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -57,7 +57,7 @@ namespace GameServer
                 role.ActEnterCount.TryGetValue(ACT_QUESTION, out entered);
                 if (entered >= free_)
                 {
-                    Console.WriteLine("GameServer: session {0}: quiz: no free round left ({1}/{2})", session.NetId, entered, free_);
+                    DailyAwardService.Refuse(session, StrDef.QUESTION_FREE_COUNT_NOT_ENOUGH, "quiz question (no free round left)");
                     return;
                 }
                 round[1] = questions_[round[0] % questions_.Count][0];

@@ -130,7 +130,7 @@ namespace UnityEngine
         public bool isPlaying { get { return m_Playing != null; } }
         public bool IsPlaying(string name) { return m_Playing == name; }
 
-        public bool Play() { return Play(clip == null ? null : clip.name); }
+        public bool Play() { return Play(clip != null ? clip.name : m_States.Count > 0 ? m_States[0].name : null); }   // a placeholder's default clip: its first
         public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 

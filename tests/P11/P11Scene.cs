@@ -19,6 +19,10 @@ namespace Tests.P11
             for (int i = 0; i < 4; i++)
                 EngineLoop.RegisterPrefabScript("QuestionUI/AnswerOption_" + i, "QuestionItem");
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
+            EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            EngineLoop.RegisterPrefabScript("MAZEUI", "MazeUI");
+            for (int i = 0; i < 14; i++)
+                EngineLoop.RegisterPrefabScript("MAZEUI/mazeItems_" + i, "MazeItem");
         }
 
         static string Data(string relative)
@@ -35,6 +39,12 @@ namespace Tests.P11
             object mgr = field == null ? Activator.CreateInstance(typeof(Global).Assembly.GetType("MiscReferenceManager"), true)
                 : typeof(Global).GetField(field, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
             mgr.GetType().GetMethod("ReloadDataFromMem").Invoke(mgr, new object[] { File.ReadAllText(Data("res/resource/" + file)), 1, false });
+        }
+
+        internal static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+                EngineLoop.Step();
         }
 
         // 服务器的活动消息 (C2SActivity) 交给客户端的 ActivityData
