@@ -1,7 +1,8 @@
-// Stand-in for the game server: the mini-games and bosses. At connect it sends the game configs of gameconfig.txt
-// (FixGameConfig: the boss picker's bosses ...), as the real server sends its configurable sections.
+// Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
+// data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
+// (DailyAwardService); at world entry it also sends the yuanbao the role holds (Store sync_amount). Each game answers
+// its part of C2SActivity (QuizService, MazeService ...).
 using System;
-using System.IO;
 
 namespace GameServer
 {
@@ -9,26 +10,35 @@ namespace GameServer
     {
         public MiniGameService(Server server)
         {
-            server.Connected += SendGameConfig;
+            server.EnteredWorld += SendAmount;
+            new QuizService(server);
+            new MazeService(server);
         }
 
-        static void SendGameConfig(Session session)
+        // 角色的元宝 (Store sync_amount)
+        internal static void SendAmount(Session session)
         {
-            string path = Path.Combine(AppContext.BaseDirectory, "gameconfig.txt");
-            if (!File.Exists(path))
-                return;
-            IntPtr config = Proto.FixGameConfig.Create();
-            foreach (string line in File.ReadAllLines(path))
-            {
-                string[] kv = line.Split('\t', 2);
-                if (kv.Length < 2 || line.StartsWith("#"))
-                    continue;
-                IntPtr item = Proto.FixGameConfig.add_modify_misc_config(config);
-                Proto.KeyValue.set_key(item, kv[0]);
-                Proto.KeyValue.set_value(item, kv[1]);
-            }
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
+            IntPtr store = Proto.Store.Create();
+            Proto.Store.set_subid(store, Proto.Store.SubId.opStoreSyncAmount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(store), session.Role.Ingot);
+            session.Send(ProtoID.Store, store);
+            Proto.Store.Free(store);
+        }
+
+        // 花元宝: 够就扣掉并同步给客户端
+        internal static bool Spend(Session session, int cost)
+        {
+            if (cost < 0 || session.Role.Ingot < cost)
+                return false;
+            session.Role.Ingot -= cost;
+            SendAmount(session);
+            return true;
+        }
+
+        internal static void SendActivity(Session session, IntPtr msg)
+        {
+            session.Send(ProtoID.C2SActivity, msg);
+            Proto.C2SActivity.Free(msg);
         }
     }
 }

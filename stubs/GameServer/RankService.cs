@@ -45,7 +45,7 @@ namespace GameServer
                 case Proto.RankInfo.Type.Level: return r.Level;
                 case Proto.RankInfo.Type.Equip: return r.Fight;
                 case Proto.RankInfo.Type.Money: return r.Money;
-                case Proto.RankInfo.Type.Achieve: return r.Achieve;
+                case Proto.RankInfo.Type.Achieve: return r.AchievePoint;
             }
             return 0;
         }
@@ -90,7 +90,7 @@ namespace GameServer
                     Proto.PlayerRankInfo.set_level(info, r.Level);
                     Proto.PlayerRankInfo.set_money(info, r.Money);
                     Proto.PlayerRankInfo.set_fightvalue(info, r.Fight);
-                    Proto.PlayerRankInfo.set_achievepoint(info, r.Achieve);
+                    Proto.PlayerRankInfo.set_achievepoint(info, r.AchievePoint);
                     shown.Add(r.Name + " " + Value(r, type));
                 }
             }
