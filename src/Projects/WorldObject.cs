@@ -70,6 +70,8 @@ public class WorldObject : BaseObject
             RoleController = GameObject.AddComponent<MainPlayControl>();
             mSkillController = GameObject.AddComponent<SkillController>();
         }
+        else if (GameManager.isInGame)
+            RoleController = GameObject.AddComponent<XYRoleController>();
     }
 
     // 模型载入后在模型上挂动作状态机

@@ -313,6 +313,7 @@ namespace GameServer
                 return;
             Role role = session.Role;
             session.GuardSn = 900000 + role.Sn % 100000;
+            session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);

@@ -30,6 +30,7 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new MoveService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

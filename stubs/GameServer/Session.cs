@@ -21,6 +21,8 @@ namespace GameServer
         public Account Account { get; set; }
         public Role Role { get; set; }
         public int GuardSn { get; set; }              // 进入地图时出现在主角身边的守城兵
+        public float GuardX { get; set; }             // 守城兵的位置 (走动时: 它的目的地)
+        public float GuardY { get; set; }
 
         public Session(Server server, Socket socket, int netid)
         {

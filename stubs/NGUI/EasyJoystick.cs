@@ -5,4 +5,11 @@ using UnityEngine;
 public class EasyJoystick : MonoBehaviour
 {
     public Vector2 JoystickAxis = Vector2.zero;
+
+    // the host's `send Mianface/joyCtrl2 Hold X Y`: the player holds the stick at (X, Y); "0 0" lets it go
+    public void Hold(string axis)
+    {
+        string[] xy = axis.Split(' ');
+        JoystickAxis = new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
+    }
 }
