@@ -21,6 +21,8 @@ namespace GameServer
         internal int NextRoleSn = 10001;
         public int StartMap = 1;          // 新角色进入的地图
         public int Port { get; private set; }
+        internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
+        internal List<Session> Sessions { get { return sessions_; } }
 
         public Server(int port)
         {
@@ -31,10 +33,15 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new MoveService(this);
+            new DailyAwardService(this);
+            new ChatService(this);
+            new MiniGameService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
         {
+            if (handlers_.ContainsKey(pid))
+                handler = handlers_[pid] + handler;     // 同一类型的请求, 几个服务各答各的部分
             handlers_[pid] = handler;
         }
 
@@ -131,6 +138,13 @@ namespace GameServer
         }
 
         internal event Action<Session> Connected;
+        internal event Action<Session> EnteredWorld;     // 角色进入地图之后 (LoginService)
+
+        internal void OnEnteredWorld(Session session)
+        {
+            if (EnteredWorld != null)
+                EnteredWorld(session);
+        }
 
         internal void OnConnected(Session session)
         {
