@@ -34,6 +34,7 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new ActivityService(this);
+            new MoveService(this);
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
