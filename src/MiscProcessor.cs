@@ -73,9 +73,6 @@ public static class MiscProcessor
             case Proto.Misc.achieve_data_result:
                 player.OnAchieveDataResult(Proto.Misc.get_achieve_data_result(ptr));
                 break;
-            case Proto.Misc.extend_cells:
-                player.ProcessExtendsCells(Proto.Misc.ExtendCells.get_bag_type(Proto.Misc.get_extend_cells(ptr)), Proto.Misc.ExtendCells.get_cells(Proto.Misc.get_extend_cells(ptr)));
-                break;
             case Proto.Misc.achieve_complete:
                 player.OnAchieveUpdate(Proto.Misc.get_achieve_complete(ptr));
                 break;

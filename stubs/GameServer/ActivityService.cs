@@ -153,49 +153,13 @@ namespace GameServer
             }
             flags[kind] = flag;
             foreach (int[] item in award)
-                PutIntoBag(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
 
             IntPtr answer = Proto.C2SActivity.Create();
             Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);
             session.Send(ProtoID.C2SActivity, answer);
             Proto.C2SActivity.Free(answer);
             Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);
-        }
-
-        // 同种物品叠到已有的格子 (C2SItem 数量), 否则放进第一个空格子 (C2SItem 加物品)
-        static void PutIntoBag(Session session, int refid, int count)
-        {
-            Role role = session.Role;
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_bag_type(msg, 0);
-            int[] slot = role.Bag.Find(s => s[1] == refid);
-            if (slot != null)
-            {
-                slot[2] += count;
-                Proto.C2SItem.set_subid(msg, 4);
-                IntPtr data = Proto.C2SItem.get_item_data(msg);
-                Proto.C2SItem.ItemData.set_index(data, slot[0]);
-                Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
-                Proto.C2SItem.ItemData.set_value(data, slot[2]);
-            }
-            else
-            {
-                int index = 0;
-                while (role.Bag.Exists(s => s[0] == index))
-                    index++;
-                slot = new[] { index, refid, count };
-                role.Bag.Add(slot);
-                Proto.C2SItem.set_subid(msg, 5);
-                IntPtr add = Proto.C2SItem.get_add_item(msg);
-                Proto.C2SItem.AddItem.set_index(add, index);
-                IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-                Proto.Item.set_sn(item, role.Sn * 100 + index);
-                Proto.Item.set_refid(item, refid);
-                Proto.Item.set_count(item, count);
-            }
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: role {1} bag slot {2}: item {3} x{4}", session.NetId, role.Sn, slot[0], refid, slot[2]);
         }
     }
 }

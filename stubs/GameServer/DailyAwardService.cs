@@ -24,6 +24,7 @@ namespace GameServer
         public DailyAwardService(Server server)
         {
             server.EnteredWorld += EnterWorld;
+            server.MiscHooks.Add(OnMisc);
         }
 
         // 进入地图时发给客户端的背包格数 (Misc extend_cells) 和游戏配置 (data/gameconfig/*.json, 文件名即配置项名)
@@ -55,7 +56,7 @@ namespace GameServer
             return JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/" + key + ".json"))).RootElement;
         }
 
-        // MiscService 转来的 Misc 请求: 处理了返回 true
+        // MiscService 转来的 Misc 请求 (MiscHooks): 处理了返回 true
         public static bool OnMisc(Session session, IntPtr msg)
         {
             if (!Proto.Misc.has_month_sign_request(msg) || session.Role == null)
@@ -71,7 +72,7 @@ namespace GameServer
                 if (month.GetProperty("need_day").GetInt32() == sign.Days + 1)
                     rewards.Add(new[] { month.GetProperty("item_id1").GetInt32(), month.GetProperty("item_count1").GetInt32() });
             }
-            int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
+            int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !ItemService.HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
             if (code != 0)
             {
                 Refuse(session, code, "month sign-in");
@@ -80,7 +81,7 @@ namespace GameServer
             sign.Days++;
             sign.Last = DateTime.Today;
             foreach (int[] r in rewards)
-                AddItem(session, r[0], r[1]);
+                ItemService.GiveItem(session, r[0], r[1]);
             IntPtr answer = Proto.Misc.Create();
             Proto.Misc.set_subid(answer, Proto.Misc.month_sign_days);
             IntPtr result = Proto.Misc.get_month_sign_days(answer);
@@ -101,46 +102,6 @@ namespace GameServer
             session.Send(ProtoID.GameMessage, gm);
             Proto.GameMessage.Free(gm);
             Console.WriteLine("GameServer: session {0}: {1} refused: message code {2}", session.NetId, what, code);
-        }
-
-        // 背包放得下这些 {refid, 数量}: 同种物品叠在已有的格子上, 其余各占一个空格
-        public static bool HasRoom(Role role, List<int[]> items)
-        {
-            int free = role.BagSize - role.Bag.Count;
-            foreach (int[] item in items)
-            {
-                if (!role.Bag.Exists(s => s[1] == item[0]))
-                    free--;
-            }
-            return free >= 0;
-        }
-
-        // 物品放进背包 (叠在同种物品的格子上, 否则第一个空格), 格子的新内容发给客户端 (C2SItem add_item)
-        public static void AddItem(Session session, int refid, int count)
-        {
-            Role role = session.Role;
-            int[] slot = role.Bag.Find(s => s[1] == refid);
-            if (slot == null)
-            {
-                int index = 0;
-                while (role.Bag.Exists(s => s[0] == index))
-                    index++;
-                slot = new[] { index, refid, 0 };
-                role.Bag.Add(slot);
-            }
-            slot[2] += count;
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_subid(msg, Proto.C2SItem.add_item);
-            Proto.C2SItem.set_bag_type(msg, 0);
-            IntPtr add = Proto.C2SItem.get_add_item(msg);
-            Proto.C2SItem.AddItem.set_index(add, slot[0]);
-            IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-            Proto.Item.set_sn(item, role.Sn * 100 + slot[0]);
-            Proto.Item.set_refid(item, refid);
-            Proto.Item.set_count(item, slot[2]);
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: role {1} gets item {2} x{3} (bag slot {4}: {5})", session.NetId, role.Sn, refid, count, slot[0], slot[2]);
         }
 
         static class Native

@@ -53,11 +53,11 @@ namespace GameServer
         // 新角色的初始物品与钱
         public static void StartingGoods(Role role)
         {
-            int[][] goods = { new[] { 20001, 10 }, new[] { 30001, 1 }, new[] { 30002, 1 }, new[] { 20003, 2 }, new[] { 20004, 2 }, new[] { 30003, 1 }, new[] { 20002, 6 } };
+            int[][] goods = { new[] { 20001, 10 }, new[] { 30001, 1 }, new[] { 30002, 1 }, new[] { 20003, 2 }, new[] { 20004, 2 }, new[] { 30003, 1 }, new[] { 20002, 6 }, new[] { 20101, 1 } };   // 20101: 技能重置符 (Misc.txt 3)
             for (int i = 0; i < goods.Length; i++)
                 role.Bag.Add(NewItem(i, goods[i][0], goods[i][1]));
             role.Money = 1000;
-            role.Ingot = 100;
+            role.Ingot = 300;
         }
 
         public static void WriteItem(IntPtr item, int[] it)
@@ -180,6 +180,40 @@ namespace GameServer
             WriteItem(Proto.C2SItem.AddItem.get_item(add), it);
             session.Send(ProtoID.C2SItem, msg);
             Proto.C2SItem.Free(msg);
+        }
+
+        // 背包放得下这些 {refid, 数量}: 可叠的 (Item.txt Count > 1) 叠在已有的格子上, 其余各占一个空格
+        public static bool HasRoom(Role role, List<int[]> items)
+        {
+            int free = role.BagSize - role.Bag.Count;
+            foreach (int[] item in items)
+            {
+                if (Col(item[0], "Count") <= 1 || !role.Bag.Exists(s => s[1] == item[0]))
+                    free--;
+            }
+            return free >= 0;
+        }
+
+        // 物品进背包: 可叠的叠到同种物品的格子 (C2SItem 数量), 否则放进第一个空格 (C2SItem add_item); 没有空格返回 false
+        public static bool GiveItem(Session session, int refid, int count)
+        {
+            Role role = session.Role;
+            int[] it = Col(refid, "Count") > 1 ? role.Bag.Find(s => s[1] == refid) : null;
+            if (it != null)
+            {
+                it[2] += count;
+                SendCount(session, 0, it[0], it[2]);
+            }
+            else
+            {
+                int slot = FreeSlot(role.Bag, role.BagSize);
+                if (slot < 0)
+                    return false;
+                role.Bag.Add(it = NewItem(slot, refid, count));
+                SendAdd(session, 0, it);
+            }
+            Console.WriteLine("GameServer: session {0}: role {1} gets item {2} x{3} (bag slot {4}: {5})", session.NetId, role.Sn, refid, count, it[0], it[2]);
+            return true;
         }
 
         public static int FreeSlot(List<int[]> items, int size)

@@ -151,7 +151,6 @@ namespace GameServer
                 role.Skills.Add(1003);
                 role.Titles.Add(1);
                 role.Titles.Add(2);
-                role.Bag.Add(new[] { role.Bag.Count, 20101, 1 });      // 技能重置符 (Misc.txt 3)
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);

@@ -5,6 +5,7 @@
 // the free bag slots are fewer; NoAttachment when none of the mails has any).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServer
 {
@@ -105,18 +106,16 @@ namespace GameServer
                     break;
                 case Proto.Mail.Action.TakeAttachment:
                     named.RemoveAll(m => m.Attach.Count == 0);
-                    int count = 0;
-                    named.ForEach(m => count += m.Attach.Count);
                     if (named.Count == 0)
                         error = NO_ATTACHMENT;
-                    else if (FreeSlots(session.Role).Count < count)
+                    else if (!ItemService.HasRoom(session.Role, named.SelectMany(m => m.Attach).ToList()))
                         error = BAG_FULL;
                     else
                     {
                         foreach (MailItem m in named)
                         {
                             foreach (int[] a in m.Attach)
-                                AddToBag(session, a[0], a[1]);
+                                ItemService.GiveItem(session, a[0], a[1]);
                             m.Attach.Clear();
                             Proto.Mail.add_mail_sn(answer, m.Sn);
                         }
@@ -130,36 +129,6 @@ namespace GameServer
             session.Send(ProtoID.Mail, answer);
             Proto.Mail.Free(answer);
             Console.WriteLine("GameServer: session {0}: mail {1} {2}: error {3}", session.NetId, action, string.Join(",", named.ConvertAll(m => m.Title)), error);
-        }
-
-        static List<int> FreeSlots(Role role)
-        {
-            List<int> free = new List<int>();
-            for (int i = 0; i < role.BagSize; i++)
-            {
-                if (!role.Bag.Exists(s => s[0] == i))
-                    free.Add(i);
-            }
-            return free;
-        }
-
-        // 放进背包的空格, 告诉客户端 (C2SItem add_item)
-        static void AddToBag(Session session, int refid, int count)
-        {
-            int slot = FreeSlots(session.Role)[0];
-            session.Role.Bag.Add(new[] { slot, refid, count });
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_bag_type(msg, 0);
-            Proto.C2SItem.set_subid(msg, 5);
-            IntPtr add = Proto.C2SItem.get_add_item(msg);
-            Proto.C2SItem.AddItem.set_index(add, slot);
-            IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-            Proto.Item.set_sn(item, session.Role.Sn * 100 + slot);
-            Proto.Item.set_refid(item, refid);
-            Proto.Item.set_count(item, count);
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: item {1} x{2} into bag slot {3}", session.NetId, refid, count, slot);
         }
     }
 }

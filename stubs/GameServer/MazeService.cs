@@ -75,7 +75,7 @@ namespace GameServer
             }
             Console.WriteLine("GameServer: session {0}: maze {1} roll: die {2}, piece on cell {3}", session.NetId, paid ? "paid" : "free", step, piece[0]);
             foreach (JsonElement item in cells[piece[0]].GetProperty("items").EnumerateArray())
-                DailyAwardService.AddItem(session, item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() * times);
+                ItemService.GiveItem(session, item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() * times);
 
             IntPtr answer = Proto.C2SActivity.Create();
             IntPtr info = Proto.C2SActivity.MazeFindGem.get_info(Proto.C2SActivity.get_mazefindgem(answer));

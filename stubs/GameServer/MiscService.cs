@@ -59,8 +59,6 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
                 return;
             }
-            if (DailyAwardService.OnMisc(session, msg))
-                return;
             if (GrowthService.Answers(msg))
                 return;
             foreach (Func<Session, IntPtr, bool> hook in server_.MiscHooks)

@@ -22,7 +22,7 @@ namespace GameServer
                 if (c.Length < 9 || c[0].StartsWith("#"))
                     continue;
                 Others.Add(new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]),
-                    Fight = int.Parse(c[5]), Money = int.Parse(c[6]), Achieve = int.Parse(c[7]), Group = c[8] == "-" ? "" : c[8] });
+                    Fight = int.Parse(c[5]), Money = int.Parse(c[6]), AchievePoint = int.Parse(c[7]), Group = c[8] == "-" ? "" : c[8] });
             }
         }
 
@@ -109,44 +109,13 @@ namespace GameServer
             Proto.GameMessage.Free(gm);
         }
 
-        // 物品进背包: 同种的叠上 (C2SItem 数量变化)，否则放进第一个空格 (C2SItem add_item)；背包满了提示 AWARD_BAG_NOT_ENOUGH
+        // 物品进背包; 背包满了提示 AWARD_BAG_NOT_ENOUGH
         internal static bool GiveItem(Session session, int refid, int count)
         {
-            Role role = session.Role;
-            int[] slot = role.Bag.Find(s => s[1] == refid);
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_bag_type(msg, 0);
-            if (slot != null)
-            {
-                slot[2] += count;
-                Proto.C2SItem.set_subid(msg, 4);
-                IntPtr data = Proto.C2SItem.get_item_data(msg);
-                Proto.C2SItem.ItemData.set_index(data, slot[0]);
-                Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
-                Proto.C2SItem.ItemData.set_value(data, slot[2]);
-            }
-            else
-            {
-                int index = Enumerable.Range(0, role.BagSize).FirstOrDefault(i => !role.Bag.Exists(s => s[0] == i), -1);
-                if (index < 0)
-                {
-                    Proto.C2SItem.Free(msg);
-                    Message(session, StrDef.AWARD_BAG_NOT_ENOUGH);
-                    return false;
-                }
-                role.Bag.Add(slot = new[] { index, refid, count });
-                Proto.C2SItem.set_subid(msg, 5);
-                IntPtr add = Proto.C2SItem.get_add_item(msg);
-                Proto.C2SItem.AddItem.set_index(add, index);
-                IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-                Proto.Item.set_sn(item, role.Sn * 100 + index);
-                Proto.Item.set_refid(item, refid);
-                Proto.Item.set_count(item, count);
-            }
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: item {1} x{2} into bag slot {3} (now {4})", session.NetId, refid, count, slot[0], slot[2]);
-            return true;
+            if (ItemService.GiveItem(session, refid, count))
+                return true;
+            Message(session, StrDef.AWARD_BAG_NOT_ENOUGH);
+            return false;
         }
     }
 }

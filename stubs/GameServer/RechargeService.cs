@@ -13,12 +13,10 @@ namespace GameServer
 {
     class RechargeService
     {
-        const int START_INGOTS = 300;            // 新角色带的元宝 (游戏内货币)
         const int COST_INGOTS = 1;               // Store.txt CostType: 元宝 (客户端 TYPE_STORE_COST_BD)
 
         internal class Purse
         {
-            public int Ingots = START_INGOTS;
             public int Consumed;
             public int Paid;
             public List<int> Rebates = new List<int>();
@@ -48,7 +46,7 @@ namespace GameServer
         void OnEnteredWorld(Session session)
         {
             Purse purse = Of(session.Role);
-            SendIngots(session, purse);
+            ItemService.SendIngot(session);
             SendTotals(session, purse);
             IntPtr msg = Proto.Store.Create();
             Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreUpdate);
@@ -68,16 +66,7 @@ namespace GameServer
             }
             session.Send(ProtoID.Store, msg);
             Proto.Store.Free(msg);
-            Console.WriteLine("GameServer: session {0}: role {1}: {2} ingots, paid {3}, {4} goods in the shop", session.NetId, session.Role.Sn, purse.Ingots, purse.Paid, stores_.Count);
-        }
-
-        static void SendIngots(Session session, Purse purse)
-        {
-            IntPtr msg = Proto.Store.Create();
-            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
-            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), purse.Ingots);
-            session.Send(ProtoID.Store, msg);
-            Proto.Store.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1}: {2} ingots, paid {3}, {4} goods in the shop", session.NetId, session.Role.Sn, session.Role.Ingot, purse.Paid, stores_.Count);
         }
 
         static void SendTotals(Session session, Purse purse)
@@ -103,21 +92,21 @@ namespace GameServer
             int code = !stores_.TryGetValue(id, out row) || count <= 0 || int.Parse(row["CostType"]) != COST_INGOTS ? StrDef.INVALID_PARAMETER : 0;
             int cost = code == 0 ? int.Parse(row["Price"]) * count : 0;
             List<int[]> goods = code == 0 ? new List<int[]> { new[] { int.Parse(row["ItemID"]), int.Parse(row["ItemCnt"]) * count } } : null;
-            if (code == 0 && cost > purse.Ingots)
+            if (code == 0 && cost > session.Role.Ingot)
                 code = StrDef.DUNGONE_AMOUNT_NOT_ENOUGH;
-            else if (code == 0 && !DailyAwardService.HasRoom(session.Role, goods))
+            else if (code == 0 && !ItemService.HasRoom(session.Role, goods))
                 code = StrDef.AWARD_BAG_NOT_ENOUGH;
             if (code != 0)
             {
                 DailyAwardService.Refuse(session, code, "buying goods " + id);
                 return;
             }
-            purse.Ingots -= cost;
+            session.Role.Ingot -= cost;
             purse.Consumed += cost;
-            DailyAwardService.AddItem(session, goods[0][0], goods[0][1]);
-            SendIngots(session, purse);
+            ItemService.GiveItem(session, goods[0][0], goods[0][1]);
+            ItemService.SendIngot(session);
             SendTotals(session, purse);
-            Console.WriteLine("GameServer: session {0}: role {1} buys goods {2} x{3} for {4} ingots: {5} left, {6} spent in all", session.NetId, session.Role.Sn, id, count, cost, purse.Ingots, purse.Consumed);
+            Console.WriteLine("GameServer: session {0}: role {1} buys goods {2} x{3} for {4} ingots: {5} left, {6} spent in all", session.NetId, session.Role.Sn, id, count, cost, session.Role.Ingot, purse.Consumed);
         }
 
         void OnActivity(Session session, IntPtr msg)
@@ -144,7 +133,7 @@ namespace GameServer
                     award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
             }
             int code = award.Count == 0 || purse.Consumed < tiers[index].GetProperty("value").GetInt32() ? StrDef.INVALID_PARAMETER
-                     : purse.Rebates.Contains(index) ? StrDef.REWARD_HAS_TO_RECEIVE : !DailyAwardService.HasRoom(session.Role, award) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+                     : purse.Rebates.Contains(index) ? StrDef.REWARD_HAS_TO_RECEIVE : !ItemService.HasRoom(session.Role, award) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
             if (code != 0)
             {
                 DailyAwardService.Refuse(session, code, string.Format("consumption rebate {0} (spent {1})", index, purse.Consumed));
@@ -152,7 +141,7 @@ namespace GameServer
             }
             purse.Rebates.Add(index);
             foreach (int[] item in award)
-                DailyAwardService.AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             IntPtr answer = Proto.C2SActivity.Create();
             IntPtr cost = Proto.C2SActivity.get_cost_amount(answer);
             Proto.C2SActivity.CostAmount.set_subid(cost, 3);

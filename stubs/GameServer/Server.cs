@@ -52,7 +52,6 @@ namespace GameServer
             if (handlers_.ContainsKey(pid))
                 handler = handlers_[pid] + handler;     // 同一类型的请求, 几个服务各答各的部分
             handlers_[pid] = handler;
-            handlers_[pid] = handlers_.TryGetValue(pid, out var first) ? first + handler : handler;   // 同一协议的几个服务都收到
         }
 
         // data/ 下的文件 (客户端读的那份): 从当前目录和程序目录往上找
