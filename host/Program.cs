@@ -10,10 +10,11 @@
 //                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
 //   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
 //   send PATH METHOD [ARG] SendMessage(METHOD[, ARG]) to the GameObject at PATH, as a button wired in a scene
-//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number or text
+//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: true/false, a number or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
 //   print PATH             print whether the GameObject at PATH is shown and the texts of the labels shown in it
+//   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -139,7 +140,7 @@ static class Program
                     if (m.Length == 1)
                         go.SendMessage(m[0], SendMessageOptions.RequireReceiver);
                     else
-                        go.SendMessage(m[0], int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
+                        go.SendMessage(m[0], bool.TryParse(m[1], out bool b) ? b : int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
                     return Done;
                 }
                 break;
@@ -152,6 +153,17 @@ static class Program
                         return WaitPath;
                     Console.WriteLine("[host] print " + p[1] + ": " + (go.activeInHierarchy ? "shown" : "hidden") + string.Concat(
                         go.GetComponentsInChildren(EngineLoop.FindType("UILabel")).Select(l => " \"" + l.GetType().GetProperty("text").GetValue(l) + "\"")));
+                    return Done;
+                }
+                break;
+            case "show":
+                if (p.Length >= 2)
+                {
+                    GameObject go = EngineLoop.FindPath(p[1]);
+                    Component label = go == null ? null : go.GetComponents(EngineLoop.FindType("UILabel")).FirstOrDefault();
+                    if (label == null)
+                        return WaitPath;
+                    Console.WriteLine("[host] show " + p[1] + ": " + label.GetType().GetProperty("text").GetValue(label) + " (" + label.GetType().GetProperty("color").GetValue(label) + ")");
                     return Done;
                 }
                 break;

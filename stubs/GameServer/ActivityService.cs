@@ -138,7 +138,7 @@ namespace GameServer
                         award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
                 }
             }
-            if (award.Count > 0 && role.Bag.Count + award.Count > role.BagSize)
+            if (award.Count > 0 && !ItemService.HasRoom(role, award))
                 code = BAG_FULL;
             else if (award.Count > 0)
                 code = 0;
@@ -154,7 +154,7 @@ namespace GameServer
             }
             flags[kind] = flag;
             foreach (int[] item in award)
-                PutIntoBag(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
             IntPtr misc = Proto.Misc.Create();
             Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
@@ -170,42 +170,6 @@ namespace GameServer
             session.Send(ProtoID.C2SActivity, answer);
             Proto.C2SActivity.Free(answer);
             Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);
-        }
-
-        // 同种物品叠到已有的格子 (C2SItem 数量), 否则放进第一个空格子 (C2SItem 加物品)
-        static void PutIntoBag(Session session, int refid, int count)
-        {
-            Role role = session.Role;
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_bag_type(msg, 0);
-            int[] slot = role.Bag.Find(s => s[1] == refid);
-            if (slot != null)
-            {
-                slot[2] += count;
-                Proto.C2SItem.set_subid(msg, 4);
-                IntPtr data = Proto.C2SItem.get_item_data(msg);
-                Proto.C2SItem.ItemData.set_index(data, slot[0]);
-                Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
-                Proto.C2SItem.ItemData.set_value(data, slot[2]);
-            }
-            else
-            {
-                int index = 0;
-                while (role.Bag.Exists(s => s[0] == index))
-                    index++;
-                slot = new[] { index, refid, count };
-                role.Bag.Add(slot);
-                Proto.C2SItem.set_subid(msg, 5);
-                IntPtr add = Proto.C2SItem.get_add_item(msg);
-                Proto.C2SItem.AddItem.set_index(add, index);
-                IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-                Proto.Item.set_sn(item, role.Sn * 100 + index);
-                Proto.Item.set_refid(item, refid);
-                Proto.Item.set_count(item, count);
-            }
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: role {1} bag slot {2}: item {3} x{4}", session.NetId, role.Sn, slot[0], refid, slot[2]);
         }
     }
 }

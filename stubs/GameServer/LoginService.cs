@@ -144,11 +144,13 @@ namespace GameServer
                     Map = server_.StartMap,
                 };
                 // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
-                role.Bag.Add(new[] { 0, 20001, 5 });
-                role.Bag.Add(new[] { 1, 30001, 1 });
+                ItemService.StartingGoods(role);
                 role.Skills.Add(1001);
                 role.Skills.Add(1002);
                 role.ShortCuts.Add(1002);
+                role.Skills.Add(1003);
+                role.Titles.Add(1);
+                role.Titles.Add(2);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -223,10 +225,11 @@ namespace GameServer
             ServerProto.PlayerBase.set_camp(b, role.Camp);
             ServerProto.PlayerBase.set_hp(b, role.Hp);
             ServerProto.PlayerBase.set_exp(b, 0);
-            ServerProto.PlayerBase.set_money(b, 0);
+            ServerProto.PlayerBase.set_money(b, role.Money);
             ServerProto.PlayerBase.set_bag_size(b, role.BagSize);
             ServerProto.PlayerBase.set_x(b, role.X);
             ServerProto.PlayerBase.set_y(b, role.Y);
+            ItemService.WriteBase(b, role);
         }
 
         // 角色列表 (DBPlayerList)
@@ -267,15 +270,8 @@ namespace GameServer
             ServerProto.DBPlayer.set_account(player, session.Account.Name);
             ServerProto.DBPlayer.set_apprid(player, 10001 + role.Occupation);     // 同客户端 ClientRole.GetAppridByOcc
             WriteBase(Proto.DBPlayer.get_base(player), role);
-            IntPtr bag = Proto.DBPlayer.get_item(player);
-            foreach (int[] slot in role.Bag)
-            {
-                Proto.ItemArray.add_index(bag, slot[0]);
-                IntPtr item = Proto.ItemArray.add_item(bag);
-                Proto.Item.set_sn(item, role.Sn * 100 + slot[0]);
-                Proto.Item.set_refid(item, slot[1]);
-                Proto.Item.set_count(item, slot[2]);
-            }
+            ItemService.WriteItems(Proto.DBPlayer.get_item(player), role.Bag);
+            ItemService.WriteItems(Proto.DBPlayer.get_storehouse(player), role.Store);
             IntPtr skills = Proto.DBPlayer.get_skill(player);
             foreach (int refid in role.Skills)
             {
@@ -283,13 +279,15 @@ namespace GameServer
                 Proto.Skill.set_refid(skill, refid);
                 Proto.Skill.set_level(skill, 1);
             }
-            Proto.DBPlayer.get_equip(player);
+            ItemService.WriteItems(Proto.DBPlayer.get_equip(player), role.Equip);
             Proto.DBPlayer.get_quest(player);
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
+            GrowthService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
+            ItemService.OnEnterWorld(session);
 
             IntPtr world = Proto.World.Create();
             Proto.World.set_subid(world, 2);
@@ -314,6 +312,7 @@ namespace GameServer
                 return;
             Role role = session.Role;
             session.GuardSn = 900000 + role.Sn % 100000;
+            session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);

@@ -19,6 +19,7 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
@@ -33,9 +34,17 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new ActivityService(this);
+            new MoveService(this);
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new RechargeService(this);
+            new ItemService(this);
+            new GrowthService(this);
+            new RelationService(this);
+            new MailService(this);
+            new RankService(this);
+            new ArenaService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
