@@ -32,6 +32,8 @@ public static class GameTables
         ("Mianface/TimeLimitItemExchangeIcon", "TimeLimitItemExchangeIcon"),
         ("Mianface/DegreeIcon", "DegreeIcon"),
         ("Mianface/LevelGiftIcon", "LevelGiftIcon"),
+        ("Mianface/CrossBattle1V1", "CrossBattle1V1"),
+        ("Mianface/CrossBattle3V3", "CrossBattle3V3"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
         ("npcQuest", "NpcQuestUI"),
