@@ -50,7 +50,7 @@ namespace Tests.P7
         internal static void OpenHotActivities()
         {
             DateTime today = XYTime.Now.Date;
-            foreach (int id in new[] { 35, 50, 51 })
+            foreach (int id in new[] { 35, 36, 50, 51 })
                 Schedule(id, today, today.AddDays(7), true);
             Schedule(70, today.AddDays(-3), today.AddDays(-1), true);
         }
@@ -72,7 +72,7 @@ namespace Tests.P7
 
             Global.activity_mgr.CheckCurrentActivity();
 
-            // 开着的热门活动 35/50/51 都有效, 其中 50/51 还有可进次数
+            // 开着的热门活动 35/36/50/51 都有效, 其中 50/51 还有可进次数
             Assert.True(hot.Target.activeSelf);
             Assert.Equal("2", hot.countLabel.text);
             Assert.Equal(2, hot.GetCount());

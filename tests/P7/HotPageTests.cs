@@ -29,7 +29,7 @@ namespace Tests.P7
             HotContainer.ShowUI();
             EngineLoop.Step();
             HotContainer container = UnityEngine.Object.FindObjectOfType<HotContainer>();
-            Assert.Equal(3, container.buttonGrid.transform.childCount);     // 35, 50, 51
+            Assert.Equal(4, container.buttonGrid.transform.childCount);     // 35, 36, 50, 51
             container.buttonGrid.transform.Find(id.ToString()).gameObject.SendMessage("OnClick");
             EngineLoop.Step();
             return UnityEngine.Object.FindObjectOfType<T>();
