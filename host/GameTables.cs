@@ -103,6 +103,13 @@ public static class GameTables
         ("StoreHouse/StoreHouseWnd", "StoreHouseUI"),
         ("StoreHouse/BagWnd", "BagUI"),
         ("StoreHouse/BagWnd/QuickSellWnd", "-QuickSellUI"),
+        ("EquipEnchanceMain/levelUpTab", "EnchanceLeveUpUI"),
+        ("EquipEnchanceMain/qualityTab", "QualityLevelUpUI"),
+        ("EquipEnchanceMain/randomTab", "RandomPropertyUI"),
+        ("EquipEnchanceMain/levelUpTab/MainWnd", "@"),
+        ("EquipEnchanceMain/qualityTab/MainWnd", "@"),
+        ("EquipEnchanceMain/randomTab/MainWnd", "@"),
+        ("EquipEnchanceMain/randomTab/mainUI", "@"),
     };
 
     static bool s_Registered;

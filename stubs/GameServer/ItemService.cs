@@ -56,7 +56,7 @@ namespace GameServer
             int[][] goods = { new[] { 20001, 10 }, new[] { 30001, 1 }, new[] { 30002, 1 }, new[] { 20003, 2 }, new[] { 20004, 2 }, new[] { 30003, 1 }, new[] { 20002, 6 } };
             for (int i = 0; i < goods.Length; i++)
                 role.Bag.Add(NewItem(i, goods[i][0], goods[i][1]));
-            role.Money = 1000;
+            role.Money = 3000;
             role.Ingot = 100;
         }
 
@@ -149,7 +149,7 @@ namespace GameServer
             Proto.Property.Free(prop);
         }
 
-        static void SendStats(Session session)
+        public static void SendStats(Session session)
         {
             int[] s = Stats(session.Role);
             SendProps(session, PROP_ATK, s[0], PROP_DEF, s[1], PROP_FIGHT_VALUE, s[2]);

@@ -31,6 +31,7 @@ namespace GameServer
             new RenameService(this);
             new QuestService(this);
             new ItemService(this);
+            new EquipService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -539,6 +539,30 @@ namespace UnityEngine.StandIn
                     if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
                         MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
+                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab)
+                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+                {
+                    if (!kv.Key.StartsWith(name + "/") || !kv.Value.StartsWith("@"))
+                        continue;
+                    string rel = kv.Key.Substring(name.Length + 1);
+                    int slash = rel.LastIndexOf('/');
+                    GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
+                    GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
+                    foreach (Component c in owner.m_Components)
+                    {
+                        FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (f == null)
+                            continue;
+                        // the blank the field had is not part of the prefab (its scripts would run)
+                        GameObject old = f.GetValue(c) is Component oc ? oc.gameObject : f.GetValue(c) as GameObject;
+                        if (old != null && old.m_Transform.m_Parent == owner.m_Transform && old != to)
+                        {
+                            owner.m_Transform.m_Children.Remove(old.m_Transform);
+                            old.m_Transform.m_Parent = null;
+                        }
+                        f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
+                    }
+                }
                 return go;
             }
             finally
@@ -597,6 +621,14 @@ namespace UnityEngine.StandIn
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
                     {
                         f.SetValue(c, Activator.CreateInstance(ft));
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsBlankable(ft.GetGenericArguments()[0]))
+                    {
+                        // a list the script gives its length (the prefab's entries) keeps it, like an array
+                        System.Collections.IList l = (System.Collections.IList)v;
+                        for (int i = 0; i < l.Count; i++)
+                            if (l[i] == null)
+                                l[i] = Blank(c, f.Name + i, ft.GetGenericArguments()[0], depth);
                     }
                 }
             }

@@ -14,11 +14,11 @@ namespace Tests.P8
             using (new BagWorld())
             {
                 GameObject bag = MainPlayerUI.OpenBagUI();
-                Assert.Equal("1000", bag.GetComponent<BagUI>().MoneyLabel.text);
+                Assert.Equal("3000", bag.GetComponent<BagUI>().MoneyLabel.text);
 
                 BagWorld.Cell(bag, "ItemIcons", 3).SendMessage("OnDoubleClick");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Money == 1500));
-                Assert.Equal("1500", bag.GetComponent<BagUI>().MoneyLabel.text);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Money == 3500));
+                Assert.Equal("3500", bag.GetComponent<BagUI>().MoneyLabel.text);
                 Assert.Equal(1, MainPlayer.Instance.Bag[3].count);
 
                 BagWorld.Cell(bag, "ItemIcons", 1).SendMessage("OnClick");

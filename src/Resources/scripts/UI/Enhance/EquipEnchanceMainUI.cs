@@ -19,7 +19,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
     public EnchanceItem itemTpl;
     public GameObject levelUpTab;
     public GameObject qualityTab;
-    public RandomPropertyUI randomTab;
+    public GameObject randomTab;
     public GameObject composeTab;
 
     public List<EnchanceItem> itemList = new List<EnchanceItem>();
@@ -46,11 +46,23 @@ public class EquipEnchanceMainUI : MonoBehaviour
     void Awake()
     {
         instance_ = this;
+        MainPlayer.ItemEffectEvent += OnItemEffect;
     }
 
     void OnDestroy()
     {
         instance_ = null;
+        MainPlayer.ItemEffectEvent -= OnItemEffect;
+    }
+
+    // 强化、升品、洗炼的结果: 提示, 选中的装备按新的数据重新显示
+    void OnItemEffect(int code)
+    {
+        GameMessgeUI.ShowPrompt(code);
+        if (selected_ != null && gameObject.activeInHierarchy)
+        {
+            Select(selected_);
+        }
     }
 
     void OnEnable()
@@ -116,13 +128,14 @@ public class EquipEnchanceMainUI : MonoBehaviour
     // 先都关掉, 打开的分页在OnEnable里按选中的装备刷新
     void ShowTab(string tab)
     {
+        defaultTab = tab;
         levelUpTab.SetActive(false);
         qualityTab.SetActive(false);
-        randomTab.gameObject.SetActive(false);
+        randomTab.SetActive(false);
         composeTab.SetActive(false);
         levelUpTab.SetActive(tab == "EquipLevelUp");
         qualityTab.SetActive(tab == "QualityLevelUp");
-        randomTab.gameObject.SetActive(tab == "RandomEquip");
+        randomTab.SetActive(tab == "RandomEquip");
         composeTab.SetActive(tab == "ComposeEquip");
     }
 
@@ -193,6 +206,6 @@ public class EquipEnchanceMainUI : MonoBehaviour
 
     public void OnEquipRandomResult(int equipIndex, int bagType, int[] randomProperties)
     {
-        randomTab.OnEquipRandomResult(equipIndex, bagType, randomProperties);
+        randomTab.GetComponent<RandomPropertyUI>().OnEquipRandomResult(equipIndex, bagType, randomProperties);
     }
 }

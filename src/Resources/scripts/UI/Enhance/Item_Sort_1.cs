@@ -1,8 +1,8 @@
 /// <summary>
-/// 物品一级分类(物品表IK1): 1道具 2装备
+/// 物品一级分类(物品表IK1): 0装备 1道具 (同 ItemKey1)
 /// </summary>
 public enum Item_Sort_1
 {
     NORMAL = 1,
-    EQUIPMENT = 2,
+    EQUIPMENT = 0,
 }

@@ -261,6 +261,7 @@ public class QualityLevelUpUI : MonoBehaviour
         int cur = cost.MoneyCost;
         NeedYin.text = cur + "(" + MainPlayer.Instance.Money + ")";
         NeedYin.color = cur <= MainPlayer.Instance.Money ? Color.green : Color.red;
+        LOG.Trace("QualityLevelUpUI: {0} {1}, {2}, 消耗 {3} 银两 {4}", EquipName.text, QualityLevelUpTip.text, holdProperty.text, NeedItem.text, NeedYin.text);
     }
     /// <summary>
     /// 检测强化条件

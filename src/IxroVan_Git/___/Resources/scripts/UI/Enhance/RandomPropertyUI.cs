@@ -12,10 +12,10 @@ public class RandomPropertyUI : MonoBehaviour
     public UILabel EquipName;
     public UILabel EquipType;
     public UISprite IconFrame;
-    public List<UILabel> PropertyTip;
-    public List<UILabel> PropertyValue;
-    public List<UILabel> NewPropertyTip;
-    public List<UILabel> NewPropertyValue;
+    public List<UILabel> PropertyTip = new List<UILabel>(new UILabel[3]);
+    public List<UILabel> PropertyValue = new List<UILabel>(new UILabel[3]);
+    public List<UILabel> NewPropertyTip = new List<UILabel>(new UILabel[3]);
+    public List<UILabel> NewPropertyValue = new List<UILabel>(new UILabel[3]);
     public UILabel FightValue;
     public UILabel NewFightValue;
 
@@ -223,6 +223,7 @@ public class RandomPropertyUI : MonoBehaviour
             }
         }
         FightValue.text = string.Format(ErrorCodes.GetText(ErrorCodes.ACTIVE_FIGHT_VALUE) + "：{0}", item.GetFightValue());
+        LOG.Trace("RandomPropertyUI: {0} 随机属性 {1}, {2}", EquipName.text, string.Join(" ", PropertyValue.ConvertAll(l => l.text)), FightValue.text);
 
         UpdateCostDisplay();
     }
@@ -411,6 +412,7 @@ public class RandomPropertyUI : MonoBehaviour
         NewFightValue.text = ErrorCodes.GetText(ErrorCodes.ACTIVE_FIGHT_VALUE)+"：" + specifyRandomValue;
         NewFightValueOver.text = fightValue < specifyRandomValue ? "[00FF00]↑": "[FF0000]↓";
         NewFightValueOver.text += Mathf.Abs(fightValue - specifyRandomValue);
+        LOG.Trace("RandomPropertyUI: 新属性 {0}, {1} {2}", string.Join(" ", NewPropertyValue.ConvertAll(l => l.text)), NewFightValue.text, NewFightValueOver.text);
     }
 
     /// <summary>

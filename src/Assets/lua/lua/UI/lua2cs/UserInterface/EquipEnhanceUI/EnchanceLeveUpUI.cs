@@ -9,7 +9,7 @@ public class EnchanceLeveUpUI : MonoBehaviour {
 	public UILabel EquipType;
     public UISprite IconFrame;
     public UILabel EnchanceLevel;
-	public List<UILabel> PropertyTip;
+	public List<UILabel> PropertyTip = new List<UILabel>(new UILabel[1]);
 	public UILabel SuccessPer;
 	public UILabel NeedItem;
 	public UILabel NeedYin;
@@ -180,6 +180,8 @@ public class EnchanceLeveUpUI : MonoBehaviour {
         if (!ItemReference.GetMiscReferenceForEquipLeveUpPer(cur_item, out addPer))
             return;
         SuccessPer.text = ((float)addPer / 10000f) * 100 + "%";
+		LOG.Trace("EnchanceLeveUpUI: {0} 强化 {1}, {2}, 战斗力 {3}, 成功率 {4}, 消耗 {5} 银两 {6}", EquipName.text, EnchanceLevel.text, PropertyTip[0].text,
+			FightValue.text, SuccessPer.text, NeedItem.text, NeedYin.text);
 	}
 	private void UpdateCostDisplay() {
 		if(cur_item == null)
