@@ -164,6 +164,13 @@ public static class GameTables
         ("OfflineArena/MatchList0", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList1", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),
+        ("EquipEnchanceMain/levelUpTab", "EnchanceLeveUpUI"),
+        ("EquipEnchanceMain/qualityTab", "QualityLevelUpUI"),
+        ("EquipEnchanceMain/randomTab", "RandomPropertyUI"),
+        ("EquipEnchanceMain/levelUpTab/MainWnd", "@"),
+        ("EquipEnchanceMain/qualityTab/MainWnd", "@"),
+        ("EquipEnchanceMain/randomTab/MainWnd", "@"),
+        ("EquipEnchanceMain/randomTab/mainUI", "@"),
     };
 
     static bool s_Registered;

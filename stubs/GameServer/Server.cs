@@ -45,6 +45,7 @@ namespace GameServer
             new MailService(this);
             new RankService(this);
             new ArenaService(this);
+            new EquipService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
