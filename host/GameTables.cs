@@ -111,6 +111,8 @@ public static class GameTables
         ("skill/dialog", "SkillRepointwindow"),
         ("MianPlayerProperty/propertyTab", "MianPlayerProperty"),
         ("MianPlayerProperty/titleTab", "PlayerTitleUI"),
+        ("MianPlayerProperty/achieveTab/AchieveItemsList0", "AchieveItem"),
+        ("MianPlayerProperty/achieveTab", "AchieveUI"),
     };
 
     static bool s_Registered;

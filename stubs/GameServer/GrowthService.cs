@@ -19,13 +19,17 @@ namespace GameServer
         static readonly Dictionary<int, int> titleHp_ = new Dictionary<int, int>();        // Title.txt: id -> 生命加成
 
         static readonly Dictionary<int, int> achievePoints_ = new Dictionary<int, int>();   // Achieve.txt: id -> 成就点
+        static readonly Dictionary<int, int> achieveTitles_ = new Dictionary<int, int>();   // Achieve.txt: id -> 奖励的称号
 
         public GrowthService(Server server)
         {
             server.Register(ProtoID.Misc, OnMisc);
             server.EnteredWorld += SendProperties;
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Achieve.txt"))
+            {
                 achievePoints_[int.Parse(row["ID"])] = int.Parse(row["point"]);
+                achieveTitles_[int.Parse(row["ID"])] = int.Parse(row["title"]);
+            }
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Title.txt"))
                 titleHp_[int.Parse(row["ID"])] = int.Parse(row["Max_hp"]);
         }
@@ -195,7 +199,17 @@ namespace GameServer
                 role.AchievePoint += achievePoints_[id];
                 SendProperty(session, PROP_ACHIEVE_POINT, role.AchievePoint);
                 SendAchieves(session);
-                Console.WriteLine("GameServer: session {0}: achievement {1} reward taken, achievement points {2}", session.NetId, id, role.AchievePoint);
+                int title = achieveTitles_[id];
+                if (title != 0 && !role.Titles.Contains(title))
+                {
+                    role.Titles.Add(title);
+                    IntPtr add = Proto.Misc.Create();
+                    Proto.Misc.set_subid(add, Proto.Misc.add_title);
+                    Proto.Title.set_title_id(Proto.Misc.get_add_title(add), title);
+                    session.Send(ProtoID.Misc, add);
+                    Proto.Misc.Free(add);
+                }
+                Console.WriteLine("GameServer: session {0}: achievement {1} reward taken, achievement points {2}, title {3}", session.NetId, id, role.AchievePoint, title);
             }
         }
     }

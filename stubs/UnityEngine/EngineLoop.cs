@@ -594,9 +594,13 @@ namespace UnityEngine.StandIn
                                 if (a.GetValue(i) == null)
                                     a.SetValue(Blank(c, f.Name + i, ft.GetElementType(), depth), i);
                     }
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && (v == null || ((System.Collections.IList)v).Count == 0))
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        if (IsBlankable(ft.GetGenericArguments()[0]))       // a list, like an array, takes the registered children field0, field1, ...
+                            foreach (object o in ChildArray(c, f.Name, ft.GetGenericArguments()[0]))
+                                list.Add(o);
+                        f.SetValue(c, list);
                     }
                 }
             }

@@ -68,7 +68,7 @@ public static class XYSingleAssetLoader
             if (ab)
             {
                 asset = ab.mainAsset;
-                if (req.cache)
+                if (req.cache && !ResourceManager.Get(req.path))      // 同一资源排队的第二个请求: 已在缓存里
                 {
                     ResourceManager.Add(req.path, asset, ab, false);
                 }

@@ -1,0 +1,53 @@
+using UnityEngine;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P8
+{
+    // 技能窗口: 升级用掉技能点 (服务器回 skill_info), 第一次升级完成成就 1 并弹出提示; 重置要技能重置符
+    [Collection("P9")]
+    public class SkillTests
+    {
+        [Fact]
+        public void LevelUp_FromSkillWindow_TakesThePoint_AndPopsTheAchievement()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                SkillUI.OpenSkillMianFace();
+                RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
+                Assert.True(P9Net.Pump(() => w.nameLabel_.text == "旋风斩"));
+                w.SendMessage("OnLevelUp");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && AchieveCompleteTip.instance_ != null));
+                Assert.Equal(0, MainPlayer.Instance.SkillPoint);
+                Assert.Equal(2, net.Role.SkillLevels[1002]);
+                Assert.True(MainPlayer.Instance.IsAchieveCompleted(1));
+            }
+        }
+
+        [Fact]
+        public void Server_RefusesLevelAboveStudyLevel_Repoint_NeedsItsItem()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.SkillPoint = 2;
+                net.Role.SkillLevels[1003] = 2;
+                MainPlayer.Instance.SkillUpgrade(1003, 2);          // 3 级要角色 5 级
+                MainPlayer.Instance.SkillUpgrade(1001, 1);          // 普攻只有 2 级, 这里能升
+                Assert.True(P9Net.Pump(() => net.Role.SkillLevels.ContainsKey(1001)));
+                Assert.Equal(2, net.Role.SkillLevels[1003]);
+                Assert.Equal(1, net.Role.SkillPoint);
+
+                GameObject repoint = SkillUI.OpenSkillMianFace().GetComponent<SkillUI>().dialog;
+                repoint.SetActive(true);
+                uint sent = NetworkManager.GetSendCount();
+                repoint.SendMessage("OnOkButton");                  // 没有重置符: 不发
+                Assert.Equal(sent, NetworkManager.GetSendCount());
+
+                net.Role.Bag.Add(new[] { 5, 20101, 1 });
+                MainPlayer.Instance.SkillRepoint();
+                Assert.True(P9Net.Pump(() => net.Role.SkillLevels.Count == 0 && MainPlayer.Instance.SkillPoint == net.Role.Level));
+                Assert.Empty(net.Role.Bag);
+            }
+        }
+    }
+}
