@@ -35,5 +35,7 @@ namespace GameServer
         public int[] AchieveFlags = new int[20];        // 成就位 (客户端 BitMask: 第 id*2-1 位完成, 第 id*2 位已领奖)
         public List<int> LastAchieves = new List<int>();    // 最近完成的成就 (新的在前)
         public int AchievePoint;
+        public List<int[]> Toys = new List<int[]>();    // 宠物 (序号为位置, 放走的为 null): {宠物refid, 等级, 经验}
+        public int ToySelect = -1;                      // 出战的宠物
     }
 }

@@ -153,6 +153,8 @@ namespace GameServer
                 role.Titles.Add(1);
                 role.Titles.Add(2);
                 role.Bag.Add(new[] { role.Bag.Count, 20101, 1 });      // 技能重置符 (Misc.txt 3)
+                role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
+                role.Toys.Add(new[] { 2, 1, 0 });
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -293,6 +295,7 @@ namespace GameServer
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
             GrowthService.WritePlayer(role, player);
+            PetService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 

@@ -36,6 +36,7 @@ namespace GameServer
             new ChatService(this);
             new MiniGameService(this);
             new GrowthService(this);
+            new PetService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -564,7 +564,7 @@ namespace UnityEngine.StandIn
 
         static void FillBlanks(Component c, int depth)
         {
-            if (depth > 2)
+            if (depth > 3)
                 return;
             for (Type t = c.GetType(); t != null && IsGameType(t); t = t.BaseType)
             {

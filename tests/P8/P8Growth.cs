@@ -32,7 +32,7 @@ namespace Tests.P8
         // 新角色的技能 (1001 普攻, 1002, 1003)、称号 1 2、技能点 1; 客户端同服务器 (进入地图时的属性)
         internal static P9Net Start()
         {
-            foreach (object manager in new object[] { Global.sr_mgr, Global.title_mgr, Global.achieve_mgr, Global.item_mgr, new MiscReferenceManager() })
+            foreach (object manager in new object[] { Global.sr_mgr, Global.title_mgr, Global.achieve_mgr, Global.item_mgr, Global.toy_mgr, new MiscReferenceManager() })
                 manager.GetType().GetMethod("ReloadDataFromMem").Invoke(manager, new object[] { Data("resource/" + manager.GetType().Name.Replace("ReferenceManager", "") + ".txt"), 1, false });
             LanguageManager.OnErrorCodesFile(Data("language/ErrorCodes.txt"));
             XYCoroutineEngine.Load();

@@ -1,0 +1,37 @@
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P8
+{
+    // 宠物: 进入地图后服务器发来宠物 (UpdateExtData toy); 出战、召回; 出战中的不能放生, 别的放生返还宠物精魄
+    [Collection("P9")]
+    public class PetTests
+    {
+        [Fact]
+        public void PetWindow_ListsTheServersPets_SendsOneOut_ReleasesAnother()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Toys.Add(new[] { 1, 1, 0 });
+                net.Role.Toys.Add(new[] { 2, 1, 0 });
+                lock (net.Server.Lock)
+                    net.Server.OnEnteredWorld(net.Session);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
+
+                Assert.Equal("火麒麟", MainPlayer.Instance.GetDisplayToy(1).name);
+                MainPlayer.Instance.ChangeToySelect(0);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.toyDisplaySelect == 0));
+
+                MainPlayer.Instance.ToyDestroy(0);
+                MainPlayer.Instance.ToyDestroy(1);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 1));
+                Assert.Null(net.Role.Toys[1]);
+                Assert.NotNull(net.Role.Toys[0]);
+                Assert.Contains(net.Role.Bag, s => s[1] == 20102 && s[2] == 5);
+
+                MainPlayer.Instance.ChangeToySelect(0);              // 再点: 召回
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.toyDisplaySelect == -1));
+            }
+        }
+    }
+}
