@@ -73,6 +73,9 @@ public static class MiscProcessor
             case Proto.Misc.achieve_complete:
                 player.OnAchieveUpdate(Proto.Misc.get_achieve_complete(ptr));
                 break;
+            case Proto.Misc.player_info:
+                QueryPlayer.OnQueryResult(Proto.Misc.get_player_info(ptr));
+                break;
             case Proto.Misc.add_title:
                 player.OnAddTitle(Proto.Misc.get_add_title(ptr));
                 break;

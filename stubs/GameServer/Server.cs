@@ -37,6 +37,7 @@ namespace GameServer
             new MiniGameService(this);
             new GrowthService(this);
             new PetService(this);
+            new QueryService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -24,6 +24,7 @@ namespace Tests.P8
                 owned.OnActivate(true);
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.title == 2 && MainPlayer.Instance.MaxHp == 400));
                 Assert.Equal(2, net.Role.Title);
+                Assert.Equal(1, InfoPushSystem.GetCanPushTitle());       // 变强推荐: 有而没戴的称号
 
                 MainPlayerUI.OpenPropertyUI();
                 Assert.Equal("称号：一方豪杰", P9Net.Find<MianPlayerProperty>().MPTitle.text);

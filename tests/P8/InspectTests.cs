@@ -1,0 +1,28 @@
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P8
+{
+    // 查看其他玩家: 服务器回 player_info (MiscProcessor 交给 QueryPlayer), 查看属性页按它显示; 没有的 sn 不回答
+    [Collection("P9")]
+    public class InspectTests
+    {
+        [Fact]
+        public void InspectingAKeptOnlineRole_FillsThePropertyPage()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                QueryPlayer.SendQuery(59999);
+                QueryPlayer.SendQuery(50002);
+                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
+                Assert.Equal(35, QueryPlayer.GetInstance().level_);
+
+                GameObject go = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.LOOK_PLAYER_PROPERTY);
+                go.GetComponent<LookPlayerProperty>().SetBaseProperty(QueryPlayer.GetInstance());
+                Assert.Equal("吕布", go.GetComponent<LookPlayerProperty>().MPname.text);
+                Assert.Equal("等级：35", go.GetComponent<LookPlayerProperty>().MPlevel.text);
+            }
+        }
+    }
+}
