@@ -171,6 +171,8 @@ public static class GameTables
         ("EquipEnchanceMain/qualityTab/MainWnd", "@"),
         ("EquipEnchanceMain/randomTab/MainWnd", "@"),
         ("EquipEnchanceMain/randomTab/mainUI", "@"),
+        ("MianPlayerProperty/achieveTab/AchieveItemsList0", "AchieveItem"),
+        ("MianPlayerProperty/achieveTab", "AchieveUI"),
     };
 
     static bool s_Registered;

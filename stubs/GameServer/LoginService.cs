@@ -151,6 +151,8 @@ namespace GameServer
                 role.Skills.Add(1003);
                 role.Titles.Add(1);
                 role.Titles.Add(2);
+                role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
+                role.Toys.Add(new[] { 2, 1, 0 });
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -285,6 +287,7 @@ namespace GameServer
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
             GrowthService.WritePlayer(role, player);
+            PetService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

@@ -46,6 +46,8 @@ namespace GameServer
             new RankService(this);
             new ArenaService(this);
             new EquipService(this);
+            new PetService(this);
+            new QueryService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
