@@ -24,6 +24,7 @@ public static class GameTables
     {
         ("Mianface", "MianFaceUI"),
         ("Mianface/MianFaceSkillCtrl", "MianFaceSkillCtrl"),
+        ("Mianface/MianFaceTeamUI", "MianFaceTeamUI"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
         ("npcQuest", "NpcQuestUI"),

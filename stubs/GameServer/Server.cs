@@ -35,6 +35,7 @@ namespace GameServer
             new ChatService(this);
             new RelationService(this);
             new MailService(this);
+            new TeamService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
