@@ -36,6 +36,7 @@ namespace GameServer
             new RelationService(this);
             new MailService(this);
             new TeamService(this);
+            new GuildService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -23,6 +23,8 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
             EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
+            EngineLoop.RegisterPrefabScript("Creategroup", "CreateGroupView");
+            EngineLoop.RegisterPrefabScript("Group", "GroupView");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
@@ -37,7 +39,7 @@ namespace Tests.P9
             Assert.True(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
             Assert.True(Pump(() => NetworkManager.IsConnected() && Server.Sessions.Count > 0));
             Session = Server.Sessions[0];
-            Role = new GameServer.Role { Sn = player.Sn, Name = "赵云", Level = player.Level };
+            Role = new GameServer.Role { Sn = player.Sn, Name = "赵云", Level = Math.Max(1, player.Level) };
             Session.Account = new GameServer.Account { Name = "test" };
             Session.Account.Roles.Add(Role);
             Server.Accounts["test"] = Session.Account;

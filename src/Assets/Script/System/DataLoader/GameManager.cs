@@ -20,6 +20,7 @@ public class GameManager : MonoBehaviour
         DataHandler.Init();
         UIManager.Init();
         ResourceManager.Initialize();
+        GroupView.Initialize();
     }
 
     /// <summary>

@@ -251,6 +251,7 @@ class GroupView : MonoBehaviour , IUIEntry
         RequestCountNumber.setCount(MainPlayer.Instance.GroupRequestListCount);
 
         SetReceiveWalfareButton();
+        LOG.Trace("GroupView: {0} {1} {2} 成员 {3}", GroupName.text, GroupLevel.text, MemberCount.text, string.Join(", ", new List<GroupMemberData>(MainPlayer.Instance.groupMembersInfo.Values).ConvertAll(m => m.Name + " 职位" + m.Post)));
     }
 
     public void SetReceiveWalfareButton()
@@ -609,6 +610,7 @@ class GroupView : MonoBehaviour , IUIEntry
         ButtonJoin.SetActive(MainPlayer.Instance.GroupSn == -1 && MainPlayer.Instance.groupsInfo.Count > 0);
 
         ButtonCreateGroup.SetActive(MainPlayer.Instance.GroupSn == -1);
+        LOG.Trace("GroupView: 帮会列表 {0}", string.Join(", ", MainPlayer.Instance.groupsInfo.ConvertAll(g => g.Name + " 帮主" + g.LeaderName + " " + g.MemberCount + "人")));
     }
 
     void OnHandleJoinGroup()
@@ -690,6 +692,7 @@ class GroupView : MonoBehaviour , IUIEntry
         ButtonAccepted.SetActive(MainPlayer.Instance.groupReuqestesInfo.Count > 0);
 
         ButtonRefuse.SetActive(MainPlayer.Instance.groupReuqestesInfo.Count > 0);
+        LOG.Trace("GroupView: 申请列表 {0}", string.Join(", ", MainPlayer.Instance.groupReuqestesInfo.ConvertAll(r => r.Name + " Lv." + r.Level)));
     }
 
     void OnHandleAccepted()
