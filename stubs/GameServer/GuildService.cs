@@ -74,16 +74,12 @@ namespace GameServer
                 string name = Proto.Group.CreateGroupMsg.get_name(create).Trim();
                 int code = mine != null ? HAS_GROUP : me.Level < CREATE_LEVEL ? LEVEL_NOT_ENOUGH
                          : name.Length == 0 || guilds_.Exists(g => g.Name == name) ? GROUP_NAME_REPEAT : 0;
-                Console.WriteLine("GameServer: session {0}: create guild {1}: message code {2}", session.NetId, name, code);
                 if (code != 0)
                 {
-                    IntPtr gm = Proto.GameMessage.Create();
-                    Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
-                    Proto.GameMessage.set_code(gm, code);
-                    session.Send(ProtoID.GameMessage, gm);
-                    Proto.GameMessage.Free(gm);
+                    TeamService.Refuse(session, "create guild " + name, code, null);
                     return;
                 }
+                Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
                 mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
                 IntPtr sync = Proto.SyncEvent.Create();

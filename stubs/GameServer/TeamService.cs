@@ -167,7 +167,7 @@ namespace GameServer
             Proto.Team.Free(msg);
         }
 
-        static void Refuse(Session session, string what, int code, string text)
+        internal static void Refuse(Session session, string what, int code, string text)
         {
             IntPtr gm = Proto.GameMessage.Create();
             Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
