@@ -34,6 +34,7 @@ public static class GameTables
         ("Mianface/LevelGiftIcon", "LevelGiftIcon"),
         ("Mianface/CrossBattle1V1", "CrossBattle1V1"),
         ("Mianface/CrossBattle3V3", "CrossBattle3V3"),
+        ("Mianface/MianFaceTeamUI", "MianFaceTeamUI"),
         ("MainfaceChat", "MianFaceChatUI"),
         ("taskmianface", "TaskMianFaceUI"),
         ("npcQuest", "NpcQuestUI"),

@@ -48,6 +48,8 @@ namespace GameServer
             new EquipService(this);
             new PetService(this);
             new QueryService(this);
+            new TeamService(this);
+            new GuildService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
