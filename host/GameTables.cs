@@ -97,6 +97,8 @@ public static class GameTables
         ("OfflineArena/MatchList0", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList1", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),
+        ("storyDumplicate/ChapterItems0", "ChapterInfoItem"),
+        ("storyDumplicate/military/MilitaryCardBox", "MilitaryCardBox"),
     };
 
     static bool s_Registered;

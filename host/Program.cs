@@ -10,7 +10,8 @@
 //                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
 //   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
 //   send PATH METHOD [ARG] SendMessage(METHOD[, ARG]) to the GameObject at PATH, as a button wired in a scene
-//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: true/false, a number or text
+//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: true/false,
+//                          a number, @PATH (the GameObject at PATH, as UIButtonMessage sends the clicked button) or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
@@ -138,7 +139,7 @@ static class Program
                     if (m.Length == 1)
                         go.SendMessage(m[0], SendMessageOptions.RequireReceiver);
                     else
-                        go.SendMessage(m[0], bool.TryParse(m[1], out bool b) ? b : int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
+                        go.SendMessage(m[0], m[1].StartsWith("@") ? EngineLoop.FindPath(m[1].Substring(1)) : bool.TryParse(m[1], out bool b) ? b : int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
                     return Done;
                 }
                 break;

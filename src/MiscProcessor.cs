@@ -61,6 +61,9 @@ public static class MiscProcessor
             case Proto.Misc.query_rank_info_result:
                 player.OnRankInfoResult(Proto.Misc.get_query_rank_info_result(ptr));
                 break;
+            case Proto.Misc.story_dungeon_data:
+                player.OnStoryDungeonData(Proto.Misc.StoryDungeonData.get_data(Proto.Misc.get_story_dungeon_data(ptr)));
+                break;
             case Proto.Misc.rank_digest_result:
                 player.OnRankDigestResult(Proto.Misc.get_rank_digest_result(ptr));
                 break;

@@ -33,6 +33,7 @@ namespace GameServer
             new QuestService(this);
             new RankService(this);
             new ArenaService(this);
+            new DungeonService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -593,7 +593,7 @@ namespace UnityEngine.StandIn
                                 if (a.GetValue(i) == null)
                                     a.SetValue(Blank(c, f.Name + i, ft.GetElementType(), depth), i);
                     }
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && (v == null || ((System.Collections.IList)v).Count == 0))
                     {
                         // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
                         System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);

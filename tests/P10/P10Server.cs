@@ -19,6 +19,8 @@ namespace Tests.P10
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            EngineLoop.RegisterPrefabScript("storyDumplicate", "StoryDumplicate");
+            EngineLoop.RegisterPrefabScript("storyDumplicate/ChapterItems0", "ChapterInfoItem");
             for (int i = 0; i < 3; i++)
                 EngineLoop.RegisterPrefabScript("OfflineArena/MatchList" + i, "OfflineArenaMatchItem");
         }
@@ -41,6 +43,7 @@ namespace Tests.P10
             sessions[0].Account = Server.Accounts["test"];
             sessions[0].Role = Role;
             MainPlayer.Instance.Sn = Role.Sn;
+            MainPlayer.Instance.Level = Role.Level;
         }
 
         static void Assert(bool ok)

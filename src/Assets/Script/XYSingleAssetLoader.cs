@@ -68,7 +68,7 @@ public static class XYSingleAssetLoader
             if (ab)
             {
                 asset = ab.mainAsset;
-                if (req.cache)
+                if (req.cache && !ResourceManager.Get(req.path))   // 同一资源的两个请求都在排队时只缓存先到的
                 {
                     ResourceManager.Add(req.path, asset, ab, false);
                 }

@@ -55,6 +55,7 @@ class MapObjectConfigReferenceManager : ReferenceManager<MapObjectConfigReferenc
             table.Add(mocr.refid, mocr.position, mocr.available);
         });
         MapRolePositionTable.Reset(roleList);
+        ChatNpcPosTable.Reset(roleList);
     }
 
     bool ReadOneReference(ResourceUtilReader reader)

@@ -304,6 +304,12 @@ partial class MainPlayer : ClientRole
     {
         finished_story_index_ = ExtData.has_story_dungeon_data(extObj) ? ExtData.get_story_dungeon_data(extObj) : -1;
     }
+
+    // 服务器的剧情进度 (Misc story_dungeon_data)
+    public void OnStoryDungeonData(int index)
+    {
+        finished_story_index_ = index;
+    }
     #endregion
 
     #region 公会祭祀、公会树

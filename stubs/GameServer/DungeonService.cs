@@ -1,0 +1,313 @@
+// Stand-in for the game server: the story dungeons (Dungeon, World). At the first map load it sends the dungeon configs of
+// dungeons.json (FixGameConfig), the role's military orders (property) and its story progress (Misc story_dungeon_data); in the
+// city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
+// the role to the dungeon's map, where the monsters of its Monster column enter; the player strikes one down at each ping
+// (as the quest's monster); with the last one the dungeon is finished and its result sent; the first flipped card gives an
+// item of the map's DropItem. A raid (wipe) of a cleared dungeon spends the orders, gives the drops and starts the wipe
+// cool-down; finishing it now costs yuanbao. Leaving (World exit_dungeon) goes back to the city.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Xml;
+
+namespace GameServer
+{
+    class DungeonService
+    {
+        const int PROP_MILITARY_ORDERS = 42;              // Proto.PropertyType.PROP_MILITARY_ORDERS
+        const int CD_TYPE_WIPE = 5;
+        const int NPC = 30002, NPC_APPR = 20001, NPC_SN = 700000, MONSTER_SN = 710000, MONSTERS = 2;   // 剧情副本 NPC (用守城兵的模型)
+
+        class State
+        {
+            public int Orders = 10;                      // 军令
+            public int Finished = -1;                    // 已通过的剧情副本序号
+            public int Map, Left, Card;                  // 所在副本, 剩下的怪, 已翻的牌
+            public int[] Back;                           // 离开副本回到: 地图, x, y
+            public bool Sent;
+            public Dictionary<int, int> Entered = new Dictionary<int, int>();
+            public Dictionary<int, DateTime> WipeEnd = new Dictionary<int, DateTime>();
+        }
+
+        readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
+        readonly Dictionary<int, State> states_ = new Dictionary<int, State>();
+        readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
+        readonly List<int> codes_ = new List<int>();
+        readonly Dictionary<string, string> configs_ = new Dictionary<string, string>();
+        readonly int wipeCost_, wipeTime_, endWipeCost_;
+
+        public DungeonService(Server server)
+        {
+            server.Register(ProtoID.Dungeon, OnDungeon);
+            server.Register(ProtoID.World, OnWorld);
+            server.Register(ProtoID.Misc, OnMisc);
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
+                maps_[int.Parse(row["ID"])] = row;
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dungeons.json"))))
+            {
+                foreach (JsonProperty p in doc.RootElement.EnumerateObject())
+                    configs_[p.Name] = p.Value.GetRawText();
+                JsonElement story = doc.RootElement.GetProperty("story_dungeon");
+                int section = 0;
+                foreach (JsonElement sec in story.GetProperty("story").EnumerateArray())
+                {
+                    int[] dungeons = sec.GetProperty("dungeons").EnumerateArray().Select(d => d.GetInt32()).ToArray();
+                    story_.AddRange(dungeons);
+                    codes_.AddRange(dungeons.Select((d, i) => section << 16 | i));
+                    section++;
+                }
+                wipeCost_ = story.GetProperty("wipe_cost").GetInt32();
+                wipeTime_ = story.GetProperty("wipe_time").GetInt32();
+                endWipeCost_ = story.GetProperty("end_wipe_cost").GetInt32();
+            }
+        }
+
+        State Of(Session session)
+        {
+            State st;
+            if (!states_.TryGetValue(session.Role.Sn, out st))
+                states_[session.Role.Sn] = st = new State();
+            return st;
+        }
+
+        int Col(int map, string col)
+        {
+            string v;
+            return maps_.ContainsKey(map) && maps_[map].TryGetValue(col, out v) && v.Length > 0 ? int.Parse(v) : 0;
+        }
+
+        // 地图的 DropItem: {物品, 数量}...
+        List<int[]> Drops(int map)
+        {
+            List<int[]> drops = new List<int[]>();
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(maps_[map]["DropItem"]);
+            foreach (XmlElement item in doc.DocumentElement.SelectNodes("item"))
+                drops.Add(new[] { int.Parse(item.GetAttribute("item_ref")), int.Parse(item.GetAttribute("item_count")) });
+            return drops;
+        }
+
+        void OnWorld(Session session, IntPtr msg)
+        {
+            if (session.Role == null)
+                return;
+            State st = Of(session);
+            if (Proto.World.has_exit_dungeon(msg) && st.Map != 0)
+            {
+                Console.WriteLine("GameServer: session {0}: role {1} leaves dungeon {2}", session.NetId, session.Role.Sn, st.Map);
+                st.Map = 0;
+                MoveTo(session, st.Back[0], st.Back[1], st.Back[2]);
+            }
+            else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card == 0)
+            {
+                int[] drop = Drops(st.Map)[st.Card++ % Drops(st.Map).Count];
+                IntPtr w = Proto.World.Create();
+                Proto.World.set_subid(w, 10);
+                IntPtr r = Proto.World.get_turn_card_result(w);
+                Proto.World.TurnCardResult.set_player_sn(r, session.Role.Sn);
+                Proto.World.TurnCardResult.set_item_ref(r, drop[0]);
+                Proto.World.TurnCardResult.set_item_count(r, drop[1]);
+                Proto.World.TurnCardResult.set_vip_card(r, false);
+                session.Send(ProtoID.World, w);
+                Proto.World.Free(w);
+                Console.WriteLine("GameServer: session {0}: dungeon {1}: card turned: item {2} x{3}", session.NetId, st.Map, drop[0], drop[1]);
+                RankService.GiveItem(session, drop[0], drop[1]);
+            }
+            else if (Proto.World.has_show_player(msg))
+                OnShowPlayer(session, st);
+        }
+
+        // 地图载入完: 第一次发副本配置、军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
+        void OnShowPlayer(Session session, State st)
+        {
+            if (!st.Sent)
+            {
+                st.Sent = true;
+                IntPtr config = Proto.FixGameConfig.Create();
+                foreach (KeyValuePair<string, string> kv in configs_)
+                {
+                    IntPtr p = Proto.FixGameConfig.add_modify_misc_config(config);
+                    Proto.KeyValue.set_key(p, kv.Key);
+                    Proto.KeyValue.set_value(p, kv.Value);
+                }
+                session.Send(ProtoID.FixGameConfig, config);
+                Proto.FixGameConfig.Free(config);
+                ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+                SendStory(session, st);
+            }
+            if (st.Map == 0)
+            {
+                Enter(session, NPC, NPC_APPR, NPC_SN + session.Role.Sn % 1000, "说书先生", 1, 1);
+                return;
+            }
+            if (session.GuardSn != 0)
+                Leave(session, session.GuardSn);
+            session.GuardSn = 0;
+            for (int i = 0; i < st.Left; i++)
+                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 2 - i, session.Role.Y + 2);
+        }
+
+        static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
+        {
+            IntPtr sync = Proto.Sync.Create();
+            Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
+            IntPtr appear = Proto.Sync.get_enter_role(sync);
+            ServerProto.RoleAppear.set_type(appear, 1);
+            ServerProto.RoleAppear.set_refid(appear, refid);
+            ServerProto.RoleAppear.set_sn(appear, sn);
+            ServerProto.RoleAppear.set_name(appear, name);
+            ServerProto.RoleAppear.set_apprid(appear, apprid);
+            ServerProto.RoleAppear.set_level(appear, 5);
+            ServerProto.RoleAppear.set_maxhp(appear, 100);
+            ServerProto.RoleAppear.set_hp(appear, 100);
+            ServerProto.RoleAppear.set_speed(appear, 3f);
+            ServerProto.RoleAppear.set_x(appear, x);
+            ServerProto.RoleAppear.set_y(appear, y);
+            session.Send(ProtoID.Sync, sync);
+            Proto.Sync.Free(sync);
+            Console.WriteLine("GameServer: session {0}: {1} ({2}) enters near role {3}", session.NetId, name, refid, session.Role.Sn);
+        }
+
+        static void Leave(Session session, int sn)
+        {
+            IntPtr sync = Proto.Sync.Create();
+            Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
+            Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), sn);
+            session.Send(ProtoID.Sync, sync);
+            Proto.Sync.Free(sync);
+        }
+
+        void SendStory(Session session, State st)
+        {
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.story_dungeon_data);
+            Proto.Misc.StoryDungeonData.set_data(Proto.Misc.get_story_dungeon_data(misc), st.Finished < 0 ? -1 : codes_[st.Finished]);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
+        }
+
+        // 角色换地图 (World.add_done)
+        static void MoveTo(Session session, int map, float x, float y)
+        {
+            Role role = session.Role;
+            role.Map = map;
+            role.X = x;
+            role.Y = y;
+            IntPtr world = Proto.World.Create();
+            Proto.World.set_subid(world, 2);
+            IntPtr done = Proto.World.get_add_done(world);
+            Proto.World.AddDone.set_world_ref(done, map);
+            Proto.World.AddDone.set_world_sn(done, map);
+            Proto.World.AddDone.set_relive_mapref(done, map);
+            Proto.World.AddDone.set_x(done, x);
+            Proto.World.AddDone.set_y(done, y);
+            Proto.World.AddDone.set_finished(done, false);
+            session.Send(ProtoID.World, world);
+            Proto.World.Free(world);
+            Console.WriteLine("GameServer: session {0}: role {1} enters map {2}", session.NetId, role.Sn, map);
+        }
+
+        void OnDungeon(Session session, IntPtr msg)
+        {
+            if (session.Role == null)
+                return;
+            State st = Of(session);
+            Proto.Dungeon.OpType op = Proto.Dungeon.get_type(msg);
+            int map = op == Proto.Dungeon.OpType.JumpFirstDungeon ? st.Map : Proto.Dungeon.get_dungeon_ref(msg);
+            int index = story_.IndexOf(map), entered;
+            st.Entered.TryGetValue(map, out entered);
+            int code = 0, cost = op == Proto.Dungeon.OpType.Enter ? Col(map, "MilitaryOrderPay") : wipeCost_ * Math.Max(1, Proto.Dungeon.get_wipe_count(msg));
+            if (index < 0 || !maps_.ContainsKey(map))
+                code = StrDef.INVALID_PARAMETER;
+            else if (op == Proto.Dungeon.OpType.JumpFirstDungeon)
+            {
+                st.Left = 0;
+                Finish(session, st);
+                return;
+            }
+            else if (op == Proto.Dungeon.OpType.ImmediateWipe)
+                code = st.WipeEnd.ContainsKey(map) && st.WipeEnd[map] > DateTime.Now ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : StrDef.INVALID_PARAMETER;  // 元宝为 0
+            else if (session.Role.Level < Col(map, "NeedLevelMin"))
+                code = StrDef.DUNGONE_LEVEL_NOT_ENOUGH;
+            else if (index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
+                code = StrDef.UNFINISH_FRONT_DUNGEON;
+            else if (op == Proto.Dungeon.OpType.Enter && entered >= Col(map, "FreeEnterCount"))
+                code = StrDef.ENTER_COUNT_LIMIT;
+            else if (op == Proto.Dungeon.OpType.TimeWipe && st.WipeEnd.Values.Any(t => t > DateTime.Now))
+                code = StrDef.SOME_DUNGEON_ALREADY_IN_WIPING;
+            else if (st.Orders < cost)
+                code = StrDef.MILITRARY_NOT_ENOUGH;
+            if (code != 0)
+            {
+                RankService.Message(session, code);
+                Console.WriteLine("GameServer: session {0}: dungeon {1} {2} refused: message code {3}", session.NetId, map, op, code);
+                return;
+            }
+            st.Orders -= cost;
+            ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+            if (op == Proto.Dungeon.OpType.TimeWipe)
+            {
+                st.WipeEnd[map] = DateTime.Now.AddMilliseconds(wipeTime_);
+                IntPtr misc = Proto.Misc.Create();
+                Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
+                IntPtr cd = Proto.Misc.get_set_cd(misc);
+                Proto.Misc.SetCD.set_type(cd, CD_TYPE_WIPE);
+                Proto.Misc.SetCD.set_kind(cd, map);
+                Proto.Misc.SetCD.set_cd(cd, wipeTime_);
+                session.Send(ProtoID.Misc, misc);
+                Proto.Misc.Free(misc);
+                Console.WriteLine("GameServer: session {0}: raid of dungeon {1}: {2} orders spent ({3} left), cool-down {4} ms (finishing it now: {5} yuanbao per 30 s)",
+                    session.NetId, map, cost, st.Orders, wipeTime_, endWipeCost_);
+                foreach (int[] drop in Drops(map))
+                    RankService.GiveItem(session, drop[0], drop[1]);
+                return;
+            }
+            st.Entered[map] = entered + 1;
+            st.Map = map;
+            st.Left = MONSTERS;
+            st.Card = 0;
+            st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
+            Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
+                session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
+            MoveTo(session, map, 0, 0);
+        }
+
+        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成
+        void OnMisc(Session session, IntPtr msg)
+        {
+            State st;
+            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role.Sn, out st) || st.Map == 0 || st.Left == 0)
+                return;
+            st.Left--;
+            Leave(session, MONSTER_SN + st.Left);
+            Console.WriteLine("GameServer: session {0}: dungeon {1}: role {2} strikes down a monster, {3} left", session.NetId, st.Map, session.Role.Sn, st.Left);
+            if (st.Left == 0)
+                Finish(session, st);
+        }
+
+        void Finish(Session session, State st)
+        {
+            if (story_.IndexOf(st.Map) == st.Finished + 1)
+            {
+                st.Finished++;
+                SendStory(session, st);
+            }
+            IntPtr w = Proto.World.Create();
+            Proto.World.set_subid(w, 6);
+            Proto.World.get_dungeon_finished(w);
+            session.Send(ProtoID.World, w);
+            Proto.World.Clear(w);
+            Proto.World.set_subid(w, 8);
+            IntPtr r = Proto.World.get_dungeon_result(w);
+            Proto.World.DungeonResult.set_result(r, 1);
+            Proto.World.DungeonResult.set_exp(r, Col(st.Map, "ExpAward"));
+            Proto.World.DungeonResult.set_money(r, Col(st.Map, "MoneyAward"));
+            session.Send(ProtoID.World, w);
+            Proto.World.Free(w);
+            Console.WriteLine("GameServer: session {0}: dungeon {1} cleared, story progress {2}", session.NetId, st.Map, st.Finished);
+        }
+    }
+}
