@@ -174,6 +174,8 @@ public static class GameTables
         ("EquipEnchanceMain/randomTab/mainUI", "@"),
         ("MianPlayerProperty/achieveTab/AchieveItemsList0", "AchieveItem"),
         ("MianPlayerProperty/achieveTab", "AchieveUI"),
+        ("storyDumplicate/ChapterItems0", "ChapterInfoItem"),
+        ("storyDumplicate/military/MilitaryCardBox", "MilitaryCardBox"),
     };
 
     static bool s_Registered;

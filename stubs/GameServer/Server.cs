@@ -50,6 +50,7 @@ namespace GameServer
             new QueryService(this);
             new TeamService(this);
             new GuildService(this);
+            new DungeonService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
