@@ -72,6 +72,7 @@ public static class GameTables
         ("Group", "GroupView"),
         ("MAZEUI", "MazeUI"),
         ("Mianface/OnlineAwardIcon", "OnlineAwardIcon"),
+        ("Mianface/LuckyWheelIcon", "LuckyWheelIcon"),
         ("MAZEUI/mazeItems_0", "MazeItem"),
         ("MAZEUI/mazeItems_1", "MazeItem"),
         ("MAZEUI/mazeItems_2", "MazeItem"),

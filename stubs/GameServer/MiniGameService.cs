@@ -1,7 +1,7 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
 // (DailyAwardService); at world entry it also sends the yuanbao the role holds (Store sync_amount). Each game answers
-// its part of C2SActivity (QuizService, MazeService ...).
+// its part of C2SActivity (QuizService, MazeService, LuckyWheelService ...).
 using System;
 
 namespace GameServer
@@ -13,6 +13,7 @@ namespace GameServer
             server.EnteredWorld += SendAmount;
             new QuizService(server);
             new MazeService(server);
+            new LuckyWheelService(server);
         }
 
         // 角色的元宝 (Store sync_amount)

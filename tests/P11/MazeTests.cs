@@ -9,11 +9,7 @@ namespace Tests.P11
     {
         static MazeUI Open()
         {
-            XYDirectory.Init();
-            XYCoroutineEngine.Load();
-            XYSingleAssetLoader.Init();
-            P11Scene.Table("activity_mgr", "Activity.txt");
-            P11Scene.Table("item_mgr", "Item.txt");
+            P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
             P11Scene.GameConfig("mazefindgemConfig");
             P11Scene.GameConfig("special_system_open");
             MazeUI ui = MazeUI.OpenMazeUI().GetComponent<MazeUI>();

@@ -21,6 +21,7 @@ namespace Tests.P11
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
             EngineLoop.RegisterPrefabScript("MAZEUI", "MazeUI");
+            EngineLoop.RegisterPrefabScript("LuckyWheelView", "LuckyWheelView");
             for (int i = 0; i < 14; i++)
                 EngineLoop.RegisterPrefabScript("MAZEUI/mazeItems_" + i, "MazeItem");
         }
@@ -39,6 +40,17 @@ namespace Tests.P11
             object mgr = field == null ? Activator.CreateInstance(typeof(Global).Assembly.GetType("MiscReferenceManager"), true)
                 : typeof(Global).GetField(field, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
             mgr.GetType().GetMethod("ReloadDataFromMem").Invoke(mgr, new object[] { File.ReadAllText(Data("res/resource/" + file)), 1, false });
+        }
+
+        // 表、资源加载与协程引擎 (LoginTests 里 GameManager 之前的那几步)
+        internal static void Load(params string[] tables)
+        {
+            XYDirectory.Init();
+            XYCoroutineEngine.Load();
+            XYSingleAssetLoader.Init();
+            UIEntity.Init(true);
+            foreach (string t in tables)
+                Table(t.Substring(0, t.IndexOf(':')), t.Substring(t.IndexOf(':') + 1));
         }
 
         internal static void Frames(int n)

@@ -1,0 +1,33 @@
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P11
+{
+    // 幸运大转盘：服务器的积分和排行打开转盘窗口 (奖品、前十名)；抽中的奖品序号让指针停在它上面
+    public class LuckyWheelTests
+    {
+        [Fact]
+        public void RankDataOpensTheWheelAndTheDrawnIndexStopsThePointer()
+        {
+            P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
+            P11Scene.GameConfig("lucky_wheel_config");
+            P11Scene.Activity(m =>
+            {
+                System.IntPtr rank = Proto.C2SActivity.LuckyWheel.get_rank_data(Proto.C2SActivity.get_lucky_wheel(m));
+                Proto.C2SActivity.LuckyWheel.RankData.set_score(rank, 2);
+                System.IntPtr info = Proto.LuckyWheelRankList.add_rank_info(Proto.C2SActivity.LuckyWheel.RankData.get_rank_list(rank));
+                Proto.LuckyWheelRankInfo.set_name(info, "赵云");
+                Proto.LuckyWheelRankInfo.set_score(info, 2);
+            });
+            LuckyWheelView ui = LuckyWheelView.Instance;
+            Assert.True(ui.gameObject.activeSelf);
+            Assert.Equal("2", ui.ScoreLabel.text);
+            Assert.Equal("40", ui.MoneyLabel.text);
+            Assert.Equal(new[] { "赵云", "--" }, new[] { ui.RankItems[0].NameLable.text, ui.RankItems[1].NameLable.text });
+
+            P11Scene.Activity(m => Proto.C2SActivity.LuckyWheel.set_award_index(Proto.C2SActivity.get_lucky_wheel(m), 3));
+            P11Scene.Frames(90);
+            Assert.Equal(180f, Mathf.Round(ui.TexturePoint.transform.localEulerAngles.z));
+        }
+    }
+}
