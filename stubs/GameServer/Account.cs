@@ -24,11 +24,25 @@ namespace GameServer
         public int Hp = 100;
         public int State;                               // 状态位 (死亡 0x20)
         public int BagSize = 60;
-        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
+        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量, 星级, 品质, 随机属性 x3} (ItemService.NewItem)
+        public List<int[]> Equip = new List<int[]>();   // 身上的装备: 格子为装备位 (IK3)
+        public List<int[]> Store = new List<int[]>();   // 仓库
+        public int StoreSize = 16;
+        public int Money;                               // 银两
+        public int Ingot;                               // 元宝 (点券)
+        public int Exp;
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
-        public int Amount = 100;                        // 元宝 (游戏内货币, 新角色自带; 充值总额另算, 始终 0)
+        public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负)
+        public string Group = "";                       // 帮派名
         public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
+        public int SkillPoint = 1;                      // 未用的技能点 (共有等级数那么多)
+        public Dictionary<int, int> SkillLevels = new Dictionary<int, int>();  // 升过级的技能: refid -> 等级
+        public List<int> Titles = new List<int>();      // 拥有的称号
+        public int Title;                               // 佩戴的称号
+        public int[] AchieveFlags = new int[20];        // 成就位 (客户端 BitMask: 第 id*2-1 位完成, 第 id*2 位已领奖)
+        public List<int> LastAchieves = new List<int>();    // 最近完成的成就 (新的在前)
+        public int AchievePoint;
     }
 }

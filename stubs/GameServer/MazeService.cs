@@ -51,7 +51,7 @@ namespace GameServer
             }
             if (paid && !MiniGameService.Spend(session, price_))
             {
-                DailyAwardService.Refuse(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "maze paid roll (yuanbao " + role.Amount + " < " + price_ + ")");
+                DailyAwardService.Refuse(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "maze paid roll (yuanbao " + role.Ingot + " < " + price_ + ")");
                 return;
             }
             JsonElement config = DailyAwardService.Config("mazefindgemConfig");

@@ -21,7 +21,7 @@ namespace GameServer
         {
             IntPtr store = Proto.Store.Create();
             Proto.Store.set_subid(store, Proto.Store.SubId.opStoreSyncAmount);
-            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(store), session.Role.Amount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(store), session.Role.Ingot);
             session.Send(ProtoID.Store, store);
             Proto.Store.Free(store);
         }
@@ -29,9 +29,9 @@ namespace GameServer
         // 花元宝: 够就扣掉并同步给客户端
         internal static bool Spend(Session session, int cost)
         {
-            if (cost < 0 || session.Role.Amount < cost)
+            if (cost < 0 || session.Role.Ingot < cost)
                 return false;
-            session.Role.Amount -= cost;
+            session.Role.Ingot -= cost;
             SendAmount(session);
             return true;
         }

@@ -79,11 +79,11 @@ namespace GameServer
                 int cost = config.GetProperty("AmountCost").GetInt32();
                 if (refid != round[1] || !MiniGameService.Spend(session, cost))
                 {
-                    Console.WriteLine("GameServer: session {0}: quiz gold answer refused: yuanbao {1} < {2}", session.NetId, role.Amount, cost);
+                    Console.WriteLine("GameServer: session {0}: quiz gold answer refused: yuanbao {1} < {2}", session.NetId, role.Ingot, cost);
                     return;
                 }
                 index = -1;
-                Console.WriteLine("GameServer: session {0}: quiz gold answer: {1} yuanbao spent, {2} left", session.NetId, cost, role.Amount);
+                Console.WriteLine("GameServer: session {0}: quiz gold answer: {1} yuanbao spent, {2} left", session.NetId, cost, role.Ingot);
             }
             if (refid == 0 || refid != round[1])
                 return;

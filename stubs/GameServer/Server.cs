@@ -19,6 +19,7 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
@@ -32,9 +33,18 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new ActivityService(this);
+            new MoveService(this);
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new RechargeService(this);
+            new ItemService(this);
+            new GrowthService(this);
+            new RelationService(this);
+            new MailService(this);
+            new RankService(this);
+            new ArenaService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
@@ -42,6 +52,7 @@ namespace GameServer
             if (handlers_.ContainsKey(pid))
                 handler = handlers_[pid] + handler;     // 同一类型的请求, 几个服务各答各的部分
             handlers_[pid] = handler;
+            handlers_[pid] = handlers_.TryGetValue(pid, out var first) ? first + handler : handler;   // 同一协议的几个服务都收到
         }
 
         // data/ 下的文件 (客户端读的那份): 从当前目录和程序目录往上找

@@ -527,15 +527,18 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
+                // before the prefab's own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
-                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
+                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                    if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
+                        MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
+                Type t = FindType(PrefabScriptName(name));
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
                 if (main != null)
                     FillBlanks(main, 1);
@@ -564,7 +567,7 @@ namespace UnityEngine.StandIn
 
         static void FillBlanks(Component c, int depth)
         {
-            if (depth > 2)
+            if (depth > 3)
                 return;
             for (Type t = c.GetType(); t != null && IsGameType(t); t = t.BaseType)
             {
@@ -596,7 +599,12 @@ namespace UnityEngine.StandIn
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                        f.SetValue(c, list);
                     }
                 }
             }
@@ -621,6 +629,11 @@ namespace UnityEngine.StandIn
 
         static object Blank(Component owner, string name, Type type, int depth)
         {
+            // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field
+            Transform placed = owner.transform.FindExisting(name);
+            object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : (object)placed.gameObject.FindComponent(type);
+            if (found != null)
+                return found;
             GameObject go = MakeBlank(owner.transform, name);
             if (type == typeof(GameObject))
                 return go;
