@@ -285,6 +285,7 @@ namespace GameServer
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
             GrowthService.WritePlayer(role, player);
+            MiniGameService.WriteGuideFlags(ext);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

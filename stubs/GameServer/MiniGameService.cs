@@ -1,6 +1,7 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
-// (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService ...).
+// (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
+// BlessTempleService ...).
 using System;
 
 namespace GameServer
@@ -12,6 +13,15 @@ namespace GameServer
             new QuizService(server);
             new MazeService(server);
             new LuckyWheelService(server);
+            new BlessTempleService(server);
+        }
+
+        // 主角数据的引导标记 (ExtData guide_flag, 每个 int 32 位): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
+        internal static void WriteGuideFlags(IntPtr ext)
+        {
+            const int FUNC_BLESS_TEMPLE = 150;
+            for (int i = 0; i <= FUNC_BLESS_TEMPLE / 32; i++)
+                ServerProto.ExtData.add_guide_flag(ext, i == FUNC_BLESS_TEMPLE / 32 ? 1 << (FUNC_BLESS_TEMPLE % 32) : 0);
         }
 
         // 花元宝: 够就扣掉并同步给客户端
@@ -20,7 +30,8 @@ namespace GameServer
             if (cost < 0 || session.Role.Ingot < cost)
                 return false;
             session.Role.Ingot -= cost;
-            ItemService.SendIngot(session);
+            if (cost > 0)
+                ItemService.SendIngot(session);
             return true;
         }
 

@@ -22,7 +22,7 @@ namespace Tests.P11
             LuckyWheelView ui = LuckyWheelView.Instance;
             Assert.True(ui.gameObject.activeSelf);
             Assert.Equal("2", ui.ScoreLabel.text);
-            Assert.Equal("40", ui.MoneyLabel.text);
+            Assert.Equal("120", ui.MoneyLabel.text);
             Assert.Equal(new[] { "赵云", "--" }, new[] { ui.RankItems[0].NameLable.text, ui.RankItems[1].NameLable.text });
 
             P11Scene.Activity(m => Proto.C2SActivity.LuckyWheel.set_award_index(Proto.C2SActivity.get_lucky_wheel(m), 3));

@@ -22,6 +22,10 @@ namespace Tests.P11
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
             EngineLoop.RegisterPrefabScript("MAZEUI", "MazeUI");
             EngineLoop.RegisterPrefabScript("LuckyWheelView", "LuckyWheelView");
+            for (int i = 0; i < 10; i++)
+                EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_/Ten_Icons" + i, "UISprite");
+            EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_", "BlessFactoryEffectUI");
+            EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0", "BlessFactoryUIItem");
             for (int i = 0; i < 14; i++)
                 EngineLoop.RegisterPrefabScript("MAZEUI/mazeItems_" + i, "MazeItem");
         }
