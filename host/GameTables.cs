@@ -85,6 +85,7 @@ public static class GameTables
         ("Mianface/OnlineAwardIcon", "OnlineAwardIcon"),
         ("Mianface/LuckyWheelIcon", "LuckyWheelIcon"),
         ("Mianface/BlessTempleIcon", "BlessTempleIcon"),
+        ("Mianface/FreeTreasureScore", "FreeTreasureScore"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons0", "UISprite"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons1", "UISprite"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons2", "UISprite"),

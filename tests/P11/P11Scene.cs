@@ -22,6 +22,7 @@ namespace Tests.P11
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
             EngineLoop.RegisterPrefabScript("MAZEUI", "MazeUI");
             EngineLoop.RegisterPrefabScript("LuckyWheelView", "LuckyWheelView");
+            EngineLoop.RegisterPrefabScript("Mianface/FreeTreasureScore", "FreeTreasureScore");
             for (int i = 0; i < 10; i++)
                 EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_/Ten_Icons" + i, "UISprite");
             EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_", "BlessFactoryEffectUI");
