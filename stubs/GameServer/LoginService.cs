@@ -288,6 +288,7 @@ namespace GameServer
                 ServerProto.ExtData.add_shortcut(ext, refid);
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
+            MiniGameService.WriteGuideFlags(ext);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);
