@@ -1,7 +1,10 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
 // (Property: hp 0, state dead) and leaves again; the player strikes down the monster of a quest he holds (QuestService).
-// A relive request (item_relive) of a dead player revives him with full hp.
+// A relive request (item_relive) of a dead player revives him with full hp. Each ping is answered with the server time
+// (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
+// resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
+// so the client's reconnects fail).
 using System;
 
 namespace GameServer
@@ -13,8 +16,11 @@ namespace GameServer
         const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
         const int MAX_HP = 100;
 
+        readonly Server server_;
+
         public MiscService(Server server)
         {
+            server_ = server;
             server.Register(ProtoID.Misc, OnMisc);
         }
 
@@ -22,6 +28,20 @@ namespace GameServer
         {
             if (Proto.Misc.has_ping(msg))
             {
+                IntPtr pong = Proto.Misc.Create();
+                Proto.Misc.set_subid(pong, Proto.Misc.ping);
+                Proto.Misc.Ping.set_server_time(Proto.Misc.get_ping(pong), (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+                session.Send(ProtoID.Misc, pong);
+                Proto.Misc.Free(pong);
+                if (session.Role != null && ++session.Pings == server_.DropAtPing)
+                {
+                    server_.DropAtPing = 0;
+                    Console.WriteLine("GameServer: session {0}: ping {1}: the connection drops{2}", session.NetId, session.Pings, server_.DownOnDrop ? ", the server goes down" : "");
+                    if (server_.DownOnDrop)
+                        server_.StopListening();
+                    session.Drop();
+                    return;
+                }
                 QuestService.OnPing(session);
                 if (session.GuardSn != 0)
                 {

@@ -1,4 +1,5 @@
-// Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]`.
+// Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]
+// [--drop-at-ping N | --down-at-ping N]`.
 // Without --port it listens on the port of 127.0.0.1 in data/update/serverlist.txt (the list the client reads).
 using System;
 using System.IO;
@@ -34,7 +35,8 @@ namespace GameServer
         static int Main(string[] args)
         {
             int port = PortFromServerList();
-            int map = 0;
+            int map = 0, drop = 0;
+            bool down = false;
             string accounts = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
@@ -43,8 +45,10 @@ namespace GameServer
                     case "--port": port = int.Parse(args[i + 1]); break;
                     case "--map": map = int.Parse(args[i + 1]); break;
                     case "--accounts": accounts = args[i + 1]; break;
+                    case "--drop-at-ping": drop = int.Parse(args[i + 1]); break;
+                    case "--down-at-ping": drop = int.Parse(args[i + 1]); down = true; break;
                     default:
-                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE]");
+                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N]");
                         return 2;
                 }
             }
@@ -52,6 +56,8 @@ namespace GameServer
             Server server = new Server(port);
             if (map != 0)
                 server.StartMap = map;
+            server.DropAtPing = drop;
+            server.DownOnDrop = down;
             server.LoadAccounts(accounts);
             server.Start();
             Thread.Sleep(Timeout.Infinite);

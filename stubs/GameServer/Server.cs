@@ -20,6 +20,8 @@ namespace GameServer
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
         public int StartMap = 1;          // 新角色进入的地图
+        public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
+        public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
         internal List<Session> Sessions { get { return sessions_; } }
@@ -99,6 +101,11 @@ namespace GameServer
             Thread t = new Thread(AcceptLoop);
             t.IsBackground = true;
             t.Start();
+        }
+
+        internal void StopListening()
+        {
+            listener_.Stop();
         }
 
         public void Stop()

@@ -20,6 +20,7 @@ namespace GameServer
         public string LoginKey { get; set; }
         public Account Account { get; set; }
         public Role Role { get; set; }
+        public int Pings { get; set; }                // 进入地图后的 ping 次数
         public int GuardSn { get; set; }              // 进入地图时出现在主角身边的守城兵
         public float GuardX { get; set; }             // 守城兵的位置 (走动时: 它的目的地)
         public float GuardY { get; set; }
@@ -111,6 +112,13 @@ namespace GameServer
                 {
                 }
             }
+        }
+
+        // 网络断开: 连接被重置 (RST), 客户端收到的是接收错误
+        public void Drop()
+        {
+            socket_.LingerState = new LingerOption(true, 0);
+            Close();
         }
 
         public void Close()

@@ -396,7 +396,7 @@ namespace BrisaNia
                 }
             }
 
-            if (iRecvSize < 0)
+            if (iRecvSize < 0 || kSocketError != SocketError.Success)
             {
                 if (kSocketError == SocketError.WouldBlock)
                 {

@@ -1,0 +1,77 @@
+using System.Linq;
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P12
+{
+    // 断线重连: 游戏里 (主场景) 连接被重置时 NetworkManager.CheckState 发起重连, 连上后 GameLogin 发断线重连登录接回原来的角色;
+    // 服务器不再回来时重试 10 次后 OnConnectFail 弹出连接失败的提示框
+    public class ReconnectTests
+    {
+        static CommonMsgBoxUI Box()
+        {
+            CommonMsgBoxUI box = UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>();
+            return box != null && box.gameObject.activeInHierarchy ? box : null;
+        }
+
+        // 替身服务器在下一次 ping 时断开 (down: 并停止监听); 客户端的下一次 ping 就在眼前
+        static void DropAtNextPing(P9Net net, bool down)
+        {
+            // 启动时做的 (已做过就不再做): 基础组件, UIManager 登记网络事件, 语言表
+            XYDirectory.Init();
+            XYCoroutineEngine.Load();
+            XYSingleAssetLoader.Init();
+            GameManager.CreateBaseComponets();
+            Assert.True(P9Net.Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000));
+            GameManager.isInGame = true;
+            GameLogin.Account = "test";
+            net.Session.Pings = 0;
+            net.Server.DropAtPing = 1;
+            net.Server.DownOnDrop = down;
+            NetworkManager.last_send_ping = Time.time - 10f;
+        }
+
+        [Fact]
+        public void DroppedInTheWorld_ReconnectsAndRelogsTheSameRole()
+        {
+            using (P9Net net = new P9Net())
+            {
+                try
+                {
+                    DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.Equal(0, net.Server.DropAtPing);
+                    Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED, 2000));
+                    Assert.Equal(0, NetworkManager.reconnect_count);
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                }
+            }
+        }
+
+        [Fact]
+        public void ServerDoesNotComeBack_TenTriesThenConnectFailedBox()
+        {
+            using (P9Net net = new P9Net())
+            {
+                try
+                {
+                    DropAtNextPing(net, true);
+                    Assert.True(P9Net.Pump(() => NetworkManager.reconnect_count == 1, 2000));
+                    Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED_FAILED, 5000));
+                    Assert.Equal(10, NetworkManager.reconnect_count);
+                    Assert.True(P9Net.Pump(() => Box() != null));
+                    Assert.Equal("连接服务器失败，请重新登录", Box().Content.text);
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                    Box()?.gameObject.SetActive(false);
+                }
+            }
+        }
+    }
+}
