@@ -27,6 +27,7 @@ namespace GameServer
         public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
+        public List<int> GuideFlags = new List<int>();  // 新手引导标记: 每个 int 32 位 (同 ExtData.guide_flag)
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
     }
 }

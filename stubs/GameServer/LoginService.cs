@@ -288,6 +288,8 @@ namespace GameServer
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
+            foreach (int flags in role.GuideFlags)
+                ServerProto.ExtData.add_guide_flag(ext, flags);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 

@@ -78,6 +78,8 @@ namespace GameServer
             }
             if (DailyAwardService.OnMisc(session, msg))
                 return;
+            if (GuideService.OnMisc(session, msg))
+                return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }
 

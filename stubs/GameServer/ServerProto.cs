@@ -83,6 +83,8 @@ namespace GameServer
         {
             [DllImport("libproto", EntryPoint = "Proto_ExtData_add_shortcut", CallingConvention = CallingConvention.Cdecl)]
             public static extern void add_shortcut(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_ExtData_add_guide_flag", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_guide_flag(IntPtr obj, int val);
         }
     }
 }

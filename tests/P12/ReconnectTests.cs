@@ -16,7 +16,7 @@ namespace Tests.P12
         }
 
         // 替身服务器在下一次 ping 时断开 (down: 并停止监听); 客户端的下一次 ping 就在眼前
-        static void DropAtNextPing(P9Net net, bool down)
+        internal static void DropAtNextPing(P9Net net, bool down)
         {
             // 启动时做的 (已做过就不再做): 基础组件, UIManager 登记网络事件, 语言表
             XYDirectory.Init();
