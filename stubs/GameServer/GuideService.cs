@@ -5,13 +5,18 @@ using System;
 
 namespace GameServer
 {
-    static class GuideService
+    class GuideService
     {
         const int MAX_FLAGS = 512;              // 客户端的引导标记 64 字节
 
-        public static bool OnMisc(Session session, IntPtr msg)
+        public GuideService(Server server)
         {
-            if (!Proto.Misc.has_guide_set(msg) || session.Role == null)
+            server.MiscHooks.Add(OnMisc);
+        }
+
+        static bool OnMisc(Session session, IntPtr msg)
+        {
+            if (!Proto.Misc.has_guide_set(msg))
                 return false;
             IntPtr set = Proto.Misc.get_guide_set(msg);
             int gat = Proto.Misc.GuideSet.get_gat(set);

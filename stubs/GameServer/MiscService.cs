@@ -76,10 +76,11 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
                 return;
             }
-            if (DailyAwardService.OnMisc(session, msg))
+            if (GrowthService.Answers(msg))
                 return;
-            if (GuideService.OnMisc(session, msg))
-                return;
+            foreach (Func<Session, IntPtr, bool> hook in server_.MiscHooks)
+                if (session.Role != null && hook(session, msg))
+                    return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }
 

@@ -19,6 +19,7 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
         public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
         public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
@@ -34,10 +35,19 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new ActivityService(this);
             new MoveService(this);
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new RechargeService(this);
+            new ItemService(this);
+            new GrowthService(this);
+            new RelationService(this);
+            new MailService(this);
+            new RankService(this);
+            new ArenaService(this);
+            new GuideService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
