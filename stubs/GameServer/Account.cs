@@ -33,6 +33,7 @@ namespace GameServer
         public int Exp;
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
+        public List<int> GuideFlags = new List<int>();  // 新手引导标记: 每个 int 32 位 (同 ExtData.guide_flag)
         public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负)
         public string Group = "";                       // 帮派名
         public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
