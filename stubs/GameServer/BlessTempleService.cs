@@ -39,7 +39,7 @@ namespace GameServer
             int cost = free ? 0 : btn.GetProperty(times == 1 ? "CostAmount" : "TenEvenPumpCost").GetInt32();
             if (!MiniGameService.Spend(session, cost))
             {
-                DailyAwardService.Refuse(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "bless temple draw x" + times + " (yuanbao " + session.Role.Ingot + " < " + cost + ")");
+                DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "bless temple draw x" + times + " (yuanbao " + session.Role.Ingot + " < " + cost + ")");
                 return;
             }
             if (free)

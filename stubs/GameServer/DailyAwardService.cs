@@ -174,7 +174,7 @@ namespace GameServer
                 if (chest.GetProperty("needActiveValue").GetInt32() == need)
                     items.Add(new[] { chest.GetProperty("rewardItemID").GetInt32(), chest.GetProperty("rewardItemCount").GetInt32() });
             }
-            int code = need == 0 ? StrDef.INVALID_PARAMETER : !HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            int code = need == 0 ? StrDef.INVALID_PARAMETER : !ItemService.HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
             if (code != 0)
             {
                 Tell(session, code, string.Format("activity chest refused ({0} points, {1} used)", has, p.Used));
@@ -182,7 +182,7 @@ namespace GameServer
             }
             p.Used = need;
             foreach (int[] item in items)
-                AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             IntPtr msg = Proto.Misc.Create();
             Proto.Misc.set_subid(msg, Proto.Misc.active_value_update);
             IntPtr update = Proto.Misc.get_active_value_update(msg);
@@ -205,7 +205,7 @@ namespace GameServer
             List<string> used;
             if (!codes_.TryGetValue(session.Role, out used))
                 codes_[session.Role] = used = new List<string>();
-            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
+            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !ItemService.HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
             if (result != 0)
             {
                 Tell(session, result, "gift code " + code + " refused");
@@ -213,7 +213,7 @@ namespace GameServer
             }
             used.Add(code);
             foreach (int[] item in items)
-                AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             Tell(session, StrDef.MISC_CARD_OK, "gift code " + code + " used");
             Done(session, 1);
         }

@@ -35,7 +35,7 @@ namespace GameServer
                 int entered = role.ActEnterCount.GetValueOrDefault(ACT_FREE_TREASURE);
                 if (entered >= free_)
                 {
-                    DailyAwardService.Refuse(session, StrDef.ENTER_COUNT_LIMIT, "free treasure enter (" + entered + "/" + free_ + " entries used)");
+                    DailyAwardService.Tell(session, StrDef.ENTER_COUNT_LIMIT, "free treasure enter (" + entered + "/" + free_ + " entries used)");
                     return;
                 }
                 role.ActEnterCount[ACT_FREE_TREASURE] = entered + 1;

@@ -153,6 +153,7 @@ namespace GameServer
                 role.Titles.Add(2);
                 role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
                 role.Toys.Add(new[] { 2, 1, 0 });
+                MiniGameService.OpenFunctions(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -290,7 +291,6 @@ namespace GameServer
                 ServerProto.ExtData.add_guide_flag(ext, flags);
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
-            MiniGameService.WriteGuideFlags(ext);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

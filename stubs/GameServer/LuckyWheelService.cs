@@ -36,7 +36,7 @@ namespace GameServer
                 int cost = config.GetProperty("amount_cast").GetInt32();
                 if (!MiniGameService.Spend(session, cost))
                 {
-                    DailyAwardService.Refuse(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "lucky wheel draw (yuanbao " + session.Role.Ingot + " < " + cost + ")");
+                    DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "lucky wheel draw (yuanbao " + session.Role.Ingot + " < " + cost + ")");
                     return;
                 }
                 int total = awards.EnumerateArray().Sum(a => a.GetProperty("rate")[0].GetInt32());

@@ -46,12 +46,12 @@ namespace GameServer
             int entered = role.ActEnterCount.GetValueOrDefault(ACT_MAZE);
             if (paid ? piece[1] >= pay_ : entered >= free_)
             {
-                DailyAwardService.Refuse(session, StrDef.ENTER_COUNT_LIMIT, paid ? "maze paid roll (no paid roll left)" : "maze free roll (no free roll left)");
+                DailyAwardService.Tell(session, StrDef.ENTER_COUNT_LIMIT, paid ? "maze paid roll (no paid roll left)" : "maze free roll (no free roll left)");
                 return;
             }
             if (paid && !MiniGameService.Spend(session, price_))
             {
-                DailyAwardService.Refuse(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "maze paid roll (yuanbao " + role.Ingot + " < " + price_ + ")");
+                DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "maze paid roll (yuanbao " + role.Ingot + " < " + price_ + ")");
                 return;
             }
             JsonElement config = DailyAwardService.Config("mazefindgemConfig");

@@ -96,7 +96,7 @@ namespace GameServer
                 JsonElement back = config.GetProperty("removeBackConfig")[qualities_[pet[0]]].GetProperty("levelBack");
                 int count = pet[1] < back.GetArrayLength() ? back[pet[1]].GetInt32() : 0;
                 if (count > 0)
-                    DailyAwardService.AddItem(session, config.GetProperty("toyRemoveItemId").GetInt32(), count);
+                    ItemService.GiveItem(session, config.GetProperty("toyRemoveItemId").GetInt32(), count);
             }
         }
 

@@ -57,7 +57,7 @@ namespace GameServer
                 role.ActEnterCount.TryGetValue(ACT_QUESTION, out entered);
                 if (entered >= free_)
                 {
-                    DailyAwardService.Refuse(session, StrDef.QUESTION_FREE_COUNT_NOT_ENOUGH, "quiz question (no free round left)");
+                    DailyAwardService.Tell(session, StrDef.QUESTION_FREE_COUNT_NOT_ENOUGH, "quiz question (no free round left)");
                     return;
                 }
                 round[1] = questions_[round[0] % questions_.Count][0];
