@@ -55,6 +55,10 @@ namespace GameServer
                 {
                     b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(int.Parse(v));
                     e = b.AddMinutes(int.Parse(row["Minutes"]));
+                    if (b < now.Date)
+                        b = now.Date;                           // 今天的时段, 不跨过午夜
+                    if (e.Date != now.Date)
+                        e = now.Date.AddMinutes(23 * 60 + 59);
                 }
                 else
                     continue;

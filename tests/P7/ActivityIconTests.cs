@@ -148,26 +148,34 @@ namespace Tests.P7
         public void PushIconCountsDownToAnActivityAboutToStart()
         {
             LoadActivities();
-            DateTime now = XYTime.Now;
-            DateTime begin = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(2);
+            // 服务器时间定在今天 12:00 (测试后换回), 活动 12:02 开始
+            XYTime.OnServerNotifyTime((uint)new DateTimeOffset(DateTime.Today.AddHours(12)).ToUnixTimeSeconds());
+            DateTime begin = DateTime.Today.AddHours(12).AddMinutes(2);
             Schedule(11, begin, begin.AddMinutes(30), false);
             PushActivityUI push = Icon<PushActivityUI>();
-            InCity(() =>
+            try
             {
-                EngineLoop.Step();
-                Global.activity_mgr.CheckCurrentActivity();
-                EngineLoop.Step();
-
-                Assert.Equal(11, push.GetActivityID());
-                Assert.Equal("血战到底", push.Activityname.text);
-                int remain = push.remain;
-                Assert.InRange(remain, 60, 120);
-                for (int i = 0; i < 91; i++)
+                InCity(() =>
+                {
                     EngineLoop.Step();
-                Assert.True(push.gameObject.activeSelf);
-                Assert.InRange(push.remain, remain - 4, remain - 2);
-                Assert.Equal(XYTime.GetCountDownMinuteStr((uint)push.remain), push.cd_.text);
-            });
+                    Global.activity_mgr.CheckCurrentActivity();
+                    EngineLoop.Step();
+
+                    Assert.Equal(11, push.GetActivityID());
+                    Assert.Equal("血战到底", push.Activityname.text);
+                    int remain = push.remain;
+                    Assert.InRange(remain, 115, 120);
+                    for (int i = 0; i < 91; i++)
+                        EngineLoop.Step();
+                    Assert.True(push.gameObject.activeSelf);
+                    Assert.InRange(push.remain, remain - 4, remain - 2);
+                    Assert.Equal(XYTime.GetCountDownMinuteStr((uint)push.remain), push.cd_.text);
+                });
+            }
+            finally
+            {
+                XYTime.OnServerNotifyTime((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            }
         }
     }
 }
