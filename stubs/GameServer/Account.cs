@@ -34,7 +34,7 @@ namespace GameServer
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
         public List<int> GuideFlags = new List<int>();  // 新手引导标记: 每个 int 32 位 (同 ExtData.guide_flag)
-        public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负)
+        public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负; 主角的由 ItemService.Stats 算出)
         public string Group = "";                       // 帮派名
         public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}

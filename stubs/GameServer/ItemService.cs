@@ -87,7 +87,8 @@ namespace GameServer
         public static void WriteBase(IntPtr b, Role role)
         {
             Native.set_storehouse_size(b, role.StoreSize);
-            Native.set_fight_value(b, Stats(role)[2]);
+            role.Fight = Stats(role)[2];
+            Native.set_fight_value(b, role.Fight);
         }
 
         // 进入地图: 游戏配置 (gameconfig.json) 与元宝数
@@ -152,6 +153,7 @@ namespace GameServer
         public static void SendStats(Session session)
         {
             int[] s = Stats(session.Role);
+            session.Role.Fight = s[2];
             SendProps(session, PROP_ATK, s[0], PROP_DEF, s[1], PROP_FIGHT_VALUE, s[2]);
             Console.WriteLine("GameServer: session {0}: role {1} attack {2} defence {3} fight value {4}", session.NetId, session.Role.Sn, s[0], s[1], s[2]);
         }
