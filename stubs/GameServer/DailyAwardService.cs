@@ -42,6 +42,7 @@ namespace GameServer
             server.Connected += SendConfig;
             server.Register(ProtoID.C2SActivity, OnLuckyBag);
             server.EnteredWorld += EnterWorld;
+            server.MiscHooks.Add(OnMisc);
         }
 
         // 进入地图时发给客户端的背包格数 (Misc extend_cells)
@@ -77,7 +78,7 @@ namespace GameServer
             return JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/" + key + ".json"))).RootElement;
         }
 
-        // MiscService 转来的 Misc 请求: 处理了返回 true
+        // MiscService 转来的 Misc 请求 (MiscHooks): 处理了返回 true
         public static bool OnMisc(Session session, IntPtr msg)
         {
             if (Proto.Misc.has_card(msg) && session.Role != null)
@@ -103,7 +104,7 @@ namespace GameServer
                 if (month.GetProperty("need_day").GetInt32() == sign.Days + 1)
                     rewards.Add(new[] { month.GetProperty("item_id1").GetInt32(), month.GetProperty("item_count1").GetInt32() });
             }
-            int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
+            int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !ItemService.HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
             if (code != 0)
             {
                 Tell(session, code, "month sign-in refused");
@@ -112,7 +113,7 @@ namespace GameServer
             sign.Days++;
             sign.Last = DateTime.Today;
             foreach (int[] r in rewards)
-                AddItem(session, r[0], r[1]);
+                ItemService.GiveItem(session, r[0], r[1]);
             IntPtr answer = Proto.Misc.Create();
             Proto.Misc.set_subid(answer, Proto.Misc.month_sign_days);
             IntPtr result = Proto.Misc.get_month_sign_days(answer);
@@ -177,7 +178,7 @@ namespace GameServer
                 if (chest.GetProperty("needActiveValue").GetInt32() == need)
                     items.Add(new[] { chest.GetProperty("rewardItemID").GetInt32(), chest.GetProperty("rewardItemCount").GetInt32() });
             }
-            int code = need == 0 ? StrDef.INVALID_PARAMETER : !HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            int code = need == 0 ? StrDef.INVALID_PARAMETER : !ItemService.HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
             if (code != 0)
             {
                 Tell(session, code, string.Format("activity chest refused ({0} points, {1} used)", has, p.Used));
@@ -185,7 +186,7 @@ namespace GameServer
             }
             p.Used = need;
             foreach (int[] item in items)
-                AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             IntPtr msg = Proto.Misc.Create();
             Proto.Misc.set_subid(msg, Proto.Misc.active_value_update);
             IntPtr update = Proto.Misc.get_active_value_update(msg);
@@ -228,7 +229,7 @@ namespace GameServer
             List<string> used;
             if (!codes_.TryGetValue(session.Role, out used))
                 codes_[session.Role] = used = new List<string>();
-            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
+            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !ItemService.HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
             if (result != 0)
             {
                 Tell(session, result, "gift code " + code + " refused");
@@ -236,7 +237,7 @@ namespace GameServer
             }
             used.Add(code);
             foreach (int[] item in items)
-                AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             Tell(session, StrDef.MISC_CARD_OK, "gift code " + code + " used");
             Done(session, 1);
         }
@@ -250,46 +251,6 @@ namespace GameServer
             session.Send(ProtoID.GameMessage, gm);
             Proto.GameMessage.Free(gm);
             Console.WriteLine("GameServer: session {0}: {1}: message code {2}", session.NetId, what, code);
-        }
-
-        // 背包放得下这些 {refid, 数量}: 同种物品叠在已有的格子上, 其余各占一个空格
-        public static bool HasRoom(Role role, List<int[]> items)
-        {
-            int free = role.BagSize - role.Bag.Count;
-            foreach (int[] item in items)
-            {
-                if (!role.Bag.Exists(s => s[1] == item[0]))
-                    free--;
-            }
-            return free >= 0;
-        }
-
-        // 物品放进背包 (叠在同种物品的格子上, 否则第一个空格), 格子的新内容发给客户端 (C2SItem add_item)
-        public static void AddItem(Session session, int refid, int count)
-        {
-            Role role = session.Role;
-            int[] slot = role.Bag.Find(s => s[1] == refid);
-            if (slot == null)
-            {
-                int index = 0;
-                while (role.Bag.Exists(s => s[0] == index))
-                    index++;
-                slot = new[] { index, refid, 0 };
-                role.Bag.Add(slot);
-            }
-            slot[2] += count;
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_subid(msg, Proto.C2SItem.add_item);
-            Proto.C2SItem.set_bag_type(msg, 0);
-            IntPtr add = Proto.C2SItem.get_add_item(msg);
-            Proto.C2SItem.AddItem.set_index(add, slot[0]);
-            IntPtr item = Proto.C2SItem.AddItem.get_item(add);
-            Proto.Item.set_sn(item, role.Sn * 100 + slot[0]);
-            Proto.Item.set_refid(item, refid);
-            Proto.Item.set_count(item, slot[2]);
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-            Console.WriteLine("GameServer: session {0}: role {1} gets item {2} x{3} (bag slot {4}: {5})", session.NetId, role.Sn, refid, count, slot[0], slot[2]);
         }
 
         static class Native

@@ -1,7 +1,8 @@
-// Stand-in for the game server: the mini-games and bosses. At connect it sends the game configs of gameconfig.txt
-// (FixGameConfig: the boss picker's bosses ...), as the real server sends its configurable sections.
+// Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
+// data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
+// (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
+// BlessTempleService, FreeTreasureService ...).
 using System;
-using System.IO;
 
 namespace GameServer
 {
@@ -9,26 +10,37 @@ namespace GameServer
     {
         public MiniGameService(Server server)
         {
-            server.Connected += SendGameConfig;
+            new QuizService(server);
+            new MazeService(server);
+            new LuckyWheelService(server);
+            new BlessTempleService(server);
+            new FreeTreasureService(server);
         }
 
-        static void SendGameConfig(Session session)
+        // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
+        internal static void OpenFunctions(Role role)
         {
-            string path = Path.Combine(AppContext.BaseDirectory, "gameconfig.txt");
-            if (!File.Exists(path))
-                return;
-            IntPtr config = Proto.FixGameConfig.Create();
-            foreach (string line in File.ReadAllLines(path))
-            {
-                string[] kv = line.Split('\t', 2);
-                if (kv.Length < 2 || line.StartsWith("#"))
-                    continue;
-                IntPtr item = Proto.FixGameConfig.add_modify_misc_config(config);
-                Proto.KeyValue.set_key(item, kv[0]);
-                Proto.KeyValue.set_value(item, kv[1]);
-            }
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
+            const int FUNC_BLESS_TEMPLE = 150;
+            while (role.GuideFlags.Count <= FUNC_BLESS_TEMPLE / 32)
+                role.GuideFlags.Add(0);
+            role.GuideFlags[FUNC_BLESS_TEMPLE / 32] |= 1 << (FUNC_BLESS_TEMPLE % 32);
+        }
+
+        // 花元宝: 够就扣掉并同步给客户端
+        internal static bool Spend(Session session, int cost)
+        {
+            if (cost < 0 || session.Role.Ingot < cost)
+                return false;
+            session.Role.Ingot -= cost;
+            if (cost > 0)
+                ItemService.SendIngot(session);
+            return true;
+        }
+
+        internal static void SendActivity(Session session, IntPtr msg)
+        {
+            session.Send(ProtoID.C2SActivity, msg);
+            Proto.C2SActivity.Free(msg);
         }
     }
 }

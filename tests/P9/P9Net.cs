@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine.StandIn;
@@ -21,6 +22,12 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
             EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
             EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
+            EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
+            EngineLoop.RegisterPrefabScript("Creategroup", "CreateGroupView");
+            EngineLoop.RegisterPrefabScript("Group", "GroupView");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");
+            EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
         }
 
         public P9Net()
@@ -32,11 +39,20 @@ namespace Tests.P9
             Assert.True(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
             Assert.True(Pump(() => NetworkManager.IsConnected() && Server.Sessions.Count > 0));
             Session = Server.Sessions[0];
-            Role = new GameServer.Role { Sn = player.Sn, Name = "赵云", Level = player.Level };
+            Role = new GameServer.Role { Sn = player.Sn, Name = "赵云", Level = Math.Max(1, player.Level) };
             Session.Account = new GameServer.Account { Name = "test" };
             Session.Account.Roles.Add(Role);
             Server.Accounts["test"] = Session.Account;
             Session.Role = Role;
+        }
+
+        // data/ 下的表 (物品表: 邮件附件, 背包)
+        public static string Table(string name)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            return File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", name));
         }
 
         public static bool Pump(Func<bool> until, int max = 500)
