@@ -205,7 +205,7 @@ namespace GameServer
             List<int[]> items = new List<int[]>();
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/LuckyBag.txt"))
                 items.Add(new[] { int.Parse(row["ItemID"]), int.Parse(row["Count"]) });
-            int code = bags_.Contains(session.Role) ? StrDef.REWARD_HAS_TO_RECEIVE : !HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            int code = bags_.Contains(session.Role) ? StrDef.REWARD_HAS_TO_RECEIVE : !ItemService.HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
             if (code != 0)
             {
                 Tell(session, code, "lucky bag refused");
@@ -213,7 +213,7 @@ namespace GameServer
             }
             bags_.Add(session.Role);
             foreach (int[] item in items)
-                AddItem(session, item[0], item[1]);
+                ItemService.GiveItem(session, item[0], item[1]);
             Console.WriteLine("GameServer: session {0}: role {1} opens the lucky bag", session.NetId, session.Role.Sn);
         }
 

@@ -177,7 +177,7 @@ namespace GameServer
             int code = fund.ValueKind == JsonValueKind.Undefined ? StrDef.INVALID_PARAMETER : 0, gain = 0, taken = purse.FundTaken;
             if (code == 0 && Proto.C2SActivity.LevelFund.get_action(req) == Proto.C2SActivity.LevelFund.Action.Buy)
             {
-                code = purse.Fund != 0 ? StrDef.INVALID_PARAMETER : purse.Ingots < fund.GetProperty("amount").GetInt32() ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+                code = purse.Fund != 0 ? StrDef.INVALID_PARAMETER : session.Role.Ingot < fund.GetProperty("amount").GetInt32() ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
                 gain = code == 0 ? -fund.GetProperty("amount").GetInt32() : 0;
             }
             else if (code == 0)
@@ -198,11 +198,11 @@ namespace GameServer
                 DailyAwardService.Tell(session, code, string.Format("level fund {0} refused (type {1}, level {2})", Proto.C2SActivity.LevelFund.get_action(req), type, session.Role.Level));
                 return;
             }
-            purse.Ingots += gain;
+            session.Role.Ingot += gain;
             purse.Consumed += Math.Max(-gain, 0);
             purse.Fund = type;
             purse.FundTaken = taken;
-            SendIngots(session, purse);
+            ItemService.SendIngot(session);
             SendTotals(session, purse);
             IntPtr prop = Proto.Property.Create();
             Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL_FUND_TYPE);
@@ -213,7 +213,7 @@ namespace GameServer
             Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(answer)), taken);
             session.Send(ProtoID.C2SActivity, answer);
             Proto.C2SActivity.Free(answer);
-            Console.WriteLine("GameServer: session {0}: role {1} level fund {2}: {3:+#;-#;0} ingots, {4} left, levels taken 0x{5:x}", session.NetId, session.Role.Sn, type, gain, purse.Ingots, taken);
+            Console.WriteLine("GameServer: session {0}: role {1} level fund {2}: {3:+#;-#;0} ingots, {4} left, levels taken 0x{5:x}", session.NetId, session.Role.Sn, type, gain, session.Role.Ingot, taken);
         }
     }
 }

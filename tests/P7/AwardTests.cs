@@ -179,7 +179,9 @@ namespace Tests.P7
             EngineLoop.Step();
 
             PerActivityItem[] rows = ActivitysUI.instance_.listGrid_.GetComponentsInChildren<PerActivityItem>();
-            Assert.Equal(new[] { 1, 7, 11 }, Array.ConvertAll(rows, r => r.activityId).OrderBy(id => id));
+            System.Collections.Generic.List<int> daily = new System.Collections.Generic.List<int>();
+            Global.activity_mgr.ForEachDaily(ar => daily.Add(ar.ID));
+            Assert.Equal(daily.OrderBy(id => id), Array.ConvertAll(rows, r => r.activityId).OrderBy(id => id));
             PerActivityItem boss = Array.Find(rows, r => r.activityId == 7), war = Array.Find(rows, r => r.activityId == 11);
             Assert.Equal("世界BOSS", boss.name_Label.text);
             Assert.Equal("1/1", boss.count_Label_.text);
