@@ -150,6 +150,7 @@ public static class GameTables
         ("Mianface/MonthCardIcon", "MonthCardIcon"),
         ("Mianface/LevelFundIcon", "LevelFundIcon"),
         ("Mianface/luckyPackageIcon", "luckyPackageIcon"),
+        ("Mianface/MoneyTreeIcon", "MoneyTreeIcon"),
         ("LevelFundUI/Fund0", "FundItem"),
         ("LevelFundUI/Fund1", "FundItem"),
         ("LevelFundUI/Award0", "FundAwardItem"),

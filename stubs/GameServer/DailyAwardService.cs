@@ -8,7 +8,9 @@
 // goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
 // whose points are reached and not yet taken (active_value_update: points used); none reached: INVALID_PARAMETER.
 // The lucky bag (C2SActivity lucklybag, activity 39, one a role) gives the items of data/res/resource/LuckyBag.txt;
-// a second one is refused (REWARD_HAS_TO_RECEIVE).
+// a second one is refused (REWARD_HAS_TO_RECEIVE). The money tree (C2SActivity money_tree, activity 28): each shake of
+// the day (FreeEnterCount of Activity.txt) costs gameconfig money_tree AmountMoney[shakes done].CostAmount ingots and gives
+// its GetMoney silver; the shakes done go out as Misc set_enter; none left: MONEY_TREE_COUNT_NOT_ENOUGH, ingots short: 719.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +30,7 @@ namespace GameServer
         static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
         static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
         static readonly List<Role> bags_ = new List<Role>();
+        static readonly Dictionary<Role, int> shakes_ = new Dictionary<Role, int>();
 
         class Points
         {
@@ -200,6 +203,8 @@ namespace GameServer
         // 福利红包: 每个角色一个
         static void OnLuckyBag(Session session, IntPtr msg)
         {
+            if (session.Role != null && Proto.C2SActivity.has_money_tree(msg))
+                OnShake(session, Proto.Index.get_index(Proto.C2SActivity.get_money_tree(msg)));
             if (session.Role == null || !Proto.C2SActivity.has_lucklybag(msg))
                 return;
             List<int[]> items = new List<int[]>();
@@ -215,6 +220,44 @@ namespace GameServer
             foreach (int[] item in items)
                 ItemService.GiveItem(session, item[0], item[1]);
             Console.WriteLine("GameServer: session {0}: role {1} opens the lucky bag", session.NetId, session.Role.Sn);
+        }
+
+        // 摇钱树: 摇 times 次 (1 或 10), 每次按已摇次数收元宝、给银两
+        static void OnShake(Session session, int times)
+        {
+            Role role = session.Role;
+            int done, free = 0;
+            shakes_.TryGetValue(role, out done);
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
+            {
+                if (row["ID"] == "28")
+                    free = int.Parse(row["FreeEnterCount"]);
+            }
+            JsonElement amounts = Config("money_tree").GetProperty("AmountMoney");
+            for (int i = 0; i < times; i++)
+            {
+                JsonElement step = amounts[Math.Min(done, amounts.GetArrayLength() - 1)];
+                int code = done >= free ? StrDef.MONEY_TREE_COUNT_NOT_ENOUGH : role.Ingot < step.GetProperty("CostAmount").GetInt32() ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+                if (code != 0)
+                {
+                    Tell(session, code, string.Format("money tree shake refused ({0}/{1} done, {2} ingots)", done, free, role.Ingot));
+                    break;
+                }
+                role.Ingot -= step.GetProperty("CostAmount").GetInt32();
+                role.Money += step.GetProperty("GetMoney").GetInt32();
+                shakes_[role] = ++done;
+                ItemService.SendIngot(session);
+                ItemService.SendProps(session, (int)Proto.PropertyType.PROP_MONEY, role.Money);
+                IntPtr misc = Proto.Misc.Create();
+                Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
+                IntPtr enter = Proto.Misc.get_set_enter(misc);
+                Proto.EnterCount.set_type(enter, 1);
+                Proto.EnterCount.set_id(enter, 28);
+                Proto.EnterCount.set_count(enter, done);
+                session.Send(ProtoID.Misc, misc);
+                Proto.Misc.Free(misc);
+                Console.WriteLine("GameServer: session {0}: role {1} shakes the money tree ({2}/{3}): -{4} ingots, silver {5}", session.NetId, role.Sn, done, free, step.GetProperty("CostAmount").GetInt32(), role.Money);
+            }
         }
 
         // 礼包码 (data/res/resource/GiftCard.txt): 没有的码、这个角色用过的码、背包放不下都拒绝; 兑换成功回 MISC_CARD_OK

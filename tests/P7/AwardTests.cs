@@ -190,5 +190,26 @@ namespace Tests.P7
             EngineLoop.Step();
             Assert.Equal(ErrorCodes.GetText(ErrorCodes.ACTIVITY_IS_CLOSED), GameMessgeUI.instance_.Gameinfos.Info.text);
         }
+
+        // 摇钱树：今天还能摇的次数是活动表的每日次数减去服务器记下的已摇次数 (Misc set_enter)，下一次摇得的银两按已摇次数取配置
+        [Fact]
+        public void MoneyTree_ShakesLeftCountDownFromTheServersCount()
+        {
+            ActivityIconTests.LoadActivities();
+            Config("money_tree");
+            for (int done = 0; done <= 3; done++)
+            {
+                Misc(Proto.Misc.set_enter, msg =>
+                {
+                    IntPtr enter = Proto.Misc.get_set_enter(msg);
+                    Proto.EnterCount.set_type(enter, 1);
+                    Proto.EnterCount.set_id(enter, 28);
+                    Proto.EnterCount.set_count(enter, done);
+                });
+                Assert.Equal(3 - done, MainPlayer.Instance.surplusTreeCount);
+                Assert.Equal(done < 3, MainPlayer.Instance.hasTreeTimes);
+            }
+            Assert.Equal(2000, MainPlayer.Instance.GetShakeMoney());
+        }
     }
 }

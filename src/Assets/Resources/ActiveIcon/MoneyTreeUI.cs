@@ -9,4 +9,12 @@ public class MoneyTreeUI : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MONEY_TREE);
     }
+
+    /// <summary>
+    /// 摇一次的按钮
+    /// </summary>
+    void OnShake()
+    {
+        MainPlayer.Instance.ReqShakeTree();
+    }
 }
