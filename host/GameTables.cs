@@ -147,6 +147,7 @@ public static class GameTables
         ("QuestionUI/AnswerOption_3", "QuestionItem"),
         ("DeadUI", "XYDeadCountController"),
         ("Mianface/MonthSignIcon", "MonthSignIcon"),
+        ("Mianface/SignInIcon", "SignInIcon"),
         ("Mianface/MonthCardIcon", "MonthCardIcon"),
         ("Mianface/LevelFundIcon", "LevelFundIcon"),
         ("Mianface/luckyPackageIcon", "luckyPackageIcon"),

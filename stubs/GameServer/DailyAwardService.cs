@@ -2,7 +2,8 @@
 // config section KEY (FixGameConfig). Month sign-in (Misc month_sign_request): once a day; the reward of the day
 // (month_sign_config.day_rewards[days signed]) and each cumulative reward (month_rewards) whose need_day is reached go
 // into the bag (C2SItem add_item), the answer is MonthSignResult {days, rewarded today}. A second sign-in the same day is
-// refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE). A gift code (Misc card)
+// refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE). The daily sign-in (Misc
+// sign) likewise once a day: the answer is Misc sign {days signed, signed today}. A gift code (Misc card)
 // of data/res/resource/GiftCard.txt gives its items once per role (MISC_CARD_OK); an unknown one is refused (MISC_CARD).
 // Daily activity points (gameconfig active): the sign-in is daily option 0, a used gift code option 1; each done option
 // goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
@@ -28,6 +29,7 @@ namespace GameServer
         }
 
         static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
+        static readonly Dictionary<Role, SignState> daily_ = new Dictionary<Role, SignState>();
         static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
         static readonly List<Role> bags_ = new List<Role>();
         static readonly Dictionary<Role, int> shakes_ = new Dictionary<Role, int>();
@@ -87,6 +89,27 @@ namespace GameServer
             if (Proto.Misc.has_card(msg) && session.Role != null)
             {
                 OnGiftCode(session, Proto.Misc.Card.get_card(Proto.Misc.get_card(msg)));
+                return true;
+            }
+            if (Proto.Misc.has_sign(msg) && session.Role != null)
+            {
+                SignState daily;
+                if (!daily_.TryGetValue(session.Role, out daily))
+                    daily_[session.Role] = daily = new SignState();
+                if (daily.Last == DateTime.Today)
+                {
+                    Tell(session, StrDef.REWARD_HAS_TO_RECEIVE, "daily sign-in refused");
+                    return true;
+                }
+                daily.Days++;
+                daily.Last = DateTime.Today;
+                IntPtr signed = Proto.Misc.Create();
+                Proto.Misc.set_subid(signed, Proto.Misc.sign);
+                Proto.Misc.Sign.set_count(Proto.Misc.get_sign(signed), daily.Days);
+                Proto.Misc.Sign.set_is_today(Proto.Misc.get_sign(signed), true);
+                session.Send(ProtoID.Misc, signed);
+                Proto.Misc.Free(signed);
+                Console.WriteLine("GameServer: session {0}: role {1} daily sign-in, {2} days", session.NetId, session.Role.Sn, daily.Days);
                 return true;
             }
             if (Proto.Misc.has_request_active_reward(msg) && session.Role != null)

@@ -211,5 +211,19 @@ namespace Tests.P7
             }
             Assert.Equal(2000, MainPlayer.Instance.GetShakeMoney());
         }
+
+        // 每日签到：服务器回的签到 (Misc sign, 今天已签) 记下今天签过，签到记录的最低位是今天
+        [Fact]
+        public void DailySignIn_ServerAnswerMarksToday()
+        {
+            MainPlayer.Instance.signIn_.reset();
+            Misc(Proto.Misc.sign, msg =>
+            {
+                Proto.Misc.Sign.set_count(Proto.Misc.get_sign(msg), 1);
+                Proto.Misc.Sign.set_is_today(Proto.Misc.get_sign(msg), true);
+            });
+            Assert.True(MainPlayer.Instance.signIn_.isToday_);
+            Assert.Equal(1, MainPlayer.Instance.signIn_.signCount & 1);
+        }
     }
 }

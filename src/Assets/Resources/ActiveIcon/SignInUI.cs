@@ -9,4 +9,12 @@ public class SignInUI : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITY_SIGN_IN);
     }
+
+    /// <summary>
+    /// 签到按钮
+    /// </summary>
+    void OnSign()
+    {
+        MainPlayer.Instance.OnSignInSet();
+    }
 }
