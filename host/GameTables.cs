@@ -152,6 +152,7 @@ public static class GameTables
         ("Mianface/LevelFundIcon", "LevelFundIcon"),
         ("Mianface/luckyPackageIcon", "luckyPackageIcon"),
         ("Mianface/MoneyTreeIcon", "MoneyTreeIcon"),
+        ("Mianface/VipUpTLAwardIcon", "VipUpTLAwardIcon"),
         ("LevelFundUI/Fund0", "FundItem"),
         ("LevelFundUI/Fund1", "FundItem"),
         ("LevelFundUI/Award0", "FundAwardItem"),

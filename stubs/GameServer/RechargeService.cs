@@ -6,7 +6,9 @@
 // of gameconfig cost_amount reached and not yet taken (C2SActivity cost_amount get_award) gives its award; the taken
 // tiers go back as flags (cost_amount subid 3). Level fund (C2SActivity level_fund, gameconfig levelfund_config): Buy
 // spends the fund's amount of ingots once (Property LEVEL_FUND_TYPE); Get returns the ingots of each level reached and not
-// yet taken (result: bit i = level row i taken, BitMask bit i+1); nothing reached: MISC_LEVEL_GIFTBAG_DONT_GET.
+// yet taken (result: bit i = level row i taken, BitMask bit i+1); nothing reached: MISC_LEVEL_GIFTBAG_DONT_GET. A VIP
+// level-up gift (C2SActivity tl_vip_lvup get_award: the VIP level) needs that VIP level; nothing is ever paid, so the
+// role is VIP 0 and every gift is refused (INVALID_PARAMETER).
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -124,6 +126,12 @@ namespace GameServer
                 int amount = Proto.Index.get_index(Proto.C2SActivity.get_pay_amount(msg));
                 if (purse.Paid < amount)
                     DailyAwardService.Tell(session, StrDef.INVALID_PARAMETER, string.Format("recharge reward {0} refused (paid {1})", amount, purse.Paid));
+                return;
+            }
+            if (Proto.C2SActivity.has_tl_vip_lvup(msg))
+            {
+                int lv = Proto.Index.get_index(Proto.C2SActivity.TLVipLvUpAward.get_get_award(Proto.C2SActivity.get_tl_vip_lvup(msg)));
+                DailyAwardService.Tell(session, StrDef.INVALID_PARAMETER, string.Format("VIP {0} gift refused (VIP 0, paid {1})", lv, purse.Paid));
                 return;
             }
             if (Proto.C2SActivity.has_level_fund(msg))

@@ -157,5 +157,18 @@ namespace Tests.P7
             Assert.Equal(0, MainPlayer.Instance.AccumulatePay);
             Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetChargeAwardStatus(100));
         }
+
+        // VIP 升级礼包：VIP 等级没到的礼包不能领 (VIP 0：一个也没有)；测试自己给出 VIP 3 时两档都能领
+        [Fact]
+        public void VipGifts_NeedTheVipLevel()
+        {
+            AwardTests.Config("tl_vip_lvup");
+            Property(Proto.PropertyType.PROP_VIP_LEVEL, 0);
+            Assert.Equal(0, MainPlayer.Instance.GetVipTLAwardCount());
+            Assert.Equal(AwardStatus.PREMISSION_NOT_OK, MainPlayer.Instance.GetVipTLAwardStatus(1));
+            Property(Proto.PropertyType.PROP_VIP_LEVEL, 3);
+            Assert.Equal(2, MainPlayer.Instance.GetVipTLAwardCount());
+            Property(Proto.PropertyType.PROP_VIP_LEVEL, 0);
+        }
     }
 }

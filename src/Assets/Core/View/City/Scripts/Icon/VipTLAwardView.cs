@@ -9,4 +9,12 @@ public class VipTLAwardView : MonoBehaviour
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.VIP_UP_TL_AWARD_UI);
     }
+
+    /// <summary>
+    /// 某个 VIP 等级礼包的领取按钮
+    /// </summary>
+    void OnGet(int lv)
+    {
+        MainPlayer.Instance.RcvVipTLAward(lv);
+    }
 }
