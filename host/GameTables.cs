@@ -110,6 +110,8 @@ public static class GameTables
         ("EquipEnchanceMain/qualityTab/MainWnd", "@"),
         ("EquipEnchanceMain/randomTab/MainWnd", "@"),
         ("EquipEnchanceMain/randomTab/mainUI", "@"),
+        ("EquipEnchanceMain/recastTab", "RecastEquipUI"),
+        ("EquipEnchanceMain/recastTab/MainWnd", "@"),
     };
 
     static bool s_Registered;

@@ -1,7 +1,8 @@
 // Stand-in for the game server: growing a piece of equipment (ProtoID.Equip), on the bag or on the body. Enhance (+1 star)
 // costs the 锻造 row of data/res/resource/Misc.txt for the current star (silver p2, item p4 x p5, success p6 / 10000, or
 // sure with p3 yuanbao); quality up and the random-property reroll cost the game config's equip_quality (per part, by
-// quality) and equip_random_cost (data/server/gameconfig.json). Each answer carries the changed item.
+// quality) and equip_random_cost (data/server/gameconfig.json). Each answer carries the changed item. Recast melts an
+// enhanced piece into the game config's equip_recast_get materials (by its quality and its stars).
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -185,6 +186,36 @@ namespace GameServer
                         Proto.Equip.RandomResult.add_random_property(q, v);
                 });
                 Console.WriteLine("GameServer: session {0}: {1} rolled {2}", session.NetId, ItemService.Items[it[1]]["Name"], Attrs(rolled));
+            }
+            else if (Proto.Equip.has_recast_request(msg))
+            {
+                IntPtr r = Proto.Equip.get_recast_request(msg);
+                int pos = Proto.Equip.EquipRecastRequest.get_equip_pos(r), type = Proto.Equip.EquipRecastRequest.get_bag_type(r);
+                int[] it = Find(role, type, pos);
+                if (it == null || it[3] <= 0)
+                    return;
+                JsonElement get = ItemService.Config.GetProperty("equip_recast_get");
+                List<int[]> back = new List<int[]>();
+                foreach (var (key, by) in new[] { ("GetByQuality", it[4]), ("GetByEnchance", it[3]) })
+                    if (by < get.GetProperty(key).GetArrayLength() && get.GetProperty(key)[by].GetProperty("ItemCostCount").GetInt32() > 0)
+                        back.Add(new[] { get.GetProperty(key)[by].GetProperty("ItemCostID").GetInt32(), get.GetProperty(key)[by].GetProperty("ItemCostCount").GetInt32() });
+                if (type == 1)
+                {
+                    role.Equip.Remove(it);
+                    IntPtr sync = Proto.SyncEvent.Create();
+                    Proto.SyncEvent.set_sn(sync, role.Sn);
+                    IntPtr e = Proto.SyncEvent.add_equip(sync);
+                    Proto.SyncEvent.Equip.set_equip(e, false);
+                    Proto.SyncEvent.Equip.add_index(e, -1);
+                    Proto.SyncEvent.Equip.add_part(e, pos);
+                    session.Send(ProtoID.SyncEvent, sync);
+                    Proto.SyncEvent.Free(sync);
+                }
+                else
+                    ItemService.Take(session, it, 1);
+                foreach (int[] b in back)
+                    ItemService.Give(session, b[0], b[1]);
+                Done(session, it, type, "recast into " + string.Join(", ", back.ConvertAll(b => ItemService.Items[b[0]]["Name"] + "x" + b[1])));
             }
             else if (Proto.Equip.has_random_confirm_request(msg))
             {

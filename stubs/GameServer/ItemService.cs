@@ -2,7 +2,7 @@
 // table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
 // attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
 // buy bag or warehouse cells with yuanbao (prices in data/server/gameconfig.json, the game config sent to the client).
-// A new role's starting goods and money come from here too.
+// Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt. A new role's starting goods and money come from here too.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -26,6 +26,7 @@ namespace GameServer
         {
             server.Register(ProtoID.C2SItem, OnItem);
             server.Register(ProtoID.StoreHouse, OnStoreHouse);
+            server.Register(ProtoID.Product, OnProduct);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
                 Items[int.Parse(row["ID"])] = row;
             using (JsonDocument doc = JsonDocument.Parse(System.IO.File.ReadAllText(Server.FindDataFile("server/gameconfig.json"))))
@@ -404,6 +405,83 @@ namespace GameServer
             SendAdd(session, store ? STOREHOUSE : BAG, it);
             Console.WriteLine("GameServer: session {0}: {1} {2} ({3}x{4}) to {5} {6}", session.NetId, store ? "store" : "fetch", it[1],
                 Items[it[1]]["Name"], it[2], store ? "warehouse" : "bag", slot);
+        }
+
+        // 合成: 材料 (MaterialList) x 次数 -> 产物 (ProductItemRef); 分解: 产物 (itemID) x 次数 -> DecompoundRef
+        void OnProduct(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            if (role == null || !Proto.Product.has_item_compound(msg))
+                return;
+            IntPtr c = Proto.Product.get_item_compound(msg);
+            bool compound = Proto.Product.ItemCompound.get_type(c) == Proto.Product.ItemCompound.Type.Compound;
+            int id = Proto.Product.ItemCompound.get_id(c), times = Proto.Product.ItemCompound.get_count(c);
+            Dictionary<string, string> row = null;
+            foreach (Dictionary<string, string> r in Server.ReadTable("res/resource/Product.txt"))
+                if (r["ID"] == id.ToString())
+                    row = r;
+            List<int[]> take = new List<int[]>(), give = new List<int[]>();
+            if (row != null)
+            {
+                take = Pairs(compound ? row["MaterialList"] : "p1=\"" + row["itemID"] + "\" p2=\"1\"");
+                give = Pairs(compound ? row["ProductItemRef"] : row["DecompoundRef"]);
+            }
+            if (times <= 0 || give.Count == 0 || take.Exists(t => Count(role, t[0]) < t[1] * times))
+            {
+                Console.WriteLine("GameServer: session {0}: {1} {2} x{3} refused", session.NetId, compound ? "compound" : "decompound", id, times);
+                return;
+            }
+            foreach (int[] t in take)
+                for (int n = t[1] * times; n > 0;)
+                {
+                    int[] it = role.Bag.Find(x => x[1] == t[0]);
+                    int k = Math.Min(n, it[2]);
+                    Take(session, it, k);
+                    n -= k;
+                }
+            foreach (int[] g in give)
+                Give(session, g[0], g[1] * times);
+            Console.WriteLine("GameServer: session {0}: {1} {2} x{3}: {4} -> {5}", session.NetId, compound ? "compound" : "decompound", id, times,
+                string.Join(", ", take.ConvertAll(t => Items[t[0]]["Name"] + "x" + t[1] * times)), string.Join(", ", give.ConvertAll(g => Items[g[0]]["Name"] + "x" + g[1] * times)));
+        }
+
+        static List<int[]> Pairs(string xml)
+        {
+            List<int[]> l = new List<int[]>();
+            foreach (Match m in Regex.Matches(xml, "p1=\"(\\d+)\" p2=\"(\\d+)\""))
+                l.Add(new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) });
+            return l;
+        }
+
+        static int Count(Role role, int refid)
+        {
+            int n = 0;
+            foreach (int[] it in role.Bag)
+                if (it[1] == refid)
+                    n += it[2];
+            return n;
+        }
+
+        // 放进背包: 道具叠到同种的格子上, 装备占新格子
+        public static void Give(Session session, int refid, int count)
+        {
+            Role role = session.Role;
+            int[] stack = Col(refid, "IK1") != 0 ? role.Bag.Find(x => x[1] == refid) : null;
+            if (stack != null)
+            {
+                stack[2] += count;
+                SendCount(session, BAG, stack[0], stack[2]);
+                return;
+            }
+            for (int i = 0; i < (Col(refid, "IK1") != 0 ? 1 : count); i++)
+            {
+                int slot = FreeSlot(role.Bag, role.BagSize);
+                if (slot < 0)
+                    return;
+                int[] it = NewItem(slot, refid, Col(refid, "IK1") != 0 ? count : 1);
+                role.Bag.Add(it);
+                SendAdd(session, BAG, it);
+            }
         }
 
         static class Native

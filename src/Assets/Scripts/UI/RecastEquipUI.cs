@@ -9,8 +9,8 @@ public class RecastEquipUI : MonoBehaviour
     public UILabel EquipType;                               // 装备类型
     public UISprite IconFrame;                              // 品质图标框
     public UILabel EnchanceLevel;                           // 鍛造等級
-    public List<UILabel> PropertyTip;                       // 装备属性提示
-    public List<UILabel> Property;                          // 装备属性数值
+    public List<UILabel> PropertyTip = new List<UILabel>(new UILabel[5]);   // 装备属性提示
+    public List<UILabel> Property = new List<UILabel>(new UILabel[5]);      // 装备属性数值
     public UILabel NeedItem;                                // 重铸所需物品
     public UILabel NeedYin;                                 // 重铸所需银元宝
     private Vector3 propertyPos;                            // 属性原始位置
@@ -119,6 +119,7 @@ public class RecastEquipUI : MonoBehaviour
             NeedYin.text = Global.item_mgr.GetReference(list[1].itemRef).Name + "x" + list[1].itemCnt;
             LOG.Trace("??2222");
 		}
+        LOG.Trace("RecastEquipUI: {0} 强化 {1}, 重铸得到 {2} {3}", EquipName.text, EnchanceLevel.text, NeedItem.text, NeedYin.text);
 	}
 
     private void OnRecast()

@@ -21,13 +21,13 @@ public class CompoundUI : MonoBehaviour {
     public UICheckbox compound_checkBt_;
     public UICheckbox decompound_checkBt_;
 
-    public CompoundItem[] compd_item;
+    public CompoundItem[] compd_item = new CompoundItem[3];
     public UILabel compd_conver_Rate_;          // 合成转换比率
     public UILabel compd_conver_Rate1_;          // 合成转换比率
     public UILabel compd_get_Name_;             // 合成获得道具名称
     public UILabel compd_get_Number_;           // 合成获得的道具数量
 
-    public CompoundItem[] deCompd_item;
+    public CompoundItem[] deCompd_item = new CompoundItem[2];
     public UILabel decompd_name_Label_;             // 将要分解物品名称
     public UILabel decompd_conver_Rate_;           // 分解的转换比率
     public UILabel decompd_get_Name_;              // 分解获得道具名称
