@@ -13,8 +13,14 @@ public static class MiscProcessor
             case Proto.Misc.day_change:
                 player.OnDayChanged(Proto.Misc.DayChange.get_server_time(Proto.Misc.get_day_change(ptr)));
                 break;
+            case Proto.Misc.extend_cells:
+                player.ProcessExtendsCells(Proto.Misc.ExtendCells.get_bag_type(Proto.Misc.get_extend_cells(ptr)), Proto.Misc.ExtendCells.get_cells(Proto.Misc.get_extend_cells(ptr)));
+                break;
             case Proto.Misc.shortcut:
                 player.OnShortCut(Proto.Misc.get_shortcut(ptr));
+                break;
+            case Proto.Misc.set_enter:
+                player.OnSetEnter(Proto.Misc.get_set_enter(ptr));
                 break;
             case Proto.Misc.set_cd:
                 player.OnSetCD(Proto.Misc.get_set_cd(ptr));
@@ -61,6 +67,9 @@ public static class MiscProcessor
             case Proto.Misc.query_rank_info_result:
                 player.OnRankInfoResult(Proto.Misc.get_query_rank_info_result(ptr));
                 break;
+            case Proto.Misc.story_dungeon_data:
+                player.OnStoryDungeonData(Proto.Misc.StoryDungeonData.get_data(Proto.Misc.get_story_dungeon_data(ptr)));
+                break;
             case Proto.Misc.rank_digest_result:
                 player.OnRankDigestResult(Proto.Misc.get_rank_digest_result(ptr));
                 break;
@@ -70,11 +79,14 @@ public static class MiscProcessor
             case Proto.Misc.achieve_data_result:
                 player.OnAchieveDataResult(Proto.Misc.get_achieve_data_result(ptr));
                 break;
-            case Proto.Misc.extend_cells:
-                player.ProcessExtendsCells(Proto.Misc.ExtendCells.get_bag_type(Proto.Misc.get_extend_cells(ptr)), Proto.Misc.ExtendCells.get_cells(Proto.Misc.get_extend_cells(ptr)));
-                break;
             case Proto.Misc.achieve_complete:
                 player.OnAchieveUpdate(Proto.Misc.get_achieve_complete(ptr));
+                break;
+            case Proto.Misc.player_info:
+                QueryPlayer.OnQueryResult(Proto.Misc.get_player_info(ptr));
+                break;
+            case Proto.Misc.add_title:
+                player.OnAddTitle(Proto.Misc.get_add_title(ptr));
                 break;
         }
     }

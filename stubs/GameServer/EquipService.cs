@@ -214,7 +214,7 @@ namespace GameServer
                 else
                     ItemService.Take(session, it, 1);
                 foreach (int[] b in back)
-                    ItemService.Give(session, b[0], b[1]);
+                    ItemService.GiveItem(session, b[0], b[1]);
                 Done(session, it, type, "recast into " + string.Join(", ", back.ConvertAll(b => ItemService.Items[b[0]]["Name"] + "x" + b[1])));
             }
             else if (Proto.Equip.has_random_confirm_request(msg))

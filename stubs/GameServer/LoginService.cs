@@ -148,6 +148,12 @@ namespace GameServer
                 role.Skills.Add(1001);
                 role.Skills.Add(1002);
                 role.ShortCuts.Add(1002);
+                role.Skills.Add(1003);
+                role.Titles.Add(1);
+                role.Titles.Add(2);
+                role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
+                role.Toys.Add(new[] { 2, 1, 0 });
+                MiniGameService.OpenFunctions(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -281,6 +287,10 @@ namespace GameServer
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
+            foreach (int flags in role.GuideFlags)
+                ServerProto.ExtData.add_guide_flag(ext, flags);
+            GrowthService.WritePlayer(role, player);
+            PetService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);
@@ -297,6 +307,7 @@ namespace GameServer
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
+            server_.OnEnteredWorld(session);
 
         }
 
@@ -307,6 +318,7 @@ namespace GameServer
                 return;
             Role role = session.Role;
             session.GuardSn = 900000 + role.Sn % 100000;
+            session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);

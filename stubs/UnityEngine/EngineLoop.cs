@@ -527,10 +527,8 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                if (t != null && CanAdd(t))
-                    AddComponent(go, t, 1);
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
+                // before the prefab's own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
                     Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
@@ -539,6 +537,11 @@ namespace UnityEngine.StandIn
                     if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
                         MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
+                Type t = FindType(PrefabScriptName(name));
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
+                // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
+                if (main != null)
+                    FillBlanks(main, 1);
                 // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab)
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
@@ -588,7 +591,7 @@ namespace UnityEngine.StandIn
 
         static void FillBlanks(Component c, int depth)
         {
-            if (depth > 2)
+            if (depth > 3)
                 return;
             for (Type t = c.GetType(); t != null && IsGameType(t); t = t.BaseType)
             {
@@ -611,16 +614,21 @@ namespace UnityEngine.StandIn
                     else if (ft.IsArray && IsBlankable(ft.GetElementType()))
                     {
                         Array a = (Array)v;
-                        if (a == null)
-                            f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        if (a == null || a.Length == 0)
+                            f.SetValue(c, ChildArray(c, f.Name, ft.GetElementType()));
                         else
                             for (int i = 0; i < a.Length; i++)
                                 if (a.GetValue(i) == null)
                                     a.SetValue(Blank(c, f.Name + i, ft.GetElementType(), depth), i);
                     }
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && (v == null || ((System.Collections.IList)v).Count == 0))
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                        f.SetValue(c, list);
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsBlankable(ft.GetGenericArguments()[0]))
                     {
@@ -634,6 +642,18 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // the children named name0, name1, ... (their object, or their component of the element type)
+        static Array ChildArray(Component c, string name, Type et)
+        {
+            List<object> items = new List<object>();
+            for (Transform ch; (ch = c.m_GameObject.m_Transform.FindExisting(name + items.Count)) != null; )
+                items.Add(et == typeof(GameObject) ? ch.gameObject : et == typeof(Transform) ? ch : ch.gameObject.FindComponent(et));
+            Array a = Array.CreateInstance(et, items.Count);
+            for (int i = 0; i < items.Count; i++)
+                a.SetValue(items[i], i);
+            return a;
+        }
+
         static bool IsBlankable(Type t)
         {
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && (t == typeof(Transform) || CanAdd(t)));
@@ -641,6 +661,11 @@ namespace UnityEngine.StandIn
 
         static object Blank(Component owner, string name, Type type, int depth)
         {
+            // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field
+            Transform placed = owner.transform.FindExisting(name);
+            object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : (object)placed.gameObject.FindComponent(type);
+            if (found != null)
+                return found;
             GameObject go = MakeBlank(owner.transform, name);
             if (type == typeof(GameObject))
                 return go;
