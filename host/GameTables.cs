@@ -189,6 +189,7 @@ public static class GameTables
         ("EquipEnchanceMain/randomTab/mainUI", "@"),
         ("EquipEnchanceMain/recastTab", "RecastEquipUI"),
         ("EquipEnchanceMain/recastTab/MainWnd", "@"),
+        ("EquipEnchanceMain/composeTab", "EquipComposeUI"),
         ("MianPlayerProperty/achieveTab/AchieveItemsList0", "AchieveItem"),
         ("MianPlayerProperty/achieveTab", "AchieveUI"),
         ("storyDumplicate/ChapterItems0", "ChapterInfoItem"),

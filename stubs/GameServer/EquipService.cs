@@ -2,9 +2,11 @@
 // costs the 锻造 row of data/res/resource/Misc.txt for the current star (silver p2, item p4 x p5, success p6 / 10000, or
 // sure with p3 yuanbao); quality up and the random-property reroll cost the game config's equip_quality (per part, by
 // quality) and equip_random_cost (data/server/gameconfig.json). Each answer carries the changed item. Recast melts an
-// enhanced piece into the game config's equip_recast_get materials (by its quality and its stars).
+// enhanced piece into the game config's equip_recast_get materials (by its quality and its stars). Compose turns a piece into
+// its Item.txt ComposeEquipId for the ComposeEquipCost, keeping its stars, quality and random properties.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 
@@ -217,6 +219,26 @@ namespace GameServer
                     ItemService.GiveItem(session, b[0], b[1]);
                 Done(session, it, type, "recast into " + string.Join(", ", back.ConvertAll(b => ItemService.Items[b[0]]["Name"] + "x" + b[1])));
             }
+            else if (Proto.Equip.has_compose_request(msg))
+            {
+                IntPtr r = Proto.Equip.get_compose_request(msg);
+                int pos = Proto.Equip.ComposeRequest.get_equip_pos(r), type = Proto.Equip.ComposeRequest.get_bag_type(r);
+                int[] it = Find(role, type, pos);
+                Match cost = it == null ? Match.Empty : Regex.Match(ItemService.Items[it[1]]["ComposeEquipCost"], "costItem=\"(\\d+)\" costCount=\"(\\d+)\"");
+                if (!cost.Success || !Pay(session, 0, int.Parse(cost.Groups[1].Value), int.Parse(cost.Groups[2].Value),
+                        i => role.Bag.Find(x => x[1] == int.Parse(cost.Groups[1].Value))?[0] ?? -1, 1))
+                    return;
+                int from = it[1];
+                it[1] = int.Parse(ItemService.Items[from]["ComposeEquipId"]);
+                Send(session, Proto.Equip.SUB_EQUIP_COMPOSE_ATTR, m =>
+                {
+                    IntPtr c = Proto.Equip.get_compose_result(m);
+                    Native.set_equip_pos(c, pos);
+                    Native.set_bag_type(c, type);
+                    Native.set_item_id(c, it[1]);
+                });
+                Done(session, it, type, "composed from " + ItemService.Items[from]["Name"]);
+            }
             else if (Proto.Equip.has_random_confirm_request(msg))
             {
                 IntPtr r = Proto.Equip.get_random_confirm_request(msg);
@@ -241,6 +263,16 @@ namespace GameServer
         static string Attrs(int[] a)
         {
             return string.Join(", ", Array.ConvertAll(a, v => (v >> 24) + ":" + (v & 0xFFFFFF)));
+        }
+
+        static class Native
+        {
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_equip_pos", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_equip_pos(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_bag_type(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_item_id", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_item_id(IntPtr obj, int val);
         }
 
         static void Done(Session session, int[] it, int type, string what)
