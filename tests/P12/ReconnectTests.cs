@@ -40,10 +40,13 @@ namespace Tests.P12
                 try
                 {
                     DropAtNextPing(net, false);
+                    // 重连中: OnReconnecting 显示载入标记; 连上 (OnConnected, 游戏里) 后收起
+                    Assert.True(P9Net.Pump(() => NetworkManager.reconnect_count == 1 && GameMessgeUI.isDoLoading(), 2000));
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     Assert.Equal(0, net.Server.DropAtPing);
                     Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED, 2000));
                     Assert.Equal(0, NetworkManager.reconnect_count);
+                    Assert.False(GameMessgeUI.isDoLoading());
                 }
                 finally
                 {
