@@ -19,6 +19,9 @@ public static class MiscProcessor
             case Proto.Misc.shortcut:
                 player.OnShortCut(Proto.Misc.get_shortcut(ptr));
                 break;
+            case Proto.Misc.set_enter:
+                player.OnSetEnter(Proto.Misc.get_set_enter(ptr));
+                break;
             case Proto.Misc.set_cd:
                 player.OnSetCD(Proto.Misc.get_set_cd(ptr));
                 break;
@@ -64,6 +67,9 @@ public static class MiscProcessor
             case Proto.Misc.query_rank_info_result:
                 player.OnRankInfoResult(Proto.Misc.get_query_rank_info_result(ptr));
                 break;
+            case Proto.Misc.story_dungeon_data:
+                player.OnStoryDungeonData(Proto.Misc.StoryDungeonData.get_data(Proto.Misc.get_story_dungeon_data(ptr)));
+                break;
             case Proto.Misc.rank_digest_result:
                 player.OnRankDigestResult(Proto.Misc.get_rank_digest_result(ptr));
                 break;
@@ -75,6 +81,12 @@ public static class MiscProcessor
                 break;
             case Proto.Misc.achieve_complete:
                 player.OnAchieveUpdate(Proto.Misc.get_achieve_complete(ptr));
+                break;
+            case Proto.Misc.player_info:
+                QueryPlayer.OnQueryResult(Proto.Misc.get_player_info(ptr));
+                break;
+            case Proto.Misc.add_title:
+                player.OnAddTitle(Proto.Misc.get_add_title(ptr));
                 break;
         }
     }

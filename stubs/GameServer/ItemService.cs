@@ -56,7 +56,7 @@ namespace GameServer
             int[][] goods = { new[] { 20001, 10 }, new[] { 30001, 1 }, new[] { 30002, 1 }, new[] { 20003, 2 }, new[] { 20004, 2 }, new[] { 30003, 1 }, new[] { 20002, 6 }, new[] { 20101, 1 } };   // 20101: 技能重置符 (Misc.txt 3)
             for (int i = 0; i < goods.Length; i++)
                 role.Bag.Add(NewItem(i, goods[i][0], goods[i][1]));
-            role.Money = 1000;
+            role.Money = 3000;
             role.Ingot = 300;
         }
 
@@ -87,7 +87,8 @@ namespace GameServer
         public static void WriteBase(IntPtr b, Role role)
         {
             Native.set_storehouse_size(b, role.StoreSize);
-            Native.set_fight_value(b, Stats(role)[2]);
+            role.Fight = Stats(role)[2];
+            Native.set_fight_value(b, role.Fight);
         }
 
         // 进入地图: 游戏配置 (gameconfig.json) 与元宝数
@@ -149,9 +150,10 @@ namespace GameServer
             Proto.Property.Free(prop);
         }
 
-        static void SendStats(Session session)
+        public static void SendStats(Session session)
         {
             int[] s = Stats(session.Role);
+            session.Role.Fight = s[2];
             SendProps(session, PROP_ATK, s[0], PROP_DEF, s[1], PROP_FIGHT_VALUE, s[2]);
             Console.WriteLine("GameServer: session {0}: role {1} attack {2} defence {3} fight value {4}", session.NetId, session.Role.Sn, s[0], s[1], s[2]);
         }

@@ -1,6 +1,7 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
-// (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService ...).
+// (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
+// BlessTempleService, FreeTreasureService ...).
 using System;
 
 namespace GameServer
@@ -11,6 +12,18 @@ namespace GameServer
         {
             new QuizService(server);
             new MazeService(server);
+            new LuckyWheelService(server);
+            new BlessTempleService(server);
+            new FreeTreasureService(server);
+        }
+
+        // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
+        internal static void OpenFunctions(Role role)
+        {
+            const int FUNC_BLESS_TEMPLE = 150;
+            while (role.GuideFlags.Count <= FUNC_BLESS_TEMPLE / 32)
+                role.GuideFlags.Add(0);
+            role.GuideFlags[FUNC_BLESS_TEMPLE / 32] |= 1 << (FUNC_BLESS_TEMPLE % 32);
         }
 
         // 花元宝: 够就扣掉并同步给客户端
@@ -19,7 +32,8 @@ namespace GameServer
             if (cost < 0 || session.Role.Ingot < cost)
                 return false;
             session.Role.Ingot -= cost;
-            ItemService.SendIngot(session);
+            if (cost > 0)
+                ItemService.SendIngot(session);
             return true;
         }
 

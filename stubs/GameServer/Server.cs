@@ -47,6 +47,12 @@ namespace GameServer
             new MailService(this);
             new RankService(this);
             new ArenaService(this);
+            new EquipService(this);
+            new PetService(this);
+            new QueryService(this);
+            new TeamService(this);
+            new GuildService(this);
+            new DungeonService(this);
             new GuideService(this);
         }
 
