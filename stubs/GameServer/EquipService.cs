@@ -1,7 +1,7 @@
 // Stand-in for the game server: growing a piece of equipment (ProtoID.Equip), on the bag or on the body. Enhance (+1 star)
 // costs the 锻造 row of data/res/resource/Misc.txt for the current star (silver p2, item p4 x p5, success p6 / 10000, or
 // sure with p3 yuanbao); quality up and the random-property reroll cost the game config's equip_quality (per part, by
-// quality) and equip_random_cost (data/server/gameconfig.json). Each answer carries the changed item. Recast melts an
+// quality) and equip_random_cost (data/gameconfig/). Each answer carries the changed item. Recast melts an
 // enhanced piece into the game config's equip_recast_get materials (by its quality and its stars). Compose turns a piece into
 // its Item.txt ComposeEquipId for the ComposeEquipCost, keeping its stars, quality and random properties.
 using System;
@@ -136,7 +136,7 @@ namespace GameServer
                 int[] it = Find(role, type, pos);
                 int part = it == null ? -1 : int.Parse(ItemService.Items[it[1]]["IK3"]);
                 JsonElement costs;
-                if (it == null || part < 0 || part >= Parts.Length || !ItemService.Config.GetProperty("equip_quality").TryGetProperty(Parts[part], out costs)
+                if (it == null || part < 0 || part >= Parts.Length || !DailyAwardService.Config("equip_quality").TryGetProperty(Parts[part], out costs)
                     || it[4] >= costs.GetArrayLength() || it[4] + 1 >= Regex.Matches(ItemService.Items[it[1]]["QualityEffect"], "<item ").Count)
                 {
                     Console.WriteLine("GameServer: session {0}: quality up refused", session.NetId);
@@ -164,7 +164,7 @@ namespace GameServer
                 IntPtr r = Proto.Equip.get_random_request(msg);
                 int pos = Proto.Equip.RandomRequest.get_equip_pos(r), type = Proto.Equip.RandomRequest.get_bag_type(r);
                 int[] it = Find(role, type, pos);
-                JsonElement c = ItemService.Config.GetProperty("equip_random_cost");
+                JsonElement c = DailyAwardService.Config("equip_random_cost");
                 if (it == null || int.Parse(ItemService.Items[it[1]]["ItemLevel"]) < 3
                     || !Pay(session, c.GetProperty("MoneyCost").GetInt32(), c.GetProperty("ItemCostID").GetInt32(), c.GetProperty("ItemCostCount").GetInt32(),
                         i => Proto.Equip.RandomRequest.get_item_pos(r, i), Proto.Equip.RandomRequest.item_pos_size(r)))
@@ -196,7 +196,7 @@ namespace GameServer
                 int[] it = Find(role, type, pos);
                 if (it == null || it[3] <= 0)
                     return;
-                JsonElement get = ItemService.Config.GetProperty("equip_recast_get");
+                JsonElement get = DailyAwardService.Config("equip_recast_get");
                 List<int[]> back = new List<int[]>();
                 foreach (var (key, by) in new[] { ("GetByQuality", it[4]), ("GetByEnchance", it[3]) })
                     if (by < get.GetProperty(key).GetArrayLength() && get.GetProperty(key)[by].GetProperty("ItemCostCount").GetInt32() > 0)

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the role's bag, equipment and warehouse (ProtoID.C2SItem, ProtoID.StoreHouse) by the item
 // table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
 // attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
-// buy bag or warehouse cells with yuanbao (prices in data/server/gameconfig.json, the game config sent to the client).
+// buy bag or warehouse cells with yuanbao (prices in data/gameconfig/quick_buygrids_config.json, the game config sent to the client).
 // Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt. A new role's starting goods and money come from here too.
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,6 @@ namespace GameServer
         const int HAS_IQE = 2;                                   // Proto.FLAG: 物品带星级、品质、随机属性
 
         public static readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
-        public static JsonElement Config;                        // 游戏配置 (FixGameConfig 的各节)
 
         public ItemService(Server server)
         {
@@ -29,13 +28,11 @@ namespace GameServer
             server.Register(ProtoID.Product, OnProduct);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
                 Items[int.Parse(row["ID"])] = row;
-            using (JsonDocument doc = JsonDocument.Parse(System.IO.File.ReadAllText(Server.FindDataFile("server/gameconfig.json"))))
-                Config = doc.RootElement.Clone();
         }
 
         public static int Conf(string section, string key)
         {
-            return Config.GetProperty(section).GetProperty(key).GetInt32();
+            return DailyAwardService.Config(section).GetProperty(key).GetInt32();
         }
 
         static int Col(int refid, string col)
@@ -92,18 +89,9 @@ namespace GameServer
             Native.set_fight_value(b, role.Fight);
         }
 
-        // 进入地图: 游戏配置 (gameconfig.json) 与元宝数
+        // 进入地图: 元宝数 (游戏配置由 DailyAwardService 发)
         public static void OnEnterWorld(Session session)
         {
-            IntPtr config = Proto.FixGameConfig.Create();
-            foreach (JsonProperty p in Config.EnumerateObject())
-            {
-                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
-                Proto.KeyValue.set_key(kv, p.Name);
-                Proto.KeyValue.set_value(kv, p.Value.GetRawText());
-            }
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
             SendIngot(session);
         }
 
@@ -127,7 +115,7 @@ namespace GameServer
                     continue;
                 foreach (Match m in Regex.Matches(row["HoldEffect"], "funcid=\"(\\d+)\" p1=\"(\\d+)\"(?: enchanceFuncId=\"1\" fp1=\"(\\d+)\")?"))
                 {
-                    int v = (int)((long)int.Parse(m.Groups[2].Value) * Config.GetProperty("equip_quality_affect").GetProperty("values")[it[4]].GetInt32() / 10000)
+                    int v = (int)((long)int.Parse(m.Groups[2].Value) * DailyAwardService.Config("equip_quality_affect").GetProperty("values")[it[4]].GetInt32() / 10000)
                         + (m.Groups[3].Success ? it[3] * int.Parse(m.Groups[3].Value) : 0);
                     if (m.Groups[1].Value == PROP_ATK.ToString())
                         s[0] += v;

@@ -47,17 +47,14 @@ namespace Tests.P8
             using (new BagWorld())
             {
                 Compound(Proto.Product.ItemCompound.Type.Compound, 1, 2);
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 8));
-                Assert.Equal(4, MainPlayer.Instance.Bag[0].count);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 8 && MainPlayer.Instance.Bag[0].count == 4));
 
                 Compound(Proto.Product.ItemCompound.Type.DeCompound, 1, 3);
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 5));
-                Assert.Equal(10, MainPlayer.Instance.Bag[0].count);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 5 && MainPlayer.Instance.Bag[0].count == 10));
 
                 Compound(Proto.Product.ItemCompound.Type.Compound, 1, 4);
                 Compound(Proto.Product.ItemCompound.Type.DeCompound, 1, 1);
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 4));
-                Assert.Equal(12, MainPlayer.Instance.Bag[0].count);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[6].count == 4 && MainPlayer.Instance.Bag[0].count == 12));
             }
         }
     }
