@@ -1,9 +1,12 @@
 // Stand-in for the game server: growing a piece of equipment (ProtoID.Equip), on the bag or on the body. Enhance (+1 star)
 // costs the 锻造 row of data/res/resource/Misc.txt for the current star (silver p2, item p4 x p5, success p6 / 10000, or
 // sure with p3 yuanbao); quality up and the random-property reroll cost the game config's equip_quality (per part, by
-// quality) and equip_random_cost (data/server/gameconfig.json). Each answer carries the changed item.
+// quality) and equip_random_cost (data/gameconfig/). Each answer carries the changed item. Recast melts an
+// enhanced piece into the game config's equip_recast_get materials (by its quality and its stars). Compose turns a piece into
+// its Item.txt ComposeEquipId for the ComposeEquipCost, keeping its stars, quality and random properties.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 
@@ -133,7 +136,7 @@ namespace GameServer
                 int[] it = Find(role, type, pos);
                 int part = it == null ? -1 : int.Parse(ItemService.Items[it[1]]["IK3"]);
                 JsonElement costs;
-                if (it == null || part < 0 || part >= Parts.Length || !ItemService.Config.GetProperty("equip_quality").TryGetProperty(Parts[part], out costs)
+                if (it == null || part < 0 || part >= Parts.Length || !DailyAwardService.Config("equip_quality").TryGetProperty(Parts[part], out costs)
                     || it[4] >= costs.GetArrayLength() || it[4] + 1 >= Regex.Matches(ItemService.Items[it[1]]["QualityEffect"], "<item ").Count)
                 {
                     Console.WriteLine("GameServer: session {0}: quality up refused", session.NetId);
@@ -161,7 +164,7 @@ namespace GameServer
                 IntPtr r = Proto.Equip.get_random_request(msg);
                 int pos = Proto.Equip.RandomRequest.get_equip_pos(r), type = Proto.Equip.RandomRequest.get_bag_type(r);
                 int[] it = Find(role, type, pos);
-                JsonElement c = ItemService.Config.GetProperty("equip_random_cost");
+                JsonElement c = DailyAwardService.Config("equip_random_cost");
                 if (it == null || int.Parse(ItemService.Items[it[1]]["ItemLevel"]) < 3
                     || !Pay(session, c.GetProperty("MoneyCost").GetInt32(), c.GetProperty("ItemCostID").GetInt32(), c.GetProperty("ItemCostCount").GetInt32(),
                         i => Proto.Equip.RandomRequest.get_item_pos(r, i), Proto.Equip.RandomRequest.item_pos_size(r)))
@@ -185,6 +188,56 @@ namespace GameServer
                         Proto.Equip.RandomResult.add_random_property(q, v);
                 });
                 Console.WriteLine("GameServer: session {0}: {1} rolled {2}", session.NetId, ItemService.Items[it[1]]["Name"], Attrs(rolled));
+            }
+            else if (Proto.Equip.has_recast_request(msg))
+            {
+                IntPtr r = Proto.Equip.get_recast_request(msg);
+                int pos = Proto.Equip.EquipRecastRequest.get_equip_pos(r), type = Proto.Equip.EquipRecastRequest.get_bag_type(r);
+                int[] it = Find(role, type, pos);
+                if (it == null || it[3] <= 0)
+                    return;
+                JsonElement get = DailyAwardService.Config("equip_recast_get");
+                List<int[]> back = new List<int[]>();
+                foreach (var (key, by) in new[] { ("GetByQuality", it[4]), ("GetByEnchance", it[3]) })
+                    if (by < get.GetProperty(key).GetArrayLength() && get.GetProperty(key)[by].GetProperty("ItemCostCount").GetInt32() > 0)
+                        back.Add(new[] { get.GetProperty(key)[by].GetProperty("ItemCostID").GetInt32(), get.GetProperty(key)[by].GetProperty("ItemCostCount").GetInt32() });
+                if (type == 1)
+                {
+                    role.Equip.Remove(it);
+                    IntPtr sync = Proto.SyncEvent.Create();
+                    Proto.SyncEvent.set_sn(sync, role.Sn);
+                    IntPtr e = Proto.SyncEvent.add_equip(sync);
+                    Proto.SyncEvent.Equip.set_equip(e, false);
+                    Proto.SyncEvent.Equip.add_index(e, -1);
+                    Proto.SyncEvent.Equip.add_part(e, pos);
+                    session.Send(ProtoID.SyncEvent, sync);
+                    Proto.SyncEvent.Free(sync);
+                }
+                else
+                    ItemService.Take(session, it, 1);
+                foreach (int[] b in back)
+                    ItemService.GiveItem(session, b[0], b[1]);
+                Done(session, it, type, "recast into " + string.Join(", ", back.ConvertAll(b => ItemService.Items[b[0]]["Name"] + "x" + b[1])));
+            }
+            else if (Proto.Equip.has_compose_request(msg))
+            {
+                IntPtr r = Proto.Equip.get_compose_request(msg);
+                int pos = Proto.Equip.ComposeRequest.get_equip_pos(r), type = Proto.Equip.ComposeRequest.get_bag_type(r);
+                int[] it = Find(role, type, pos);
+                Match cost = it == null ? Match.Empty : Regex.Match(ItemService.Items[it[1]]["ComposeEquipCost"], "costItem=\"(\\d+)\" costCount=\"(\\d+)\"");
+                if (!cost.Success || !Pay(session, 0, int.Parse(cost.Groups[1].Value), int.Parse(cost.Groups[2].Value),
+                        i => role.Bag.Find(x => x[1] == int.Parse(cost.Groups[1].Value))?[0] ?? -1, 1))
+                    return;
+                int from = it[1];
+                it[1] = int.Parse(ItemService.Items[from]["ComposeEquipId"]);
+                Send(session, Proto.Equip.SUB_EQUIP_COMPOSE_ATTR, m =>
+                {
+                    IntPtr c = Proto.Equip.get_compose_result(m);
+                    Native.set_equip_pos(c, pos);
+                    Native.set_bag_type(c, type);
+                    Native.set_item_id(c, it[1]);
+                });
+                Done(session, it, type, "composed from " + ItemService.Items[from]["Name"]);
             }
             else if (Proto.Equip.has_random_confirm_request(msg))
             {
@@ -210,6 +263,16 @@ namespace GameServer
         static string Attrs(int[] a)
         {
             return string.Join(", ", Array.ConvertAll(a, v => (v >> 24) + ":" + (v & 0xFFFFFF)));
+        }
+
+        static class Native
+        {
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_equip_pos", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_equip_pos(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_bag_type(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_Equip_ComposeResult_set_item_id", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_item_id(IntPtr obj, int val);
         }
 
         static void Done(Session session, int[] it, int type, string what)
