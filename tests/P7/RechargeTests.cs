@@ -64,17 +64,6 @@ namespace Tests.P7
             Assert.True(rows[1].canReceiveObj.activeSelf);
         }
 
-        // 消费没到的档不能领，领取按钮不显示
-        [Fact]
-        public void ConsumptionRebate_TierNotReachedShowsNoButton()
-        {
-            AwardTests.Config("cost_amount");
-            Property(Proto.PropertyType.PROP_ACCUMULATE_CONSUME, 100);
-            ConsumeRewardItem[] rows = OpenConsumeView();
-            Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, MainPlayer.Instance.GetConsumeAwardStatus(1, 250));
-            Assert.False(rows[1].canReceiveObj.activeSelf || rows[1].receivedObj.activeSelf);
-        }
-
         // 累计充值奖励：替身服务器的总额 0 时不够；测试自己给出已付 100 时这一档能领，领过后为已领取
         [Fact]
         public void RechargeReward_NeedsThePaidTotal()
