@@ -10,7 +10,7 @@
 //                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
 //   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
 //   send PATH METHOD [ARG] SendMessage(METHOD[, ARG]) to the GameObject at PATH, as a button wired in a scene
-//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number or text
+//                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: a number, true/false or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
 //   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
@@ -139,7 +139,7 @@ static class Program
                     if (m.Length == 1)
                         go.SendMessage(m[0], SendMessageOptions.RequireReceiver);
                     else
-                        go.SendMessage(m[0], int.TryParse(m[1], out int n) ? n : m[1], SendMessageOptions.RequireReceiver);
+                        go.SendMessage(m[0], int.TryParse(m[1], out int n) ? n : bool.TryParse(m[1], out bool b) ? b : (object)m[1], SendMessageOptions.RequireReceiver);
                     return Done;
                 }
                 break;

@@ -37,5 +37,7 @@ namespace GameServer
         public int AchievePoint;
         public List<int[]> Toys = new List<int[]>();    // 宠物 (序号为位置, 放走的为 null): {宠物refid, 等级, 经验}
         public int ToySelect = -1;                      // 出战的宠物
+        public List<int[]> Souls = new List<int[]>();   // 战魂 (0 为主战魂): {战魂refid, 等级, 绑定的炼阵位置 (-1 没有)}
+        public List<int> Deploys = new List<int>();     // 开了的炼阵位置 (SoulDeploy.txt DeployPos)
     }
 }

@@ -155,6 +155,9 @@ namespace GameServer
                 role.Bag.Add(new[] { role.Bag.Count, 20101, 1 });      // 技能重置符 (Misc.txt 3)
                 role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
                 role.Toys.Add(new[] { 2, 1, 0 });
+                role.Souls.Add(new[] { 1, 1, -1 });                     // 战魂 青龙、白虎 (Soul.txt), 炼阵位置 0
+                role.Souls.Add(new[] { 2, 1, -1 });
+                role.Deploys.Add(0);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -296,6 +299,7 @@ namespace GameServer
                 ServerProto.ExtData.add_shortcut(ext, refid);
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
+            SoulService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
 

@@ -58,7 +58,7 @@ namespace GameServer
             }
             if (DailyAwardService.OnMisc(session, msg))
                 return;
-            if (GrowthService.Answers(msg) || QueryService.Answers(msg))
+            if (GrowthService.Answers(msg) || QueryService.Answers(msg) || SoulService.Answers(msg))
                 return;
             Console.WriteLine("GameServer: session {0}: Misc request without an answer here", session.NetId);
         }

@@ -38,6 +38,7 @@ namespace GameServer
             new GrowthService(this);
             new PetService(this);
             new QueryService(this);
+            new SoulService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -21,7 +21,7 @@ namespace Tests.P8
                 EngineLoop.RegisterPrefabScript(row.Split(':')[0], row.Split(':')[1]);
         }
 
-        static string Data(string relative)
+        internal static string Data(string relative)
         {
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))

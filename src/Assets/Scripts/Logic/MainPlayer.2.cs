@@ -26,6 +26,7 @@ partial class MainPlayer : ClientRole
         StorehouseReadAll(DBPlayer.get_storehouse(ptr));
         ClothesStoreReadAll(DBPlayer.get_clothes_store(ptr));
         SkillReadAll(DBPlayer.get_skill(ptr));
+        SoulReadAll(DBPlayer.get_soul(ptr));
         BuffReadAll(DBPlayer.get_buff(ptr));
         QuestReadAll(DBPlayer.get_quest(ptr));
         ReadExtData(DBPlayer.get_ext(ptr));
