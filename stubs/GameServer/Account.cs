@@ -24,9 +24,19 @@ namespace GameServer
         public int Hp = 100;
         public int State;                               // 状态位 (死亡 0x20)
         public int BagSize = 60;
-        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量}
+        public List<int[]> Bag = new List<int[]>();     // 背包: {格子, 物品refid, 数量, 星级, 品质, 随机属性 x3} (ItemService.NewItem)
+        public List<int[]> Equip = new List<int[]>();   // 身上的装备: 格子为装备位 (IK3)
+        public List<int[]> Store = new List<int[]>();   // 仓库
+        public int StoreSize = 16;
+        public int Money;                               // 银两
+        public int Ingot;                               // 元宝 (点券)
+        public int Exp;
         public List<int> Skills = new List<int>();      // 技能refid (1级)
         public List<int> ShortCuts = new List<int>();   // 快捷栏 (主界面技能按钮 0-3): 技能refid
+        public List<int> GuideFlags = new List<int>();  // 新手引导标记: 每个 int 32 位 (同 ExtData.guide_flag)
+        public int Fight = 100;                         // 战斗力 (排行榜、竞技场按它定胜负)
+        public string Group = "";                       // 帮派名
+        public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
         public int SkillPoint = 1;                      // 未用的技能点 (共有等级数那么多)
         public Dictionary<int, int> SkillLevels = new Dictionary<int, int>();  // 升过级的技能: refid -> 等级
@@ -38,6 +48,6 @@ namespace GameServer
         public List<int[]> Toys = new List<int[]>();    // 宠物 (序号为位置, 放走的为 null): {宠物refid, 等级, 经验}
         public int ToySelect = -1;                      // 出战的宠物
         public List<int[]> Souls = new List<int[]>();   // 战魂 (0 为主战魂): {战魂refid, 等级, 绑定的炼阵位置 (-1 没有)}
-        public List<int> Deploys = new List<int>();     // 开了的炼阵位置 (SoulDeploy.txt DeployPos)
+        public List<int[]> Deploys = new List<int[]>(); // 开了的炼阵位置: {位置 (SoulDeploy.txt DeployPos), 阶, 灵力}
     }
 }

@@ -19,7 +19,10 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
+        public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
+        public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
         internal List<Session> Sessions { get { return sessions_; } }
@@ -32,13 +35,26 @@ namespace GameServer
             new SkillService(this);
             new RenameService(this);
             new QuestService(this);
+            new ActivityService(this);
+            new MoveService(this);
             new DailyAwardService(this);
             new ChatService(this);
             new MiniGameService(this);
+            new RechargeService(this);
+            new ItemService(this);
             new GrowthService(this);
+            new RelationService(this);
+            new MailService(this);
+            new RankService(this);
+            new ArenaService(this);
+            new EquipService(this);
             new PetService(this);
             new QueryService(this);
             new SoulService(this);
+            new TeamService(this);
+            new GuildService(this);
+            new DungeonService(this);
+            new GuideService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
@@ -102,6 +118,11 @@ namespace GameServer
             Thread t = new Thread(AcceptLoop);
             t.IsBackground = true;
             t.Start();
+        }
+
+        internal void StopListening()
+        {
+            listener_.Stop();
         }
 
         public void Stop()

@@ -527,18 +527,45 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
+                // before the prefab's own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
-                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
+                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                    if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
+                        MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
                 }
+                Type t = FindType(PrefabScriptName(name));
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
                 if (main != null)
                     FillBlanks(main, 1);
+                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab)
+                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+                {
+                    if (!kv.Key.StartsWith(name + "/") || !kv.Value.StartsWith("@"))
+                        continue;
+                    string rel = kv.Key.Substring(name.Length + 1);
+                    int slash = rel.LastIndexOf('/');
+                    GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
+                    GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
+                    foreach (Component c in owner.m_Components)
+                    {
+                        FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (f == null)
+                            continue;
+                        // the blank the field had is not part of the prefab (its scripts would run)
+                        GameObject old = f.GetValue(c) is Component oc ? oc.gameObject : f.GetValue(c) as GameObject;
+                        if (old != null && old.m_Transform.m_Parent == owner.m_Transform && old != to)
+                        {
+                            owner.m_Transform.m_Children.Remove(old.m_Transform);
+                            old.m_Transform.m_Parent = null;
+                        }
+                        f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
+                    }
+                }
                 return go;
             }
             finally
@@ -596,11 +623,20 @@ namespace UnityEngine.StandIn
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && (v == null || ((System.Collections.IList)v).Count == 0))
                     {
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
                         System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
-                        if (IsBlankable(ft.GetGenericArguments()[0]))       // a list, like an array, takes the registered children field0, field1, ...
-                            foreach (object o in ChildArray(c, f.Name, ft.GetGenericArguments()[0]))
-                                list.Add(o);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
                         f.SetValue(c, list);
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsBlankable(ft.GetGenericArguments()[0]))
+                    {
+                        // a list the script gives its length (the prefab's entries) keeps it, like an array
+                        System.Collections.IList l = (System.Collections.IList)v;
+                        for (int i = 0; i < l.Count; i++)
+                            if (l[i] == null)
+                                l[i] = Blank(c, f.Name + i, ft.GetGenericArguments()[0], depth);
                     }
                 }
             }
@@ -625,6 +661,11 @@ namespace UnityEngine.StandIn
 
         static object Blank(Component owner, string name, Type type, int depth)
         {
+            // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field
+            Transform placed = owner.transform.FindExisting(name);
+            object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : (object)placed.gameObject.FindComponent(type);
+            if (found != null)
+                return found;
             GameObject go = MakeBlank(owner.transform, name);
             if (type == typeof(GameObject))
                 return go;

@@ -16,7 +16,7 @@ namespace Tests.P8
                 Tests.P11.P11Scene.GameConfig("fight_value_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Souls.Add(new[] { 2, 1, -1 });
-                net.Role.Deploys.Add(0);
+                net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 MainPlayer.Instance.SendDeploySoul(1, 1);           // 位置 1 没开
                 MainPlayer.Instance.SendDeploySoul(0, 1);
                 Assert.True(P9Net.Pump(() => net.Role.Souls[1][2] == 0));
