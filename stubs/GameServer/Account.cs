@@ -49,5 +49,7 @@ namespace GameServer
         public int ToySelect = -1;                      // 出战的宠物
         public List<int[]> Souls = new List<int[]>();   // 战魂 (0 为主战魂): {战魂refid, 等级, 绑定的炼阵位置 (-1 没有)}
         public List<int[]> Deploys = new List<int[]>(); // 开了的炼阵位置: {位置 (SoulDeploy.txt DeployPos), 阶, 灵力}
+        public int WingAdvance = 1;                     // 羽翼的阶 (wing_config apprConfig)
+        public int WingStar;                            // 羽翼的星
     }
 }

@@ -158,6 +158,7 @@ namespace GameServer
                 role.Deploys.Add(new[] { 0, 1, 0 });
                 MiniGameService.OpenFunctions(role);
                 SoulService.OpenFunctions(role);
+                WingService.OpenFunctions(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);

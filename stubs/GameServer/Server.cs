@@ -51,6 +51,7 @@ namespace GameServer
             new PetService(this);
             new QueryService(this);
             new SoulService(this);
+            new WingService(this);
             new TeamService(this);
             new GuildService(this);
             new DungeonService(this);

@@ -1,0 +1,64 @@
+// Stand-in for the game server: the role's wings (ProtoID.C2SWing). The wing function is open for a new role; the wing
+// window asks for its ext data (UpdateExtData subid 1: the role's wing). A star-up (star_request) spends
+// data/gameconfig/wing_config.json's starConfig money of the current star and adds a star (star_info_update).
+using System;
+using System.Text.Json;
+
+namespace GameServer
+{
+    class WingService
+    {
+        const int FUNC_WING = 138;               // 客户端 FuncOpenDefine.Func_Wing
+        const int EXT_WING = 1;                  // 客户端 EMExtType.MET_WING
+        const int PROP_MONEY = 5;
+
+        public WingService(Server server)
+        {
+            server.Register(ProtoID.UpdateExtData, OnExtData);
+            server.Register(ProtoID.C2SWing, OnWing);
+        }
+
+        // 新角色开着羽翼功能 (引导标记, 同 MiniGameService.OpenFunctions)
+        internal static void OpenFunctions(Role role)
+        {
+            while (role.GuideFlags.Count <= FUNC_WING / 32)
+                role.GuideFlags.Add(0);
+            role.GuideFlags[FUNC_WING / 32] |= 1 << (FUNC_WING % 32);
+        }
+
+        void OnExtData(Session session, IntPtr msg)
+        {
+            if (session.Role == null || Proto.UpdateExtData.get_subid(msg) != EXT_WING)
+                return;
+            IntPtr answer = Proto.UpdateExtData.Create();
+            Proto.UpdateExtData.set_subid(answer, EXT_WING);
+            IntPtr wing = Proto.UpdateExtData.get_wing_data(answer);
+            Proto.Wing.set_advance_level(wing, session.Role.WingAdvance);
+            Proto.Wing.set_star_level(wing, session.Role.WingStar);
+            session.Send(ProtoID.UpdateExtData, answer);
+            Proto.UpdateExtData.Free(answer);
+        }
+
+        void OnWing(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            if (role == null || !Proto.C2SWing.has_star_request(msg))
+                return;
+            JsonElement stars = DailyAwardService.Config("wing_config").GetProperty("starConfig");
+            int cost = role.WingStar + 1 < stars.GetArrayLength() ? stars[role.WingStar].GetProperty("money").GetInt32() : -1;
+            if (cost < 0 || role.Money < cost)
+            {
+                Console.WriteLine("GameServer: session {0}: wing star-up refused (star {1}, silver {2})", session.NetId, role.WingStar, role.Money);
+                return;
+            }
+            role.Money -= cost;
+            ItemService.SendProps(session, PROP_MONEY, role.Money);
+            role.WingStar++;
+            IntPtr answer = Proto.C2SWing.Create();
+            Proto.C2SWing.StarInfoUpdate.set_star_level(Proto.C2SWing.get_star_info_update(answer), role.WingStar);
+            session.Send(ProtoID.C2SWing, answer);
+            Proto.C2SWing.Free(answer);
+            Console.WriteLine("GameServer: session {0}: wing up to star {1}, silver left {2}", session.NetId, role.WingStar, role.Money);
+        }
+    }
+}

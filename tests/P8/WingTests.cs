@@ -1,0 +1,29 @@
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P8
+{
+    // 羽翼: 窗口要的羽翼数据 (UpdateExtData 1) 来自服务器; 升星花本星的银两 (star_info_update), 银两不够服务器不升
+    [Collection("P9")]
+    public class WingTests
+    {
+        [Fact]
+        public void StarUp_SpendsTheStarsSilver_RefusedWithoutIt()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Money = 2000;
+                bool got = false;
+                MainPlayer.Instance.TryGetExtData((int)EMExtType.MET_WING, () => got = true);
+                Assert.True(P9Net.Pump(() => got));
+
+                MainPlayer.Instance.SendWingStarRequest();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.wing.starLevel == 1));
+                MainPlayer.Instance.SendWingStarRequest();          // 二星要 1500, 只剩 1000
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(1, net.Role.WingStar);
+                Assert.Equal(1000, net.Role.Money);
+            }
+        }
+    }
+}
