@@ -1,6 +1,7 @@
 // Stand-in for the game server: the role's wings (ProtoID.C2SWing). The wing function is open for a new role; the wing
 // window asks for its ext data (UpdateExtData subid 1: the role's wing). A star-up (star_request) spends
-// data/gameconfig/wing_config.json's starConfig money of the current star and adds a star (star_info_update).
+// data/gameconfig/wing_config.json's starConfig money of the current star and adds a star (star_info_update); an
+// advance (advance_request) takes the advanceConfig items of the current level from the bag (advance_info_update).
 using System;
 using System.Text.Json;
 
@@ -39,10 +40,42 @@ namespace GameServer
             Proto.UpdateExtData.Free(answer);
         }
 
+        static void Advance(Session session)
+        {
+            Role role = session.Role;
+            JsonElement levels = DailyAwardService.Config("wing_config").GetProperty("advanceConfig");
+            int item = 0, count = 0;
+            if (role.WingAdvance + 1 < levels.GetArrayLength())
+            {
+                item = levels[role.WingAdvance].GetProperty("itemId").GetInt32();
+                count = levels[role.WingAdvance].GetProperty("itemCount").GetInt32();
+            }
+            int[] slot = role.Bag.Find(it => it[1] == item && it[2] >= count);
+            if (count == 0 || slot == null)
+            {
+                Console.WriteLine("GameServer: session {0}: wing advance refused (level {1})", session.NetId, role.WingAdvance);
+                return;
+            }
+            ItemService.Take(session, slot, count);
+            role.WingAdvance++;
+            IntPtr answer = Proto.C2SWing.Create();
+            Proto.C2SWing.AdvanceInfoUpdate.set_advance_level(Proto.C2SWing.get_advance_info_update(answer), role.WingAdvance);
+            session.Send(ProtoID.C2SWing, answer);
+            Proto.C2SWing.Free(answer);
+            Console.WriteLine("GameServer: session {0}: wing advances to level {1} for item {2} x{3}", session.NetId, role.WingAdvance, item, count);
+        }
+
         void OnWing(Session session, IntPtr msg)
         {
             Role role = session.Role;
-            if (role == null || !Proto.C2SWing.has_star_request(msg))
+            if (role == null)
+                return;
+            if (Proto.C2SWing.has_advance_request(msg))
+            {
+                Advance(session);
+                return;
+            }
+            if (!Proto.C2SWing.has_star_request(msg))
                 return;
             JsonElement stars = DailyAwardService.Config("wing_config").GetProperty("starConfig");
             int cost = role.WingStar + 1 < stars.GetArrayLength() ? stars[role.WingStar].GetProperty("money").GetInt32() : -1;

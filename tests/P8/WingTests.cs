@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.P8
 {
-    // 羽翼: 窗口要的羽翼数据 (UpdateExtData 1) 来自服务器; 升星花本星的银两 (star_info_update), 银两不够服务器不升
+    // 羽翼: 窗口要的羽翼数据 (UpdateExtData 1) 来自服务器; 升星花本星的银两, 银两不够服务器不升; 进阶用本阶的物品
     [Collection("P9")]
     public class WingTests
     {
@@ -23,6 +23,11 @@ namespace Tests.P8
                 P9Net.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.WingStar);
                 Assert.Equal(1000, net.Role.Money);
+
+                net.Role.Bag.Add(GameServer.ItemService.NewItem(0, 20001, 5));    // 进阶: 用掉一阶的 5 个强化石
+                MainPlayer.Instance.SendWingAdvanceRequest();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.wing.advanceLevel == 2));
+                Assert.Empty(net.Role.Bag);
             }
         }
     }
