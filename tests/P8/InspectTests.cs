@@ -1,5 +1,4 @@
 using Tests.P9;
-using UnityEngine;
 using Xunit;
 
 namespace Tests.P8
@@ -18,10 +17,9 @@ namespace Tests.P8
                 Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
                 Assert.Equal(35, QueryPlayer.GetInstance().level_);
 
-                GameObject go = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.LOOK_PLAYER_PROPERTY);
-                go.GetComponent<LookPlayerProperty>().SetBaseProperty(QueryPlayer.GetInstance());
-                Assert.Equal("吕布", go.GetComponent<LookPlayerProperty>().MPname.text);
-                Assert.Equal("等级：35", go.GetComponent<LookPlayerProperty>().MPlevel.text);
+                LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();     // 回答打开查看属性页
+                Assert.Equal("吕布", page.MPname.text);
+                Assert.Equal("等级：35", page.MPlevel.text);
             }
         }
     }
