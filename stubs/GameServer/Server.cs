@@ -50,6 +50,8 @@ namespace GameServer
             new EquipService(this);
             new PetService(this);
             new QueryService(this);
+            new SoulService(this);
+            new WingService(this);
             new TeamService(this);
             new GuildService(this);
             new DungeonService(this);
