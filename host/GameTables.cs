@@ -49,6 +49,7 @@ public static class GameTables
         ("Chat", "ChatUI"),
         ("Chat/ChatPrivateObj", "ChatPrivateObj"),
         ("InterActive/FriendSubwndMgr", "FriendSubwndMgr"),
+        ("CountryUI/SpecialUI", "SpecialUI"),
         ("InterActive/mailWnd_/mailContent_", "MailContent"),
         ("InterActive/mailWnd_/mailBox_", "MailBox"),
         ("InterActive/mailWnd_", "MailController"),

@@ -76,7 +76,7 @@ namespace GameServer
                          : name.Length == 0 || guilds_.Exists(g => g.Name == name) ? GROUP_NAME_REPEAT : 0;
                 if (code != 0)
                 {
-                    TeamService.Refuse(session, "create guild " + name, code, null);
+                    TeamService.Tell(session, "create guild " + name + " refused", code, null);
                     return;
                 }
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);

@@ -37,6 +37,7 @@ namespace GameServer
             new MailService(this);
             new TeamService(this);
             new GuildService(this);
+            new CountryService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -50,7 +50,7 @@ namespace GameServer
                 Role other = OnlineRoles.Find(server_, r => r.Name == name);
                 if (other == null || !OnlineRoles.IsOnline(server_, other))
                 {
-                    Refuse(session, "invite " + name, 0, name + " 不在线");
+                    Tell(session, "invite " + name + " refused", 0, name + " 不在线");
                     return;
                 }
                 if (team != null && team.Captain != me.Sn)
@@ -61,7 +61,7 @@ namespace GameServer
                     code = OBJECT_BE_IN_TEAM;
                 if (code != 0)
                 {
-                    Refuse(session, "invite " + name, code, null);
+                    Tell(session, "invite " + name + " refused", code, null);
                     return;
                 }
                 List<Role> joined = new List<Role> { other };
@@ -77,7 +77,7 @@ namespace GameServer
             }
             if (team == null)
             {
-                Refuse(session, "team request", SELF_NOT_IN_TEAM, null);
+                Tell(session, "team request refused", SELF_NOT_IN_TEAM, null);
                 return;
             }
             IntPtr answer = Proto.Team.Create();
@@ -90,7 +90,7 @@ namespace GameServer
                 if (code != 0)
                 {
                     Proto.Team.Free(answer);
-                    Refuse(session, kick ? "kick " + sn : "captain " + sn, code, null);
+                    Tell(session, (kick ? "kick " : "captain ") + sn + " refused", code, null);
                     return;
                 }
                 if (kick)
@@ -167,7 +167,7 @@ namespace GameServer
             Proto.Team.Free(msg);
         }
 
-        internal static void Refuse(Session session, string what, int code, string text)
+        internal static void Tell(Session session, string what, int code, string text)
         {
             IntPtr gm = Proto.GameMessage.Create();
             Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
@@ -177,7 +177,7 @@ namespace GameServer
                 Proto.GameMessage.set_str(gm, text);
             session.Send(ProtoID.GameMessage, gm);
             Proto.GameMessage.Free(gm);
-            Console.WriteLine("GameServer: session {0}: {1} refused: message code {2} {3}", session.NetId, what, code, text);
+            Console.WriteLine("GameServer: session {0}: {1}: message code {2} {3}", session.NetId, what, code, text);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
             EngineLoop.RegisterPrefabScript("Creategroup", "CreateGroupView");
             EngineLoop.RegisterPrefabScript("Group", "GroupView");
+            EngineLoop.RegisterPrefabScript("CountryUI/SpecialUI", "SpecialUI");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
@@ -71,6 +72,12 @@ namespace Tests.P9
         public static T Find<T>() where T : UnityEngine.Object
         {
             return UnityEngine.Object.FindObjectOfType<T>();
+        }
+
+        // 服务器提示的飘字
+        public static string Toast()
+        {
+            return GameMessgeUI.instance_ != null ? GameMessgeUI.instance_.Gameinfos.Info.text : null;
         }
 
         public void Dispose()
