@@ -527,15 +527,44 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                Type t = FindType(PrefabScriptName(name));
-                if (t != null && CanAdd(t))
-                    AddComponent(go, t, 1);
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script)
+                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
+                // before the prefab's own script so that its List fields find them
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
-                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value) : null;
+                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
                     if (ct != null && CanAdd(ct))
                         AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                    if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
+                        MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
+                }
+                Type t = FindType(PrefabScriptName(name));
+                Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
+                // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
+                if (main != null)
+                    FillBlanks(main, 1);
+                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab)
+                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+                {
+                    if (!kv.Key.StartsWith(name + "/") || !kv.Value.StartsWith("@"))
+                        continue;
+                    string rel = kv.Key.Substring(name.Length + 1);
+                    int slash = rel.LastIndexOf('/');
+                    GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
+                    GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
+                    foreach (Component c in owner.m_Components)
+                    {
+                        FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (f == null)
+                            continue;
+                        // the blank the field had is not part of the prefab (its scripts would run)
+                        GameObject old = f.GetValue(c) is Component oc ? oc.gameObject : f.GetValue(c) as GameObject;
+                        if (old != null && old.m_Transform.m_Parent == owner.m_Transform && old != to)
+                        {
+                            owner.m_Transform.m_Children.Remove(old.m_Transform);
+                            old.m_Transform.m_Parent = null;
+                        }
+                        f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
+                    }
                 }
                 return go;
             }
@@ -562,7 +591,7 @@ namespace UnityEngine.StandIn
 
         static void FillBlanks(Component c, int depth)
         {
-            if (depth > 2)
+            if (depth > 3)
                 return;
             for (Type t = c.GetType(); t != null && IsGameType(t); t = t.BaseType)
             {
@@ -585,19 +614,44 @@ namespace UnityEngine.StandIn
                     else if (ft.IsArray && IsBlankable(ft.GetElementType()))
                     {
                         Array a = (Array)v;
-                        if (a == null)
-                            f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        if (a == null || a.Length == 0)
+                            f.SetValue(c, ChildArray(c, f.Name, ft.GetElementType()));
                         else
                             for (int i = 0; i < a.Length; i++)
                                 if (a.GetValue(i) == null)
                                     a.SetValue(Blank(c, f.Name + i, ft.GetElementType(), depth), i);
                     }
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && v == null)
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && (v == null || ((System.Collections.IList)v).Count == 0))
                     {
-                        f.SetValue(c, Activator.CreateInstance(ft));
+                        // a List of objects or components holds the children named after it (FieldName0, FieldName1, ...)
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        Type et = ft.GetGenericArguments()[0];
+                        for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                        f.SetValue(c, list);
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsBlankable(ft.GetGenericArguments()[0]))
+                    {
+                        // a list the script gives its length (the prefab's entries) keeps it, like an array
+                        System.Collections.IList l = (System.Collections.IList)v;
+                        for (int i = 0; i < l.Count; i++)
+                            if (l[i] == null)
+                                l[i] = Blank(c, f.Name + i, ft.GetGenericArguments()[0], depth);
                     }
                 }
             }
+        }
+
+        // the children named name0, name1, ... (their object, or their component of the element type)
+        static Array ChildArray(Component c, string name, Type et)
+        {
+            List<object> items = new List<object>();
+            for (Transform ch; (ch = c.m_GameObject.m_Transform.FindExisting(name + items.Count)) != null; )
+                items.Add(et == typeof(GameObject) ? ch.gameObject : et == typeof(Transform) ? ch : ch.gameObject.FindComponent(et));
+            Array a = Array.CreateInstance(et, items.Count);
+            for (int i = 0; i < items.Count; i++)
+                a.SetValue(items[i], i);
+            return a;
         }
 
         static bool IsBlankable(Type t)
