@@ -3,6 +3,8 @@
 // sn or name puts the role in one list (leaving the other): a name no role has is NotFound, the role itself or a role
 // already in that list AlreadyIn, a 21st entry ListFull; a kept-online role added as a friend adds the player back
 // (BacameFriend). Delete takes a role out of the list; Info answers a role's digest by name (NotFound otherwise).
+// A month card given to a friend (C2SActivity monthcard_presented) is a paid thing: the giver's month-card score comes
+// from his recharge total, which stays 0 (WEALTH_NOT_ENOUGH) unless a test sets it (PRESENTE_MONTHCARD_SUCCESS).
 using System;
 using System.Collections.Generic;
 
@@ -20,6 +22,17 @@ namespace GameServer
         {
             server_ = server;
             server.Register(ProtoID.Relation, OnRelation);
+            server.Register(ProtoID.C2SActivity, OnMonthCard);
+        }
+
+        void OnMonthCard(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.C2SActivity.has_monthcard_presented(msg))
+                return;
+            int sn = Proto.C2SActivity.MonthCardPresented.get_sn(Proto.C2SActivity.get_monthcard_presented(msg));
+            RechargeService.Purse purse;
+            bool paid = RechargeService.Purses.TryGetValue(session.Role, out purse) && purse.Paid > 0;
+            DailyAwardService.Tell(session, paid ? StrDef.PRESENTE_MONTHCARD_SUCCESS : StrDef.WEALTH_NOT_ENOUGH, "month card to " + sn);
         }
 
         Dictionary<int, int> Of(Role role)

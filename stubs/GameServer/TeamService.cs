@@ -167,17 +167,20 @@ namespace GameServer
             Proto.Team.Free(msg);
         }
 
+        // 一句提示: 有 code 时同 DailyAwardService.Tell, 否则是文字
         internal static void Tell(Session session, string what, int code, string text)
         {
+            if (code != 0)
+            {
+                DailyAwardService.Tell(session, code, what);
+                return;
+            }
             IntPtr gm = Proto.GameMessage.Create();
             Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
-            if (code != 0)
-                Proto.GameMessage.set_code(gm, code);
-            else
-                Proto.GameMessage.set_str(gm, text);
+            Proto.GameMessage.set_str(gm, text);
             session.Send(ProtoID.GameMessage, gm);
             Proto.GameMessage.Free(gm);
-            Console.WriteLine("GameServer: session {0}: {1}: message code {2} {3}", session.NetId, what, code, text);
+            Console.WriteLine("GameServer: session {0}: {1}: {2}", session.NetId, what, text);
         }
     }
 }

@@ -53,5 +53,16 @@ namespace Tests.P9
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == 0));
             }
         }
+
+        // 赠送月卡是付费的东西: 月卡积分来自充值, 替身服务器的充值总额是 0, 拒绝
+        [Fact]
+        public void MonthCardGift_Unpaid_Refused()
+        {
+            using (new P9Net())
+            {
+                ActivityData.Instance.MonthCardPresented(50001);
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "财富值不足"));
+            }
+        }
     }
 }
