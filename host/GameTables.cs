@@ -59,6 +59,7 @@ public static class GameTables
         ("Chat", "ChatUI"),
         ("Chat/ChatPrivateObj", "ChatPrivateObj"),
         ("InterActive/FriendSubwndMgr", "FriendSubwndMgr"),
+        ("Group/TaskView", "GroupTaskUI"),
         ("CountryUI/SpecialUI", "SpecialUI"),
         ("InterActive/mailWnd_/mailContent_", "MailContent"),
         ("InterActive/mailWnd_/mailBox_", "MailBox"),

@@ -3,7 +3,8 @@
 // guild list. Creating checks level, an empty or taken name (GameMessage HAS_GROUP / GROUP_NAME_REPEAT / LEVEL_NOT_ENOUGH),
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
-// (GroupSync add_member) or refuses it.
+// (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
+// submitted once its kills are done (SubmitQuestResult otherwise).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,6 +36,7 @@ namespace GameServer
         {
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
+            server.Register(ProtoID.C2SQuest, OnQuestSubmit);
             server.Connected += SendConfig;
             string path = Path.Combine(AppContext.BaseDirectory, "online.txt");
             foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
@@ -53,8 +55,32 @@ namespace GameServer
             Proto.KeyValue.set_key(kv, "groupConfig");
             Proto.KeyValue.set_value(kv, "{\"Level\":" + CREATE_LEVEL + ",\"NeedMoney\":" + CREATE_MONEY +
                 ",\"effect\":[{\"GroupLevel\":1,\"MemberNumber\":20,\"LevelupMoney\":5000},{\"GroupLevel\":2,\"MemberNumber\":30,\"LevelupMoney\":10000}]}");
+            kv = Proto.FixGameConfig.add_modify_misc_config(config);
+            Proto.KeyValue.set_key(kv, "group_quest_config");
+            Proto.KeyValue.set_value(kv, "{\"CompleteAmount\":20,\"ExpTimes\":[],\"GroupContributionTimes\":[],\"GroupMoneyTimes\":[]}");
             session.Send(ProtoID.FixGameConfig, config);
             Proto.FixGameConfig.Free(config);
+        }
+
+        // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉
+        void OnQuestSubmit(Session session, IntPtr msg)
+        {
+            if (session.Role == null || Proto.C2SQuest.get_action(msg) != (int)Proto.C2SQuest.Action.Submit)
+                return;
+            int questId = Proto.C2SQuest.get_quest_id(msg);
+            int[] cond;
+            int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
+                      : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;
+            if (error == 0)
+                session.Role.Quests.Remove(questId);
+            IntPtr answer = Proto.C2SQuest.Create();
+            Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
+            Proto.C2SQuest.set_error(answer, error);
+            Proto.C2SQuest.set_quest_id(answer, questId);
+            Proto.C2SQuest.set_npc_sn(answer, Proto.C2SQuest.get_npc_sn(msg));
+            session.Send(ProtoID.C2SQuest, answer);
+            Proto.C2SQuest.Free(answer);
+            Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
         }
 
         Guild GuildOf(Role role)

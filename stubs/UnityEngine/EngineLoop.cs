@@ -606,7 +606,7 @@ namespace UnityEngine.StandIn
                         if (v == null)
                             f.SetValue(c, "");
                     }
-                    else if (IsBlankable(ft))
+                    else if (IsBlankable(ft) && ft != c.GetType())      // a field of the script's own type stays unset
                     {
                         if (v == null || ((Object)v).m_Destroyed)
                             f.SetValue(c, Blank(c, f.Name, ft, depth));

@@ -55,5 +55,36 @@ namespace Tests.P9
                 Global.config.groupConfig.Level = 1;
             }
         }
+
+        // 任务页的接取、交付按钮发的请求 (测试里的主角 0 级, 绕过客户端的等级自检)
+        static void Send(Proto.C2SQuest.Action action)
+        {
+            using (MsgPacket.Quest msg = new MsgPacket.Quest(action))
+            {
+                msg.SetNpcSN(-1);
+                msg.SetQuestId(21);
+                msg.Send();
+            }
+        }
+
+        // 帮会任务: 接取后杀够了才能交付 (服务器回 任务尚未完成), 击杀之后交付完成
+        [Fact]
+        public void GuildTask_SubmittedOnlyAfterItsKill()
+        {
+            using (P9Net net = new P9Net())
+            {
+                Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+                Send(Proto.C2SQuest.Action.Accept);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+                Send(Proto.C2SQuest.Action.Submit);
+                P9Net.Pump(() => false, 20);
+                Assert.True(MainPlayer.Instance.IsQuestAlreadyAccepted(21));
+
+                GameServer.QuestService.OnPing(net.Session);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
+                Send(Proto.C2SQuest.Action.Submit);
+                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+            }
+        }
     }
 }

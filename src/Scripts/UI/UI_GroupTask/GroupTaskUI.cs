@@ -111,6 +111,7 @@ class GroupTaskUI : MonoBehaviour
     }
     void UpdateBtnsShow(string states)
     {
+        LOG.Trace("GroupTaskUI: {0} {1}", curQuestReference_.Name, states);
         switch (states)
         {
             case "UnAccpect":
