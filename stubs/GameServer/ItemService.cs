@@ -1,8 +1,8 @@
 // Stand-in for the game server: the role's bag, equipment and warehouse (ProtoID.C2SItem, ProtoID.StoreHouse) by the item
 // table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
 // attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
-// buy bag or warehouse cells with yuanbao (prices in data/server/gameconfig.json, the game config sent to the client).
-// A new role's starting goods and money come from here too.
+// buy bag or warehouse cells with yuanbao (prices in data/gameconfig/quick_buygrids_config.json, the game config sent to the client).
+// Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt. A new role's starting goods and money come from here too.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -20,21 +20,19 @@ namespace GameServer
         const int HAS_IQE = 2;                                   // Proto.FLAG: 物品带星级、品质、随机属性
 
         public static readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
-        public static JsonElement Config;                        // 游戏配置 (FixGameConfig 的各节)
 
         public ItemService(Server server)
         {
             server.Register(ProtoID.C2SItem, OnItem);
             server.Register(ProtoID.StoreHouse, OnStoreHouse);
+            server.Register(ProtoID.Product, OnProduct);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Item.txt"))
                 Items[int.Parse(row["ID"])] = row;
-            using (JsonDocument doc = JsonDocument.Parse(System.IO.File.ReadAllText(Server.FindDataFile("server/gameconfig.json"))))
-                Config = doc.RootElement.Clone();
         }
 
         public static int Conf(string section, string key)
         {
-            return Config.GetProperty(section).GetProperty(key).GetInt32();
+            return DailyAwardService.Config(section).GetProperty(key).GetInt32();
         }
 
         static int Col(int refid, string col)
@@ -87,21 +85,13 @@ namespace GameServer
         public static void WriteBase(IntPtr b, Role role)
         {
             Native.set_storehouse_size(b, role.StoreSize);
-            Native.set_fight_value(b, Stats(role)[2]);
+            role.Fight = Stats(role)[2];
+            Native.set_fight_value(b, role.Fight);
         }
 
-        // 进入地图: 游戏配置 (gameconfig.json) 与元宝数
+        // 进入地图: 元宝数 (游戏配置由 DailyAwardService 发)
         public static void OnEnterWorld(Session session)
         {
-            IntPtr config = Proto.FixGameConfig.Create();
-            foreach (JsonProperty p in Config.EnumerateObject())
-            {
-                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
-                Proto.KeyValue.set_key(kv, p.Name);
-                Proto.KeyValue.set_value(kv, p.Value.GetRawText());
-            }
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
             SendIngot(session);
         }
 
@@ -125,7 +115,7 @@ namespace GameServer
                     continue;
                 foreach (Match m in Regex.Matches(row["HoldEffect"], "funcid=\"(\\d+)\" p1=\"(\\d+)\"(?: enchanceFuncId=\"1\" fp1=\"(\\d+)\")?"))
                 {
-                    int v = (int)((long)int.Parse(m.Groups[2].Value) * Config.GetProperty("equip_quality_affect").GetProperty("values")[it[4]].GetInt32() / 10000)
+                    int v = (int)((long)int.Parse(m.Groups[2].Value) * DailyAwardService.Config("equip_quality_affect").GetProperty("values")[it[4]].GetInt32() / 10000)
                         + (m.Groups[3].Success ? it[3] * int.Parse(m.Groups[3].Value) : 0);
                     if (m.Groups[1].Value == PROP_ATK.ToString())
                         s[0] += v;
@@ -152,6 +142,7 @@ namespace GameServer
         public static void SendStats(Session session)
         {
             int[] s = Stats(session.Role);
+            session.Role.Fight = s[2];
             SendProps(session, PROP_ATK, s[0], PROP_DEF, s[1], PROP_FIGHT_VALUE, s[2]);
             Console.WriteLine("GameServer: session {0}: role {1} attack {2} defence {3} fight value {4}", session.NetId, session.Role.Sn, s[0], s[1], s[2]);
         }
@@ -438,6 +429,61 @@ namespace GameServer
             SendAdd(session, store ? STOREHOUSE : BAG, it);
             Console.WriteLine("GameServer: session {0}: {1} {2} ({3}x{4}) to {5} {6}", session.NetId, store ? "store" : "fetch", it[1],
                 Items[it[1]]["Name"], it[2], store ? "warehouse" : "bag", slot);
+        }
+
+        // 合成: 材料 (MaterialList) x 次数 -> 产物 (ProductItemRef); 分解: 产物 (itemID) x 次数 -> DecompoundRef
+        void OnProduct(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            if (role == null || !Proto.Product.has_item_compound(msg))
+                return;
+            IntPtr c = Proto.Product.get_item_compound(msg);
+            bool compound = Proto.Product.ItemCompound.get_type(c) == Proto.Product.ItemCompound.Type.Compound;
+            int id = Proto.Product.ItemCompound.get_id(c), times = Proto.Product.ItemCompound.get_count(c);
+            Dictionary<string, string> row = null;
+            foreach (Dictionary<string, string> r in Server.ReadTable("res/resource/Product.txt"))
+                if (r["ID"] == id.ToString())
+                    row = r;
+            List<int[]> take = new List<int[]>(), give = new List<int[]>();
+            if (row != null)
+            {
+                take = Pairs(compound ? row["MaterialList"] : "p1=\"" + row["itemID"] + "\" p2=\"1\"");
+                give = Pairs(compound ? row["ProductItemRef"] : row["DecompoundRef"]);
+            }
+            if (times <= 0 || give.Count == 0 || take.Exists(t => Count(role, t[0]) < t[1] * times))
+            {
+                Console.WriteLine("GameServer: session {0}: {1} {2} x{3} refused", session.NetId, compound ? "compound" : "decompound", id, times);
+                return;
+            }
+            foreach (int[] t in take)
+                for (int n = t[1] * times; n > 0;)
+                {
+                    int[] it = role.Bag.Find(x => x[1] == t[0]);
+                    int k = Math.Min(n, it[2]);
+                    Take(session, it, k);
+                    n -= k;
+                }
+            foreach (int[] g in give)
+                GiveItem(session, g[0], g[1] * times);
+            Console.WriteLine("GameServer: session {0}: {1} {2} x{3}: {4} -> {5}", session.NetId, compound ? "compound" : "decompound", id, times,
+                string.Join(", ", take.ConvertAll(t => Items[t[0]]["Name"] + "x" + t[1] * times)), string.Join(", ", give.ConvertAll(g => Items[g[0]]["Name"] + "x" + g[1] * times)));
+        }
+
+        static List<int[]> Pairs(string xml)
+        {
+            List<int[]> l = new List<int[]>();
+            foreach (Match m in Regex.Matches(xml, "p1=\"(\\d+)\" p2=\"(\\d+)\""))
+                l.Add(new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) });
+            return l;
+        }
+
+        static int Count(Role role, int refid)
+        {
+            int n = 0;
+            foreach (int[] it in role.Bag)
+                if (it[1] == refid)
+                    n += it[2];
+            return n;
         }
 
         static class Native
