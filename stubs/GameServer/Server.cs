@@ -54,6 +54,7 @@ namespace GameServer
             new WingService(this);
             new TeamService(this);
             new GuildService(this);
+            new CountryService(this);
             new DungeonService(this);
             new GuideService(this);
         }
