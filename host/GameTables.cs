@@ -99,6 +99,12 @@ public static class GameTables
         ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),
         ("storyDumplicate/ChapterItems0", "ChapterInfoItem"),
         ("storyDumplicate/military/MilitaryCardBox", "MilitaryCardBox"),
+        ("EliteDumplicate/DungeonItemTemplate", "DungeonItem"),
+        ("TeamView/Rooms0", "RoomInfoItem"),
+        ("TeamView/Rooms1", "RoomInfoItem"),
+        ("TeamView/Members0", "MemberInfoItem"),
+        ("TeamView/Members1", "MemberInfoItem"),
+        ("TeamView/Members2", "MemberInfoItem"),
     };
 
     static bool s_Registered;

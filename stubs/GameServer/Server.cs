@@ -34,6 +34,7 @@ namespace GameServer
             new RankService(this);
             new ArenaService(this);
             new DungeonService(this);
+            new RoomService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

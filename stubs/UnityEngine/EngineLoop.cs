@@ -613,6 +613,11 @@ namespace UnityEngine.StandIn
 
         static object Blank(Component owner, string name, Type type, int depth)
         {
+            // a child of that name that a prefab row gave a script (host/GameTables.cs "Prefab/Child")
+            Transform ex = owner.transform.FindExisting(name);
+            Component exc = ex == null || type == typeof(GameObject) || type == typeof(Transform) ? null : ex.gameObject.FindComponent(type);
+            if (ex != null && (exc != null || (type == typeof(GameObject) && ex.gameObject.m_Components.Count > 1)))
+                return exc != null ? exc : (object)ex.gameObject;
             GameObject go = MakeBlank(owner.transform, name);
             if (type == typeof(GameObject))
                 return go;

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 namespace Tests.P10
@@ -9,10 +7,7 @@ namespace Tests.P10
     {
         static P10Server Start()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            Global.mapr_mgr.ReloadDataFromMem(File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
+            P10Server.LoadMaps();
             P10Server server = new P10Server();
             World.ShowPlayer();
             Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));

@@ -22,7 +22,11 @@ namespace Tests.P10
             EngineLoop.RegisterPrefabScript("storyDumplicate", "StoryDumplicate");
             EngineLoop.RegisterPrefabScript("storyDumplicate/ChapterItems0", "ChapterInfoItem");
             for (int i = 0; i < 3; i++)
+            {
                 EngineLoop.RegisterPrefabScript("OfflineArena/MatchList" + i, "OfflineArenaMatchItem");
+                EngineLoop.RegisterPrefabScript("TeamView/Members" + i, "MemberInfoItem");
+                EngineLoop.RegisterPrefabScript("TeamView/Rooms" + i, "RoomInfoItem");
+            }
         }
 
         public P10Server()
@@ -49,6 +53,15 @@ namespace Tests.P10
         static void Assert(bool ok)
         {
             if (!ok) throw new InvalidOperationException("no connection");
+        }
+
+        // 地图表 (剧情、精英副本的行)
+        public static void LoadMaps()
+        {
+            System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(AppContext.BaseDirectory);
+            while (!System.IO.Directory.Exists(System.IO.Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            Global.mapr_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(System.IO.Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
         }
 
         public static bool Pump(Func<bool> done, int frames = 300)

@@ -7,6 +7,9 @@ public class TeamView : MonoBehaviour
 {
     public static TeamView Instance = null;
 
+    public RoomInfoItem[] Rooms = new RoomInfoItem[2];        // 每行四个队伍
+    public MemberInfoItem[] Members = new MemberInfoItem[3];
+
     /// <summary>
     /// 当前的精英副本
     /// </summary>
@@ -37,6 +40,50 @@ public class TeamView : MonoBehaviour
     public void HandleInvite()
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GROUP_INVITE_UI, false);
+    }
+
+    // 关闭按钮：离开所在的队伍
+    public void OnClose()
+    {
+        if (EliteDungeonData.IsSelfInTeam())
+            MainPlayer.Instance.ExitDungeonRoom(MapId_);
+        gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// 创建队伍
+    /// </summary>
+    public void HandleCreate()
+    {
+        MainPlayer.Instance.CreateDungeon(-1, (short)MapId_, null);
+    }
+
+    void OnRoomList(int mapId)
+    {
+        for (int i = 0; i < Rooms.Length; i++)
+            Rooms[i].setRoomInfo(i * 4);
+    }
+
+    void OnMemberList(int mapId)
+    {
+        for (int i = 0; i < Members.Length; i++)
+            Members[i].gameObject.SetActive(i < EliteDungeonData.s_memberList.Count);
+        for (int i = 0; i < Members.Length && i < EliteDungeonData.s_memberList.Count; i++)
+            Members[i].setItemInfo(i);
+    }
+
+    void OnEnable()
+    {
+        EliteDungeonData.OnRoomList += OnRoomList;
+        EliteDungeonData.OnMemberList += OnMemberList;
+        EliteDungeonData.OnMemberExit += OnMemberList;
+    }
+
+    void OnDisable()
+    {
+        EliteDungeonData.OnRoomList -= OnRoomList;
+        EliteDungeonData.OnMemberList -= OnMemberList;
+        EliteDungeonData.OnMemberExit -= OnMemberList;
     }
 
     void Awake()

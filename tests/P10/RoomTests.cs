@@ -1,0 +1,56 @@
+using Xunit;
+
+namespace Tests.P10
+{
+    // 精英副本组队房间：替身服务器保存的队伍显示在组队窗口的房间行里，加入一个队伍后窗口显示它的队员
+    public class RoomTests
+    {
+        static TeamView Open()
+        {
+            P10Server.LoadMaps();
+            TeamView.RequestList(301);
+            Assert.True(P10Server.Pump(() => TeamView.Instance != null && TeamView.Instance.Rooms[0].teamTwo.Name.text == "吕布"));
+            return TeamView.Instance;
+        }
+
+        [Fact]
+        public void JoiningATeamShowsItsMembers()
+        {
+            using (new P10Server())
+            {
+                TeamView ui = Open();
+                Assert.Equal("关羽", ui.Rooms[0].teamOne.Name.text);
+                Assert.Equal("3/3", ui.Rooms[0].teamOne.MemberCount.text);
+                Assert.False(ui.Rooms[0].teamThree.gameObject.activeSelf);
+
+                // 满员的队伍进不去；吕布队有空位，主角成为第二名队员，不是队长，没有踢人按钮
+                ui.Rooms[0].teamOne.SendMessage("OnPress", false);
+                ui.Rooms[0].teamTwo.SendMessage("OnPress", false);
+                Assert.True(P10Server.Pump(() => ui.Members[1].Name.text == "赵云"));
+                Assert.Equal("吕布", ui.Members[0].Name.text);
+                Assert.False(ui.Members[1].ButtonClose.gameObject.activeSelf);
+                ui.OnClose();
+                Assert.True(P10Server.Pump(() => !EliteDungeonData.IsSelfInTeam()));
+            }
+        }
+
+        // 自己建的队伍：主角是队长；没有队伍的小乔在下一次 ping 时加入，队长能踢她
+        [Fact]
+        public void TheLeaderKicksTheRoleThatJoined()
+        {
+            using (new P10Server())
+            {
+                TeamView ui = Open();
+                ui.HandleCreate();
+                Assert.True(P10Server.Pump(() => EliteDungeonData.IsSelfLeader()));
+                using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
+                    ping.Send();
+                Assert.True(P10Server.Pump(() => ui.Members[1].Name.text == "小乔" && ui.Members[1].InfoView.activeSelf));
+                Assert.True(ui.Members[1].ButtonClose.gameObject.activeSelf);
+                ui.Members[1].onHandleKickOut();
+                Assert.True(P10Server.Pump(() => !ui.Members[1].InfoView.activeSelf));
+                Assert.Equal(1, EliteDungeonData.GetMemberCount());
+            }
+        }
+    }
+}
