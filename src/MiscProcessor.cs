@@ -13,8 +13,14 @@ public static class MiscProcessor
             case Proto.Misc.day_change:
                 player.OnDayChanged(Proto.Misc.DayChange.get_server_time(Proto.Misc.get_day_change(ptr)));
                 break;
+            case Proto.Misc.extend_cells:
+                player.ProcessExtendsCells(Proto.Misc.ExtendCells.get_bag_type(Proto.Misc.get_extend_cells(ptr)), Proto.Misc.ExtendCells.get_cells(Proto.Misc.get_extend_cells(ptr)));
+                break;
             case Proto.Misc.shortcut:
                 player.OnShortCut(Proto.Misc.get_shortcut(ptr));
+                break;
+            case Proto.Misc.set_enter:
+                player.OnSetEnter(Proto.Misc.get_set_enter(ptr));
                 break;
             case Proto.Misc.set_cd:
                 player.OnSetCD(Proto.Misc.get_set_cd(ptr));
@@ -75,6 +81,12 @@ public static class MiscProcessor
                 break;
             case Proto.Misc.achieve_complete:
                 player.OnAchieveUpdate(Proto.Misc.get_achieve_complete(ptr));
+                break;
+            case Proto.Misc.player_info:
+                QueryPlayer.OnQueryResult(Proto.Misc.get_player_info(ptr));
+                break;
+            case Proto.Misc.add_title:
+                player.OnAddTitle(Proto.Misc.get_add_title(ptr));
                 break;
         }
     }

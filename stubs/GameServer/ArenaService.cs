@@ -31,7 +31,7 @@ namespace GameServer
         {
             server_ = server;
             server.Register(ProtoID.C2SActivity, OnActivity);
-            ranks_.AddRange(RankService.Others);
+            ranks_.AddRange(RankService.Kept(server));
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
                 if (row["ID"] == ACT_OFFLINE_ARENA.ToString())
                     free_ = int.Parse(row["FreeEnterCount"]);
@@ -62,7 +62,7 @@ namespace GameServer
             {
                 int rank = RankOf(session.Role);
                 Send(session, Proto.C2SActivity.OfflineArenaMsg.info, st, ranks_.Skip(Math.Max(0, rank - 4)).Take(Math.Min(3, rank - 1)));
-                SendProperty(session, PROP_ARENA_REWARD, st.Reward);
+                ItemService.SendProps(session, PROP_ARENA_REWARD, st.Reward);
             }
         }
 
@@ -105,8 +105,8 @@ namespace GameServer
             int rank = RankOf(session.Role);
             if (st.Used >= free_ || target == null || RankOf(target) >= rank)
             {
-                RankService.Message(session, st.Used >= free_ ? StrDef.ENTER_COUNT_LIMIT : StrDef.INVALID_PARAMETER);
-                Console.WriteLine("GameServer: session {0}: offline arena fight {1} refused: {2}/{3} challenges used", session.NetId, sn, st.Used, free_);
+                DailyAwardService.Tell(session, st.Used >= free_ ? StrDef.ENTER_COUNT_LIMIT : StrDef.INVALID_PARAMETER,
+                    string.Format("offline arena fight {0} refused ({1}/{2} challenges used)", sn, st.Used, free_));
                 return;
             }
             st.Used++;
@@ -126,23 +126,14 @@ namespace GameServer
         {
             int rank = RankOf(session.Role);
             int[] award = DayAwards.First(a => rank <= a[0]);
-            if (st.Reward == 0 || !RankService.GiveItem(session, award[1], award[2]))
+            if (st.Reward == 0 || !ItemService.GiveItem(session, award[1], award[2]))
             {
-                Console.WriteLine("GameServer: session {0}: offline arena reward refused (pending {1})", session.NetId, st.Reward);
+                DailyAwardService.Tell(session, st.Reward == 0 ? StrDef.INVALID_PARAMETER : StrDef.AWARD_BAG_NOT_ENOUGH, "offline arena reward refused");
                 return;
             }
             st.Reward = 0;
-            SendProperty(session, PROP_ARENA_REWARD, 0);
+            ItemService.SendProps(session, PROP_ARENA_REWARD, 0);
             Console.WriteLine("GameServer: session {0}: offline arena reward of rank {1}: item {2} x{3}", session.NetId, rank, award[1], award[2]);
-        }
-
-        internal static void SendProperty(Session session, int type, int value)
-        {
-            IntPtr prop = Proto.Property.Create();
-            Proto.Property.add_type(prop, type);
-            Proto.Property.add_value(prop, value);
-            session.Send(ProtoID.Property, prop);
-            Proto.Property.Free(prop);
         }
     }
 }

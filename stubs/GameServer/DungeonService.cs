@@ -1,11 +1,12 @@
-// Stand-in for the game server: the story dungeons (Dungeon, World). At the first map load it sends the dungeon configs of
-// dungeons.json (FixGameConfig), the role's military orders (property) and its story progress (Misc story_dungeon_data); in the
-// city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
+// with the others at world entry). At the first map load it sends the role's military orders (property) and its story
+// progress (Misc story_dungeon_data); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter; the player strikes one down at each ping
 // (as the quest's monster); with the last one the dungeon is finished and its result sent; the first flipped card gives an
-// item of the map's DropItem. A raid (wipe) of a cleared dungeon spends the orders, gives the drops and starts the wipe
-// cool-down; finishing it now costs yuanbao. Leaving (World exit_dungeon) goes back to the city.
+// item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
+// the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
+// Leaving (World exit_dungeon) goes back to the city.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,7 +37,6 @@ namespace GameServer
         readonly Dictionary<int, State> states_ = new Dictionary<int, State>();
         readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
         readonly List<int> codes_ = new List<int>();
-        readonly Dictionary<string, string> configs_ = new Dictionary<string, string>();
         readonly int wipeCost_, wipeTime_, endWipeCost_;
 
         public DungeonService(Server server)
@@ -46,11 +46,9 @@ namespace GameServer
             server.Register(ProtoID.Misc, OnMisc);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
                 maps_[int.Parse(row["ID"])] = row;
-            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dungeons.json"))))
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/story_dungeon.json"))))
             {
-                foreach (JsonProperty p in doc.RootElement.EnumerateObject())
-                    configs_[p.Name] = p.Value.GetRawText();
-                JsonElement story = doc.RootElement.GetProperty("story_dungeon");
+                JsonElement story = doc.RootElement;
                 int section = 0;
                 foreach (JsonElement sec in story.GetProperty("story").EnumerateArray())
                 {
@@ -101,8 +99,16 @@ namespace GameServer
                 st.Map = 0;
                 MoveTo(session, st.Back[0], st.Back[1], st.Back[2]);
             }
-            else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card == 0)
+            else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card < 5)
             {
+                // 第一张牌免费, 之后每张 AmountTurnCard 元宝
+                int price = st.Card == 0 ? 0 : Col(st.Map, "AmountTurnCard");
+                if (session.Role.Ingot < price)
+                {
+                    DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "dungeon card refused");
+                    return;
+                }
+                session.Role.Ingot -= price;
                 int[] drop = Drops(st.Map)[st.Card++ % Drops(st.Map).Count];
                 IntPtr w = Proto.World.Create();
                 Proto.World.set_subid(w, 10);
@@ -113,29 +119,22 @@ namespace GameServer
                 Proto.World.TurnCardResult.set_vip_card(r, false);
                 session.Send(ProtoID.World, w);
                 Proto.World.Free(w);
-                Console.WriteLine("GameServer: session {0}: dungeon {1}: card turned: item {2} x{3}", session.NetId, st.Map, drop[0], drop[1]);
-                RankService.GiveItem(session, drop[0], drop[1]);
+                Console.WriteLine("GameServer: session {0}: dungeon {1}: card {2} turned ({3} yuanbao, {4} left): item {5} x{6}", session.NetId, st.Map, st.Card, price, session.Role.Ingot, drop[0], drop[1]);
+                if (price > 0)
+                    ItemService.SendIngot(session);
+                ItemService.GiveItem(session, drop[0], drop[1]);
             }
             else if (Proto.World.has_show_player(msg))
                 OnShowPlayer(session, st);
         }
 
-        // 地图载入完: 第一次发副本配置、军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
+        // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
         void OnShowPlayer(Session session, State st)
         {
             if (!st.Sent)
             {
                 st.Sent = true;
-                IntPtr config = Proto.FixGameConfig.Create();
-                foreach (KeyValuePair<string, string> kv in configs_)
-                {
-                    IntPtr p = Proto.FixGameConfig.add_modify_misc_config(config);
-                    Proto.KeyValue.set_key(p, kv.Key);
-                    Proto.KeyValue.set_value(p, kv.Value);
-                }
-                session.Send(ProtoID.FixGameConfig, config);
-                Proto.FixGameConfig.Free(config);
-                ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+                ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
             }
             if (st.Map == 0)
@@ -229,7 +228,22 @@ namespace GameServer
                 return;
             }
             else if (op == Proto.Dungeon.OpType.ImmediateWipe)
-                code = st.WipeEnd.ContainsKey(map) && st.WipeEnd[map] > DateTime.Now ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : StrDef.INVALID_PARAMETER;  // 元宝为 0
+            {
+                // 立即完成扫荡: 剩下的每 30 秒 end_wipe_cost 元宝
+                DateTime end;
+                int price = st.WipeEnd.TryGetValue(map, out end) && end > DateTime.Now ? ((int)(end - DateTime.Now).TotalMilliseconds + 29999) / 30000 * endWipeCost_ : -1;
+                if (price < 0 || session.Role.Ingot < price)
+                    code = price < 0 ? StrDef.INVALID_PARAMETER : StrDef.DUNGONE_AMOUNT_NOT_ENOUGH;
+                else
+                {
+                    session.Role.Ingot -= price;
+                    st.WipeEnd.Remove(map);
+                    ItemService.SendIngot(session);
+                    WipeCd(session, map, 0);
+                    Console.WriteLine("GameServer: session {0}: raid of dungeon {1} finished now: {2} yuanbao ({3} left)", session.NetId, map, price, session.Role.Ingot);
+                    return;
+                }
+            }
             else if (session.Role.Level < Col(map, "NeedLevelMin"))
                 code = StrDef.DUNGONE_LEVEL_NOT_ENOUGH;
             else if (index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
@@ -242,27 +256,19 @@ namespace GameServer
                 code = StrDef.MILITRARY_NOT_ENOUGH;
             if (code != 0)
             {
-                RankService.Message(session, code);
-                Console.WriteLine("GameServer: session {0}: dungeon {1} {2} refused: message code {3}", session.NetId, map, op, code);
+                DailyAwardService.Tell(session, code, string.Format("dungeon {0} {1} refused", map, op));
                 return;
             }
             st.Orders -= cost;
-            ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+            ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
             if (op == Proto.Dungeon.OpType.TimeWipe)
             {
                 st.WipeEnd[map] = DateTime.Now.AddMilliseconds(wipeTime_);
-                IntPtr misc = Proto.Misc.Create();
-                Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
-                IntPtr cd = Proto.Misc.get_set_cd(misc);
-                Proto.Misc.SetCD.set_type(cd, CD_TYPE_WIPE);
-                Proto.Misc.SetCD.set_kind(cd, map);
-                Proto.Misc.SetCD.set_cd(cd, wipeTime_);
-                session.Send(ProtoID.Misc, misc);
-                Proto.Misc.Free(misc);
+                WipeCd(session, map, wipeTime_);
                 Console.WriteLine("GameServer: session {0}: raid of dungeon {1}: {2} orders spent ({3} left), cool-down {4} ms (finishing it now: {5} yuanbao per 30 s)",
                     session.NetId, map, cost, st.Orders, wipeTime_, endWipeCost_);
                 foreach (int[] drop in Drops(map))
-                    RankService.GiveItem(session, drop[0], drop[1]);
+                    ItemService.GiveItem(session, drop[0], drop[1]);
                 return;
             }
             st.Entered[map] = entered + 1;
@@ -273,6 +279,18 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
                 session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
             MoveTo(session, map, 0, 0);
+        }
+
+        static void WipeCd(Session session, int map, int ms)
+        {
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
+            IntPtr cd = Proto.Misc.get_set_cd(misc);
+            Proto.Misc.SetCD.set_type(cd, CD_TYPE_WIPE);
+            Proto.Misc.SetCD.set_kind(cd, map);
+            Proto.Misc.SetCD.set_cd(cd, ms);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
         }
 
         // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成

@@ -15,11 +15,14 @@ namespace GameServer
         readonly Dictionary<int, int> max_ = new Dictionary<int, int>();
         readonly HashSet<Role> kicked_ = new HashSet<Role>();                                               // 被踢的不再来
 
+        readonly Server server_;
+
         public RoomService(Server server)
         {
+            server_ = server;
             server.Register(ProtoID.TeamDungeon, OnTeamDungeon);
             server.Register(ProtoID.Misc, OnMisc);
-            Role[] kept = RankService.Others.ToArray();
+            Role[] kept = RankService.Kept(server).ToArray();
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
             {
                 int max;
@@ -103,8 +106,7 @@ namespace GameServer
             }
             if (code != 0)
             {
-                RankService.Message(session, code);
-                Console.WriteLine("GameServer: session {0}: team dungeon {1} {2} refused: message code {3}", session.NetId, map, type, code);
+                DailyAwardService.Tell(session, code, string.Format("team dungeon {0} {1} refused", map, type));
                 return;
             }
             if (mine != null)
@@ -150,7 +152,7 @@ namespace GameServer
             foreach (KeyValuePair<int, List<List<Role>>> kv in rooms_)
             {
                 List<Role> mine = kv.Value.Find(t => t[0] == session.Role && t.Count < max_[kv.Key]);
-                Role free = mine == null ? null : RankService.Others.Find(r => !kicked_.Contains(r) && !kv.Value.Any(t => t.Contains(r)));
+                Role free = mine == null ? null : RankService.Kept(server_).Find(r => !kicked_.Contains(r) && !kv.Value.Any(t => t.Contains(r)));
                 if (free == null)
                     continue;
                 mine.Add(free);

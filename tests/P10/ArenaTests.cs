@@ -51,8 +51,10 @@ namespace Tests.P10
                 ui.OnHandleGetAward();
                 Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 0));
 
+                OfflineArenaPlayerData diaochan = ActivityData.Instance.mOfflineArenaMatchData[1];
+                Assert.Equal("貂蝉", diaochan.Name);
                 for (int i = 0; i < 3; i++)
-                    MainPlayer.Instance.StartOfflineArenaFight(50004, 4);
+                    MainPlayer.Instance.StartOfflineArenaFight(diaochan.Sn, diaochan.rank);
                 P10Server.Pump(() => false, 20);
                 ui = Reopen();
                 Assert.True(P10Server.Pump(() => ActivityData.Instance.mOfflineArenaRecords.Count == 2));

@@ -21,6 +21,10 @@ partial class MainPlayer : ClientRole
         Name = DBPlayer.get_name(ptr);
         Apprid = DBPlayer.get_apprid(ptr);
         ReadBase(DBPlayer.get_base(ptr));
+        Money = PlayerBase.get_money(DBPlayer.get_base(ptr));
+        FightValue = PlayerBase.get_fight_value(DBPlayer.get_base(ptr));
+        ProcessExtendsCells((int)BagType.BAG, PlayerBase.get_bag_size(DBPlayer.get_base(ptr)));
+        ProcessExtendsCells((int)BagType.STOREHOUSE, PlayerBase.get_storehouse_size(DBPlayer.get_base(ptr)));
         ReadEquip(DBPlayer.get_equip(ptr));
         BagReadAll(DBPlayer.get_item(ptr));
         StorehouseReadAll(DBPlayer.get_storehouse(ptr));
@@ -234,6 +238,17 @@ partial class MainPlayer : ClientRole
             if (table != null)
                 table[EnterCount.get_id(ec)] = EnterCount.get_count(ec);
         }
+    }
+
+    // 服务器改了一项进入次数 (Misc set_enter)
+    public void OnSetEnter(IntPtr ec)
+    {
+        Dictionary<int, int> table = EnterCountTable(EnterCount.get_type(ec));
+        if (table == null)
+            return;
+        table[EnterCount.get_id(ec)] = EnterCount.get_count(ec);
+        if (table == actEnterCount_ && OnEvent_ActiveEnterCount != null)
+            OnEvent_ActiveEnterCount(EnterCount.get_id(ec), EnterCount.get_count(ec));
     }
 
     static int GetCount(Dictionary<int, int> table, int id)

@@ -1,0 +1,238 @@
+// Stand-in for the game server: the daily awards. At world entry the bag size goes out (Misc extend_cells) and each file data/gameconfig/KEY.json goes out as the game
+// config section KEY (FixGameConfig). Month sign-in (Misc month_sign_request): once a day; the reward of the day
+// (month_sign_config.day_rewards[days signed]) and each cumulative reward (month_rewards) whose need_day is reached go
+// into the bag (C2SItem add_item), the answer is MonthSignResult {days, rewarded today}. A second sign-in the same day is
+// refused (GameMessage REWARD_HAS_TO_RECEIVE), so is one without bag room (MISC_SIGN_BAGSIZE). A gift code (Misc card)
+// of data/res/resource/GiftCard.txt gives its items once per role (MISC_CARD_OK); an unknown one is refused (MISC_CARD).
+// Daily activity points (gameconfig active): the sign-in is daily option 0, a used gift code option 1; each done option
+// goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
+// whose points are reached and not yet taken (active_value_update: points used); none reached: INVALID_PARAMETER.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text.Json;
+
+namespace GameServer
+{
+    class DailyAwardService
+    {
+        class SignState
+        {
+            public int Days;
+            public DateTime Last;
+        }
+
+        static readonly Dictionary<Role, SignState> signs_ = new Dictionary<Role, SignState>();
+        static readonly Dictionary<Role, List<string>> codes_ = new Dictionary<Role, List<string>>();
+
+        class Points
+        {
+            public int[] Done = new int[2];      // 每日活跃项完成次数
+            public int Used;                     // 已领宝箱用掉的活跃点
+        }
+
+        static readonly Dictionary<Role, Points> points_ = new Dictionary<Role, Points>();
+
+        public DailyAwardService(Server server)
+        {
+            server.Connected += SendConfig;
+            server.EnteredWorld += EnterWorld;
+            server.MiscHooks.Add(OnMisc);
+        }
+
+        // 进入地图时发给客户端的背包格数 (Misc extend_cells)
+        public static void EnterWorld(Session session)
+        {
+            IntPtr cells = Proto.Misc.Create();
+            Proto.Misc.set_subid(cells, Proto.Misc.extend_cells);
+            Proto.Misc.ExtendCells.set_bag_type(Proto.Misc.get_extend_cells(cells), 0);
+            Proto.Misc.ExtendCells.set_cells(Proto.Misc.get_extend_cells(cells), session.Role.BagSize);
+            session.Send(ProtoID.Misc, cells);
+            Proto.Misc.Free(cells);
+        }
+
+        // 连上时发给客户端的游戏配置 (data/gameconfig/*.json, 文件名即配置项名), 在角色数据之前
+        static void SendConfig(Session session)
+        {
+            string any = Server.FindDataFile("gameconfig/month_sign_config.json");
+            if (any == null)
+                return;
+            IntPtr config = Proto.FixGameConfig.Create();
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(any), "*.json"))
+            {
+                IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
+                Proto.KeyValue.set_key(kv, Path.GetFileNameWithoutExtension(file));
+                Proto.KeyValue.set_value(kv, File.ReadAllText(file));
+            }
+            session.Send(ProtoID.FixGameConfig, config);
+            Proto.FixGameConfig.Free(config);
+        }
+
+        public static JsonElement Config(string key)
+        {
+            return JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/" + key + ".json"))).RootElement;
+        }
+
+        // MiscService 转来的 Misc 请求 (MiscHooks): 处理了返回 true
+        public static bool OnMisc(Session session, IntPtr msg)
+        {
+            if (Proto.Misc.has_card(msg) && session.Role != null)
+            {
+                OnGiftCode(session, Proto.Misc.Card.get_card(Proto.Misc.get_card(msg)));
+                return true;
+            }
+            if (Proto.Misc.has_request_active_reward(msg) && session.Role != null)
+            {
+                OnChest(session);
+                return true;
+            }
+            if (!Proto.Misc.has_month_sign_request(msg) || session.Role == null)
+                return false;
+            SignState sign;
+            if (!signs_.TryGetValue(session.Role, out sign))
+                signs_[session.Role] = sign = new SignState();
+            JsonElement cfg = Config("month_sign_config");
+            JsonElement day = cfg.GetProperty("day_rewards")[Math.Min(sign.Days, cfg.GetProperty("day_rewards").GetArrayLength() - 1)];
+            List<int[]> rewards = new List<int[]> { new[] { day.GetProperty("item_id").GetInt32(), day.GetProperty("item_count").GetInt32() } };
+            foreach (JsonElement month in cfg.GetProperty("month_rewards").EnumerateArray())
+            {
+                if (month.GetProperty("need_day").GetInt32() == sign.Days + 1)
+                    rewards.Add(new[] { month.GetProperty("item_id1").GetInt32(), month.GetProperty("item_count1").GetInt32() });
+            }
+            int code = sign.Last == DateTime.Today ? StrDef.REWARD_HAS_TO_RECEIVE : !ItemService.HasRoom(session.Role, rewards) ? StrDef.MISC_SIGN_BAGSIZE : 0;
+            if (code != 0)
+            {
+                Tell(session, code, "month sign-in refused");
+                return true;
+            }
+            sign.Days++;
+            sign.Last = DateTime.Today;
+            foreach (int[] r in rewards)
+                ItemService.GiveItem(session, r[0], r[1]);
+            IntPtr answer = Proto.Misc.Create();
+            Proto.Misc.set_subid(answer, Proto.Misc.month_sign_days);
+            IntPtr result = Proto.Misc.get_month_sign_days(answer);
+            Proto.Misc.MonthSignResult.set_days(result, sign.Days);
+            Native.MonthSignResult_set_rewarded(result, 1);
+            session.Send(ProtoID.Misc, answer);
+            Proto.Misc.Free(answer);
+            Console.WriteLine("GameServer: session {0}: role {1} month sign-in, day {2}", session.NetId, session.Role.Sn, sign.Days);
+            Done(session, 0);
+            return true;
+        }
+
+        static Points PointsOf(Role role)
+        {
+            Points p;
+            if (!points_.TryGetValue(role, out p))
+                points_[role] = p = new Points();
+            return p;
+        }
+
+        // 活跃点: 各项完成次数 (到上限为止) 乘它的点数
+        static int Has(Points p, JsonElement options)
+        {
+            int has = 0;
+            for (int i = 0; i < p.Done.Length && i < options.GetArrayLength(); i++)
+                has += Math.Min(p.Done[i], options[i].GetProperty("activeGetMax").GetInt32()) * options[i].GetProperty("activeValueGet").GetInt32();
+            return has;
+        }
+
+        // 完成一次每日活跃项 option: 它的次数发给客户端 (active_data_update, 每日)
+        static void Done(Session session, int option)
+        {
+            Points p = PointsOf(session.Role);
+            p.Done[option]++;
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.active_data_update);
+            IntPtr update = Proto.Misc.get_active_data_update(msg);
+            Proto.Misc.ActiveDataUpdate.set_active_degree_type(update, 0);
+            IntPtr o = Proto.Misc.ActiveDataUpdate.add_active_options(update);
+            Proto.Misc.ActiveOption.set_type_id(o, option);
+            Proto.Misc.ActiveOption.set_value(o, p.Done[option]);
+            session.Send(ProtoID.Misc, msg);
+            Proto.Misc.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} daily activity {2} done, {3} points", session.NetId, session.Role.Sn, option, Has(p, Config("active").GetProperty("activeOption")));
+        }
+
+        // 领活跃宝箱: 点数够、还没领的最低一档
+        static void OnChest(Session session)
+        {
+            Points p = PointsOf(session.Role);
+            JsonElement cfg = Config("active");
+            int has = Has(p, cfg.GetProperty("activeOption")), need = 0;
+            List<int[]> items = new List<int[]>();
+            foreach (JsonElement chest in cfg.GetProperty("activeReward").EnumerateArray())
+            {
+                int n = chest.GetProperty("needActiveValue").GetInt32();
+                if (n > p.Used && n <= has && (need == 0 || n < need))
+                    need = n;
+            }
+            foreach (JsonElement chest in cfg.GetProperty("activeReward").EnumerateArray())
+            {
+                if (chest.GetProperty("needActiveValue").GetInt32() == need)
+                    items.Add(new[] { chest.GetProperty("rewardItemID").GetInt32(), chest.GetProperty("rewardItemCount").GetInt32() });
+            }
+            int code = need == 0 ? StrDef.INVALID_PARAMETER : !ItemService.HasRoom(session.Role, items) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+            if (code != 0)
+            {
+                Tell(session, code, string.Format("activity chest refused ({0} points, {1} used)", has, p.Used));
+                return;
+            }
+            p.Used = need;
+            foreach (int[] item in items)
+                ItemService.GiveItem(session, item[0], item[1]);
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.active_value_update);
+            IntPtr update = Proto.Misc.get_active_value_update(msg);
+            Proto.Misc.ActiveValueUpdate.set_active_degree_type(update, 0);
+            Proto.Misc.ActiveValueUpdate.set_active_used(update, need);
+            session.Send(ProtoID.Misc, msg);
+            Proto.Misc.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} opens the {2}-point activity chest", session.NetId, session.Role.Sn, need);
+        }
+
+        // 礼包码 (data/res/resource/GiftCard.txt): 没有的码、这个角色用过的码、背包放不下都拒绝; 兑换成功回 MISC_CARD_OK
+        static void OnGiftCode(Session session, string code)
+        {
+            List<int[]> items = new List<int[]>();
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/GiftCard.txt"))
+            {
+                if (row["Code"] == code)
+                    items.Add(new[] { int.Parse(row["ItemID"]), int.Parse(row["Count"]) });
+            }
+            List<string> used;
+            if (!codes_.TryGetValue(session.Role, out used))
+                codes_[session.Role] = used = new List<string>();
+            int result = items.Count == 0 ? StrDef.MISC_CARD : used.Contains(code) ? StrDef.MISC_CARD_USED : !ItemService.HasRoom(session.Role, items) ? StrDef.MISC_CARD_BAGSIZE : 0;
+            if (result != 0)
+            {
+                Tell(session, result, "gift code " + code + " refused");
+                return;
+            }
+            used.Add(code);
+            foreach (int[] item in items)
+                ItemService.GiveItem(session, item[0], item[1]);
+            Tell(session, StrDef.MISC_CARD_OK, "gift code " + code + " used");
+            Done(session, 1);
+        }
+
+        // 提示 (多为拒绝): GameMessage (类型 Player, 错误码 StrDef)
+        public static void Tell(Session session, int code, string what)
+        {
+            IntPtr gm = Proto.GameMessage.Create();
+            Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
+            Proto.GameMessage.set_code(gm, code);
+            session.Send(ProtoID.GameMessage, gm);
+            Proto.GameMessage.Free(gm);
+            Console.WriteLine("GameServer: session {0}: {1}: message code {2}", session.NetId, what, code);
+        }
+
+        static class Native
+        {
+            [DllImport("libproto", EntryPoint = "Proto_Misc_MonthSignResult_set_rewarded", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void MonthSignResult_set_rewarded(IntPtr obj, int val);
+        }
+    }
+}

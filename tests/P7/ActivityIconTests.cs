@@ -1,0 +1,173 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P7
+{
+    // 主界面活动图标: 服务器的活动时间 (FixScheduled) 经 DataHandler 进活动表, 主界面每分钟的检查
+    // (ActivityManager.CheckCurrentActivity) 让图标显示、计数、倒计时
+    public class ActivityIconTests
+    {
+        static ActivityIconTests()
+        {
+            EngineLoop.AddScriptAssembly(typeof(HotActivityIcon).Assembly);
+        }
+
+        // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它), 从一个空场景开始
+        internal static void LoadActivities()
+        {
+            EngineLoop.RegisterScene("P7Empty");
+            EngineLoop.LoadScene("P7Empty");
+            EngineLoop.Step();
+            WindowControl.CloseAll();
+            Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(AwardTests.DataFile("res/resource/Activity.txt")), 1, false);
+            AwardTests.Config("elite_dungeon");
+        }
+
+        // 服务器发来的一个活动的开放时间: 日期段 (begin, days) 或今天的时段 (month/day -1)
+        internal static void Schedule(int id, DateTime begin, DateTime end, bool dated)
+        {
+            IntPtr msg = Proto.FixScheduled.Create();
+            IntPtr a = Proto.FixScheduled.add_activity(msg);
+            Proto.FixScheduled.Fix.set_id(a, id);
+            Proto.FixScheduled.Fix.set_begin_month(a, dated ? begin.Month : -1);
+            Proto.FixScheduled.Fix.set_begin_day(a, dated ? begin.Day : -1);
+            Proto.FixScheduled.Fix.set_begin_weekday(a, -1);
+            Proto.FixScheduled.Fix.set_begin_hour(a, begin.Hour);
+            Proto.FixScheduled.Fix.set_begin_minute(a, begin.Minute);
+            Proto.FixScheduled.Fix.set_end_month(a, dated ? end.Month : -1);
+            Proto.FixScheduled.Fix.set_end_day(a, dated ? end.Day : -1);
+            Proto.FixScheduled.Fix.set_end_weekday(a, -1);
+            Proto.FixScheduled.Fix.set_end_hour(a, end.Hour);
+            Proto.FixScheduled.Fix.set_end_minute(a, end.Minute);
+            typeof(DataHandler).GetMethod("OnFixScheduled", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { msg });
+            Proto.FixScheduled.Free(msg);
+        }
+
+        internal static void OpenHotActivities()
+        {
+            DateTime today = XYTime.Now.Date;
+            foreach (int id in new[] { 35, 36, 50, 51 })
+                Schedule(id, today, today.AddDays(7), true);
+            Schedule(70, today.AddDays(-3), today.AddDays(-1), true);
+        }
+
+        static T Icon<T>() where T : Component
+        {
+            GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(typeof(T).Name));
+            return go.GetComponent<T>();
+        }
+
+        [Fact]
+        public void ServerTimesShowTheHotActivityCountAndHideAClosedActivity()
+        {
+            LoadActivities();
+            OpenHotActivities();
+            HotActivityIcon hot = Icon<HotActivityIcon>();
+            LuckRedEnvelopIcon envelope = Icon<LuckRedEnvelopIcon>();
+            EngineLoop.Step();
+
+            Global.activity_mgr.CheckCurrentActivity();
+
+            // 开着的热门活动 35/36/50/51 都有效, 其中 50/51 还有可进次数
+            Assert.True(hot.Target.activeSelf);
+            Assert.Equal("2", hot.countLabel.text);
+            Assert.Equal(2, hot.GetCount());
+            Assert.False(envelope.Target.activeSelf);
+
+            // 服务器说 50 的可领次数用完了 (Misc set_enter): 下一次检查只剩 51
+            SetEnter(50, 1);
+            Global.activity_mgr.CheckCurrentActivity();
+            Assert.Equal("1", hot.countLabel.text);
+            SetEnter(50, 0);
+        }
+
+        static void SetEnter(int activity, int count)
+        {
+            IntPtr msg = Proto.Misc.Create();
+            Proto.Misc.set_subid(msg, Proto.Misc.set_enter);
+            IntPtr ec = Proto.Misc.get_set_enter(msg);
+            Proto.EnterCount.set_type(ec, 1);
+            Proto.EnterCount.set_id(ec, activity);
+            Proto.EnterCount.set_count(ec, count);
+            MiscProcessor.OnMisc(msg);
+            Proto.Misc.Free(msg);
+        }
+
+        // 图标只在城里显示: 当前地图换成城 (测试后换回)
+        static void InCity(Action body)
+        {
+            FieldInfo map = typeof(World).GetField("currentMap_", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = map.GetValue(null);
+            map.SetValue(null, new MapReference { Type = 0 });
+            try
+            {
+                body();
+            }
+            finally
+            {
+                map.SetValue(null, before);
+            }
+        }
+
+        // 奖励折叠按钮: 各奖励图标显示中的数目相加; 背板按显示中的图标排成的行数拉高, 图标开了一个就多一行
+        [Fact]
+        public void FoldOutSumsItsIconsAndGrowsWithTheShownOnes()
+        {
+            LoadActivities();
+            OpenHotActivities();
+            InCity(() =>
+            {
+                HotActivityIcon hot = Icon<HotActivityIcon>();
+                LuckRedEnvelopIcon envelope = Icon<LuckRedEnvelopIcon>();
+                TotalClientReWardIcon fold = Icon<TotalClientReWardIcon>();
+                fold.Rewards = new RewardType[] { hot, envelope };
+                fold.GridSelf.maxPerLine = 1;
+                fold.GridSelf.cellHeight = 80;
+                EngineLoop.Step();
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+
+                Assert.Equal("2", fold.Countlabel.text);
+                Assert.Equal(90f, fold.backTF_.localScale.y);
+
+                DateTime today = XYTime.Now.Date;
+                Schedule(70, today, today.AddDays(1), true);
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+                Assert.True(envelope.Target.activeSelf);
+                Assert.Equal(170f, fold.backTF_.localScale.y);
+            });
+        }
+
+        // 两分钟后开始的活动 (有推送图标): 推送图标显示它并倒计时
+        [Fact]
+        public void PushIconCountsDownToAnActivityAboutToStart()
+        {
+            LoadActivities();
+            DateTime now = XYTime.Now;
+            DateTime begin = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(2);
+            Schedule(11, begin, begin.AddMinutes(30), false);
+            PushActivityUI push = Icon<PushActivityUI>();
+            InCity(() =>
+            {
+                EngineLoop.Step();
+                Global.activity_mgr.CheckCurrentActivity();
+                EngineLoop.Step();
+
+                Assert.Equal(11, push.GetActivityID());
+                Assert.Equal("血战到底", push.Activityname.text);
+                int remain = push.remain;
+                Assert.InRange(remain, 60, 120);
+                for (int i = 0; i < 91; i++)
+                    EngineLoop.Step();
+                Assert.True(push.gameObject.activeSelf);
+                Assert.InRange(push.remain, remain - 4, remain - 2);
+                Assert.Equal(XYTime.GetCountDownMinuteStr((uint)push.remain), push.cd_.text);
+            });
+        }
+    }
+}
