@@ -14,6 +14,7 @@
 //                          a number, @PATH (the GameObject at PATH, as UIButtonMessage sends the clicked button) or text
 //   call TYPE.METHOD       call the game's public static method TYPE.METHOD(), as a button of a prefab the repo does not
 //                          hold would (e.g. call TaskMianFaceUI.OpenTaskMianFace: the HUD's quest button)
+//   call TYPE.METHOD N     the same with one int argument (call ActivityUIOpener.GotoActivityByID 5: an activity list entry)
 //   print PATH             print whether the GameObject at PATH is shown and the texts of the labels shown in it
 //   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
 // type/click/send wait up to 300 frames for PATH to exist (and be active).
@@ -174,7 +175,10 @@ static class Program
                     int dot = p[1].LastIndexOf('.');
                     Type type = EngineLoop.FindType(p[1].Substring(0, dot));
                     Console.WriteLine("[host] call " + p[1]);
-                    type.GetMethod(p[1].Substring(dot + 1), Type.EmptyTypes).Invoke(null, null);
+                    if (p.Length > 2)   // call TYPE.METHOD N: the method's one int argument
+                        type.GetMethod(p[1].Substring(dot + 1), new[] { typeof(int) }).Invoke(null, new object[] { int.Parse(p[2]) });
+                    else
+                        type.GetMethod(p[1].Substring(dot + 1), Type.EmptyTypes).Invoke(null, null);
                     return Done;
                 }
                 break;

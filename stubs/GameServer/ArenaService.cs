@@ -2,7 +2,8 @@
 // the run's roles after them. Info: the role's rank, the three roles ranked just above it as opponents, its fight records,
 // and its pending day reward (property 49). A challenge uses one of the day's free entries of data/res/resource/Activity.txt
 // (none left: GameMessage ENTER_COUNT_LIMIT); the higher fight value wins, and a win swaps the two ranks. Claiming the reward
-// puts the day award of the rank into the bag. Top rank: the first ten.
+// puts the day award of the rank into the bag. Top rank: the first ten. The battlefield match (online arena) finds the kept
+// role whose fight value is nearest the player's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,6 +47,8 @@ namespace GameServer
 
         void OnActivity(Session session, IntPtr msg)
         {
+            if (session.Role != null && (Proto.C2SActivity.has_online_arena_start_match(msg) || Proto.C2SActivity.has_online_arena_cancel_match(msg)))
+                Match(session, Proto.C2SActivity.has_online_arena_start_match(msg));
             if (session.Role == null || !Proto.C2SActivity.has_offline_arena(msg))
                 return;
             IntPtr arena = Proto.C2SActivity.get_offline_arena(msg);
@@ -134,6 +137,34 @@ namespace GameServer
             st.Reward = 0;
             ItemService.SendProps(session, PROP_ARENA_REWARD, 0);
             Console.WriteLine("GameServer: session {0}: offline arena reward of rank {1}: item {2} x{3}", session.NetId, rank, award[1], award[2]);
+        }
+        // 沙场点将 (在线竞技场) 匹配: 战斗力和主角最接近的保存角色; 取消只记下
+        void Match(Session session, bool start)
+        {
+            if (!start)
+            {
+                Console.WriteLine("GameServer: session {0}: battlefield match cancelled", session.NetId);
+                return;
+            }
+            Role rival = ranks_.Where(r => r != session.Role).OrderBy(r => Math.Abs(r.Fight - session.Role.Fight)).FirstOrDefault();
+            IntPtr answer = Proto.C2SActivity.Create();
+            IntPtr m = Proto.C2SActivity.get_online_arena_match_result(answer);
+            Proto.C2SActivity.MatchResult.set_success(m, rival != null);
+            if (rival != null)
+            {
+                Proto.C2SActivity.MatchResult.set_sn(m, rival.Sn);
+                Proto.C2SActivity.MatchResult.set_name(m, rival.Name);
+                Proto.C2SActivity.MatchResult.set_camp(m, rival.Camp);
+                Proto.C2SActivity.MatchResult.set_occupation(m, rival.Occupation);
+                Proto.C2SActivity.MatchResult.set_level(m, rival.Level);
+                Proto.C2SActivity.MatchResult.set_fight_value(m, rival.Fight);
+                Proto.C2SActivity.MatchResult.set_total_count(m, 0);
+                Proto.C2SActivity.MatchResult.set_win_count(m, 0);
+            }
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: battlefield match for {1} (fight {2}): {3}", session.NetId, session.Role.Name, session.Role.Fight,
+                rival == null ? "nobody" : rival.Name + " (fight " + rival.Fight + ")");
         }
     }
 }

@@ -62,5 +62,17 @@ namespace Tests.P10
                 Assert.False(ActivityData.Instance.mOfflineArenaRecords[0].success);
             }
         }
+        // 沙场点将：打开即匹配，替身服务器给战斗力最接近的保存角色，窗口显示它
+        [Fact]
+        public void BattlefieldMatchShowsTheNearestFightValue()
+        {
+            using (new P10Server())
+            {
+                WindowControl.CloseAll();
+                ActivityUIOpener.Open((int)ACTIVITY_IDS.BATTLE_FIELD);
+                Assert.True(P10Server.Pump(() => Battlefield.Instance != null && Battlefield.Instance.targetName.text == "小乔"));
+                Assert.Equal("lv12", Battlefield.Instance.targetLevel.text);
+            }
+        }
     }
 }

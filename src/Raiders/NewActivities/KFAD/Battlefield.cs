@@ -59,7 +59,7 @@ public class Battlefield : MonoBehaviour, IUIEntry
     {
         MainPlayer.Instance.StartBattleFieldMatch();
 
-        return null;
+        return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.BATTLEFIELD);
     }
 
     private void Awake()
