@@ -18,6 +18,7 @@ namespace GameServer
 {
     class DungeonService
     {
+        const int PROP_MILITARY_ORDERS_BUY_COUNT = 51;
         const int PROP_MILITARY_ORDERS = 42;              // Proto.PropertyType.PROP_MILITARY_ORDERS
         const int CD_TYPE_WIPE = 5;
         const int NPC = 30002, NPC_APPR = 20001, NPC_SN = 700000, MONSTER_SN = 710000, MONSTERS = 2;   // 剧情副本 NPC (用守城兵的模型)
@@ -25,6 +26,7 @@ namespace GameServer
         class State
         {
             public int Orders = 10;                      // 军令
+            public int Bought;                           // 今天用元宝补满军令的次数
             public int Finished = -1;                    // 已通过的剧情副本序号
             public int Map, Left, Card;                  // 所在副本, 剩下的怪, 已翻的牌
             public int[] Back;                           // 离开副本回到: 地图, x, y
@@ -38,6 +40,7 @@ namespace GameServer
         readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
         readonly List<int> codes_ = new List<int>();
         readonly int wipeCost_, wipeTime_, endWipeCost_;
+        readonly int[] orders_;                          // military_order_config: 上限, 补满的元宝价, 每日次数
 
         public DungeonService(Server server)
         {
@@ -46,6 +49,8 @@ namespace GameServer
             server.Register(ProtoID.Misc, OnMisc);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
                 maps_[int.Parse(row["ID"])] = row;
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/military_order_config.json"))))
+                orders_ = new[] { "MaxOrders", "AmountPrice", "DayMaxBuy" }.Select(k => doc.RootElement.GetProperty(k).GetInt32()).ToArray();
             using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/story_dungeon.json"))))
             {
                 JsonElement story = doc.RootElement;
@@ -293,10 +298,28 @@ namespace GameServer
             Proto.Misc.Free(misc);
         }
 
-        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成
+        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成; 用元宝补满军令 (military_order_config: 价格, 每日次数, 上限)
         void OnMisc(Session session, IntPtr msg)
         {
             State st;
+            if (Proto.Misc.has_supply_military_orders(msg) && session.Role != null)
+            {
+                st = Of(session);
+                int price = orders_[1];
+                int code = st.Orders >= orders_[0] ? StrDef.INVALID_PARAMETER : st.Bought >= orders_[2] ? StrDef.ITEM_DAY_USE_COUNT_MAX
+                    : session.Role.Ingot < price ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+                if (code != 0)
+                {
+                    DailyAwardService.Tell(session, code, "military orders not supplied");
+                    return;
+                }
+                session.Role.Ingot -= price;
+                st.Orders = orders_[0];
+                ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders, PROP_MILITARY_ORDERS_BUY_COUNT, ++st.Bought);
+                ItemService.SendIngot(session);
+                Console.WriteLine("GameServer: session {0}: military orders supplied to {1} for {2} yuanbao ({3} left)", session.NetId, st.Orders, price, session.Role.Ingot);
+                return;
+            }
             if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role.Sn, out st) || st.Map == 0 || st.Left == 0)
                 return;
             st.Left--;

@@ -1,3 +1,4 @@
+using GameServer;
 using Xunit;
 
 namespace Tests.P10
@@ -41,6 +42,24 @@ namespace Tests.P10
                 P10Server.Pump(() => false, 20);
                 Assert.Equal(10, MainPlayer.Instance.military_orders);
                 Assert.Equal(-1, MainPlayer.Instance.FinishedStoryIndex);
+            }
+        }
+        // 元宝补满军令：扣配置的价格 (20)，军令补到上限 (100)；已满时服务器拒绝，不再扣元宝
+        [Fact]
+        public void YuanbaoFillsTheOrdersUpToTheMaximum()
+        {
+            using (P10Server server = Start())
+            {
+                server.Role.Ingot = 300;
+                MainPlayer.Instance.SupplyMilitrayOrders();
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 100));
+                MainPlayer.Instance.SupplyMilitrayOrders();
+                P10Server.Pump(() => false, 20);
+                Assert.Equal(1, MainPlayer.Instance.military_orders_buy_count);
+                Assert.Equal(280, server.Role.Ingot);
+                server.Role.Ingot = 0;          // 客户端的元宝回到 0 (别的测试按没有元宝算)
+                ItemService.SendIngot(server.Session);
+                Assert.True(P10Server.Pump(() => !MainPlayer.Instance.AmountIsEnough(1)));
             }
         }
     }

@@ -12,6 +12,7 @@ namespace Tests.P10
     {
         public readonly Server Server = new Server(0);
         public readonly Role Role = new Role { Sn = 10001, Name = "赵云", Level = 1 };
+        public readonly Session Session;
 
         // 宿主的那几行 (host/GameTables.cs)：界面预制体的脚本和子物体
         static P10Server()
@@ -44,6 +45,7 @@ namespace Tests.P10
             Pump(() => NetworkManager.IsConnected());
             List<Session> sessions = (List<Session>)typeof(Server).GetField("sessions_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server);
             Pump(() => sessions.Count > 0);
+            Session = sessions[0];
             sessions[0].Account = Server.Accounts["test"];
             sessions[0].Role = Role;
             MainPlayer.Instance.Sn = Role.Sn;
