@@ -42,8 +42,17 @@ namespace GameServer
         readonly int wipeCost_, wipeTime_, endWipeCost_;
         readonly int[] orders_;                          // military_order_config: 上限, 补满的元宝价, 每日次数
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService>();
+
+        internal static DungeonService Of(Server server)
+        {
+            DungeonService d;
+            return of_.TryGetValue(server, out d) ? d : null;
+        }
+
         public DungeonService(Server server)
         {
+            of_.Add(server, this);
             server.Register(ProtoID.Dungeon, OnDungeon);
             server.Register(ProtoID.World, OnWorld);
             server.Register(ProtoID.Misc, OnMisc);
@@ -214,6 +223,17 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: role {1} enters map {2}", session.NetId, role.Sn, map);
         }
 
+        // 精英副本: 组队房间的队长开始 (RoomService), 同进剧情副本的检查 (等级、次数、军令), 不看剧情进度
+        internal void EnterElite(Session session, int map)
+        {
+            IntPtr msg = Proto.Dungeon.Create();
+            Proto.Dungeon.set_type(msg, Proto.Dungeon.OpType.Enter);
+            Proto.Dungeon.set_dungeon_ref(msg, map);
+            Proto.Dungeon.set_npc_sn(msg, -2);
+            OnDungeon(session, msg);
+            Proto.Dungeon.Free(msg);
+        }
+
         void OnDungeon(Session session, IntPtr msg)
         {
             if (session.Role == null)
@@ -224,7 +244,8 @@ namespace GameServer
             int index = story_.IndexOf(map), entered;
             st.Entered.TryGetValue(map, out entered);
             int code = 0, cost = op == Proto.Dungeon.OpType.Enter ? Col(map, "MilitaryOrderPay") : wipeCost_ * Math.Max(1, Proto.Dungeon.get_wipe_count(msg));
-            if (index < 0 || !maps_.ContainsKey(map))
+            bool elite = index < 0 && op == Proto.Dungeon.OpType.Enter && Proto.Dungeon.get_npc_sn(msg) == -2;   // 队长开始精英副本 (RoomService)
+            if ((index < 0 && !elite) || !maps_.ContainsKey(map))
                 code = StrDef.INVALID_PARAMETER;
             else if (op == Proto.Dungeon.OpType.JumpFirstDungeon)
             {
@@ -251,7 +272,7 @@ namespace GameServer
             }
             else if (session.Role.Level < Col(map, "NeedLevelMin"))
                 code = StrDef.DUNGONE_LEVEL_NOT_ENOUGH;
-            else if (index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
+            else if (!elite && index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
                 code = StrDef.UNFINISH_FRONT_DUNGEON;
             else if (op == Proto.Dungeon.OpType.Enter && entered >= Col(map, "FreeEnterCount"))
                 code = StrDef.ENTER_COUNT_LIMIT;

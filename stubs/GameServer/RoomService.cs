@@ -2,7 +2,8 @@
 // Map.txt (MaxPlayer) has the teams the stand-in keeps: 关羽 with 张飞 and 貂蝉, and 吕布 alone (roles.txt). The list
 // request answers the teams; joining a full team or joining twice is refused (GameMessage); a joined or created team's
 // members go to the player (room_member); at the player's next ping a kept role without a team (小乔 when free) joins a team
-// the player leads; the leader kicks a member (member_exit), a member who is not the leader may not.
+// the player leads; the leader kicks a member (member_exit), a member who is not the leader may not; the leader starts the
+// dungeon (DungeonService enters its map).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -92,6 +93,17 @@ namespace GameServer
                     kicked_.Add(member);
                     Exit(session, member);
                     Console.WriteLine("GameServer: session {0}: {1} kicks {2} from team {3} of dungeon {4}", session.NetId, session.Role.Name, member.Name, teams.IndexOf(mine), map);
+                    return;
+                }
+            }
+            else if (type == Proto.TeamDungeon.ClientMessageType.Start)
+            {
+                if (mine == null || mine[0] != session.Role)
+                    code = StrDef.SELF_NOT_IN_TEAM;
+                else
+                {
+                    Console.WriteLine("GameServer: session {0}: {1} starts dungeon {2} with {3}", session.NetId, session.Role.Name, map, string.Join(", ", mine.Select(r => r.Name)));
+                    DungeonService.Of(server_).EnterElite(session, map);
                     return;
                 }
             }

@@ -58,6 +58,14 @@ public class TeamView : MonoBehaviour
         MainPlayer.Instance.CreateDungeon(-1, (short)MapId_, null);
     }
 
+    /// <summary>
+    /// 开始副本 (队长)
+    /// </summary>
+    public void HandleStart()
+    {
+        MainPlayer.Instance.StartDungeon(MapId_);
+    }
+
     void OnRoomList(int mapId)
     {
         for (int i = 0; i < Rooms.Length; i++)
