@@ -56,6 +56,7 @@ namespace GameServer
             new GuildService(this);
             new CountryService(this);
             new DungeonService(this);
+            new RoomService(this);
             new GuideService(this);
         }
 
