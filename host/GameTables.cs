@@ -86,6 +86,7 @@ public static class GameTables
         ("Mianface/LuckyWheelIcon", "LuckyWheelIcon"),
         ("Mianface/BlessTempleIcon", "BlessTempleIcon"),
         ("Mianface/FreeTreasureScore", "FreeTreasureScore"),
+        ("SlideBottleUI/Bottle", "SlideBottleOper"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons0", "UISprite"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons1", "UISprite"),
         ("BlessFactoryUI/item0/Effect_/Ten_Icons2", "UISprite"),

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
 // (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
-// BlessTempleService, FreeTreasureService ...).
+// BlessTempleService, FreeTreasureService, PalaceTreasureService ...).
 using System;
 
 namespace GameServer
@@ -15,6 +15,7 @@ namespace GameServer
             new LuckyWheelService(server);
             new BlessTempleService(server);
             new FreeTreasureService(server);
+            new PalaceTreasureService(server);
         }
 
         // 主角数据的引导标记 (ExtData guide_flag, 每个 int 32 位): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
