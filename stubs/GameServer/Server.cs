@@ -21,6 +21,8 @@ namespace GameServer
         internal int NextRoleSn = 10001;
         internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         public int StartMap = 1;          // 新角色进入的地图
+        public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
+        public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
         internal List<Session> Sessions { get { return sessions_; } }
@@ -45,6 +47,13 @@ namespace GameServer
             new MailService(this);
             new RankService(this);
             new ArenaService(this);
+            new EquipService(this);
+            new PetService(this);
+            new QueryService(this);
+            new TeamService(this);
+            new GuildService(this);
+            new DungeonService(this);
+            new GuideService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
@@ -108,6 +117,11 @@ namespace GameServer
             Thread t = new Thread(AcceptLoop);
             t.IsBackground = true;
             t.Start();
+        }
+
+        internal void StopListening()
+        {
+            listener_.Stop();
         }
 
         public void Stop()
