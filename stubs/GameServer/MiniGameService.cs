@@ -1,7 +1,8 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
 // (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
-// BlessTempleService, FreeTreasureService, PalaceTreasureService ...).
+// BlessTempleService, FreeTreasureService, PalaceTreasureService,
+// BorrowArrowService).
 using System;
 
 namespace GameServer
@@ -16,6 +17,7 @@ namespace GameServer
             new BlessTempleService(server);
             new FreeTreasureService(server);
             new PalaceTreasureService(server);
+            new BorrowArrowService(server);
         }
 
         // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
