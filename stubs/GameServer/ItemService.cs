@@ -273,6 +273,8 @@ namespace GameServer
         void UseItem(Session session, int[] it)
         {
             Role role = session.Role;
+            if (it != null && Col(it[1], "IK3") == 40)
+                return;                                         // 藏宝图: TreasureService
             Match f = it == null ? Match.Empty : Regex.Match(Items[it[1]]["ItemFunParam"], "FuncID=\"(\\d+)\" p1=\"(\\d+)\"");
             if (!f.Success || Col(it[1], "CanUse") == 0)
             {

@@ -2,7 +2,7 @@
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
 // (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
 // BlessTempleService, FreeTreasureService, PalaceTreasureService,
-// BorrowArrowService).
+// BorrowArrowService, TreasureService).
 using System;
 
 namespace GameServer
@@ -18,6 +18,7 @@ namespace GameServer
             new FreeTreasureService(server);
             new PalaceTreasureService(server);
             new BorrowArrowService(server);
+            new TreasureService(server);
         }
 
         // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放

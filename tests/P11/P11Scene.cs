@@ -24,6 +24,7 @@ namespace Tests.P11
             EngineLoop.RegisterPrefabScript("LuckyWheelView", "LuckyWheelView");
             EngineLoop.RegisterPrefabScript("Mianface/FreeTreasureScore", "FreeTreasureScore");
             EngineLoop.RegisterPrefabScript("SlideBottleUI/Bottle", "SlideBottleOper");
+            EngineLoop.RegisterPrefabScript("Mianface/TreasuryIcon", "TreasuryIcon");
             for (int i = 0; i < 10; i++)
                 EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_/Ten_Icons" + i, "UISprite");
             EngineLoop.RegisterPrefabScript("BlessFactoryUI/item0/Effect_", "BlessFactoryEffectUI");
