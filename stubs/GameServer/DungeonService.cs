@@ -36,13 +36,24 @@ namespace GameServer
         }
 
         readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
-        readonly Dictionary<int, State> states_ = new Dictionary<int, State>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Role, State> states_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Role, State>();
         readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
         readonly List<int> codes_ = new List<int>();
         readonly int wipeCost_, wipeTime_, endWipeCost_;
         readonly int[] orders_;                          // military_order_config: 上限, 补满的元宝价, 每日次数
 
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService>();
+
+        internal const int FUNC_ORDERS = 3;              // 道具功能 (ItemFunParam FuncID): 加军令 (军令卡)
+
+        // 军令卡: 军令加 n (ItemService 用道具时)
+        internal static void AddOrders(Session session, int n)
+        {
+            State st = Of(session);
+            st.Orders += n;
+            ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
+            Console.WriteLine("GameServer: session {0}: order card: military orders +{1} ({2})", session.NetId, n, st.Orders);
+        }
 
         internal static DungeonService Of(Server server)
         {
@@ -77,12 +88,9 @@ namespace GameServer
             }
         }
 
-        State Of(Session session)
+        static State Of(Session session)
         {
-            State st;
-            if (!states_.TryGetValue(session.Role.Sn, out st))
-                states_[session.Role.Sn] = st = new State();
-            return st;
+            return states_.GetValue(session.Role, r => new State());
         }
 
         int Col(int map, string col)
@@ -341,7 +349,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: military orders supplied to {1} for {2} yuanbao ({3} left)", session.NetId, st.Orders, price, session.Role.Ingot);
                 return;
             }
-            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role.Sn, out st) || st.Map == 0 || st.Left == 0)
+            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role, out st) || st.Map == 0 || st.Left == 0)
                 return;
             st.Left--;
             Leave(session, MONSTER_SN + st.Left);

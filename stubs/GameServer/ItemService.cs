@@ -275,6 +275,8 @@ namespace GameServer
                 SendProps(session, PROP_MONEY, role.Money += p1);
             else if (f.Groups[1].Value == FUNC_EXP.ToString())
                 SendProps(session, PROP_EXP, role.Exp += p1);
+            else if (f.Groups[1].Value == DungeonService.FUNC_ORDERS.ToString())
+                DungeonService.AddOrders(session, p1);
             Console.WriteLine("GameServer: session {0}: use item {1} at {2}: {3} +{4}, silver {5} exp {6}", session.NetId, it[1], it[0],
                 f.Groups[1].Value == FUNC_MONEY.ToString() ? "silver" : "exp", p1, role.Money, role.Exp);
             Take(session, it, 1);

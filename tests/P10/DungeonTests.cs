@@ -62,5 +62,21 @@ namespace Tests.P10
                 Assert.True(P10Server.Pump(() => !MainPlayer.Instance.AmountIsEnough(1)));
             }
         }
+        // 军令卡 (Item.txt 505, 道具功能 3)：背包里用掉一张，军令加 10
+        [Fact]
+        public void AnOrderCardAddsTenOrders()
+        {
+            using (P10Server server = Start())
+            {
+                Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
+                int[] card = ItemService.NewItem(0, 505, 1);
+                server.Role.Bag.Add(card);
+                ItemService.SendAdd(server.Session, 0, card);
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.BagGetAvailableCount(505) == 1));
+                Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItemByRefid(505));
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 20));
+                Assert.Empty(server.Role.Bag);
+            }
+        }
     }
 }
