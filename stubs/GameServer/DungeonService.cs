@@ -6,7 +6,8 @@
 // (as the quest's monster); with the last one the dungeon is finished and its result sent; the first flipped card gives an
 // item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
 // the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
-// Leaving (World exit_dungeon) goes back to the city.
+// Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
+// (C2SActivity elite_dungeon) sweeps the day's entries left of the cleared elite dungeons for their yuanbao price.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +33,7 @@ namespace GameServer
             public int[] Back;                           // 离开副本回到: 地图, x, y
             public bool Sent;
             public Dictionary<int, int> Entered = new Dictionary<int, int>();
+            public int EliteDone;                        // 通过的精英副本 (位: 精英副本配置的序号)
             public Dictionary<int, DateTime> WipeEnd = new Dictionary<int, DateTime>();
         }
 
@@ -41,6 +43,8 @@ namespace GameServer
         readonly List<int> codes_ = new List<int>();
         readonly int wipeCost_, wipeTime_, endWipeCost_;
         readonly int[] orders_;                          // military_order_config: 上限, 补满的元宝价, 每日次数
+        readonly List<int[]> elite_ = new List<int[]>(); // elite_dungeon: {副本, 扫荡元宝}
+        readonly int eliteRate_;
 
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService>();
 
@@ -69,6 +73,12 @@ namespace GameServer
             server.Register(ProtoID.Misc, OnMisc);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
                 maps_[int.Parse(row["ID"])] = row;
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/elite_dungeon.json"))))
+            {
+                elite_.AddRange(doc.RootElement.GetProperty("elite").EnumerateArray().Select(e => new[] { e.GetProperty("dungeon").GetInt32(), e.GetProperty("amount").GetInt32() }));
+                eliteRate_ = doc.RootElement.GetProperty("amount_rate").GetInt32();
+            }
+            server.Register(ProtoID.C2SActivity, OnActivity);
             using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/military_order_config.json"))))
                 orders_ = new[] { "MaxOrders", "AmountPrice", "DayMaxBuy" }.Select(k => doc.RootElement.GetProperty(k).GetInt32()).ToArray();
             using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/story_dungeon.json"))))
@@ -306,6 +316,7 @@ namespace GameServer
                 return;
             }
             st.Entered[map] = entered + 1;
+            SendEntered(session, map, entered + 1);
             st.Map = map;
             st.Left = MONSTERS;
             st.Card = 0;
@@ -313,6 +324,19 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
                 session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
             MoveTo(session, map, 0, 0);
+        }
+
+        // 副本的已进入次数 (Misc set_enter: 副本类 0)
+        static void SendEntered(Session session, int map, int count)
+        {
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
+            IntPtr enter = Proto.Misc.get_set_enter(misc);
+            Proto.EnterCount.set_type(enter, 0);
+            Proto.EnterCount.set_id(enter, map);
+            Proto.EnterCount.set_count(enter, count);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
         }
 
         static void WipeCd(Session session, int map, int ms)
@@ -358,8 +382,55 @@ namespace GameServer
                 Finish(session, st);
         }
 
+        // 精英副本的一键扫荡: 通过了的精英副本把今天剩下的次数都扫完, 每次 扫荡元宝 x amount_rate/10000, 掉落进背包
+        void OnActivity(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.C2SActivity.has_elite_dungeon(msg) || !Proto.C2SActivity.EliteDungeon.has_one_key_wipe(Proto.C2SActivity.get_elite_dungeon(msg)))
+                return;
+            State st = Of(session);
+            List<int[]> wipes = new List<int[]>();       // {副本, 次数}
+            int price = 0;
+            for (int i = 0; i < elite_.Count; i++)
+            {
+                int entered;
+                st.Entered.TryGetValue(elite_[i][0], out entered);
+                int left = Col(elite_[i][0], "FreeEnterCount") - entered;
+                if ((st.EliteDone & 1 << i) != 0 && left > 0)
+                {
+                    wipes.Add(new[] { elite_[i][0], left });
+                    price += left * elite_[i][1] * eliteRate_ / 10000;
+                }
+            }
+            if (wipes.Count == 0 || session.Role.Ingot < price)
+            {
+                DailyAwardService.Tell(session, wipes.Count == 0 ? StrDef.ENTER_COUNT_LIMIT : StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "elite one-key sweep refused");
+                return;
+            }
+            session.Role.Ingot -= price;
+            ItemService.SendIngot(session);
+            Console.WriteLine("GameServer: session {0}: elite one-key sweep: {1} for {2} yuanbao ({3} left)", session.NetId,
+                string.Join(", ", wipes.Select(w => w[0] + " x" + w[1])), price, session.Role.Ingot);
+            foreach (int[] w in wipes)
+            {
+                st.Entered[w[0]] = Col(w[0], "FreeEnterCount");
+                SendEntered(session, w[0], st.Entered[w[0]]);
+                foreach (int[] drop in Drops(w[0]))
+                    ItemService.GiveItem(session, drop[0], drop[1] * w[1]);
+            }
+        }
+
         void Finish(Session session, State st)
         {
+            int elite = elite_.FindIndex(e => e[0] == st.Map);
+            if (elite >= 0)
+            {
+                // 精英副本通过: 告诉客户端 (C2SActivity elite_dungeon finished, 位 = 配置序号)
+                st.EliteDone |= 1 << elite;
+                IntPtr a = Proto.C2SActivity.Create();
+                Proto.IntArray.add_value(Proto.C2SActivity.EliteDungeon.get_finished(Proto.C2SActivity.get_elite_dungeon(a)), st.EliteDone);
+                session.Send(ProtoID.C2SActivity, a);
+                Proto.C2SActivity.Free(a);
+            }
             if (story_.IndexOf(st.Map) == st.Finished + 1)
             {
                 st.Finished++;

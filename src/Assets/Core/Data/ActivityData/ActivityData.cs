@@ -315,6 +315,8 @@ public class ActivityData
             OnLuckyWheel(Proto.C2SActivity.get_lucky_wheel(ptr));
         if (Proto.C2SActivity.has_offline_arena(ptr))
             OnOfflineArena(Proto.C2SActivity.get_offline_arena(ptr));
+        if (Proto.C2SActivity.has_elite_dungeon(ptr) && Proto.C2SActivity.EliteDungeon.has_finished(Proto.C2SActivity.get_elite_dungeon(ptr)))
+            MainPlayer.Instance.SyncEliteChallege(Proto.C2SActivity.EliteDungeon.get_finished(Proto.C2SActivity.get_elite_dungeon(ptr)));
         if (Proto.C2SActivity.has_online_arena_match_result(ptr))
             OnBattleFieldMatch(Proto.C2SActivity.get_online_arena_match_result(ptr));
         if (Proto.C2SActivity.has_group_territory(ptr))
