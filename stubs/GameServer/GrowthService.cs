@@ -86,23 +86,6 @@ namespace GameServer
             Proto.Property.Free(prop);
         }
 
-        // 从背包的一格拿走 count 个 (C2SItem item_data: 格子的新数量)
-        public static void TakeItem(Session session, int[] slot, int count)
-        {
-            slot[2] -= count;
-            if (slot[2] <= 0)
-                session.Role.Bag.Remove(slot);
-            IntPtr msg = Proto.C2SItem.Create();
-            Proto.C2SItem.set_subid(msg, 4);
-            Proto.C2SItem.set_bag_type(msg, 0);
-            IntPtr data = Proto.C2SItem.get_item_data(msg);
-            Proto.C2SItem.ItemData.set_index(data, slot[0]);
-            Proto.C2SItem.ItemData.set_type(data, Proto.C2SItem.DataType.Count);
-            Proto.C2SItem.ItemData.set_value(data, Math.Max(slot[2], 0));
-            session.Send(ProtoID.C2SItem, msg);
-            Proto.C2SItem.Free(msg);
-        }
-
         static bool IsSet(Role role, int bit)
         {
             return (role.AchieveFlags[(bit - 1) / 32] & (1 << ((bit - 1) % 32))) != 0;

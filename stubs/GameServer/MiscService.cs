@@ -76,7 +76,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
                 return;
             }
-            if (GrowthService.Answers(msg) || QueryService.Answers(msg))
+            if (GrowthService.Answers(msg) || QueryService.Answers(msg) || SoulService.Answers(msg))
                 return;
             foreach (Func<Session, IntPtr, bool> hook in server_.MiscHooks)
                 if (session.Role != null && hook(session, msg))

@@ -50,8 +50,11 @@ namespace GameServer
             new EquipService(this);
             new PetService(this);
             new QueryService(this);
+            new SoulService(this);
+            new WingService(this);
             new TeamService(this);
             new GuildService(this);
+            new CountryService(this);
             new DungeonService(this);
             new RoomService(this);
             new GuideService(this);
