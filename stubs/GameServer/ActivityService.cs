@@ -148,12 +148,7 @@ namespace GameServer
                 code = 0;
             if (code != 0)
             {
-                IntPtr gm = Proto.GameMessage.Create();
-                Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
-                Proto.GameMessage.set_code(gm, code);
-                session.Send(ProtoID.GameMessage, gm);
-                Proto.GameMessage.Free(gm);
-                Console.WriteLine("GameServer: session {0}: {1} award of role {2} (level {3}) refused: message code {4}", session.NetId, kind, role.Sn, role.Level, code);
+                DailyAwardService.Tell(session, code, string.Format("{0} award of role {1} (level {2}) refused", kind, role.Sn, role.Level));
                 return;
             }
             flags[kind] = flag;
