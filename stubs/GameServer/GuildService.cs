@@ -1,5 +1,6 @@
-// Stand-in for the game server: guilds (ProtoID.Group). The create conditions go to the client at connect (FixGameConfig
-// groupConfig: level CREATE_LEVEL, money CREATE_MONEY, members and level-up money of guild levels 1 and 2). The kept-online roles' guilds (online.txt, last column) are in the
+// Stand-in for the game server: guilds (ProtoID.Group). The create conditions are the game config section groupConfig
+// (data/gameconfig/groupConfig.json, sent at world entry: level, money, members of each guild level). The kept-online
+// roles' guilds (online.txt, last column) are in the
 // guild list. Creating checks level, an empty or taken name (GameMessage HAS_GROUP / GROUP_NAME_REPEAT / LEVEL_NOT_ENOUGH),
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
@@ -9,13 +10,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text.Json;
 
 namespace GameServer
 {
     class GuildService
     {
-        const int CREATE_LEVEL = 1;
-        const int CREATE_MONEY = 0;
         const int LEADER = 3;                    // GroupMemberType.TYPE.Leader
         const int HAS_GROUP = 1000;              // StrDef
         const int GROUP_NAME_REPEAT = 1001;
@@ -31,13 +31,16 @@ namespace GameServer
 
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
+        int createLevel_ = 1;
 
         public GuildService(Server server)
         {
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
-            server.Connected += SendConfig;
+            string config = Server.FindDataFile("gameconfig/groupConfig.json");
+            if (config != null)
+                createLevel_ = JsonDocument.Parse(File.ReadAllText(config)).RootElement.GetProperty("Level").GetInt32();
             string path = Path.Combine(AppContext.BaseDirectory, "online.txt");
             foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
             {
@@ -46,20 +49,6 @@ namespace GameServer
                 if (leader != null)
                     guilds_.Add(new Guild { Sn = 100 + guilds_.Count + 1, Name = cols[5], Notice = cols[5], Members = { leader } });
             }
-        }
-
-        void SendConfig(Session session)
-        {
-            IntPtr config = Proto.FixGameConfig.Create();
-            IntPtr kv = Proto.FixGameConfig.add_modify_misc_config(config);
-            Proto.KeyValue.set_key(kv, "groupConfig");
-            Proto.KeyValue.set_value(kv, "{\"Level\":" + CREATE_LEVEL + ",\"NeedMoney\":" + CREATE_MONEY +
-                ",\"effect\":[{\"GroupLevel\":1,\"MemberNumber\":20,\"LevelupMoney\":5000},{\"GroupLevel\":2,\"MemberNumber\":30,\"LevelupMoney\":10000}]}");
-            kv = Proto.FixGameConfig.add_modify_misc_config(config);
-            Proto.KeyValue.set_key(kv, "group_quest_config");
-            Proto.KeyValue.set_value(kv, "{\"CompleteAmount\":20,\"ExpTimes\":[],\"GroupContributionTimes\":[],\"GroupMoneyTimes\":[]}");
-            session.Send(ProtoID.FixGameConfig, config);
-            Proto.FixGameConfig.Free(config);
         }
 
         // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉
@@ -98,7 +87,7 @@ namespace GameServer
             {
                 IntPtr create = Proto.Group.get_create_group(msg);
                 string name = Proto.Group.CreateGroupMsg.get_name(create).Trim();
-                int code = mine != null ? HAS_GROUP : me.Level < CREATE_LEVEL ? LEVEL_NOT_ENOUGH
+                int code = mine != null ? HAS_GROUP : me.Level < createLevel_ ? LEVEL_NOT_ENOUGH
                          : name.Length == 0 || guilds_.Exists(g => g.Name == name) ? GROUP_NAME_REPEAT : 0;
                 if (code != 0)
                 {

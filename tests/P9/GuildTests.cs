@@ -10,8 +10,9 @@ namespace Tests.P9
         static CreateGroupView OpenCreate(P9Net net)
         {
             MainPlayer.Instance.GroupSn = -1;
-            Global.config.groupConfig.Level = 1;
-            P9Net.Pump(() => false, 5);          // 服务器连上时发的帮会配置
+            // 进入世界时服务器发的帮会配置 (data/gameconfig/groupConfig.json)
+            string config = System.IO.File.ReadAllText(P9Net.Table("../../gameconfig/groupConfig.json", true));
+            Global.config.groupConfig = (GroupConfig)LitJson.JsonMapper.ToObject(typeof(GroupConfig), config);
             CreateGroupView.OpenCreateGroupView();
             return CreateGroupView.Instance;
         }

@@ -48,12 +48,13 @@ namespace Tests.P9
         }
 
         // data/ 下的表 (物品表: 邮件附件, 背包)
-        public static string Table(string name)
+        public static string Table(string name, bool pathOnly = false)
         {
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
                 dir = dir.Parent;
-            return File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", name));
+            string path = Path.Combine(dir.FullName, "data", "res", "resource", name);
+            return pathOnly ? path : File.ReadAllText(path);
         }
 
         public static bool Pump(Func<bool> until, int max = 500)
