@@ -1,5 +1,6 @@
 // Stand-in for the game server: the leaderboards (Misc query_rank_info). Ranks the roles the stand-in keeps (those created
-// in the run and the other players' roles of roles.txt) by level, fight value, money or achievement points, and the guilds
+// in the run and the other players' roles of roles.txt, the online ones of online.txt among them) by level, fight value,
+// money or achievement points, and the guilds
 // of their guild names by the members' summed fight value; answers query_rank_info_result (type, rank_info or group_rank).
 using System;
 using System.Collections.Generic;
@@ -10,20 +11,31 @@ namespace GameServer
 {
     class RankService
     {
-        internal static readonly List<Role> Others = new List<Role>();     // roles.txt: 其他玩家的角色
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, List<Role>> kept_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, List<Role>>();
 
         readonly Server server_;
 
-        static RankService()
+        // roles.txt: 其他玩家的角色 (按这个顺序), 一直在线的 (online.txt) 用同一个角色, 加上这里的战斗力、银两、成就点、帮派
+        internal static List<Role> Kept(Server server)
         {
-            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "roles.txt")))
+            return kept_.GetValue(server, sv =>
             {
-                string[] c = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                if (c.Length < 9 || c[0].StartsWith("#"))
-                    continue;
-                Others.Add(new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]),
-                    Fight = int.Parse(c[5]), Money = int.Parse(c[6]), AchievePoint = int.Parse(c[7]), Group = c[8] == "-" ? "" : c[8] });
-            }
+                List<Role> kept = new List<Role>();
+                foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "roles.txt")))
+                {
+                    string[] c = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                    if (c.Length < 9 || c[0].StartsWith("#"))
+                        continue;
+                    Role r = sv.Online.Find(o => o.Name == c[1]) ?? new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]) };
+                    r.Fight = int.Parse(c[5]);
+                    r.Money = int.Parse(c[6]);
+                    r.AchievePoint = int.Parse(c[7]);
+                    if (r.Group.Length == 0 && c[8] != "-")
+                        r.Group = c[8];
+                    kept.Add(r);
+                }
+                return kept;
+            });
         }
 
         public RankService(Server server)
@@ -35,7 +47,7 @@ namespace GameServer
         // 替身服务器保存的所有角色
         internal static IEnumerable<Role> AllRoles(Server server)
         {
-            return server.Accounts.Values.SelectMany(a => a.Roles).Concat(Others);
+            return server.Accounts.Values.SelectMany(a => a.Roles).Concat(Kept(server));
         }
 
         internal static int Value(Role r, Proto.RankInfo.Type type)
@@ -98,24 +110,6 @@ namespace GameServer
             Proto.Misc.Free(answer);
             Console.WriteLine("GameServer: session {0}: rank {1}: {2}", session.NetId, type, string.Join(", ", shown));
             return true;
-        }
-        // 服务器提示 (GameMessage, StrDef 的错误码)
-        internal static void Message(Session session, int code)
-        {
-            IntPtr gm = Proto.GameMessage.Create();
-            Proto.GameMessage.set_type(gm, Proto.GameMessage.Type.Player);
-            Proto.GameMessage.set_code(gm, code);
-            session.Send(ProtoID.GameMessage, gm);
-            Proto.GameMessage.Free(gm);
-        }
-
-        // 物品进背包; 背包满了提示 AWARD_BAG_NOT_ENOUGH
-        internal static bool GiveItem(Session session, int refid, int count)
-        {
-            if (ItemService.GiveItem(session, refid, count))
-                return true;
-            Message(session, StrDef.AWARD_BAG_NOT_ENOUGH);
-            return false;
         }
     }
 }

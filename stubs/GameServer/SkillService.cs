@@ -61,7 +61,7 @@ namespace GameServer
                     return;
                 }
                 if (slot != null && repointCount_ > 0)
-                    GrowthService.TakeItem(session, slot, repointCount_);
+                    ItemService.Take(session, slot, repointCount_);
                 role.SkillLevels.Clear();
                 role.SkillPoint = role.Level;
                 IntPtr clear = Proto.C2SSkill.Create();
