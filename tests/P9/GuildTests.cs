@@ -11,7 +11,7 @@ namespace Tests.P9
         {
             MainPlayer.Instance.GroupSn = -1;
             // 进入世界时服务器发的帮会配置 (data/gameconfig/groupConfig.json)
-            string config = System.IO.File.ReadAllText(P9Net.Table("../../gameconfig/groupConfig.json", true));
+            string config = System.IO.File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/groupConfig.json"));
             Global.config.groupConfig = (GroupConfig)LitJson.JsonMapper.ToObject(typeof(GroupConfig), config);
             CreateGroupView.OpenCreateGroupView();
             return CreateGroupView.Instance;

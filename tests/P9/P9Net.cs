@@ -48,13 +48,9 @@ namespace Tests.P9
         }
 
         // data/ 下的表 (物品表: 邮件附件, 背包)
-        public static string Table(string name, bool pathOnly = false)
+        public static string Table(string name)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            string path = Path.Combine(dir.FullName, "data", "res", "resource", name);
-            return pathOnly ? path : File.ReadAllText(path);
+            return File.ReadAllText(GameServer.Server.FindDataFile("res/resource/" + name));
         }
 
         public static bool Pump(Func<bool> until, int max = 500)
