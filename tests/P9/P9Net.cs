@@ -50,10 +50,7 @@ namespace Tests.P9
         // data/ 下的表 (物品表: 邮件附件, 背包)
         public static string Table(string name)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            return File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", name));
+            return File.ReadAllText(GameServer.Server.FindDataFile("res/resource/" + name));
         }
 
         public static bool Pump(Func<bool> until, int max = 500)
