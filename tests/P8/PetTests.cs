@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.P8
 {
-    // 宠物: 进入地图后服务器发来宠物 (UpdateExtData toy); 出战、召回; 出战中的不能放生, 别的放生返还宠物精魄
+    // 宠物: 进入地图后服务器发来宠物 (UpdateExtData toy); 出战、召回; 出战中的不能放生, 别的放生返还宠物精魄; 喂精魄升级
     [Collection("P9")]
     public class PetTests
     {
@@ -28,6 +28,12 @@ namespace Tests.P8
                 Assert.Null(net.Role.Toys[1]);
                 Assert.NotNull(net.Role.Toys[0]);
                 Assert.Contains(net.Role.Bag, s => s[1] == 20102 && s[2] == 5);
+
+                int slot = net.Role.Bag.Find(it => it[1] == 20102)[0];     // 喂养: 精魄每个 60 经验, 1 级升 2 级要 100
+                MainPlayer.Instance.FeedToy(0, new System.Collections.Generic.List<int> { slot }, null);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetToy(0).level == 2));
+                Assert.Equal(20, MainPlayer.Instance.GetToy(0).exp);
+                Assert.Equal(3, net.Role.Bag.Find(it => it[1] == 20102)[2]);
 
                 MainPlayer.Instance.ChangeToySelect(0);              // 再点: 召回
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.toyDisplaySelect == -1));

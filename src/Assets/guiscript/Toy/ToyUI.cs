@@ -34,7 +34,7 @@ public class ToyUI : MonoBehaviour
 
     public void openFeedWindow()
     {
-        feedWindow.gameObject.SetActive(true);
+        feedWindow.setInfo(CurrentToy);
     }
 
     public void closeFeedWindow()
