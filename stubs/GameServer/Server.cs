@@ -54,7 +54,9 @@ namespace GameServer
             new WingService(this);
             new TeamService(this);
             new GuildService(this);
+            new CountryService(this);
             new DungeonService(this);
+            new RoomService(this);
             new GuideService(this);
         }
 

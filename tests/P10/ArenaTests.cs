@@ -51,13 +51,27 @@ namespace Tests.P10
                 ui.OnHandleGetAward();
                 Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 0));
 
+                OfflineArenaPlayerData diaochan = ActivityData.Instance.mOfflineArenaMatchData[1];
+                Assert.Equal("貂蝉", diaochan.Name);
                 for (int i = 0; i < 3; i++)
-                    MainPlayer.Instance.StartOfflineArenaFight(50004, 4);
+                    MainPlayer.Instance.StartOfflineArenaFight(diaochan.Sn, diaochan.rank);
                 P10Server.Pump(() => false, 20);
                 ui = Reopen();
                 Assert.True(P10Server.Pump(() => ActivityData.Instance.mOfflineArenaRecords.Count == 2));
                 Assert.Equal("6", ui.LabelRank.text);
                 Assert.False(ActivityData.Instance.mOfflineArenaRecords[0].success);
+            }
+        }
+        // 沙场点将：打开即匹配，替身服务器给战斗力最接近的保存角色，窗口显示它
+        [Fact]
+        public void BattlefieldMatchShowsTheNearestFightValue()
+        {
+            using (new P10Server())
+            {
+                WindowControl.CloseAll();
+                ActivityUIOpener.Open((int)ACTIVITY_IDS.BATTLE_FIELD);
+                Assert.True(P10Server.Pump(() => Battlefield.Instance != null && Battlefield.Instance.targetName.text == "小乔"));
+                Assert.Equal("lv12", Battlefield.Instance.targetLevel.text);
             }
         }
     }

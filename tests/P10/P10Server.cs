@@ -12,6 +12,7 @@ namespace Tests.P10
     {
         public readonly Server Server = new Server(0);
         public readonly Role Role = new Role { Sn = 10001, Name = "赵云", Level = 1 };
+        public readonly Session Session;
 
         // 宿主的那几行 (host/GameTables.cs)：界面预制体的脚本和子物体
         static P10Server()
@@ -22,7 +23,11 @@ namespace Tests.P10
             EngineLoop.RegisterPrefabScript("storyDumplicate", "StoryDumplicate");
             EngineLoop.RegisterPrefabScript("storyDumplicate/ChapterItems0", "ChapterInfoItem");
             for (int i = 0; i < 3; i++)
+            {
                 EngineLoop.RegisterPrefabScript("OfflineArena/MatchList" + i, "OfflineArenaMatchItem");
+                EngineLoop.RegisterPrefabScript("TeamView/Members" + i, "MemberInfoItem");
+                EngineLoop.RegisterPrefabScript("TeamView/Rooms" + i, "RoomInfoItem");
+            }
         }
 
         public P10Server()
@@ -40,6 +45,7 @@ namespace Tests.P10
             Pump(() => NetworkManager.IsConnected());
             List<Session> sessions = (List<Session>)typeof(Server).GetField("sessions_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server);
             Pump(() => sessions.Count > 0);
+            Session = sessions[0];
             sessions[0].Account = Server.Accounts["test"];
             sessions[0].Role = Role;
             MainPlayer.Instance.Sn = Role.Sn;
@@ -49,6 +55,15 @@ namespace Tests.P10
         static void Assert(bool ok)
         {
             if (!ok) throw new InvalidOperationException("no connection");
+        }
+
+        // 地图表 (剧情、精英副本的行)
+        public static void LoadMaps()
+        {
+            System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(AppContext.BaseDirectory);
+            while (!System.IO.Directory.Exists(System.IO.Path.Combine(dir.FullName, "data", "res")))
+                dir = dir.Parent;
+            Global.mapr_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(System.IO.Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
         }
 
         public static bool Pump(Func<bool> done, int frames = 300)
