@@ -84,9 +84,6 @@ public static class MiscProcessor
                 break;
             case Proto.Misc.player_info:
                 QueryPlayer.OnQueryResult(Proto.Misc.get_player_info(ptr));
-                UnityEngine.GameObject look = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.LOOK_PLAYER_PROPERTY);   // 查看其他玩家的属性页
-                if (look != null)
-                    look.GetComponent<LookPlayerProperty>().SetBaseProperty(QueryPlayer.GetInstance());
                 break;
             case Proto.Misc.add_title:
                 player.OnAddTitle(Proto.Misc.get_add_title(ptr));

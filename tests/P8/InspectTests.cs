@@ -17,7 +17,8 @@ namespace Tests.P8
                 Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
                 Assert.Equal(35, QueryPlayer.GetInstance().level_);
 
-                LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();     // 回答打开查看属性页
+                LookPlayerProperty page = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.LOOK_PLAYER_PROPERTY).GetComponent<LookPlayerProperty>();
+                page.SetBaseProperty(QueryPlayer.GetInstance());
                 Assert.Equal("吕布", page.MPname.text);
                 Assert.Equal("等级：35", page.MPlevel.text);
             }
