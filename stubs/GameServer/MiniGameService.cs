@@ -1,7 +1,8 @@
 // Stand-in for the game server: the mini-games and bosses. Their numbers come from the game config sections of
 // data/gameconfig (the boss picker's boss_select, the quiz's question ...), which go out at world entry
 // (DailyAwardService). Each game answers its part of C2SActivity (QuizService, MazeService, LuckyWheelService,
-// BlessTempleService, FreeTreasureService ...).
+// BlessTempleService, FreeTreasureService, PalaceTreasureService,
+// BorrowArrowService, TreasureService).
 using System;
 
 namespace GameServer
@@ -15,6 +16,9 @@ namespace GameServer
             new LuckyWheelService(server);
             new BlessTempleService(server);
             new FreeTreasureService(server);
+            new PalaceTreasureService(server);
+            new BorrowArrowService(server);
+            new TreasureService(server);
         }
 
         // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
