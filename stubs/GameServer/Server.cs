@@ -52,6 +52,7 @@ namespace GameServer
             new QueryService(this);
             new SoulService(this);
             new WingService(this);
+            new PulseService(this);
             new TeamService(this);
             new GuildService(this);
             new CountryService(this);
