@@ -160,6 +160,7 @@ namespace GameServer
                 SoulService.OpenFunctions(role);
                 WingService.OpenFunctions(role);
                 PulseService.OpenFunction(role, 146);                   // 灵脉 (FuncOpenDefine.Func_Spiritual)
+                SoulEquipService.Give(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);

@@ -53,6 +53,7 @@ namespace GameServer
             new SoulService(this);
             new WingService(this);
             new PulseService(this);
+            new SoulEquipService(this);
             new TeamService(this);
             new GuildService(this);
             new CountryService(this);

@@ -59,6 +59,7 @@ namespace GameServer
             Proto.Soul.set_level(soul, s[1]);
             Proto.Soul.set_bind_deploy(soul, s[2]);
             Proto.Soul.set_practice_level(soul, 1);                 // 修炼从 1 级起
+            SoulEquipService.Write(soul, s);
         }
 
         // 主角数据里的战魂、开了的炼阵位置
