@@ -17,15 +17,13 @@ namespace Tests.P8
                 Assert.Equal("3000", bag.GetComponent<BagUI>().MoneyLabel.text);
 
                 BagWorld.Cell(bag, "ItemIcons", 3).SendMessage("OnDoubleClick");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Money == 3500));
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Money == 3500 && MainPlayer.Instance.Bag[3].count == 1));
                 Assert.Equal("3500", bag.GetComponent<BagUI>().MoneyLabel.text);
-                Assert.Equal(1, MainPlayer.Instance.Bag[3].count);
 
                 BagWorld.Cell(bag, "ItemIcons", 1).SendMessage("OnClick");
                 UnityEngine.Object.FindObjectOfType<EquipTipUI>().SendMessage("OnEquipItem");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.FightValue == 400));
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.FightValue == 400 && MainPlayer.Instance.Bag[1] == null));
                 Assert.Equal("青铜剑", MainPlayer.Instance.Equip[0].reference.Name);
-                Assert.Null(MainPlayer.Instance.Bag[1]);
             }
         }
 

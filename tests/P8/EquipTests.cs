@@ -19,10 +19,8 @@ namespace Tests.P8
                 Assert.Equal("青铜剑", tab.EquipName.text);
 
                 tab.SendMessage("OnEnchance");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[1].stars == 1));
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Bag[1].stars == 1 && MainPlayer.Instance.Money == 2500 && MainPlayer.Instance.Bag[0].count == 9));
                 Assert.Equal("青铜剑+1", tab.EquipName.text);
-                Assert.Equal(2500, MainPlayer.Instance.Money);
-                Assert.Equal(9, MainPlayer.Instance.Bag[0].count);
 
                 tab.SendEnchance(false);
                 BagWorld.Frames(() => false, 30);
