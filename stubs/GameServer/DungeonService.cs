@@ -99,6 +99,7 @@ namespace GameServer
             {
                 Console.WriteLine("GameServer: session {0}: role {1} leaves dungeon {2}", session.NetId, session.Role.Sn, st.Map);
                 st.Map = 0;
+                QuestService.OnMapChange(session, false);
                 MoveTo(session, st.Back[0], st.Back[1], st.Back[2]);
             }
             else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card == 0)
@@ -138,6 +139,7 @@ namespace GameServer
                 ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
             }
+            QuestService.OnMapChange(session, true);
             if (st.Map == 0)
             {
                 Enter(session, NPC, NPC_APPR, NPC_SN + session.Role.Sn % 1000, "说书先生", 1, 1);
@@ -272,6 +274,8 @@ namespace GameServer
             st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
             Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
                 session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
+            Leave(session, NPC_SN + session.Role.Sn % 1000);    // 城里的剧情副本 NPC 不在副本地图上
+            QuestService.OnMapChange(session, false);
             MoveTo(session, map, 0, 0);
         }
 

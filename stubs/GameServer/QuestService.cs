@@ -147,6 +147,16 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: quest {1}: monster {2} ({3}) enters near role {4}", session.NetId, questId, MonsterSn(session, questId), refid, session.Role.Sn);
         }
 
+        // 角色换地图 (DungeonService): 任务怪离开旧地图, 新地图载入后再出现在主角身边
+        public static void OnMapChange(Session session, bool loaded)
+        {
+            foreach (KeyValuePair<int, int[]> quest in session.Role.Quests)
+                if (loaded)
+                    MonsterEnters(session, quest.Key);
+                else if (quest.Value[1] < quest.Value[0])
+                    MonsterLeaves(session, quest.Key);
+        }
+
         static int MonsterSn(Session session, int questId)
         {
             return MONSTER_SN + questId * 100 + session.Role.Sn % 100;

@@ -113,6 +113,7 @@ namespace UnityEngine.StandIn
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && IsRunning(b))
                     Call(b, "FixedUpdate");
+            NavMeshAgent.StepAll(s_DeltaTime);
             RunInvokes();
             RunCoroutines();
             RunStarts();

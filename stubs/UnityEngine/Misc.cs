@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine: animation, audio, physics, navigation, input, movies and attributes. Nothing moves
-// or sounds by itself; these keep the state the game sets and answer "nothing hit / no input".
+// or sounds by itself (but a NavMeshAgent walks straight to its destination); these keep the state the game sets and answer "nothing hit / no input".
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -450,6 +450,23 @@ namespace UnityEngine
     public class NavMeshAgent : Behaviour
     {
         Vector3 m_Destination;
+        static readonly List<NavMeshAgent> s_Agents = new List<NavMeshAgent>();
+
+        public NavMeshAgent() { s_Agents.Add(this); }
+
+        // 每帧 (EngineLoop.Step): 有路径的代理朝目标直走 speed*deltaTime, 到 stoppingDistance 停下
+        internal static void StepAll(float dt)
+        {
+            s_Agents.RemoveAll(a => !a);
+            foreach (NavMeshAgent a in s_Agents.ToArray())
+                if (a.hasPath && !a.isStopped && a.updatePosition && a.isActiveAndEnabled)
+                {
+                    float left = Vector3.Distance(a.transform.position, a.m_Destination) - a.stoppingDistance;
+                    Vector3 to = left > 0 ? Vector3.MoveTowards(a.transform.position, a.m_Destination, Mathf.Min(a.speed * dt, left)) : a.transform.position;
+                    a.velocity = (to - a.transform.position) / dt;
+                    a.transform.position = to;
+                }
+        }
 
         public float speed = 3.5f;
         public float angularSpeed = 120f;
