@@ -20,6 +20,7 @@ namespace GameServer
         const int PROP_MILITARY_ORDERS = 42;              // Proto.PropertyType.PROP_MILITARY_ORDERS
         const int CD_TYPE_WIPE = 5;
         const int NPC = 30002, NPC_APPR = 20001, NPC_SN = 700000, MONSTER_SN = 710000, MONSTERS = 2;   // 剧情副本 NPC (用守城兵的模型)
+        const int MONSTER_CAMP = 3;                       // 副本怪的阵营: 不是玩家的阵营 (客户端 IsEnemyCamp), 主角能打
 
         class State
         {
@@ -149,7 +150,7 @@ namespace GameServer
                 Leave(session, session.GuardSn);
             session.GuardSn = 0;
             for (int i = 0; i < st.Left; i++)
-                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 2 - i, session.Role.Y + 2);
+                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
         }
 
         static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
@@ -162,6 +163,8 @@ namespace GameServer
             ServerProto.RoleAppear.set_sn(appear, sn);
             ServerProto.RoleAppear.set_name(appear, name);
             ServerProto.RoleAppear.set_apprid(appear, apprid);
+            if (sn >= MONSTER_SN)
+                ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
             ServerProto.RoleAppear.set_level(appear, 5);
             ServerProto.RoleAppear.set_maxhp(appear, 100);
             ServerProto.RoleAppear.set_hp(appear, 100);

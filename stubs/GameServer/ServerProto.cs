@@ -43,6 +43,8 @@ namespace GameServer
 
         public static class RoleAppear
         {
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_camp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_camp(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_type", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_type(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_refid", CallingConvention = CallingConvention.Cdecl)]
