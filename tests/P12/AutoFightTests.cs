@@ -1,0 +1,74 @@
+using System;
+using Tests.P8;
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P12
+{
+    // 自动战斗 (AutoKillMonster.Action): 空闲时按普攻选最近的敌人 (NearRoleList.GetCastTarget) 追上去用技能栏打, 技能请求
+    // 到替身服务器, 它回冷却; 副本怪 (Role.txt isMonsterAI, 阵营 3) 是敌人, 任务的流寇 (不是怪物 AI) 是友方任务 NPC, 再近也不选
+    public class AutoFightTests
+    {
+        static RoleObject Role(int sn, int refid, int camp, float x, float z)
+        {
+            ClientRole cr = sn == 0 ? MainPlayer.Instance : new ClientRole(1);
+            if (sn != 0)
+            {
+                cr.Sn = sn;
+                cr.refid = refid;
+                cr.Camp = camp;
+                cr.UpdateRoleDefine();
+            }
+            cr.Apprid = 9005;
+            ClientRole.AddRole(cr);
+            RoleObject ro = RoleObject.CreateGameObject(cr);
+            ro.Transform.position = new Vector3(x, 0f, z);
+            return ro;
+        }
+
+        [Fact]
+        public void AutoFight_PicksTheNearestEnemy_NotTheFriendlyQuestMonster()
+        {
+            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            G9ZModel.Role model = ScriptableObject.CreateInstance<G9ZModel.Role>();
+            model.ApprId = 9005;
+            ResourceManager.Add("res/role/9005.role", model, AssetBundle.CreateFromMemoryImmediate(new byte[0]), false);
+            int apprid = MainPlayer.Instance.Apprid;
+            GameManager.isInGame = true;
+            using (P9Net net = P8Growth.Start())
+            {
+                RoleObject[] roles = new RoleObject[0];
+                try
+                {
+                    roles = new[] { Role(0, 0, 0, 0f, 0f), Role(800301, 20002, 0, 0.5f, 0f), Role(710000, 20003, 3, 1.5f, 0f), Role(710001, 20003, 3, 0f, 1.2f) };
+                    float dis;
+                    RoleObject target = NearRoleList.GetCastTarget(MainPlayer.Instance.NormalAttack, out dis);
+                    Assert.Same(roles[3], target);
+                    Assert.Equal(1.44f, dis, 2);
+
+                    Tests.P6.CoolDownTests.Advance(9f);
+                    Assert.Equal(0, MainPlayer.Instance.CDGetSkill(1001).remain + MainPlayer.Instance.CDGetSkill(1002).remain);
+                    ControlState.Reset();
+                    ControlState.cs = new AutoKillMonster.Action(-1);
+                    Assert.True(MainPlayer.Instance.IsAutoFighting);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0 || MainPlayer.Instance.CDGetSkill(1001).remain > 0, 300));
+                    ControlState.Reset();
+                    Assert.False(MainPlayer.Instance.IsAutoFighting);
+
+                    // 没有敌人在近处: 找不到目标, 自动战斗就等着
+                    roles[3].Transform.position = roles[2].Transform.position = new Vector3(20f, 0f, 0f);
+                    Assert.Null(NearRoleList.GetCastTarget(MainPlayer.Instance.NormalAttack, out dis));
+                }
+                finally
+                {
+                    for (int i = 1; i < roles.Length; i++)
+                        ClientRole.Destroy(roles[i].cr);
+                    RoleObject.ResetMainPlayer();
+                    MainPlayer.Instance.Apprid = apprid;
+                    GameManager.isInGame = false;
+                }
+            }
+        }
+    }
+}
