@@ -2,7 +2,8 @@
 // the run's roles after them. Info: the role's rank, the three roles ranked just above it as opponents, its fight records,
 // and its pending day reward (property 49). A challenge uses one of the day's free entries of data/res/resource/Activity.txt
 // (none left: GameMessage ENTER_COUNT_LIMIT); the higher fight value wins, and a win swaps the two ranks. Claiming the reward
-// puts the day award of the rank into the bag. Top rank: the first ten.
+// puts the day award of the rank into the bag. Top rank: the first ten. The battlefield match (online arena) finds the kept
+// role whose fight value is nearest the player's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +32,7 @@ namespace GameServer
         {
             server_ = server;
             server.Register(ProtoID.C2SActivity, OnActivity);
-            ranks_.AddRange(RankService.Others);
+            ranks_.AddRange(RankService.Kept(server));
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
                 if (row["ID"] == ACT_OFFLINE_ARENA.ToString())
                     free_ = int.Parse(row["FreeEnterCount"]);
@@ -46,6 +47,8 @@ namespace GameServer
 
         void OnActivity(Session session, IntPtr msg)
         {
+            if (session.Role != null && (Proto.C2SActivity.has_online_arena_start_match(msg) || Proto.C2SActivity.has_online_arena_cancel_match(msg)))
+                Match(session, Proto.C2SActivity.has_online_arena_start_match(msg));
             if (session.Role == null || !Proto.C2SActivity.has_offline_arena(msg))
                 return;
             IntPtr arena = Proto.C2SActivity.get_offline_arena(msg);
@@ -62,7 +65,7 @@ namespace GameServer
             {
                 int rank = RankOf(session.Role);
                 Send(session, Proto.C2SActivity.OfflineArenaMsg.info, st, ranks_.Skip(Math.Max(0, rank - 4)).Take(Math.Min(3, rank - 1)));
-                SendProperty(session, PROP_ARENA_REWARD, st.Reward);
+                ItemService.SendProps(session, PROP_ARENA_REWARD, st.Reward);
             }
         }
 
@@ -105,8 +108,8 @@ namespace GameServer
             int rank = RankOf(session.Role);
             if (st.Used >= free_ || target == null || RankOf(target) >= rank)
             {
-                RankService.Message(session, st.Used >= free_ ? StrDef.ENTER_COUNT_LIMIT : StrDef.INVALID_PARAMETER);
-                Console.WriteLine("GameServer: session {0}: offline arena fight {1} refused: {2}/{3} challenges used", session.NetId, sn, st.Used, free_);
+                DailyAwardService.Tell(session, st.Used >= free_ ? StrDef.ENTER_COUNT_LIMIT : StrDef.INVALID_PARAMETER,
+                    string.Format("offline arena fight {0} refused ({1}/{2} challenges used)", sn, st.Used, free_));
                 return;
             }
             st.Used++;
@@ -126,23 +129,42 @@ namespace GameServer
         {
             int rank = RankOf(session.Role);
             int[] award = DayAwards.First(a => rank <= a[0]);
-            if (st.Reward == 0 || !RankService.GiveItem(session, award[1], award[2]))
+            if (st.Reward == 0 || !ItemService.GiveItem(session, award[1], award[2]))
             {
-                Console.WriteLine("GameServer: session {0}: offline arena reward refused (pending {1})", session.NetId, st.Reward);
+                DailyAwardService.Tell(session, st.Reward == 0 ? StrDef.INVALID_PARAMETER : StrDef.AWARD_BAG_NOT_ENOUGH, "offline arena reward refused");
                 return;
             }
             st.Reward = 0;
-            SendProperty(session, PROP_ARENA_REWARD, 0);
+            ItemService.SendProps(session, PROP_ARENA_REWARD, 0);
             Console.WriteLine("GameServer: session {0}: offline arena reward of rank {1}: item {2} x{3}", session.NetId, rank, award[1], award[2]);
         }
-
-        internal static void SendProperty(Session session, int type, int value)
+        // 沙场点将 (在线竞技场) 匹配: 战斗力和主角最接近的保存角色; 取消只记下
+        void Match(Session session, bool start)
         {
-            IntPtr prop = Proto.Property.Create();
-            Proto.Property.add_type(prop, type);
-            Proto.Property.add_value(prop, value);
-            session.Send(ProtoID.Property, prop);
-            Proto.Property.Free(prop);
+            if (!start)
+            {
+                Console.WriteLine("GameServer: session {0}: battlefield match cancelled", session.NetId);
+                return;
+            }
+            Role rival = ranks_.Where(r => r != session.Role).OrderBy(r => Math.Abs(r.Fight - session.Role.Fight)).FirstOrDefault();
+            IntPtr answer = Proto.C2SActivity.Create();
+            IntPtr m = Proto.C2SActivity.get_online_arena_match_result(answer);
+            Proto.C2SActivity.MatchResult.set_success(m, rival != null);
+            if (rival != null)
+            {
+                Proto.C2SActivity.MatchResult.set_sn(m, rival.Sn);
+                Proto.C2SActivity.MatchResult.set_name(m, rival.Name);
+                Proto.C2SActivity.MatchResult.set_camp(m, rival.Camp);
+                Proto.C2SActivity.MatchResult.set_occupation(m, rival.Occupation);
+                Proto.C2SActivity.MatchResult.set_level(m, rival.Level);
+                Proto.C2SActivity.MatchResult.set_fight_value(m, rival.Fight);
+                Proto.C2SActivity.MatchResult.set_total_count(m, 0);
+                Proto.C2SActivity.MatchResult.set_win_count(m, 0);
+            }
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: battlefield match for {1} (fight {2}): {3}", session.NetId, session.Role.Name, session.Role.Fight,
+                rival == null ? "nobody" : rival.Name + " (fight " + rival.Fight + ")");
         }
     }
 }

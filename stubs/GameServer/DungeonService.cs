@@ -1,11 +1,13 @@
-// Stand-in for the game server: the story dungeons (Dungeon, World). At the first map load it sends the dungeon configs of
-// dungeons.json (FixGameConfig), the role's military orders (property) and its story progress (Misc story_dungeon_data); in the
-// city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
+// with the others at world entry). At the first map load it sends the role's military orders (property) and its story
+// progress (Misc story_dungeon_data); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter; the player strikes one down at each ping
 // (as the quest's monster); with the last one the dungeon is finished and its result sent; the first flipped card gives an
-// item of the map's DropItem. A raid (wipe) of a cleared dungeon spends the orders, gives the drops and starts the wipe
-// cool-down; finishing it now costs yuanbao. Leaving (World exit_dungeon) goes back to the city.
+// item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
+// the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
+// Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
+// (C2SActivity elite_dungeon) sweeps the day's entries left of the cleared elite dungeons for their yuanbao price.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +19,7 @@ namespace GameServer
 {
     class DungeonService
     {
+        const int PROP_MILITARY_ORDERS_BUY_COUNT = 51;
         const int PROP_MILITARY_ORDERS = 42;              // Proto.PropertyType.PROP_MILITARY_ORDERS
         const int CD_TYPE_WIPE = 5;
         const int NPC = 30002, NPC_APPR = 20001, NPC_SN = 700000, MONSTER_SN = 710000, MONSTERS = 2;   // 剧情副本 NPC (用守城兵的模型)
@@ -25,33 +28,63 @@ namespace GameServer
         class State
         {
             public int Orders = 10;                      // 军令
+            public int Bought;                           // 今天用元宝补满军令的次数
             public int Finished = -1;                    // 已通过的剧情副本序号
             public int Map, Left, Card;                  // 所在副本, 剩下的怪, 已翻的牌
             public int[] Back;                           // 离开副本回到: 地图, x, y
             public bool Sent;
             public Dictionary<int, int> Entered = new Dictionary<int, int>();
+            public int EliteDone;                        // 通过的精英副本 (位: 精英副本配置的序号)
             public Dictionary<int, DateTime> WipeEnd = new Dictionary<int, DateTime>();
         }
 
         readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
-        readonly Dictionary<int, State> states_ = new Dictionary<int, State>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Role, State> states_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Role, State>();
         readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
         readonly List<int> codes_ = new List<int>();
-        readonly Dictionary<string, string> configs_ = new Dictionary<string, string>();
         readonly int wipeCost_, wipeTime_, endWipeCost_;
+        readonly int[] orders_;                          // military_order_config: 上限, 补满的元宝价, 每日次数
+        readonly List<int[]> elite_ = new List<int[]>(); // elite_dungeon: {副本, 扫荡元宝}
+        readonly int eliteRate_;
+
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, DungeonService>();
+
+        internal const int FUNC_ORDERS = 3;              // 道具功能 (ItemFunParam FuncID): 加军令 (军令卡)
+
+        // 军令卡: 军令加 n (ItemService 用道具时)
+        internal static void AddOrders(Session session, int n)
+        {
+            State st = Of(session);
+            st.Orders += n;
+            ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
+            Console.WriteLine("GameServer: session {0}: order card: military orders +{1} ({2})", session.NetId, n, st.Orders);
+        }
+
+        internal static DungeonService Of(Server server)
+        {
+            DungeonService d;
+            return of_.TryGetValue(server, out d) ? d : null;
+        }
 
         public DungeonService(Server server)
         {
+            of_.Add(server, this);
             server.Register(ProtoID.Dungeon, OnDungeon);
             server.Register(ProtoID.World, OnWorld);
             server.Register(ProtoID.Misc, OnMisc);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
                 maps_[int.Parse(row["ID"])] = row;
-            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dungeons.json"))))
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/elite_dungeon.json"))))
             {
-                foreach (JsonProperty p in doc.RootElement.EnumerateObject())
-                    configs_[p.Name] = p.Value.GetRawText();
-                JsonElement story = doc.RootElement.GetProperty("story_dungeon");
+                elite_.AddRange(doc.RootElement.GetProperty("elite").EnumerateArray().Select(e => new[] { e.GetProperty("dungeon").GetInt32(), e.GetProperty("amount").GetInt32() }));
+                eliteRate_ = doc.RootElement.GetProperty("amount_rate").GetInt32();
+            }
+            server.Register(ProtoID.C2SActivity, OnActivity);
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/military_order_config.json"))))
+                orders_ = new[] { "MaxOrders", "AmountPrice", "DayMaxBuy" }.Select(k => doc.RootElement.GetProperty(k).GetInt32()).ToArray();
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/story_dungeon.json"))))
+            {
+                JsonElement story = doc.RootElement;
                 int section = 0;
                 foreach (JsonElement sec in story.GetProperty("story").EnumerateArray())
                 {
@@ -66,12 +99,9 @@ namespace GameServer
             }
         }
 
-        State Of(Session session)
+        static State Of(Session session)
         {
-            State st;
-            if (!states_.TryGetValue(session.Role.Sn, out st))
-                states_[session.Role.Sn] = st = new State();
-            return st;
+            return states_.GetValue(session.Role, r => new State());
         }
 
         int Col(int map, string col)
@@ -103,8 +133,16 @@ namespace GameServer
                 QuestService.OnMapChange(session, false);
                 MoveTo(session, st.Back[0], st.Back[1], st.Back[2]);
             }
-            else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card == 0)
+            else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card < 5)
             {
+                // 第一张牌免费, 之后每张 AmountTurnCard 元宝
+                int price = st.Card == 0 ? 0 : Col(st.Map, "AmountTurnCard");
+                if (session.Role.Ingot < price)
+                {
+                    DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "dungeon card refused");
+                    return;
+                }
+                session.Role.Ingot -= price;
                 int[] drop = Drops(st.Map)[st.Card++ % Drops(st.Map).Count];
                 IntPtr w = Proto.World.Create();
                 Proto.World.set_subid(w, 10);
@@ -115,29 +153,22 @@ namespace GameServer
                 Proto.World.TurnCardResult.set_vip_card(r, false);
                 session.Send(ProtoID.World, w);
                 Proto.World.Free(w);
-                Console.WriteLine("GameServer: session {0}: dungeon {1}: card turned: item {2} x{3}", session.NetId, st.Map, drop[0], drop[1]);
-                RankService.GiveItem(session, drop[0], drop[1]);
+                Console.WriteLine("GameServer: session {0}: dungeon {1}: card {2} turned ({3} yuanbao, {4} left): item {5} x{6}", session.NetId, st.Map, st.Card, price, session.Role.Ingot, drop[0], drop[1]);
+                if (price > 0)
+                    ItemService.SendIngot(session);
+                ItemService.GiveItem(session, drop[0], drop[1]);
             }
             else if (Proto.World.has_show_player(msg))
                 OnShowPlayer(session, st);
         }
 
-        // 地图载入完: 第一次发副本配置、军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
+        // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
         void OnShowPlayer(Session session, State st)
         {
             if (!st.Sent)
             {
                 st.Sent = true;
-                IntPtr config = Proto.FixGameConfig.Create();
-                foreach (KeyValuePair<string, string> kv in configs_)
-                {
-                    IntPtr p = Proto.FixGameConfig.add_modify_misc_config(config);
-                    Proto.KeyValue.set_key(p, kv.Key);
-                    Proto.KeyValue.set_value(p, kv.Value);
-                }
-                session.Send(ProtoID.FixGameConfig, config);
-                Proto.FixGameConfig.Free(config);
-                ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+                ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
             }
             QuestService.OnMapChange(session, true);
@@ -215,6 +246,17 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: role {1} enters map {2}", session.NetId, role.Sn, map);
         }
 
+        // 精英副本: 组队房间的队长开始 (RoomService), 同进剧情副本的检查 (等级、次数、军令), 不看剧情进度
+        internal void EnterElite(Session session, int map)
+        {
+            IntPtr msg = Proto.Dungeon.Create();
+            Proto.Dungeon.set_type(msg, Proto.Dungeon.OpType.Enter);
+            Proto.Dungeon.set_dungeon_ref(msg, map);
+            Proto.Dungeon.set_npc_sn(msg, -2);
+            OnDungeon(session, msg);
+            Proto.Dungeon.Free(msg);
+        }
+
         void OnDungeon(Session session, IntPtr msg)
         {
             if (session.Role == null)
@@ -225,7 +267,8 @@ namespace GameServer
             int index = story_.IndexOf(map), entered;
             st.Entered.TryGetValue(map, out entered);
             int code = 0, cost = op == Proto.Dungeon.OpType.Enter ? Col(map, "MilitaryOrderPay") : wipeCost_ * Math.Max(1, Proto.Dungeon.get_wipe_count(msg));
-            if (index < 0 || !maps_.ContainsKey(map))
+            bool elite = index < 0 && op == Proto.Dungeon.OpType.Enter && Proto.Dungeon.get_npc_sn(msg) == -2;   // 队长开始精英副本 (RoomService)
+            if ((index < 0 && !elite) || !maps_.ContainsKey(map))
                 code = StrDef.INVALID_PARAMETER;
             else if (op == Proto.Dungeon.OpType.JumpFirstDungeon)
             {
@@ -234,10 +277,25 @@ namespace GameServer
                 return;
             }
             else if (op == Proto.Dungeon.OpType.ImmediateWipe)
-                code = st.WipeEnd.ContainsKey(map) && st.WipeEnd[map] > DateTime.Now ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : StrDef.INVALID_PARAMETER;  // 元宝为 0
+            {
+                // 立即完成扫荡: 剩下的每 30 秒 end_wipe_cost 元宝
+                DateTime end;
+                int price = st.WipeEnd.TryGetValue(map, out end) && end > DateTime.Now ? ((int)(end - DateTime.Now).TotalMilliseconds + 29999) / 30000 * endWipeCost_ : -1;
+                if (price < 0 || session.Role.Ingot < price)
+                    code = price < 0 ? StrDef.INVALID_PARAMETER : StrDef.DUNGONE_AMOUNT_NOT_ENOUGH;
+                else
+                {
+                    session.Role.Ingot -= price;
+                    st.WipeEnd.Remove(map);
+                    ItemService.SendIngot(session);
+                    WipeCd(session, map, 0);
+                    Console.WriteLine("GameServer: session {0}: raid of dungeon {1} finished now: {2} yuanbao ({3} left)", session.NetId, map, price, session.Role.Ingot);
+                    return;
+                }
+            }
             else if (session.Role.Level < Col(map, "NeedLevelMin"))
                 code = StrDef.DUNGONE_LEVEL_NOT_ENOUGH;
-            else if (index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
+            else if (!elite && index > st.Finished + (op == Proto.Dungeon.OpType.Enter ? 1 : 0))
                 code = StrDef.UNFINISH_FRONT_DUNGEON;
             else if (op == Proto.Dungeon.OpType.Enter && entered >= Col(map, "FreeEnterCount"))
                 code = StrDef.ENTER_COUNT_LIMIT;
@@ -247,30 +305,23 @@ namespace GameServer
                 code = StrDef.MILITRARY_NOT_ENOUGH;
             if (code != 0)
             {
-                RankService.Message(session, code);
-                Console.WriteLine("GameServer: session {0}: dungeon {1} {2} refused: message code {3}", session.NetId, map, op, code);
+                DailyAwardService.Tell(session, code, string.Format("dungeon {0} {1} refused", map, op));
                 return;
             }
             st.Orders -= cost;
-            ArenaService.SendProperty(session, PROP_MILITARY_ORDERS, st.Orders);
+            ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
             if (op == Proto.Dungeon.OpType.TimeWipe)
             {
                 st.WipeEnd[map] = DateTime.Now.AddMilliseconds(wipeTime_);
-                IntPtr misc = Proto.Misc.Create();
-                Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
-                IntPtr cd = Proto.Misc.get_set_cd(misc);
-                Proto.Misc.SetCD.set_type(cd, CD_TYPE_WIPE);
-                Proto.Misc.SetCD.set_kind(cd, map);
-                Proto.Misc.SetCD.set_cd(cd, wipeTime_);
-                session.Send(ProtoID.Misc, misc);
-                Proto.Misc.Free(misc);
+                WipeCd(session, map, wipeTime_);
                 Console.WriteLine("GameServer: session {0}: raid of dungeon {1}: {2} orders spent ({3} left), cool-down {4} ms (finishing it now: {5} yuanbao per 30 s)",
                     session.NetId, map, cost, st.Orders, wipeTime_, endWipeCost_);
                 foreach (int[] drop in Drops(map))
-                    RankService.GiveItem(session, drop[0], drop[1]);
+                    ItemService.GiveItem(session, drop[0], drop[1]);
                 return;
             }
             st.Entered[map] = entered + 1;
+            SendEntered(session, map, entered + 1);
             st.Map = map;
             st.Left = MONSTERS;
             st.Card = 0;
@@ -282,11 +333,54 @@ namespace GameServer
             MoveTo(session, map, 0, 0);
         }
 
-        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成
+        // 副本的已进入次数 (Misc set_enter: 副本类 0)
+        static void SendEntered(Session session, int map, int count)
+        {
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
+            IntPtr enter = Proto.Misc.get_set_enter(misc);
+            Proto.EnterCount.set_type(enter, 0);
+            Proto.EnterCount.set_id(enter, map);
+            Proto.EnterCount.set_count(enter, count);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
+        }
+
+        static void WipeCd(Session session, int map, int ms)
+        {
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
+            IntPtr cd = Proto.Misc.get_set_cd(misc);
+            Proto.Misc.SetCD.set_type(cd, CD_TYPE_WIPE);
+            Proto.Misc.SetCD.set_kind(cd, map);
+            Proto.Misc.SetCD.set_cd(cd, ms);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
+        }
+
+        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成; 用元宝补满军令 (military_order_config: 价格, 每日次数, 上限)
         void OnMisc(Session session, IntPtr msg)
         {
             State st;
-            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role.Sn, out st) || st.Map == 0 || st.Left == 0)
+            if (Proto.Misc.has_supply_military_orders(msg) && session.Role != null)
+            {
+                st = Of(session);
+                int price = orders_[1];
+                int code = st.Orders >= orders_[0] ? StrDef.INVALID_PARAMETER : st.Bought >= orders_[2] ? StrDef.ITEM_DAY_USE_COUNT_MAX
+                    : session.Role.Ingot < price ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+                if (code != 0)
+                {
+                    DailyAwardService.Tell(session, code, "military orders not supplied");
+                    return;
+                }
+                session.Role.Ingot -= price;
+                st.Orders = orders_[0];
+                ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders, PROP_MILITARY_ORDERS_BUY_COUNT, ++st.Bought);
+                ItemService.SendIngot(session);
+                Console.WriteLine("GameServer: session {0}: military orders supplied to {1} for {2} yuanbao ({3} left)", session.NetId, st.Orders, price, session.Role.Ingot);
+                return;
+            }
+            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role, out st) || st.Map == 0 || st.Left == 0)
                 return;
             st.Left--;
             Leave(session, MONSTER_SN + st.Left);
@@ -295,8 +389,55 @@ namespace GameServer
                 Finish(session, st);
         }
 
+        // 精英副本的一键扫荡: 通过了的精英副本把今天剩下的次数都扫完, 每次 扫荡元宝 x amount_rate/10000, 掉落进背包
+        void OnActivity(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.C2SActivity.has_elite_dungeon(msg) || !Proto.C2SActivity.EliteDungeon.has_one_key_wipe(Proto.C2SActivity.get_elite_dungeon(msg)))
+                return;
+            State st = Of(session);
+            List<int[]> wipes = new List<int[]>();       // {副本, 次数}
+            int price = 0;
+            for (int i = 0; i < elite_.Count; i++)
+            {
+                int entered;
+                st.Entered.TryGetValue(elite_[i][0], out entered);
+                int left = Col(elite_[i][0], "FreeEnterCount") - entered;
+                if ((st.EliteDone & 1 << i) != 0 && left > 0)
+                {
+                    wipes.Add(new[] { elite_[i][0], left });
+                    price += left * elite_[i][1] * eliteRate_ / 10000;
+                }
+            }
+            if (wipes.Count == 0 || session.Role.Ingot < price)
+            {
+                DailyAwardService.Tell(session, wipes.Count == 0 ? StrDef.ENTER_COUNT_LIMIT : StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "elite one-key sweep refused");
+                return;
+            }
+            session.Role.Ingot -= price;
+            ItemService.SendIngot(session);
+            Console.WriteLine("GameServer: session {0}: elite one-key sweep: {1} for {2} yuanbao ({3} left)", session.NetId,
+                string.Join(", ", wipes.Select(w => w[0] + " x" + w[1])), price, session.Role.Ingot);
+            foreach (int[] w in wipes)
+            {
+                st.Entered[w[0]] = Col(w[0], "FreeEnterCount");
+                SendEntered(session, w[0], st.Entered[w[0]]);
+                foreach (int[] drop in Drops(w[0]))
+                    ItemService.GiveItem(session, drop[0], drop[1] * w[1]);
+            }
+        }
+
         void Finish(Session session, State st)
         {
+            int elite = elite_.FindIndex(e => e[0] == st.Map);
+            if (elite >= 0)
+            {
+                // 精英副本通过: 告诉客户端 (C2SActivity elite_dungeon finished, 位 = 配置序号)
+                st.EliteDone |= 1 << elite;
+                IntPtr a = Proto.C2SActivity.Create();
+                Proto.IntArray.add_value(Proto.C2SActivity.EliteDungeon.get_finished(Proto.C2SActivity.get_elite_dungeon(a)), st.EliteDone);
+                session.Send(ProtoID.C2SActivity, a);
+                Proto.C2SActivity.Free(a);
+            }
             if (story_.IndexOf(st.Map) == st.Finished + 1)
             {
                 st.Finished++;

@@ -153,7 +153,12 @@ namespace GameServer
                 role.Titles.Add(2);
                 role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
                 role.Toys.Add(new[] { 2, 1, 0 });
+                role.Souls.Add(new[] { 1, 1, -1 });                     // 战魂 青龙、白虎 (Soul.txt), 炼阵位置 0
+                role.Souls.Add(new[] { 2, 1, -1 });
+                role.Deploys.Add(new[] { 0, 1, 0 });
                 MiniGameService.OpenFunctions(role);
+                SoulService.OpenFunctions(role);
+                WingService.OpenFunctions(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -291,6 +296,7 @@ namespace GameServer
                 ServerProto.ExtData.add_guide_flag(ext, flags);
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
+            SoulService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

@@ -1,5 +1,4 @@
-using System;
-using System.IO;
+using GameServer;
 using Xunit;
 
 namespace Tests.P10
@@ -9,10 +8,7 @@ namespace Tests.P10
     {
         static P10Server Start()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            Global.mapr_mgr.ReloadDataFromMem(File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
+            P10Server.LoadMaps();
             P10Server server = new P10Server();
             World.ShowPlayer();
             Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
@@ -46,6 +42,40 @@ namespace Tests.P10
                 P10Server.Pump(() => false, 20);
                 Assert.Equal(10, MainPlayer.Instance.military_orders);
                 Assert.Equal(-1, MainPlayer.Instance.FinishedStoryIndex);
+            }
+        }
+        // 元宝补满军令：扣配置的价格 (20)，军令补到上限 (100)；已满时服务器拒绝，不再扣元宝
+        [Fact]
+        public void YuanbaoFillsTheOrdersUpToTheMaximum()
+        {
+            using (P10Server server = Start())
+            {
+                server.Role.Ingot = 300;
+                MainPlayer.Instance.SupplyMilitrayOrders();
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 100));
+                MainPlayer.Instance.SupplyMilitrayOrders();
+                P10Server.Pump(() => false, 20);
+                Assert.Equal(1, MainPlayer.Instance.military_orders_buy_count);
+                Assert.Equal(280, server.Role.Ingot);
+                server.Role.Ingot = 0;          // 客户端的元宝回到 0 (别的测试按没有元宝算)
+                ItemService.SendIngot(server.Session);
+                Assert.True(P10Server.Pump(() => !MainPlayer.Instance.AmountIsEnough(1)));
+            }
+        }
+        // 军令卡 (Item.txt 505, 道具功能 3)：背包里用掉一张，军令加 10
+        [Fact]
+        public void AnOrderCardAddsTenOrders()
+        {
+            using (P10Server server = Start())
+            {
+                Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
+                int[] card = ItemService.NewItem(0, 505, 1);
+                server.Role.Bag.Add(card);
+                ItemService.SendAdd(server.Session, 0, card);
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.BagGetAvailableCount(505) == 1));
+                Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItemByRefid(505));
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 20));
+                Assert.Empty(server.Role.Bag);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Tests.P10
                 ui.SendMessage("LevelClick", true);
                 Assert.True(P10Server.Pump(() => ui.chart.text == "6"));
                 Assert.Equal("吕布", ui.modelitems[0].name_.text);
-                Assert.Equal("张飞", ui.modelitems[2].name_.text);
+                Assert.Equal("关羽", ui.modelitems[2].name_.text);
 
                 // 第二页从第 4 名起：主角的行用自己的颜色，点它的私聊不打开聊天 (不能和自己私聊)
                 ui.SendMessage("UpPage");

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -13,6 +14,8 @@ namespace Tests.P7
         static AwardTests()
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
+            EngineLoop.RegisterPrefabScript("LevelFundUI/Award0", "FundAwardItem");
+            EngineLoop.RegisterPrefabScript("LevelFundUI/Award1", "FundAwardItem");
             Global.item_mgr.ReloadDataFromMem(File.ReadAllText(DataFile("res/resource/Item.txt")), 1, false);
         }
 
@@ -129,6 +132,98 @@ namespace Tests.P7
 
             Assert.Equal(1, MainPlayer.Instance.GetDegreeAwardNumber(ActiveDegreeType.Day));
             Assert.True(MainPlayer.Instance.hasReward(ActiveDegreeType.Day));
+        }
+
+        // 等级基金：买了的档位各等级的返还，等级不够、可领、服务器回的已领标记 (level_fund result) 各自显示
+        [Fact]
+        public void LevelFund_RowsShowTooLowClaimableAndTaken()
+        {
+            Config("levelfund_config");
+            IntPtr prop = Proto.Property.Create();
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL);
+            Proto.Property.add_value(prop, 1);
+            Proto.Property.add_type(prop, (int)Proto.PropertyType.PROP_LEVEL_FUND_TYPE);
+            Proto.Property.add_value(prop, 1);
+            MainPlayer.Instance.SyncProperty(prop);
+            Proto.Property.Free(prop);
+            WindowControl.CloseAll();
+            LevelFundUI.OpenUI();
+            EngineLoop.Step();
+            FundAwardItem[] rows = UnityEngine.Object.FindObjectOfType<LevelFundUI>().GetComponentsInChildren<FundAwardItem>(true);
+            Assert.Equal("kelingqu", rows[0].stateSprite.spriteName);
+            Assert.Equal("dengjibuzu", rows[1].stateSprite.spriteName);
+            Assert.True(ActivityData.Instance.HasLevelFundAward());
+
+            IntPtr msg = Proto.C2SActivity.Create();
+            Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(msg)), 1);
+            ActivityData.Instance.OnActivity(msg);
+            Proto.C2SActivity.Free(msg);
+
+            Assert.Equal("yilingqu", rows[0].stateSprite.spriteName);
+            Assert.Equal("150", rows[1].countLabel.text);
+            Assert.False(ActivityData.Instance.HasLevelFundAward());
+        }
+
+        // 每日活动列表：每日活动各一行，剩余次数/总次数来自活动表的免费次数和主角已进的次数；
+        // 按下一行去参加，活动没开时提示活动未开启
+        [Fact]
+        public void DailyActivityList_ShowsEntriesLeft_GoToNeedsTheActivityOpen()
+        {
+            ActivityIconTests.LoadActivities();
+            EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            XYCoroutineEngine.Load();       // 行图标的异步载入 (载入链建的基础组件)
+            XYSingleAssetLoader.Init();
+            DateTime now = XYTime.Now;
+            ActivityIconTests.Schedule(11, now.AddHours(1), now.AddHours(2), false);
+            WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYS_UI);
+            EngineLoop.Step();
+
+            PerActivityItem[] rows = ActivitysUI.instance_.listGrid_.GetComponentsInChildren<PerActivityItem>();
+            System.Collections.Generic.List<int> daily = new System.Collections.Generic.List<int>();
+            Global.activity_mgr.ForEachDaily(ar => daily.Add(ar.ID));
+            Assert.Equal(daily.OrderBy(id => id), Array.ConvertAll(rows, r => r.activityId).OrderBy(id => id));
+            PerActivityItem boss = Array.Find(rows, r => r.activityId == 7), war = Array.Find(rows, r => r.activityId == 11);
+            Assert.Equal("世界BOSS", boss.name_Label.text);
+            Assert.Equal("1/1", boss.count_Label_.text);
+
+            war.SendMessage("OnPress", false);
+            EngineLoop.Step();
+            Assert.Equal(ErrorCodes.GetText(ErrorCodes.ACTIVITY_IS_CLOSED), GameMessgeUI.instance_.Gameinfos.Info.text);
+        }
+
+        // 摇钱树：今天还能摇的次数是活动表的每日次数减去服务器记下的已摇次数 (Misc set_enter)，下一次摇得的银两按已摇次数取配置
+        [Fact]
+        public void MoneyTree_ShakesLeftCountDownFromTheServersCount()
+        {
+            ActivityIconTests.LoadActivities();
+            Config("money_tree");
+            for (int done = 0; done <= 3; done++)
+            {
+                Misc(Proto.Misc.set_enter, msg =>
+                {
+                    IntPtr enter = Proto.Misc.get_set_enter(msg);
+                    Proto.EnterCount.set_type(enter, 1);
+                    Proto.EnterCount.set_id(enter, 28);
+                    Proto.EnterCount.set_count(enter, done);
+                });
+                Assert.Equal(3 - done, MainPlayer.Instance.surplusTreeCount);
+                Assert.Equal(done < 3, MainPlayer.Instance.hasTreeTimes);
+            }
+            Assert.Equal(2000, MainPlayer.Instance.GetShakeMoney());
+        }
+
+        // 每日签到：服务器回的签到 (Misc sign, 今天已签) 记下今天签过，签到记录的最低位是今天
+        [Fact]
+        public void DailySignIn_ServerAnswerMarksToday()
+        {
+            MainPlayer.Instance.signIn_.reset();
+            Misc(Proto.Misc.sign, msg =>
+            {
+                Proto.Misc.Sign.set_count(Proto.Misc.get_sign(msg), 1);
+                Proto.Misc.Sign.set_is_today(Proto.Misc.get_sign(msg), true);
+            });
+            Assert.True(MainPlayer.Instance.signIn_.isToday_);
+            Assert.Equal(1, MainPlayer.Instance.signIn_.signCount & 1);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
             EngineLoop.RegisterPrefabScript("Creategroup", "CreateGroupView");
             EngineLoop.RegisterPrefabScript("Group", "GroupView");
+            EngineLoop.RegisterPrefabScript("CountryUI/SpecialUI", "SpecialUI");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
@@ -49,10 +50,7 @@ namespace Tests.P9
         // data/ 下的表 (物品表: 邮件附件, 背包)
         public static string Table(string name)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
-                dir = dir.Parent;
-            return File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", name));
+            return File.ReadAllText(GameServer.Server.FindDataFile("res/resource/" + name));
         }
 
         public static bool Pump(Func<bool> until, int max = 500)
@@ -71,6 +69,12 @@ namespace Tests.P9
         public static T Find<T>() where T : UnityEngine.Object
         {
             return UnityEngine.Object.FindObjectOfType<T>();
+        }
+
+        // 服务器提示的飘字
+        public static string Toast()
+        {
+            return GameMessgeUI.instance_ != null ? GameMessgeUI.instance_.Gameinfos.Info.text : null;
         }
 
         public void Dispose()
