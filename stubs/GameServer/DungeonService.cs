@@ -23,6 +23,7 @@ namespace GameServer
         const int PROP_MILITARY_ORDERS = 42;              // Proto.PropertyType.PROP_MILITARY_ORDERS
         const int CD_TYPE_WIPE = 5;
         const int NPC = 30002, NPC_APPR = 20001, NPC_SN = 700000, MONSTER_SN = 710000, MONSTERS = 2;   // 剧情副本 NPC (用守城兵的模型)
+        const int MONSTER_CAMP = 3;                       // 副本怪的阵营: 不是玩家的阵营 (客户端 IsEnemyCamp), 主角能打
 
         class State
         {
@@ -129,6 +130,7 @@ namespace GameServer
             {
                 Console.WriteLine("GameServer: session {0}: role {1} leaves dungeon {2}", session.NetId, session.Role.Sn, st.Map);
                 st.Map = 0;
+                QuestService.OnMapChange(session, false);
                 MoveTo(session, st.Back[0], st.Back[1], st.Back[2]);
             }
             else if (Proto.World.has_dungeon_turn_card(msg) && st.Map != 0 && st.Left == 0 && st.Card < 5)
@@ -169,6 +171,7 @@ namespace GameServer
                 ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
             }
+            QuestService.OnMapChange(session, true);
             if (st.Map == 0)
             {
                 Enter(session, NPC, NPC_APPR, NPC_SN + session.Role.Sn % 1000, "说书先生", 1, 1);
@@ -178,7 +181,7 @@ namespace GameServer
                 Leave(session, session.GuardSn);
             session.GuardSn = 0;
             for (int i = 0; i < st.Left; i++)
-                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 2 - i, session.Role.Y + 2);
+                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
         }
 
         static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
@@ -191,6 +194,8 @@ namespace GameServer
             ServerProto.RoleAppear.set_sn(appear, sn);
             ServerProto.RoleAppear.set_name(appear, name);
             ServerProto.RoleAppear.set_apprid(appear, apprid);
+            if (sn >= MONSTER_SN)
+                ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
             ServerProto.RoleAppear.set_level(appear, 5);
             ServerProto.RoleAppear.set_maxhp(appear, 100);
             ServerProto.RoleAppear.set_hp(appear, 100);
@@ -323,6 +328,8 @@ namespace GameServer
             st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
             Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
                 session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
+            Leave(session, NPC_SN + session.Role.Sn % 1000);    // 城里的剧情副本 NPC 不在副本地图上
+            QuestService.OnMapChange(session, false);
             MoveTo(session, map, 0, 0);
         }
 
