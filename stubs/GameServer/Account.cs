@@ -18,6 +18,7 @@ namespace GameServer
         public int Camp;
         public int Level = 1;
         public uint SaveTime;
+        public uint CreateTime = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();   // 建角时间 (开服礼包按它算第几天)
         public int Map;
         public float X;
         public float Y;

@@ -277,6 +277,7 @@ namespace GameServer
             ServerProto.DBPlayer.set_name(player, role.Name);
             ServerProto.DBPlayer.set_account(player, session.Account.Name);
             ServerProto.DBPlayer.set_apprid(player, 10001 + role.Occupation);     // 同客户端 ClientRole.GetAppridByOcc
+            ServerProto.DBPlayer.set_create_time(player, role.CreateTime);
             WriteBase(Proto.DBPlayer.get_base(player), role);
             ItemService.WriteItems(Proto.DBPlayer.get_item(player), role.Bag);
             ItemService.WriteItems(Proto.DBPlayer.get_storehouse(player), role.Store);

@@ -41,6 +41,7 @@ namespace GameServer
             new ChatService(this);
             new MiniGameService(this);
             new RechargeService(this);
+            new ExchangeService(this);
             new ItemService(this);
             new GrowthService(this);
             new RelationService(this);

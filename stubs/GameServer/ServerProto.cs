@@ -77,6 +77,8 @@ namespace GameServer
             public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
             [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_apprid", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_apprid(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_create_time", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_create_time(IntPtr obj, uint val);
         }
 
         public static class ExtData

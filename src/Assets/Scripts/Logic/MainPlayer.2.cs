@@ -20,6 +20,7 @@ partial class MainPlayer : ClientRole
         Sn = DBPlayer.get_sn(ptr);
         Name = DBPlayer.get_name(ptr);
         Apprid = DBPlayer.get_apprid(ptr);
+        roleCreateTime = DBPlayer.get_create_time(ptr);
         ReadBase(DBPlayer.get_base(ptr));
         Money = PlayerBase.get_money(DBPlayer.get_base(ptr));
         FightValue = PlayerBase.get_fight_value(DBPlayer.get_base(ptr));
