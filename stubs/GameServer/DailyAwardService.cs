@@ -48,6 +48,75 @@ namespace GameServer
             server.Register(ProtoID.C2SActivity, OnLuckyBag);
             server.EnteredWorld += EnterWorld;
             server.MiscHooks.Add(OnMisc);
+            server.Register(ProtoID.OfflineExp, OnOfflineExp);
+            server.EnteredWorld += s => SendOffline(s, 1);
+            server.Closed += s => { if (s.Role != null) Logouts[s.Role.Sn] = DateTime.Now; };
+        }
+
+        // 离线经验: 角色本局上次下线到现在的时间 (每天最多 offlineExp_config.perdayhourse 小时), 减去已兑换的
+        internal static readonly Dictionary<int, DateTime> Logouts = new Dictionary<int, DateTime>();
+        static readonly Dictionary<int, int> offlineUsed_ = new Dictionary<int, int>();
+
+        static int OfflineSeconds(Role role)
+        {
+            DateTime last;
+            int used;
+            offlineUsed_.TryGetValue(role.Sn, out used);
+            int max = Config("offlineExp_config").GetProperty("perdayhourse").GetInt32() * 3600;
+            return Logouts.TryGetValue(role.Sn, out last) ? Math.Min((int)(DateTime.Now - last).TotalSeconds, max) - used : 0;
+        }
+
+        static void SendOffline(Session session, int action)
+        {
+            int used;
+            offlineUsed_.TryGetValue(session.Role.Sn, out used);
+            IntPtr msg = Proto.OfflineExp.Create();
+            Proto.OfflineExp.set_action(msg, action);
+            IntPtr data = Proto.OfflineExp.get_data(msg);
+            Proto.OfflineData.set_today(data, OfflineSeconds(session.Role) + used);
+            Proto.OfflineData.set_used_today(data, used);
+            session.Send(ProtoID.OfflineExp, msg);
+            Proto.OfflineExp.Free(msg);
+            Console.WriteLine("GameServer: session {0}: role {1} offline {2} s to exchange", session.NetId, session.Role.Sn, OfflineSeconds(session.Role));
+        }
+
+        // 兑换离线经验 (倍率 rate 对应 consume 里的一行): 整小时数 x 本级每小时经验 x 倍率, 收那一行的元宝
+        static void OnOfflineExp(Session session, IntPtr msg)
+        {
+            if (session.Role == null)
+                return;
+            if (Proto.OfflineExp.get_action(msg) != 2)
+            {
+                SendOffline(session, 1);
+                return;
+            }
+            JsonElement cfg = Config("offlineExp_config");
+            int rate = Proto.OfflineExp.get_doublerate(msg), hours = OfflineSeconds(session.Role) / 3600, perHour = 0, cost = -1;
+            foreach (JsonElement lv in cfg.GetProperty("levelList").EnumerateArray())
+            {
+                if (lv.GetProperty("PlayerLevel").GetInt32() <= session.Role.Level)
+                    perHour = lv.GetProperty("ExpPerHour").GetInt32();
+            }
+            foreach (JsonElement c in cfg.GetProperty("consume").EnumerateArray())
+            {
+                if (c.GetProperty("DoubleRate").GetInt32() == rate)
+                    cost = c.GetProperty("Consumes").GetInt32();
+            }
+            int code = hours < 1 || cost < 0 ? StrDef.INVALID_PARAMETER : session.Role.Ingot < cost ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : 0;
+            if (code != 0)
+            {
+                Tell(session, code, string.Format("offline exp x{0} refused ({1} h)", rate, hours));
+                return;
+            }
+            int used;
+            offlineUsed_.TryGetValue(session.Role.Sn, out used);
+            offlineUsed_[session.Role.Sn] = used + hours * 3600;
+            session.Role.Ingot -= cost;
+            session.Role.Exp += hours * perHour * rate;
+            ItemService.SendIngot(session);
+            ItemService.SendProps(session, (int)Proto.PropertyType.PROP_EXP, session.Role.Exp);
+            Console.WriteLine("GameServer: session {0}: role {1} exchanges {2} h offline x{3}: +{4} exp, -{5} ingots", session.NetId, session.Role.Sn, hours, rate, hours * perHour * rate, cost);
+            SendOffline(session, 2);
         }
 
         // 进入地图时发给客户端的背包格数 (Misc extend_cells)

@@ -166,7 +166,8 @@ namespace GameServer
         }
 
         internal event Action<Session> Connected;
-        internal event Action<Session> EnteredWorld;     // 角色进入地图之后 (LoginService)
+        internal event Action<Session> EnteredWorld;
+        internal event Action<Session> Closed;           // 连接断开 (下线)     // 角色进入地图之后 (LoginService)
 
         internal void OnEnteredWorld(Session session)
         {
@@ -191,6 +192,7 @@ namespace GameServer
             {
                 sessions_.Remove(session);
                 Console.WriteLine("GameServer: session {0} closed", session.NetId);
+                Closed?.Invoke(session);
             }
         }
 

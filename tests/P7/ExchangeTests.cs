@@ -22,5 +22,23 @@ namespace Tests.P7
                 Assert.Single(MainPlayer.Instance.Bag, i => i != null && i.refid == 30002);     // 只有开局的那件青铜甲
             }
         }
+
+        // 离线经验: 服务器按上次下线算; 刚登录没有整小时, 图标不显示; 测试自己把下线时间放到 3 小时前, 双倍兑换 3x600x2 经验
+        [Fact]
+        public void OfflineExp_WholeHoursSinceTheLastLogout()
+        {
+            using (new Tests.P8.BagWorld())
+            {
+                Assert.False(MainPlayer.Instance.isShowOfflineExpIcon);
+                GameServer.DailyAwardService.Logouts[MainPlayer.Instance.Sn] = System.DateTime.Now.AddHours(-3);
+                MainPlayer.Instance.OnOfflineExpData();
+                Assert.True(Tests.P8.BagWorld.Frames(() => MainPlayer.Instance.isShowOfflineExpIcon));
+                int exp = MainPlayer.Instance.Exp, ingots = MainPlayer.Instance.amount;
+                MainPlayer.Instance.OnOfflineExpExchange(2);
+                Assert.True(Tests.P8.BagWorld.Frames(() => MainPlayer.Instance.Exp == exp + 3600));
+                Assert.True(Tests.P8.BagWorld.Frames(() => MainPlayer.Instance.amount == ingots - 20));
+                Assert.False(MainPlayer.Instance.isShowOfflineExpIcon);
+            }
+        }
     }
 }
