@@ -5,7 +5,9 @@
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
 // (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
-// submitted once its kills are done (SubmitQuestResult otherwise).
+// submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
+// the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. The guild activities
+// (Activity.txt IsGroup rows) show by the guild's level and ActivityService's times.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +34,7 @@ namespace GameServer
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
         int createLevel_ = 1;
+        readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
 
         public GuildService(Server server)
         {
@@ -54,14 +57,34 @@ namespace GameServer
         // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉
         void OnQuestSubmit(Session session, IntPtr msg)
         {
-            if (session.Role == null || Proto.C2SQuest.get_action(msg) != (int)Proto.C2SQuest.Action.Submit)
+            int action = session.Role == null ? 0 : Proto.C2SQuest.get_action(msg);
+            if (action != (int)Proto.C2SQuest.Action.Submit && action != (int)Proto.C2SQuest.Action.CompleteGroup)
                 return;
             int questId = Proto.C2SQuest.get_quest_id(msg);
             int[] cond;
             int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;
+            if (action == (int)Proto.C2SQuest.Action.CompleteGroup)
+            {
+                // 立即完成: 接没接都行, 花 group_quest_config 的 CompleteAmount 元宝; 元宝不够 GameMessage, 不在帮会或已完成则不理
+                int cost = DailyAwardService.Config("group_quest_config").GetProperty("CompleteAmount").GetInt32();
+                if (GuildOf(session.Role) == null || done_.Contains(session.Role))
+                    return;
+                if (session.Role.Ingot < cost)
+                {
+                    DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "complete guild quest " + questId + " refused (" + session.Role.Ingot + " ingots)");
+                    return;
+                }
+                session.Role.Ingot -= cost;
+                ItemService.SendIngot(session);
+                Console.WriteLine("GameServer: session {0}: complete guild quest {1} for {2} ingots: {3} left", session.NetId, questId, cost, session.Role.Ingot);
+                error = 0;
+            }
             if (error == 0)
+            {
                 session.Role.Quests.Remove(questId);
+                done_.Add(session.Role);
+            }
             IntPtr answer = Proto.C2SQuest.Create();
             Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
             Proto.C2SQuest.set_error(answer, error);

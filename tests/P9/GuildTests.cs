@@ -7,7 +7,7 @@ namespace Tests.P9
     [Collection("P9")]
     public class GuildTests
     {
-        static CreateGroupView OpenCreate(P9Net net)
+        internal static CreateGroupView OpenCreate(P9Net net)
         {
             MainPlayer.Instance.GroupSn = -1;
             // 进入世界时服务器发的帮会配置 (data/gameconfig/groupConfig.json)

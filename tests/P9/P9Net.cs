@@ -25,6 +25,7 @@ namespace Tests.P9
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
             EngineLoop.RegisterPrefabScript("Creategroup", "CreateGroupView");
             EngineLoop.RegisterPrefabScript("Group", "GroupView");
+            EngineLoop.RegisterPrefabScript("Group/TaskView", "GroupTaskUI");
             EngineLoop.RegisterPrefabScript("CountryUI/SpecialUI", "SpecialUI");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailContent_", "MailContent");
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_/mailBox_", "MailBox");

@@ -44,6 +44,7 @@ public class GroupActivityItem : MonoBehaviour
         {
             SetLocked(ErrorCodes.GetText(ActivityState));
         }
+        LOG.Trace("GroupActivityItem: {0} {1}{2}", NameLabel.text, LockObject.activeSelf ? LockLabel.text : OptentimeLabel.text, IconMaskObject.activeSelf ? " (未开启)" : "");
     }
 
     private void SetLocked(string lockstr)

@@ -1,0 +1,87 @@
+using System.Linq;
+using Xunit;
+
+namespace Tests.P9
+{
+    // 帮会活动页与帮会任务的立即完成: 进世界时替身服务器发活动时间和游戏配置, 建了帮会 (等级 1) 后帮会窗口的格子
+    // 按活动表的 IsGroup 行显示开放时间或锁定原因; 任务页的立即完成花元宝
+    [Collection("P9")]
+    public class GuildActivityTests
+    {
+        static void EnterWithGuild(P9Net net)
+        {
+            XYCoroutineEngine.Load();
+            LanguageManager.OnErrorCodesFile(System.IO.File.ReadAllText(GameServer.Server.FindDataFile("res/language/ErrorCodes.txt")));
+            Global.activity_mgr.ReloadDataFromMem(P9Net.Table("Activity.txt"), 1, false);
+            Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+            net.Server.OnEnteredWorld(net.Session);
+            CreateGroupView create = GuildTests.OpenCreate(net);
+            create.GroupName.text = "龙骧营";
+            create.SendMessage("OnConfirm");
+            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupSn != -1));
+        }
+
+        [Fact]
+        public void GuildActivity_GridShowsTimesAndLocks()
+        {
+            using (P9Net net = new P9Net())
+            {
+                EnterWithGuild(net);
+                Global.activity_mgr.CheckCurrentActivity();     // 主界面每分钟的活动检查
+                GroupView.OpenActivityView();
+                GroupActivityItem[] items = UnityEngine.Object.FindObjectsOfType<GroupActivityItem>().Where(i => i.gameObject.activeInHierarchy).ToArray();
+                GroupActivityItem dungeon = items.Single(i => i.NameLabel.text == "帮会副本");
+                GroupActivityItem territory = items.Single(i => i.NameLabel.text == "领地争夺战");
+                GroupActivityItem defend = items.Single(i => i.NameLabel.text == "帮会守卫");
+                Assert.Equal(Global.activity_mgr.GetReference(31).TimeString, dungeon.OptentimeLabel.text);
+                Assert.False(dungeon.IconMaskObject.activeSelf);
+                Assert.True(territory.IconMaskObject.activeSelf);
+                Assert.True(defend.LockObject.activeSelf);
+                Assert.Equal("帮会3级开启", defend.LockLabel.text);
+
+                // 锁定的点了不理; 未开启的提示
+                string before = P9Net.Toast();
+                defend.OnPress(false);
+                Assert.Equal(before, P9Net.Toast());
+                territory.OnPress(false);
+                Assert.Equal("活动未开启", P9Net.Toast());
+            }
+        }
+
+        [Fact]
+        public void GuildActivity_TaskCompletedAtOnceForIngots()
+        {
+            using (P9Net net = new P9Net())
+            {
+                EnterWithGuild(net);
+                // 新角色没有完成过的任务 (别的测试可能交过帮会任务)
+                object done = typeof(MainPlayer).GetField("completedQuestList_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(MainPlayer.Instance);
+                done.GetType().GetMethod("Clear").Invoke(done, null);
+                GroupView.OpenTaskView();
+                UnityEngine.GameObject task = GroupView.Instance.TaskView;
+                // 元宝不够: 客户端不发; 绕过客户端直接发, 服务器也拒绝
+                net.Role.Ingot = 10;
+                GameServer.ItemService.SendIngot(net.Session);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 10));
+                task.SendMessage("CompleteTaskRightNowClick");
+                using (MsgPacket.Quest packet = new MsgPacket.Quest(Proto.C2SQuest.Action.CompleteGroup))
+                {
+                    packet.SetQuestId(21);
+                    packet.SetNpcSN(-1);
+                    packet.Send();
+                }
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(10, net.Role.Ingot);
+
+                net.Role.Ingot = 30;
+                GameServer.ItemService.SendIngot(net.Session);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 30));
+                task.SendMessage("CompleteTaskRightNowClick");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
+                Assert.Equal(10, net.Role.Ingot);
+                task.SendMessage("CompleteTaskRightNowClick");
+                Assert.Equal("今日帮会任务已完成", P9Net.Toast());
+            }
+        }
+    }
+}
