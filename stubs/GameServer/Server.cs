@@ -41,6 +41,7 @@ namespace GameServer
             new ChatService(this);
             new MiniGameService(this);
             new RechargeService(this);
+            new ExchangeService(this);
             new ItemService(this);
             new GrowthService(this);
             new RelationService(this);
@@ -167,7 +168,8 @@ namespace GameServer
         }
 
         internal event Action<Session> Connected;
-        internal event Action<Session> EnteredWorld;     // 角色进入地图之后 (LoginService)
+        internal event Action<Session> EnteredWorld;
+        internal event Action<Session> Closed;           // 连接断开 (下线)     // 角色进入地图之后 (LoginService)
 
         internal void OnEnteredWorld(Session session)
         {
@@ -192,6 +194,7 @@ namespace GameServer
             {
                 sessions_.Remove(session);
                 Console.WriteLine("GameServer: session {0} closed", session.NetId);
+                Closed?.Invoke(session);
             }
         }
 

@@ -43,6 +43,8 @@ namespace GameServer
 
         public static class RoleAppear
         {
+            [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_camp", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_camp(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_type", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_type(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_RoleAppear_set_refid", CallingConvention = CallingConvention.Cdecl)]
@@ -77,6 +79,8 @@ namespace GameServer
             public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
             [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_apprid", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_apprid(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_DBPlayer_set_create_time", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_create_time(IntPtr obj, uint val);
         }
 
         public static class ExtData
