@@ -28,6 +28,7 @@ public static class GameTables
         ("Mianface/NewSeverActivityIcon", "NewSeverActivityIcon"),
         ("Mianface/PushActivity", "PushActivityUI"),
         ("Mianface/LuckRedEnvelopIcon", "LuckRedEnvelopIcon"),
+        ("Mianface/LoginGiftIcon", "LoginGiftIcon"),
         ("Mianface/GiftKeyIcon", "GiftKeyIcon"),
         ("Mianface/TimeLimitItemExchangeIcon", "TimeLimitItemExchangeIcon"),
         ("Mianface/DegreeIcon", "DegreeIcon"),

@@ -38,6 +38,7 @@ namespace GameServer
             new ActivityService(this);
             new MoveService(this);
             new DailyAwardService(this);
+            new RedEnvelopeService(this);
             new ChatService(this);
             new MiniGameService(this);
             new RechargeService(this);

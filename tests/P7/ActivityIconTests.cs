@@ -52,7 +52,7 @@ namespace Tests.P7
             DateTime today = XYTime.Now.Date;
             foreach (int id in new[] { 35, 36, 50, 51 })
                 Schedule(id, today, today.AddDays(7), true);
-            Schedule(70, today.AddDays(-3), today.AddDays(-1), true);
+            Schedule(52, today.AddDays(-3), today.AddDays(-1), true);
         }
 
         static T Icon<T>() where T : Component
@@ -67,7 +67,7 @@ namespace Tests.P7
             LoadActivities();
             OpenHotActivities();
             HotActivityIcon hot = Icon<HotActivityIcon>();
-            LuckRedEnvelopIcon envelope = Icon<LuckRedEnvelopIcon>();
+            LoginGiftIcon gift = Icon<LoginGiftIcon>();
             EngineLoop.Step();
 
             Global.activity_mgr.CheckCurrentActivity();
@@ -76,7 +76,7 @@ namespace Tests.P7
             Assert.True(hot.Target.activeSelf);
             Assert.Equal("2", hot.countLabel.text);
             Assert.Equal(2, hot.GetCount());
-            Assert.False(envelope.Target.activeSelf);
+            Assert.False(gift.Target.activeSelf);
 
             // 服务器说 50 的可领次数用完了 (Misc set_enter): 下一次检查只剩 51
             SetEnter(50, 1);
@@ -119,6 +119,8 @@ namespace Tests.P7
         {
             LoadActivities();
             OpenHotActivities();
+            DateTime today = XYTime.Now.Date;
+            Schedule(70, today.AddDays(-3), today.AddDays(-1), true);
             InCity(() =>
             {
                 HotActivityIcon hot = Icon<HotActivityIcon>();
@@ -134,7 +136,6 @@ namespace Tests.P7
                 Assert.Equal("2", fold.Countlabel.text);
                 Assert.Equal(90f, fold.backTF_.localScale.y);
 
-                DateTime today = XYTime.Now.Date;
                 Schedule(70, today, today.AddDays(1), true);
                 Global.activity_mgr.CheckCurrentActivity();
                 EngineLoop.Step();

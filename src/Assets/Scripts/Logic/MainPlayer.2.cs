@@ -383,6 +383,28 @@ partial class MainPlayer : ClientRole
         return round >= 0 && !luckRedEnvelopFlag.IsSet(round + 1);
     }
 
+    // 福运红包的回应 (ActivityData 转来): flaginfo_resp 领到了第 round 轮的 totalamount 元宝, num_resp 红包里剩下的元宝
+    public void OnLuckRedEnvelopeResp(IntPtr ptr)
+    {
+        if (C2SActivity.LuckRedEnvelope.has_flaginfo_resp(ptr))
+        {
+            IntPtr p = C2SActivity.LuckRedEnvelope.get_flaginfo_resp(ptr);
+            luckRedEnvelopFlag.Set(LuckRedEnvelope.get_round(p) + 1, true);
+            int amount = LuckRedEnvelope.get_totalamount(p);
+            luckRedEnvelopeLogs.Enqueue(new LuckRedEnvelopeLog(XYTime.Now.ToString("HH:mm:ss"), Name, amount));
+            if (OnLuckRedEnvelope != null)
+                OnLuckRedEnvelope(false);
+            if (OnLuckRedEnvelopeLog != null)
+                OnLuckRedEnvelopeLog(Name, amount);
+        }
+        if (C2SActivity.LuckRedEnvelope.has_num_resp(ptr))
+        {
+            luckRedEnvelopRemain = LuckRedEnvelope.get_totalamount(C2SActivity.LuckRedEnvelope.get_num_resp(ptr));
+            if (OnLuckRedEnvelopeRemain != null)
+                OnLuckRedEnvelopeRemain(luckRedEnvelopRemain);
+        }
+    }
+
     public void ReqLuckRedEnvelopeRcv()
     {
         using (var msg = new MsgPacket.LuckRedEnvelopeMsg())

@@ -313,6 +313,8 @@ public class ActivityData
             OnQuestion(Proto.C2SActivity.get_question(ptr));
         if (Proto.C2SActivity.has_lucky_wheel(ptr))
             OnLuckyWheel(Proto.C2SActivity.get_lucky_wheel(ptr));
+        if (Proto.C2SActivity.has_luck_redenvelope(ptr))
+            MainPlayer.Instance.OnLuckRedEnvelopeResp(Proto.C2SActivity.get_luck_redenvelope(ptr));
         if (Proto.C2SActivity.has_offline_arena(ptr))
             OnOfflineArena(Proto.C2SActivity.get_offline_arena(ptr));
         if (Proto.C2SActivity.has_elite_dungeon(ptr) && Proto.C2SActivity.EliteDungeon.has_finished(Proto.C2SActivity.get_elite_dungeon(ptr)))
