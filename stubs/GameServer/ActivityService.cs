@@ -57,8 +57,8 @@ namespace GameServer
                     e = b.AddMinutes(int.Parse(row["Minutes"]));
                     if (b < now.Date)
                         b = now.Date;                           // 今天的时段, 不跨过午夜
-                    if (e.Date != now.Date)
-                        e = now.Date.AddMinutes(23 * 60 + 59);
+                    if (b.Date == now.Date && e.Date != now.Date)
+                        e = now.Date.AddMinutes(23 * 60 + 59);  // 明天才开始的是明天的时段
                 }
                 else
                     continue;
