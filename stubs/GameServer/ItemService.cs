@@ -5,6 +5,7 @@
 // Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt. A new role's starting goods and money come from here too.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text.Json;
@@ -276,12 +277,23 @@ namespace GameServer
             if (f.Groups[1].Value == FUNC_MONEY.ToString())
                 SendProps(session, PROP_MONEY, role.Money += p1);
             else if (f.Groups[1].Value == FUNC_EXP.ToString())
-                SendProps(session, PROP_EXP, role.Exp += p1);
+                AddExp(session, p1);
             else if (f.Groups[1].Value == DungeonService.FUNC_ORDERS.ToString())
                 DungeonService.AddOrders(session, p1);
             Console.WriteLine("GameServer: session {0}: use item {1} at {2}: {3} +{4}, silver {5} exp {6}", session.NetId, it[1], it[0],
                 f.Groups[1].Value == FUNC_MONEY.ToString() ? "silver" : "exp", p1, role.Money, role.Exp);
             Take(session, it, 1);
+        }
+
+        // 经验够 Role.txt 本职业本级的 nextlevelexp 就升一级 (同客户端 OfflineExpHelper 的算法)
+        static void AddExp(Session session, int exp)
+        {
+            Role role = session.Role;
+            role.Exp += exp;
+            for (Dictionary<string, string> row; (row = Server.ReadTable("res/resource/Role.txt").FirstOrDefault(r => r["type"] == "0" && r["occupation"] == role.Occupation.ToString()
+                && r["level"] == role.Level.ToString())) != null && role.Exp >= int.Parse(row["nextlevelexp"]); role.Level++)
+                role.Exp -= int.Parse(row["nextlevelexp"]);
+            SendProps(session, (int)Proto.PropertyType.PROP_LEVEL, role.Level, PROP_EXP, role.Exp);
         }
 
         static void SendEquip(Session session, bool equip, int slot, int part)

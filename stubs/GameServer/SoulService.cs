@@ -2,9 +2,10 @@
 // positions, the soul functions opened: FuncOpenDefine 104-106). Deploying a soul into an open position (Misc
 // deploy_soul) binds it there (set_soul); infusing a position (spirit_deploy) spends SoulDeploy.txt's CostMoney for its
 // AddSpirit, a position whose spirit reaches NextLevelSpirit goes up a level (set_deploy); a soul's level-up
-// (soul_operation Upgrade) needs a role level above the soul's.
+// (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServer
 {
@@ -131,6 +132,18 @@ namespace GameServer
                     Console.WriteLine("GameServer: session {0}: soul {1} level-up: role level {2} reached", session.NetId, role.Souls[index][0], role.Level);
                     return;
                 }
+                // 本级的消耗 (Soul.txt LevelUpConsume, 客户端 Soul.LevelUpCost)
+                Dictionary<string, string> row = Server.ReadTable("res/resource/Soul.txt").First(r => r["ID"] == role.Souls[index][0].ToString());
+                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(row.GetValueOrDefault("LevelUpConsume", ""),
+                    "level=\"" + role.Souls[index][1] + "\" item_ref=\"(\\d+)\" item_count=\"(\\d+)\"");
+                int[] it = m.Success ? role.Bag.Find(x => x[1] == int.Parse(m.Groups[1].Value) && x[2] >= int.Parse(m.Groups[2].Value)) : null;
+                if (m.Success && it == null)
+                {
+                    Console.WriteLine("GameServer: session {0}: soul {1} level-up: not enough items", session.NetId, role.Souls[index][0]);
+                    return;
+                }
+                if (it != null)
+                    ItemService.Take(session, it, int.Parse(m.Groups[2].Value));
                 role.Souls[index][1]++;
                 Console.WriteLine("GameServer: session {0}: soul {1} up to level {2}", session.NetId, role.Souls[index][0], role.Souls[index][1]);
             }

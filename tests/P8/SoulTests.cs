@@ -25,6 +25,7 @@ namespace Tests.P8
                 uint sent = NetworkManager.GetSendCount();
                 MainPlayer.Instance.SendUpgradeSoul(1);              // 战魂已到角色等级: 客户端不发
                 Assert.Equal(sent, NetworkManager.GetSendCount());
+                net.Role.Bag.Add(GameServer.ItemService.NewItem(0, 20001, 2));   // Soul.txt 1 级升级要 2 个强化石
                 for (int level = 1; level <= 2; level++)             // 服务器: 角色 1 级不升, 2 级升
                 {
                     net.Role.Level = level;
@@ -36,6 +37,7 @@ namespace Tests.P8
                     P9Net.Pump(() => false, 20);
                     Assert.Equal(level, net.Role.Souls[0][1]);
                 }
+                Assert.Empty(net.Role.Bag);
             }
         }
     }
