@@ -8,6 +8,7 @@ using System.Reflection;
 public static class MiscHelper
 {
     static Dictionary<Type, List<object>> proxies_;
+    static Dictionary<Type, string> handed_ = new Dictionary<Type, string>();
 
     public static void Init(object value)
     {
@@ -33,6 +34,13 @@ public static class MiscHelper
                 proxies_[cfgType].Add(Activator.CreateInstance(type));
             }
         }
+        // 再次登录时服务器再发一遍同样的配置: 已交过的不再交 (代理的静态表只建一次)
+        string json = LitJson.JsonMapper.ToJson(value), last;
+        if (handed_.TryGetValue(value.GetType(), out last) && last == json)
+        {
+            return;
+        }
+        handed_[value.GetType()] = json;
         List<object> list;
         if (proxies_.TryGetValue(value.GetType(), out list))
         {

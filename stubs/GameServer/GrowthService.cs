@@ -166,7 +166,17 @@ namespace GameServer
             {
                 IntPtr answer = Proto.Misc.Create();
                 Proto.Misc.set_subid(answer, Proto.Misc.achieve_data_result);
-                Proto.Misc.get_achieve_data_result(answer);
+                IntPtr result = Proto.Misc.get_achieve_data_result(answer);
+                // 成就进度: 连续登录的天数 (建角那天起, 替身服务器运行中一直算在线), 参加各活动的次数
+                int days = (DateTime.Today - DateTimeOffset.FromUnixTimeSeconds(role.CreateTime).LocalDateTime.Date).Days + 1;
+                Proto.Misc.AchieveDataResult.set_login_continue(result, days);
+                foreach (KeyValuePair<int, int> act in role.ActEnterCount)
+                {
+                    IntPtr count = Proto.Misc.AchieveDataResult.add_join_activitys_count(result);
+                    Proto.Misc.AchieveDataResult.UseItemCount.set_item_ref(count, act.Key);
+                    Proto.Misc.AchieveDataResult.UseItemCount.set_count(count, act.Value);
+                }
+                Console.WriteLine("GameServer: session {0}: achievement progress: login {1} days, {2} activities joined", session.NetId, days, role.ActEnterCount.Count);
                 session.Send(ProtoID.Misc, answer);
                 Proto.Misc.Free(answer);
             }
