@@ -257,6 +257,8 @@ public static class GameTables
         ("TeamView/Members0", "MemberInfoItem"),
         ("TeamView/Members1", "MemberInfoItem"),
         ("TeamView/Members2", "MemberInfoItem"),
+        ("wing_1_hj", "SkinnedMeshRenderer"),
+        ("wing_2_hj", "SkinnedMeshRenderer"),
     };
 
     static bool s_Registered;
