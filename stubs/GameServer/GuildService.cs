@@ -8,6 +8,14 @@
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. The guild activities
 // (Activity.txt IsGroup rows) show by the guild's level and ActivityService's times.
+// Joining a listed guild: its leader, a kept-online role, takes the role in while the guild has room (groupConfig's
+// MemberNumber of its level; GROUP_NOPOS_NOJOIN), a role in a guild gets HAS_GROUP. Leaving (member_exit): a leader with
+// members gets LEADER_CANNOT_REMOVE; the role's members see it go (GroupSync Exit), its guild turns -1 and it gets the
+// list; the last one out dissolves the guild. The leader (or a vice leader) levels up the guild from its funds
+// (groupConfig's LevelupMoney of its level; the top level GROUP_IS_MAX_LEVEL, short GROUP_QUEST_FAIL_MONEY), kicks a lower
+// post; the leader appoints a post or hands on the lead (Leader), sets the notice (empty: INVALID_PARAMETER). Silver
+// contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
+// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,9 +27,11 @@ namespace GameServer
     class GuildService
     {
         const int LEADER = 3;                    // GroupMemberType.TYPE.Leader
+        const int VICE_LEADER = 2;
         const int HAS_GROUP = 1000;              // StrDef
         const int GROUP_NAME_REPEAT = 1001;
         const int LEVEL_NOT_ENOUGH = 625;
+        const int PROP_MONEY = 5;                // Proto.PropertyType
 
         class Guild
         {
@@ -29,12 +39,17 @@ namespace GameServer
             public string Name, Notice;
             public List<Role> Members = new List<Role>();
             public List<Role> Applicants = new List<Role>();
+            public int Level = 1, Money;
+            public Dictionary<Role, int> Posts = new Dictionary<Role, int>();          // 任命过的职位 (帮主是第一个成员)
+            public Dictionary<Role, int> Contribution = new Dictionary<Role, int>();
         }
 
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
         int createLevel_ = 1;
         readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
+        readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
+        readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
 
         public GuildService(Server server)
         {
@@ -120,14 +135,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
                 mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
-                IntPtr sync = Proto.SyncEvent.Create();
-                Proto.SyncEvent.set_sn(sync, me.Sn);
-                IntPtr appear = Proto.SyncEvent.get_group(sync);
-                Proto.GroupAppear.set_group_sn(appear, mine.Sn);
-                Proto.GroupAppear.set_group_name(appear, name);
-                Proto.GroupAppear.set_group_position(appear, LEADER);
-                session.Send(ProtoID.SyncEvent, sync);
-                Proto.SyncEvent.Free(sync);
+                Appear(session, mine.Sn, name, LEADER);
                 SendInfo(session, mine);
                 Send(session, 12, null);
                 // 没有帮会的在线角色申请加入
@@ -146,24 +154,7 @@ namespace GameServer
                 }
             }
             else if (Proto.Group.has_list_join(msg))
-            {
-                Send(session, 10, m =>
-                {
-                    IntPtr list = Proto.Group.get_list_join(m);
-                    Proto.Group.GroupListJoin.set_page_index(list, 0);
-                    Proto.Group.GroupListJoin.set_page_total(list, 1);
-                    foreach (Guild g in guilds_)
-                    {
-                        IntPtr item = Proto.Group.GroupListJoin.add_list(list);
-                        Proto.GroupToJoin.set_sn(item, g.Sn);
-                        Proto.GroupToJoin.set_name(item, g.Name);
-                        Proto.GroupToJoin.set_level(item, 1);
-                        Proto.GroupToJoin.set_leader(item, g.Members[0].Name);
-                        Proto.GroupToJoin.set_member_count(item, g.Members.Count);
-                    }
-                });
-                Console.WriteLine("GameServer: session {0}: guild list: {1}", session.NetId, string.Join(", ", guilds_.ConvertAll(g => g.Name)));
-            }
+                SendList(session);
             else if (Proto.Group.has_request_list(msg) && mine != null)
             {
                 Send(session, 13, m =>
@@ -190,14 +181,267 @@ namespace GameServer
                     return;
                 mine.Applicants.Remove(applicant);
                 if (accept && GuildOf(applicant) == null)
+                    Enter(mine, applicant);
+            }
+            else
+                OnMember(session, msg, me, mine);
+        }
+
+        // 加入、退出、升级、福利、公告、捐献、踢人、任命
+        void OnMember(Session session, IntPtr msg, Role me, Guild mine)
+        {
+            int code = 0;
+            string what;
+            if (Proto.Group.has_join(msg))
+            {
+                // 帮主是一直在线的角色: 有空位就收下
+                int sn = Proto.Group.Join.get_group_sn(Proto.Group.get_join(msg));
+                Guild guild = guilds_.Find(g => g.Sn == sn);
+                what = "join guild " + (guild != null ? guild.Name : sn.ToString());
+                code = mine != null ? HAS_GROUP : guild == null ? StrDef.GROUP_NOT_EXISTS
+                     : guild.Members.Count >= Effect(guild.Level).Value.GetProperty("MemberNumber").GetInt32() ? StrDef.GROUP_NOPOS_NOJOIN : 0;
+                if (code == 0)
                 {
-                    mine.Members.Add(applicant);
-                    IntPtr sync = Proto.GroupSync.Create();
-                    WriteMember(Proto.GroupSync.add_add_member(sync), applicant, 0);
-                    session.Send(ProtoID.GroupSync, sync);
-                    Proto.GroupSync.Free(sync);
+                    Console.WriteLine("GameServer: session {0}: {1}: accepted by {2}", session.NetId, what, guild.Members[0].Name);
+                    Enter(guild, me);
+                    return;
                 }
             }
+            else if (mine == null)
+                return;
+            else if (Proto.Group.has_member_exit(msg))
+            {
+                what = "leave guild " + mine.Name;
+                code = me == mine.Members[0] && mine.Members.Count > 1 ? StrDef.LEADER_CANNOT_REMOVE : 0;
+                if (code == 0)
+                {
+                    Console.WriteLine("GameServer: session {0}: {1}", session.NetId, what);
+                    Leave(mine, me, Proto.GroupSync.MemberEventType.Exit);
+                    SendList(session);
+                    return;
+                }
+            }
+            else if (Proto.Group.has_levelup(msg))
+            {
+                int cost = Effect(mine.Level).Value.GetProperty("LevelupMoney").GetInt32();
+                what = "level up guild " + mine.Name + " (" + mine.Money + " funds, " + cost + " needed)";
+                code = PostOf(mine, me) < VICE_LEADER ? StrDef.GROUP_NOT_PERMISSION : Effect(mine.Level + 1) == null ? StrDef.GROUP_IS_MAX_LEVEL
+                     : mine.Money < cost ? StrDef.GROUP_QUEST_FAIL_MONEY : StrDef.GROUP_LEVELUP_SUCCESS;
+                if (code == StrDef.GROUP_LEVELUP_SUCCESS)
+                {
+                    mine.Level++;
+                    mine.Money -= cost;
+                    Sync(mine, null, s =>
+                    {
+                        Proto.GroupSync.set_group_level(s, mine.Level);
+                        Proto.GroupSync.set_group_money(s, mine.Money);
+                    });
+                    what += ": level " + mine.Level;
+                }
+            }
+            else if (Proto.Group.has_group_weal(msg))
+            {
+                what = "guild welfare of level " + mine.Level;
+                code = weal_.Contains(me) ? StrDef.GROUP_WEAl_FAILED : 0;
+                if (code == 0)
+                {
+                    weal_.Add(me);
+                    foreach (JsonElement item in Effect(mine.Level).Value.GetProperty("Weal").EnumerateArray())
+                        ItemService.GiveItem(session, item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32());
+                    Send(session, 17, m => Proto.Group.GroupWeal.set_is_weal(Proto.Group.get_group_weal(m), false));
+                    Console.WriteLine("GameServer: session {0}: {1} taken", session.NetId, what);
+                    return;
+                }
+            }
+            else if (Proto.Group.has_set_group_notice(msg))
+            {
+                string notice = Proto.Group.SetNotice.get_notice(Proto.Group.get_set_group_notice(msg)).Trim();
+                what = "guild notice \"" + notice + "\"";
+                code = me != mine.Members[0] ? StrDef.GROUP_NOT_PERMISSION : notice.Length == 0 ? StrDef.INVALID_PARAMETER : 0;
+                if (code == 0)
+                {
+                    mine.Notice = notice;
+                    Sync(mine, null, s => Proto.GroupSync.set_group_notice(s, notice));
+                    Console.WriteLine("GameServer: session {0}: {1} set", session.NetId, what);
+                    return;
+                }
+            }
+            else if (Proto.Group.has_contribution_value(msg))
+            {
+                // 捐铜钱: 进帮会资金, 按万分比记成员的贡献
+                JsonElement config = DailyAwardService.Config("groupConfig");
+                int money = Proto.Group.GroupContribution.get_money(Proto.Group.get_contribution_value(msg)), count;
+                given_.TryGetValue(me, out count);
+                what = "contribute " + money + " silver";
+                code = money <= 0 ? StrDef.GROUP_CONTRIBUTIOBN_ZERO : money > me.Money ? StrDef.NOT_ENOUGH_MONEY
+                     : count >= config.GetProperty("GroupContributionCount").GetInt32() ? StrDef.GROUP_CONTRIBUTION_COUNT_ZERO : 0;
+                if (code == 0)
+                {
+                    me.Money -= money;
+                    ItemService.SendProps(session, PROP_MONEY, me.Money);
+                    given_[me] = ++count;
+                    mine.Money += money;
+                    int given;
+                    mine.Contribution.TryGetValue(me, out given);
+                    mine.Contribution[me] = given += money * config.GetProperty("MoneyContributionRate").GetInt32() / 10000;
+                    Sync(mine, null, s =>
+                    {
+                        Proto.GroupSync.set_group_money(s, mine.Money);
+                        IntPtr e = Event(s, Proto.GroupSync.MemberEventType.UpdateInfo, me);
+                        Proto.GroupSync.MemberEvent.set_member_contribution(e, given);
+                        Proto.GroupSync.MemberEvent.set_member_contribution_total(e, given);
+                    });
+                    Send(session, 15, m => Proto.Group.GroupContribution.set_count(Proto.Group.get_contribution_value(m), config.GetProperty("GroupContributionCount").GetInt32() - count));
+                    Console.WriteLine("GameServer: session {0}: {1}: guild funds {2}, contribution {3}", session.NetId, what, mine.Money, given);
+                    return;
+                }
+            }
+            else if (Proto.Group.has_kick_member(msg))
+            {
+                int sn = Proto.SN.get_sn(Proto.Group.get_kick_member(msg));
+                Role other = mine.Members.Find(r => r.Sn == sn);
+                what = "kick " + (other != null ? other.Name : sn.ToString());
+                code = other == null || other == me ? StrDef.KICK_MEMBER_FAIL : PostOf(mine, me) < VICE_LEADER || PostOf(mine, other) >= PostOf(mine, me) ? StrDef.GROUP_NOT_PERMISSION : 0;
+                if (code == 0)
+                {
+                    Console.WriteLine("GameServer: session {0}: guild {1}: {2}", session.NetId, mine.Name, what);
+                    Leave(mine, other, Proto.GroupSync.MemberEventType.Kicked);
+                    return;
+                }
+            }
+            else if (Proto.Group.has_set_member_type(msg))
+            {
+                // 任命: 帮主才能; 任命为帮主就是禅让, 原帮主成为成员
+                IntPtr set = Proto.Group.get_set_member_type(msg);
+                int sn = Proto.Group.SetType.get_player_sn(set), post = Proto.Group.SetType.get_type(set);
+                Role other = mine.Members.Find(r => r.Sn == sn);
+                what = "appoint " + (other != null ? other.Name : sn.ToString()) + " post " + post;
+                code = me != mine.Members[0] ? StrDef.GROUP_NOT_PERMISSION : other == null || other == me ? StrDef.INVALID_PARAMETER : 0;
+                if (code == 0)
+                {
+                    List<Role> changed = new List<Role> { other };
+                    if (post == LEADER)
+                    {
+                        mine.Members.Remove(other);
+                        mine.Members.Insert(0, other);
+                        mine.Posts.Remove(other);
+                        changed.Add(me);
+                    }
+                    else
+                        mine.Posts[other] = post;
+                    foreach (Role r in changed)
+                    {
+                        Sync(mine, null, s => Proto.GroupSync.MemberEvent.set_member_type(Event(s, Proto.GroupSync.MemberEventType.UpdateInfo, r), PostOf(mine, r)));
+                        Session their = OnlineRoles.SessionOf(server_, r);
+                        if (their != null)
+                            Appear(their, mine.Sn, mine.Name, PostOf(mine, r));
+                    }
+                    Console.WriteLine("GameServer: session {0}: guild {1}: {2}", session.NetId, mine.Name, what);
+                    return;
+                }
+            }
+            else
+                return;
+            TeamService.Tell(session, what + (code == StrDef.GROUP_LEVELUP_SUCCESS ? "" : " refused"), code, null);
+        }
+
+        // role 进了帮会: 其他成员收到新成员, 他自己收到帮会 (SyncEvent group、帮会信息、进入成功)
+        void Enter(Guild guild, Role role)
+        {
+            guild.Members.Add(role);
+            Sync(guild, role, s => WriteMember(Proto.GroupSync.add_add_member(s), role, guild));
+            Session session = OnlineRoles.SessionOf(server_, role);
+            if (session == null)
+                return;
+            Appear(session, guild.Sn, guild.Name, 0);
+            SendInfo(session, guild);
+            Send(session, 12, null);
+        }
+
+        // role 离开帮会 (退出或被踢): 成员们 (连他自己) 收到这件事, 他的帮会成为 -1; 没人了帮会解散
+        void Leave(Guild guild, Role role, Proto.GroupSync.MemberEventType type)
+        {
+            Sync(guild, null, s => Event(s, type, role));
+            guild.Members.Remove(role);
+            guild.Posts.Remove(role);
+            if (guild.Members.Count == 0)
+                guilds_.Remove(guild);
+            Session session = OnlineRoles.SessionOf(server_, role);
+            if (session != null)
+                Appear(session, -1, "", 0);
+        }
+
+        // 帮会的变化 (GroupSync) 发给进了世界的成员 (except 除外)
+        void Sync(Guild guild, Role except, Action<IntPtr> fill)
+        {
+            foreach (Role r in guild.Members)
+            {
+                Session session = OnlineRoles.SessionOf(server_, r);
+                if (session == null || r == except)
+                    continue;
+                IntPtr sync = Proto.GroupSync.Create();
+                fill(sync);
+                session.Send(ProtoID.GroupSync, sync);
+                Proto.GroupSync.Free(sync);
+            }
+        }
+
+        static IntPtr Event(IntPtr sync, Proto.GroupSync.MemberEventType type, Role role)
+        {
+            IntPtr e = Proto.GroupSync.add_member_event(sync);
+            Proto.GroupSync.MemberEvent.set_event_type(e, type);
+            Proto.GroupSync.MemberEvent.set_member_sn(e, role.Sn);
+            return e;
+        }
+
+        // 角色头上的帮会 (SyncEvent group): 帮会 sn (-1 没有)、名字、职位
+        static void Appear(Session session, int sn, string name, int post)
+        {
+            IntPtr sync = Proto.SyncEvent.Create();
+            Proto.SyncEvent.set_sn(sync, session.Role.Sn);
+            IntPtr appear = Proto.SyncEvent.get_group(sync);
+            Proto.GroupAppear.set_group_sn(appear, sn);
+            Proto.GroupAppear.set_group_name(appear, name);
+            Proto.GroupAppear.set_group_position(appear, post);
+            session.Send(ProtoID.SyncEvent, sync);
+            Proto.SyncEvent.Free(sync);
+        }
+
+        static int PostOf(Guild guild, Role role)
+        {
+            int post;
+            return role == guild.Members[0] ? LEADER : guild.Posts.TryGetValue(role, out post) ? post : 0;
+        }
+
+        // groupConfig 里帮会等级 level 的一行 (人数上限、升级资金、福利), 没有这一级为 null
+        static JsonElement? Effect(int level)
+        {
+            foreach (JsonElement e in DailyAwardService.Config("groupConfig").GetProperty("effect").EnumerateArray())
+            {
+                if (e.GetProperty("GroupLevel").GetInt32() == level)
+                    return e;
+            }
+            return null;
+        }
+
+        void SendList(Session session)
+        {
+            Send(session, 10, m =>
+            {
+                IntPtr list = Proto.Group.get_list_join(m);
+                Proto.Group.GroupListJoin.set_page_index(list, 0);
+                Proto.Group.GroupListJoin.set_page_total(list, 1);
+                foreach (Guild g in guilds_)
+                {
+                    IntPtr item = Proto.Group.GroupListJoin.add_list(list);
+                    Proto.GroupToJoin.set_sn(item, g.Sn);
+                    Proto.GroupToJoin.set_name(item, g.Name);
+                    Proto.GroupToJoin.set_level(item, g.Level);
+                    Proto.GroupToJoin.set_leader(item, g.Members[0].Name);
+                    Proto.GroupToJoin.set_member_count(item, g.Members.Count);
+                }
+            });
+            Console.WriteLine("GameServer: session {0}: guild list: {1}", session.NetId, string.Join(", ", guilds_.ConvertAll(g => g.Name + " " + g.Members.Count)));
         }
 
         void SendInfo(Session session, Guild guild)
@@ -207,11 +451,13 @@ namespace GameServer
                 IntPtr info = Proto.Group.get_group_info(m);
                 Proto.GroupInfo.set_sn(info, guild.Sn);
                 Proto.GroupInfo.set_name(info, guild.Name);
-                Proto.GroupInfo.set_level(info, 1);
                 Proto.GroupInfo.set_notice(info, guild.Notice);
+                Proto.GroupInfo.set_level(info, guild.Level);
+                Proto.GroupInfo.set_money(info, guild.Money);
                 foreach (Role r in guild.Members)
-                    WriteMember(Proto.GroupInfo.add_online_member(info), r, r == guild.Members[0] ? LEADER : 0);
+                    WriteMember(Proto.GroupInfo.add_online_member(info), r, guild);
             });
+            Send(session, 17, m => Proto.Group.GroupWeal.set_is_weal(Proto.Group.get_group_weal(m), !weal_.Contains(session.Role)));
         }
 
         static void Send(Session session, int subid, Action<IntPtr> fill)
@@ -224,13 +470,18 @@ namespace GameServer
             Proto.Group.Free(msg);
         }
 
-        static void WriteMember(IntPtr member, Role role, int post)
+        static void WriteMember(IntPtr member, Role role, Guild guild)
         {
+            int given;
+            guild.Contribution.TryGetValue(role, out given);
             GroupMember.set_sn(member, role.Sn);
             GroupMember.set_name(member, role.Name);
             GroupMember.set_level(member, role.Level);
             GroupMember.set_occupation(member, role.Occupation);
-            GroupMember.set_type(member, post);
+            GroupMember.set_type(member, PostOf(guild, role));
+            GroupMember.set_fight_value(member, role.Fight);
+            GroupMember.set_contribution(member, given);
+            GroupMember.set_contribution_total(member, given);
         }
 
         // 帮会成员 (Proto.GroupMember) 要写的字段; 游戏的绑定只读
@@ -246,6 +497,12 @@ namespace GameServer
             public static extern void set_occupation(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_GroupMember_set_type", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_type(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_GroupMember_set_fight_value", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_fight_value(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_GroupMember_set_contribution", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_contribution(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_GroupMember_set_contribution_total", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_contribution_total(IntPtr obj, int val);
         }
     }
 }

@@ -25,13 +25,13 @@ namespace GameServer
             return roles;
         }
 
-        // 按名字或 sn 找角色: 一直在线的和账号上建的
+        // 按名字或 sn 找角色: 一直在线的、账号上建的和排行榜上的 (roles.txt)
         public static Role Find(Server server, Predicate<Role> match)
         {
             Role role = server.Online.Find(match);
             foreach (Account a in server.Accounts.Values)
                 role = role ?? a.Roles.Find(match);
-            return role;
+            return role ?? RankService.Kept(server).Find(match);
         }
 
         public static Session SessionOf(Server server, Role role)

@@ -34,4 +34,47 @@ public class GroupOperateMemberView : MonoBehaviour
     {
         gameObject.SetActive(false);
     }
+
+    // 踢出帮会
+    void OnKick()
+    {
+        using (var msg = new MsgPacket.GroupKickMember())
+        {
+            msg.setSn(GroupView.SelectMemberSn);
+            msg.Send();
+        }
+        OnClose();
+    }
+
+    // 任命: 禅让帮主、副帮主、精英、成员
+    void OnAppointLeader()
+    {
+        Appoint(GroupMemberType.TYPE.Leader);
+    }
+
+    void OnAppointViceLeader()
+    {
+        Appoint(GroupMemberType.TYPE.ViceLeader);
+    }
+
+    void OnAppointElite()
+    {
+        Appoint(GroupMemberType.TYPE.Elite);
+    }
+
+    void OnAppointMember()
+    {
+        Appoint(GroupMemberType.TYPE.Member);
+    }
+
+    void Appoint(GroupMemberType.TYPE type)
+    {
+        using (var msg = new MsgPacket.GroupAppointment())
+        {
+            msg.setSn(GroupView.SelectMemberSn);
+            msg.setType((int)type);
+            msg.Send();
+        }
+        OnClose();
+    }
 }
