@@ -176,6 +176,8 @@ public static class GameTables
         ("Shop/Item0", "ShopItem"),
         ("Shop/Item1", "ShopItem"),
         ("Shop/Item2", "ShopItem"),
+        ("Shop/Item3", "ShopItem"),
+        ("Shop/Item4", "ShopItem"),
         ("ConsumeAward/Award0", "ConsumeRewardItem"),
         ("ConsumeAward/Award1", "ConsumeRewardItem"),
         ("BagUI/QuickSellWnd", "-QuickSellUI"),
@@ -257,6 +259,7 @@ public static class GameTables
         ("TeamView/Members0", "MemberInfoItem"),
         ("TeamView/Members1", "MemberInfoItem"),
         ("TeamView/Members2", "MemberInfoItem"),
+        ("20001", "XYSelectableBound"),
     };
 
     static bool s_Registered;

@@ -122,14 +122,8 @@ namespace GameServer
                 result = RoleCreateResult.NameWrong;
             else if (occupation < 0 || occupation > 2)
                 result = RoleCreateResult.Failed;
-            else
-            {
-                foreach (Account a in server_.Accounts.Values)
-                {
-                    if (a.Roles.Exists(r => r.Name == name))
-                        result = RoleCreateResult.SameName;
-                }
-            }
+            else if (OnlineRoles.Find(server_, r => r.Name == name) != null)     // 账号上的角色和一直在线的角色
+                result = RoleCreateResult.SameName;
 
             Role role = null;
             if (result == RoleCreateResult.RoleSuccess)

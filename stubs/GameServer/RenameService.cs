@@ -1,6 +1,6 @@
 // Stand-in for the game server: the rename-card request (ProtoID.C2SChangePlayerName: new name + bag index of the card).
 // A refused rename is told to the player as a GameMessage (type Player, code = StrDef error code): a name some role
-// already has -> NAME_REPEAT; no rename card (data/res/resource/Item.txt IK3 32) at that bag index -> ITEM_NOTENOUGH.
+// already has (a role of an account or one the stand-in keeps online) -> NAME_REPEAT; no rename card (data/res/resource/Item.txt IK3 32) at that bag index -> ITEM_NOTENOUGH.
 // Otherwise the card is used up and the role's new name goes out in a SyncEvent (changename).
 using System;
 using System.Collections.Generic;
@@ -33,11 +33,8 @@ namespace GameServer
             int index = Proto.C2SChangePlayerName.get_item_index(msg);
             int[] card = session.Role.Bag.Find(i => i[0] == index && cards_.Contains(i[1]));
             int code = 0;
-            foreach (Account a in server_.Accounts.Values)
-            {
-                if (a.Roles.Exists(r => r.Name == name))
-                    code = StrDef.NAME_REPEAT;
-            }
+            if (OnlineRoles.Find(server_, r => r.Name == name) != null)     // 账号上的角色和一直在线的角色
+                code = StrDef.NAME_REPEAT;
             if (code == 0 && card == null)
                 code = StrDef.ITEM_NOTENOUGH;
             if (code != 0)
@@ -52,8 +49,7 @@ namespace GameServer
                 return;
             }
 
-            if (--card[2] == 0)
-                session.Role.Bag.Remove(card);
+            ItemService.Take(session, card, 1);
             session.Role.Name = name;
             IntPtr sync = Proto.SyncEvent.Create();
             Proto.SyncEvent.set_sn(sync, session.Role.Sn);

@@ -147,7 +147,7 @@ public class PlayerRenameCardView : RenameCardCommon
         if (itemRef == null)
             return;
 
-        if (itemRef.UseCondition == null)
+        if (itemRef.UseCondition == null || itemRef.UseCondition.Length == 0)
             return;
 
         int day = itemRef.UseCondition[0].p1 / (60 * 60 * 24);
