@@ -257,6 +257,10 @@ public static class GameTables
         ("TeamView/Members0", "MemberInfoItem"),
         ("TeamView/Members1", "MemberInfoItem"),
         ("TeamView/Members2", "MemberInfoItem"),
+        ("LittleAssistant/itemCateTemplate", "FuncTypeButtonUI"),
+        ("LittleAssistant/itemTemplate/lblAwardDescs0", "UILabel"),
+        ("LittleAssistant/itemTemplate/allDescrib0", "UISprite"),
+        ("LittleAssistant/itemTemplate", "LittleAssistantItem"),
     };
 
     static bool s_Registered;

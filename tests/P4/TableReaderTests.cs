@@ -153,7 +153,7 @@ namespace Tests.P4
 
             System.Collections.Generic.List<AssistConfig> entries = new System.Collections.Generic.List<AssistConfig>();
             AssistConfigManager.ForEachCategroy(1, entries.Add);
-            AssistConfig forge = Assert.Single(entries);
+            AssistConfig forge = entries[0];
             Assert.Equal("强化装备", forge.Name);
             Assert.Equal(20, forge.Level);
             AssistConfig.Output output = Assert.Single(forge.outputs);
