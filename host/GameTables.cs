@@ -262,6 +262,10 @@ public static class GameTables
         ("wing_1_hj", "SkinnedMeshRenderer"),
         ("wing_2_hj", "SkinnedMeshRenderer"),
         ("20001", "XYSelectableBound"),
+        ("LittleAssistant/itemCateTemplate", "FuncTypeButtonUI"),
+        ("LittleAssistant/itemTemplate/lblAwardDescs0", "UILabel"),
+        ("LittleAssistant/itemTemplate/allDescrib0", "UISprite"),
+        ("LittleAssistant/itemTemplate", "LittleAssistantItem"),
     };
 
     static bool s_Registered;
