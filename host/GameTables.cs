@@ -260,6 +260,7 @@ public static class GameTables
         ("TeamView/Members1", "MemberInfoItem"),
         ("TeamView/Members2", "MemberInfoItem"),
         ("20001", "XYSelectableBound"),
+        ("OnLineHook", "OnlineHookUI"),
     };
 
     static bool s_Registered;

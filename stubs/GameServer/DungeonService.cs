@@ -184,7 +184,7 @@ namespace GameServer
                 Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
         }
 
-        static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
+        internal static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
         {
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
@@ -226,7 +226,7 @@ namespace GameServer
         }
 
         // 角色换地图 (World.add_done)
-        static void MoveTo(Session session, int map, float x, float y)
+        internal static void MoveTo(Session session, int map, float x, float y)
         {
             Role role = session.Role;
             role.Map = map;

@@ -62,6 +62,7 @@ namespace GameServer
             new DungeonService(this);
             new RoomService(this);
             new GuideService(this);
+            new NpcService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)
