@@ -1,0 +1,54 @@
+using GameServer;
+using Tests.P10;
+using Tests.P8;
+using Xunit;
+
+namespace Tests.P14
+{
+    // 改名卡 (Item.txt 21401, IK3 32)：背包里双击打开改名界面；已有的名字 (账号上的、一直在线的) 被拒绝，卡留着；
+    // 没人用的名字改名、用掉卡。建角色同样不能用一直在线的角色的名字
+    public class RenameTests
+    {
+        static void Confirm(string name)
+        {
+            PlayerRenameCardView.instance.NewName.text = name;
+            PlayerRenameCardView.instance.SendMessage("OnConfirm");
+        }
+
+        [Fact]
+        public void TheCardUsedInTheBagRenamesTheRoleOnlyToAFreeName()
+        {
+            using (new BagWorld())
+            {
+                MainPlayer.Instance.BuyStoreItem(4);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.BagGetAvailableCount(21401) == 1));
+                BagWorld.Cell(MainPlayerUI.OpenBagUI(), "ItemIcons", 8).SendMessage("OnDoubleClick");
+                Assert.NotNull(PlayerRenameCardView.instance);
+
+                Confirm("貂蝉");
+                Confirm("赵云");
+                BagWorld.Frames(() => false, 20);
+                Assert.Equal("赵云", MainPlayer.Instance.Name);
+                Assert.Equal(1, MainPlayer.Instance.BagGetAvailableCount(21401));
+
+                Confirm("关羽");
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Name == "关羽" && MainPlayer.Instance.BagGetAvailableCount(21401) == 0));
+            }
+        }
+
+        [Fact]
+        public void ANameTheStandInKeepsOnlineCannotBeGivenToANewRole()
+        {
+            using (new P10Server())
+            {
+                int result = -1;
+                System.Action<int> got = r => result = r;
+                GameLogin.CreateResult += got;
+                Assert.True(GameLogin.CreateRole("貂蝉", 0));
+                P10Server.Pump(() => result >= 0);
+                GameLogin.CreateResult -= got;
+                Assert.Equal((int)RoleCreateResult.SameName, result);
+            }
+        }
+    }
+}
