@@ -266,6 +266,7 @@ public static class GameTables
         ("LittleAssistant/itemTemplate/lblAwardDescs0", "UILabel"),
         ("LittleAssistant/itemTemplate/allDescrib0", "UISprite"),
         ("LittleAssistant/itemTemplate", "LittleAssistantItem"),
+        ("OnLineHook", "OnlineHookUI"),
     };
 
     static bool s_Registered;
