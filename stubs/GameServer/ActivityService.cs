@@ -8,6 +8,8 @@
 // (C2SItem add or count), the activity's entry is used up (Misc set_enter: activity 50 / 51, count 1) and the answer
 // carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
 // Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
+// Entering the activity maps (world boss 7, guild dungeon 31, bloody battle 11: the map of the game config world_boss,
+// group_dungeon_config, bloody_battle by level) counts the day's entries; refused: no guild (1029), level (718), count (717).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,6 +91,38 @@ namespace GameServer
                 Claim(session, "levelup", Proto.C2SActivity.get_new_levelup);
             else if (Proto.C2SActivity.has_equipment_val(msg))
                 Claim(session, "equipval", Proto.C2SActivity.get_equipment_val);
+            else if (Proto.C2SActivity.has_world_boss(msg) && Proto.C2SActivity.WorldBoss.has_enter(Proto.C2SActivity.get_world_boss(msg)))
+                EnterMap(session, 7, DailyAwardService.Config("world_boss").GetProperty("MapRefId").GetInt32(), 0);
+            else if (Proto.C2SActivity.has_group_dungeon(msg))
+                EnterMap(session, 31, DailyAwardService.Config("group_dungeon_config").GetProperty("MapRefId").GetInt32(), session.Role.Group.Length == 0 ? StrDef.GROUP_NOT_EXISTS : 0);
+            else if (Proto.C2SActivity.has_bloody_battle(msg))
+            {
+                // 血战到底: 角色等级够的最高一张地图 (bloody_battle Maps 的 MinLevel)
+                int map = 0;
+                foreach (JsonElement m in DailyAwardService.Config("bloody_battle").GetProperty("Maps").EnumerateArray())
+                    if (session.Role.Level >= m.GetProperty("MinLevel").GetInt32())
+                        map = m.GetProperty("MapRefId").GetInt32();
+                EnterMap(session, 11, map, map == 0 ? StrDef.DUNGONE_LEVEL_NOT_ENOUGH : 0);
+            }
+        }
+
+        // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
+        // code: 规则的拒绝 (没有帮会, 等级不够). 进入: 次数 (Misc set_enter), 角色到活动的地图; 离开回原处 (DungeonService)
+        void EnterMap(Session session, int id, int map, int code)
+        {
+            Role role = session.Role;
+            int free = int.Parse(activities_.Find(r => r["ID"] == id.ToString())["FreeEnterCount"]), entered = role.ActEnterCount.GetValueOrDefault(id);
+            if (code == 0 && free > 0 && entered >= free)
+                code = StrDef.ENTER_COUNT_LIMIT;
+            if (code != 0)
+            {
+                DailyAwardService.Tell(session, code, string.Format("activity {0} enter of role {1} ({2}/{3} entries, guild \"{4}\", level {5}) refused", id, role.Sn, entered, free, role.Group, role.Level));
+                return;
+            }
+            role.ActEnterCount[id] = entered + 1;
+            DungeonService.SendEntered(session, id, entered + 1, 1);
+            Console.WriteLine("GameServer: session {0}: role {1} enters activity {2} ({3}/{4} entries): map {5}", session.NetId, role.Sn, id, entered + 1, free, map);
+            DungeonService.EnterActivityMap(session, map);
         }
 
         bool Reached(Role role, string kind, int[] value)
@@ -155,14 +189,7 @@ namespace GameServer
             foreach (int[] item in award)
                 ItemService.GiveItem(session, item[0], item[1]);
             // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
-            IntPtr misc = Proto.Misc.Create();
-            Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
-            IntPtr enter = Proto.Misc.get_set_enter(misc);
-            Proto.EnterCount.set_type(enter, 1);
-            Proto.EnterCount.set_id(enter, kind == "levelup" ? 50 : 51);
-            Proto.EnterCount.set_count(enter, 1);
-            session.Send(ProtoID.Misc, misc);
-            Proto.Misc.Free(misc);
+            DungeonService.SendEntered(session, kind == "levelup" ? 50 : 51, 1, 1);
 
             IntPtr answer = Proto.C2SActivity.Create();
             Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);

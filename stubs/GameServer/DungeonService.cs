@@ -246,6 +246,18 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: role {1} enters map {2}", session.NetId, role.Sn, map);
         }
 
+        // 活动的地图 (ActivityService: 世界BOSS、帮会副本、血战到底): 没有副本的怪; 离开 (World exit_dungeon) 回到原处
+        internal static void EnterActivityMap(Session session, int map)
+        {
+            State st = Of(session);
+            st.Map = map;
+            st.Left = 0;
+            st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
+            Leave(session, NPC_SN + session.Role.Sn % 1000);
+            QuestService.OnMapChange(session, false);
+            MoveTo(session, map, 0, 0);
+        }
+
         // 精英副本: 组队房间的队长开始 (RoomService), 同进剧情副本的检查 (等级、次数、军令), 不看剧情进度
         internal void EnterElite(Session session, int map)
         {
@@ -333,13 +345,13 @@ namespace GameServer
             MoveTo(session, map, 0, 0);
         }
 
-        // 副本的已进入次数 (Misc set_enter: 副本类 0)
-        static void SendEntered(Session session, int map, int count)
+        // 副本的已进入次数 (Misc set_enter: 副本类 0; 活动类 1, id 为活动ID)
+        internal static void SendEntered(Session session, int map, int count, int type = 0)
         {
             IntPtr misc = Proto.Misc.Create();
             Proto.Misc.set_subid(misc, Proto.Misc.set_enter);
             IntPtr enter = Proto.Misc.get_set_enter(misc);
-            Proto.EnterCount.set_type(enter, 0);
+            Proto.EnterCount.set_type(enter, type);
             Proto.EnterCount.set_id(enter, map);
             Proto.EnterCount.set_count(enter, count);
             session.Send(ProtoID.Misc, misc);

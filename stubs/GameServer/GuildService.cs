@@ -120,6 +120,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
                 mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
+                me.Group = name;
                 IntPtr sync = Proto.SyncEvent.Create();
                 Proto.SyncEvent.set_sn(sync, me.Sn);
                 IntPtr appear = Proto.SyncEvent.get_group(sync);
@@ -192,6 +193,7 @@ namespace GameServer
                 if (accept && GuildOf(applicant) == null)
                 {
                     mine.Members.Add(applicant);
+                    applicant.Group = mine.Name;
                     IntPtr sync = Proto.GroupSync.Create();
                     WriteMember(Proto.GroupSync.add_add_member(sync), applicant, 0);
                     session.Send(ProtoID.GroupSync, sync);
