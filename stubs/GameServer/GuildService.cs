@@ -135,6 +135,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
                 mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
+                me.Group = name;
                 Appear(session, mine.Sn, name, LEADER);
                 SendInfo(session, mine);
                 Send(session, 12, null);
@@ -349,6 +350,7 @@ namespace GameServer
         void Enter(Guild guild, Role role)
         {
             guild.Members.Add(role);
+            role.Group = guild.Name;
             Sync(guild, role, s => WriteMember(Proto.GroupSync.add_add_member(s), role, guild));
             Session session = OnlineRoles.SessionOf(server_, role);
             if (session == null)
@@ -364,6 +366,7 @@ namespace GameServer
             Sync(guild, null, s => Event(s, type, role));
             guild.Members.Remove(role);
             guild.Posts.Remove(role);
+            role.Group = "";
             if (guild.Members.Count == 0)
                 guilds_.Remove(guild);
             Session session = OnlineRoles.SessionOf(server_, role);
