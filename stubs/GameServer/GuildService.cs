@@ -47,6 +47,7 @@ namespace GameServer
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
         int createLevel_ = 1;
+        int lastSn_ = 100;                                      // 帮会 sn (解散的不再用)
         readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
@@ -65,7 +66,7 @@ namespace GameServer
                 string[] cols = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 Role leader = cols.Length > 5 ? server.Online.Find(r => r.Name == cols[1]) : null;
                 if (leader != null)
-                    guilds_.Add(new Guild { Sn = 100 + guilds_.Count + 1, Name = cols[5], Notice = cols[5], Members = { leader } });
+                    guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
             }
         }
 
@@ -133,7 +134,7 @@ namespace GameServer
                     return;
                 }
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
-                mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
+                mine = new Guild { Sn = ++lastSn_, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
                 Appear(session, mine.Sn, name, LEADER);
                 SendInfo(session, mine);
