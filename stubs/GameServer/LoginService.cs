@@ -160,6 +160,7 @@ namespace GameServer
                 SoulService.OpenFunctions(role);
                 WingService.OpenFunctions(role);
                 PulseService.OpenFunction(role, 146);                   // 灵脉 (FuncOpenDefine.Func_Spiritual)
+                PulseService.OpenFunction(role, GodWeaponService.FUNC_WEAPON);   // 神兵
                 SoulEquipService.Give(role);
                 session.Account.Roles.Add(role);
             }
@@ -300,6 +301,7 @@ namespace GameServer
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
             SoulService.WritePlayer(role, player);
+            GodWeaponService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

@@ -55,6 +55,7 @@ namespace GameServer
             new SoulService(this);
             new WingService(this);
             new PulseService(this);
+            new GodWeaponService(this);
             new SoulEquipService(this);
             new TeamService(this);
             new GuildService(this);
