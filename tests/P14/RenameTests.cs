@@ -31,8 +31,8 @@ namespace Tests.P14
                 Assert.Equal("赵云", MainPlayer.Instance.Name);
                 Assert.Equal(1, MainPlayer.Instance.BagGetAvailableCount(21401));
 
-                Confirm("关羽");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Name == "关羽" && MainPlayer.Instance.BagGetAvailableCount(21401) == 0));
+                Confirm("子龙");
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Name == "子龙" && MainPlayer.Instance.BagGetAvailableCount(21401) == 0));
             }
         }
 
