@@ -39,6 +39,8 @@ namespace Tests.P10
             EngineLoop.LoadScene("P10Empty");
             WindowControl.CloseAll();
             NetworkManager.SetHolding(false);
+            // 其他测试登录过的话, 连上就会用那次的账号再登录 (GameLogin.strategy_): 这里的会话直接带上角色
+            typeof(GameLogin).GetField("strategy_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Server.Accounts["test"] = new Account { Name = "test", Roles = { Role } };
             Server.Start();
             Assert(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
