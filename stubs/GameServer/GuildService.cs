@@ -15,7 +15,8 @@
 // (groupConfig's LevelupMoney of its level; the top level GROUP_IS_MAX_LEVEL, short GROUP_QUEST_FAIL_MONEY), kicks a lower
 // post; the leader appoints a post or hands on the lead (Leader), sets the notice (empty: INVALID_PARAMETER). Silver
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
-// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED).
+// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The stand-in runs no
+// territory battle: no guild holds a territory, the territory info names none and its award is GROUP_TERR_HASNT_TERRITORY.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,6 +58,7 @@ namespace GameServer
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
+            server.Register(ProtoID.C2SActivity, OnTerritory);
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
                 createLevel_ = JsonDocument.Parse(File.ReadAllText(config)).RootElement.GetProperty("Level").GetInt32();
@@ -109,6 +111,23 @@ namespace GameServer
             session.Send(ProtoID.C2SQuest, answer);
             Proto.C2SQuest.Free(answer);
             Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
+        }
+
+        // 领地页 (C2SActivity group_territory): 领地信息 (没有最强帮会), 领地奖励 (帮会没有领地)
+        void OnTerritory(Session session, IntPtr msg)
+        {
+            if (session.Role == null || !Proto.C2SActivity.has_group_territory(msg))
+                return;
+            IntPtr territory = Proto.C2SActivity.get_group_territory(msg);
+            if (Proto.C2SActivity.GroupTerritory.has_award_req(territory))
+                DailyAwardService.Tell(session, StrDef.GROUP_TERR_HASNT_TERRITORY, "territory award");
+            if (!Proto.C2SActivity.GroupTerritory.has_terrs_info_req(territory))
+                return;
+            IntPtr answer = Proto.C2SActivity.Create();
+            Proto.C2SActivity.GroupTerritory.get_terrs_info_resp(Proto.C2SActivity.get_group_territory(answer));
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+            Console.WriteLine("GameServer: session {0}: territory info: no guild holds a territory", session.NetId);
         }
 
         Guild GuildOf(Role role)

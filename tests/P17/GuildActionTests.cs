@@ -70,12 +70,11 @@ namespace Tests.P17
                 GroupView.SelectMemberSn = 50003;
                 GroupOperateMemberView.OpenGroupOperateMemberView();
                 Press("GroupOprateMember", "OnAppointLeader");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberBySn(50003).Post == 3));
-                Assert.Equal(0, MainPlayer.Instance.GetGroupMemberBySn(MainPlayer.Instance.Sn).Post);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberBySn(50003).Post == 3 && MainPlayer.Instance.GetGroupMemberBySn(MainPlayer.Instance.Sn).Post == 0));
 
                 view.SendMessage("OnHandleExit");
                 UnityEngine.GameObject.Find("CommonMsgBox").transform.Find("FirstBtn").gameObject.SendMessage("OnClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0 && view.GroupListView.activeSelf));
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0 && view.GroupListView.activeSelf && MainPlayer.Instance.groupsInfo.Count == 3));
                 Assert.Equal("小乔", MainPlayer.Instance.groupsInfo.Find(g => g.Name == "龙骧营").LeaderName);
             }
         }
