@@ -178,6 +178,7 @@ public static class GameTables
         ("Shop/Item2", "ShopItem"),
         ("Shop/Item3", "ShopItem"),
         ("Shop/Item4", "ShopItem"),
+        ("Shop/Item5", "ShopItem"),
         ("ConsumeAward/Award0", "ConsumeRewardItem"),
         ("ConsumeAward/Award1", "ConsumeRewardItem"),
         ("BagUI/QuickSellWnd", "-QuickSellUI"),

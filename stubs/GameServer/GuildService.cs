@@ -7,7 +7,8 @@
 // (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. The guild activities
-// (Activity.txt IsGroup rows) show by the guild's level and ActivityService's times.
+// (Activity.txt IsGroup rows) show by the guild's level and ActivityService's times. The leader renames the guild with a guild
+// rename card (C2SChangeGroupName; Item.txt IK3 33): a taken name is refused (GROUP_NAME_REPEAT), the card is used up.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +23,7 @@ namespace GameServer
         const int HAS_GROUP = 1000;              // StrDef
         const int GROUP_NAME_REPEAT = 1001;
         const int LEVEL_NOT_ENOUGH = 625;
+        const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
         class Guild
         {
@@ -41,6 +43,7 @@ namespace GameServer
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
+            server.Register(ProtoID.C2SChangeGroupName, OnChangeName);
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
                 createLevel_ = JsonDocument.Parse(File.ReadAllText(config)).RootElement.GetProperty("Level").GetInt32();
@@ -120,14 +123,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: create guild {1}", session.NetId, name);
                 mine = new Guild { Sn = 100 + guilds_.Count + 1, Name = name, Notice = Proto.Group.CreateGroupMsg.get_notice(create), Members = { me } };
                 guilds_.Add(mine);
-                IntPtr sync = Proto.SyncEvent.Create();
-                Proto.SyncEvent.set_sn(sync, me.Sn);
-                IntPtr appear = Proto.SyncEvent.get_group(sync);
-                Proto.GroupAppear.set_group_sn(appear, mine.Sn);
-                Proto.GroupAppear.set_group_name(appear, name);
-                Proto.GroupAppear.set_group_position(appear, LEADER);
-                session.Send(ProtoID.SyncEvent, sync);
-                Proto.SyncEvent.Free(sync);
+                SendAppear(session, mine);
                 SendInfo(session, mine);
                 Send(session, 12, null);
                 // 没有帮会的在线角色申请加入
@@ -198,6 +194,41 @@ namespace GameServer
                     Proto.GroupSync.Free(sync);
                 }
             }
+        }
+
+        // 帮主的帮会 (SyncEvent group): sn, 名字, 职位
+        static void SendAppear(Session session, Guild guild)
+        {
+            IntPtr sync = Proto.SyncEvent.Create();
+            Proto.SyncEvent.set_sn(sync, session.Role.Sn);
+            IntPtr appear = Proto.SyncEvent.get_group(sync);
+            Proto.GroupAppear.set_group_sn(appear, guild.Sn);
+            Proto.GroupAppear.set_group_name(appear, guild.Name);
+            Proto.GroupAppear.set_group_position(appear, LEADER);
+            session.Send(ProtoID.SyncEvent, sync);
+            Proto.SyncEvent.Free(sync);
+        }
+
+        // 帮会改名卡 (C2SChangeGroupName: 新名字, 背包里 Item.txt IK3 33 的卡的格子): 帮主才能改; 空的或别的帮会的名字
+        // GROUP_NAME_REPEAT, 那一格没有卡 ITEM_NOTENOUGH; 改了用掉卡, 帮会的新名字同建帮会时一样发给帮主
+        void OnChangeName(Session session, IntPtr msg)
+        {
+            Guild mine = session.Role == null ? null : GuildOf(session.Role);
+            if (mine == null || mine.Members[0] != session.Role)
+                return;
+            string name = Proto.C2SChangeGroupName.get_new_name(msg).Trim();
+            int index = Proto.C2SChangeGroupName.get_item_index(msg);
+            int[] card = session.Role.Bag.Find(i => i[0] == index && ItemService.Items[i[1]]["IK3"] == IK3_GROUP_RENAME_CARD.ToString());
+            int code = name.Length == 0 || guilds_.Exists(g => g.Name == name) ? GROUP_NAME_REPEAT : card == null ? StrDef.ITEM_NOTENOUGH : 0;
+            if (code != 0)
+            {
+                TeamService.Tell(session, "rename guild " + mine.Name + " to " + name + " refused", code, null);
+                return;
+            }
+            Console.WriteLine("GameServer: session {0}: guild {1} renamed to {2}", session.NetId, mine.Name, name);
+            ItemService.Take(session, card, 1);
+            mine.Name = name;
+            SendAppear(session, mine);
         }
 
         void SendInfo(Session session, Guild guild)

@@ -9,10 +9,11 @@ namespace Tests.P14
     // 没人用的名字改名、用掉卡。建角色同样不能用一直在线的角色的名字
     public class RenameTests
     {
-        static void Confirm(string name)
+        static void Confirm(string name, RenameCardCommon view = null)
         {
-            PlayerRenameCardView.instance.NewName.text = name;
-            PlayerRenameCardView.instance.SendMessage("OnConfirm");
+            view = view ?? PlayerRenameCardView.instance;
+            view.NewName.text = name;
+            view.SendMessage("OnConfirm");
         }
 
         [Fact]
@@ -33,6 +34,27 @@ namespace Tests.P14
 
                 Confirm("关羽");
                 Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Name == "关羽" && MainPlayer.Instance.BagGetAvailableCount(21401) == 0));
+            }
+        }
+
+        // 帮会改名卡 (Item.txt 21402, IK3 33)：帮主在物品提示里用它，改帮会名；别的帮会的名字 (貂蝉的凤仪阁) 被拒绝
+        [Fact]
+        public void TheGuildCardRenamesTheLeadersGuildOnlyToAFreeName()
+        {
+            using (new BagWorld())
+            {
+                UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("ItemTip", "ItemTipUI");
+                MainPlayer.Instance.CreateGroup("龙骧营", "");
+                MainPlayer.Instance.BuyStoreItem(5);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupName == "龙骧营" && MainPlayer.Instance.BagGetAvailableCount(21402) == 1));
+                BagWorld.Cell(MainPlayerUI.OpenBagUI(), "ItemIcons", 8).SendMessage("OnClick");
+                UnityEngine.Object.FindObjectOfType<ItemTipUI>().SendMessage("OnUseItemBtnClick");
+
+                Confirm("凤仪阁", GroupRenameCardView.instance);
+                BagWorld.Frames(() => false, 20);
+                Assert.Equal("龙骧营", MainPlayer.Instance.GroupName);
+                Confirm("飞虎营", GroupRenameCardView.instance);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupName == "飞虎营" && MainPlayer.Instance.BagGetAvailableCount(21402) == 0));
             }
         }
 
