@@ -207,7 +207,7 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: {1} ({2}) enters near role {3}", session.NetId, name, refid, session.Role.Sn);
         }
 
-        static void Leave(Session session, int sn)
+        internal static void Leave(Session session, int sn)
         {
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
@@ -228,6 +228,7 @@ namespace GameServer
         // 角色换地图 (World.add_done)
         internal static void MoveTo(Session session, int map, float x, float y)
         {
+            NpcService.LeaveMap(session);
             Role role = session.Role;
             role.Map = map;
             role.X = x;

@@ -1,6 +1,7 @@
 // Stand-in for the game server: the talking NPCs of a map. When the role's map is loaded (World show_player) the NPCs that
 // data/res/resource/MapObjectConfig.txt places on it and that talk (Role.txt isNpcAI with npc_chat; not the story-dungeon
-// NPC, whose first talk item is proc 1: DungeonService) enter at their MapObjectConfig position (sn 600000 + refid).
+// NPC, whose first talk item is proc 1: DungeonService) enter at their MapObjectConfig position (sn 600000 + refid); they
+// leave before the role moves to another map.
 // A talk item whose proc the client does not handle itself sends NPCChat Chat (npc sn, item index): the NPC answers
 // with its item's label as a map message (GameMessage Map, str). The online hook (C2SActivity online_hook, the hook
 // NPC's window) moves the role to the hook map of the game config online_hook_conf for its level (the map with the
@@ -19,11 +20,11 @@ namespace GameServer
         const int NPC_SN = 600000, NPC_APPR = 20001;      // 用守城兵的模型
         const int LEVEL_NOT_ENOUGH = 625;                 // StrDef
 
-        readonly Dictionary<int, Dictionary<string, string>> roles_ = new Dictionary<int, Dictionary<string, string>>();
-        readonly List<Dictionary<string, string>> places_ = new List<Dictionary<string, string>>();
+        static readonly Dictionary<int, Dictionary<string, string>> roles_ = new Dictionary<int, Dictionary<string, string>>();
+        static readonly List<Dictionary<string, string>> places_ = new List<Dictionary<string, string>>();
         readonly List<int[]> hookMaps_ = new List<int[]>();     // online_hook_conf: {地图, 最低等级}
 
-        public NpcService(Server server)
+        static NpcService()
         {
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Role.txt"))
                 roles_[int.Parse(row["ID"])] = row;
@@ -33,6 +34,10 @@ namespace GameServer
                 if (roles_.TryGetValue(int.Parse(row["refid"]), out role) && role["isNpcAI"] == "1" && Procs(role).Length > 0 && Procs(role)[0] != 1)
                     places_.Add(row);
             }
+        }
+
+        public NpcService(Server server)
+        {
             using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/online_hook_conf.json"))))
                 hookMaps_.AddRange(doc.RootElement.GetProperty("Maps").EnumerateArray().Select(m => new[] { m.GetProperty("MapRefId").GetInt32(), m.GetProperty("MinLevel").GetInt32() }));
             server.Register(ProtoID.World, OnWorld);
@@ -45,11 +50,23 @@ namespace GameServer
             return Regex.Matches(role["npc_chat"], "chat_proc_id=\"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
         }
 
+        static IEnumerable<Dictionary<string, string>> On(int map)
+        {
+            return places_.Where(r => r["map"] == map.ToString());
+        }
+
+        // 角色换地图之前 (DungeonService.MoveTo): 这张地图上的 NPC 离开
+        internal static void LeaveMap(Session session)
+        {
+            foreach (Dictionary<string, string> row in On(session.Role.Map))
+                DungeonService.Leave(session, NPC_SN + int.Parse(row["refid"]));
+        }
+
         void OnWorld(Session session, IntPtr msg)
         {
             if (session.Role == null || !Proto.World.has_show_player(msg))
                 return;
-            foreach (Dictionary<string, string> row in places_.Where(r => r["map"] == session.Role.Map.ToString()))
+            foreach (Dictionary<string, string> row in On(session.Role.Map))
             {
                 int refid = int.Parse(row["refid"]);
                 string[] pos = row["position"].Split(',');

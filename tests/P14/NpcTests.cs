@@ -9,7 +9,7 @@ namespace Tests.P14
     // NPC 的对话项：点选替身服务器放在城里的 NPC，主角走过去，对话面板的对话项打开它的界面；客户端不处理的对话项由 NPC 答话
     public class NpcTests
     {
-        // 服务器放在城里的 NPC (sn 600000 + refid)：点选、走近后打开它的对话面板 (AutoMove 的 StopStrategy_TalkWithNpc)
+        // 服务器放在城里的 NPC (sn 600000 + refid)：走到它跟前时打开它的对话面板 (同 AutoMove 的 StopStrategy_TalkWithNpc)
         static NpcQuestUI Talk(int refid)
         {
             EngineLoop.RegisterPrefabScript("npcQuest", "NpcQuestUI");
