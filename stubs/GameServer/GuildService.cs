@@ -17,6 +17,8 @@
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
 // contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The stand-in runs no
 // territory battle: no guild holds a territory, the territory info names none and its award is GROUP_TERR_HASNT_TERRITORY.
+// The leader renames the guild with a guild rename card
+// (C2SChangeGroupName; Item.txt IK3 33): a taken name is refused (GROUP_NAME_REPEAT), the card is used up.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,6 +35,7 @@ namespace GameServer
         const int GROUP_NAME_REPEAT = 1001;
         const int LEVEL_NOT_ENOUGH = 625;
         const int PROP_MONEY = 5;                // Proto.PropertyType
+        const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
         class Guild
         {
@@ -59,6 +62,7 @@ namespace GameServer
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
             server.Register(ProtoID.C2SActivity, OnTerritory);
+            server.Register(ProtoID.C2SChangeGroupName, OnChangeName);
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
                 createLevel_ = JsonDocument.Parse(File.ReadAllText(config)).RootElement.GetProperty("Level").GetInt32();
@@ -465,6 +469,29 @@ namespace GameServer
                 }
             });
             Console.WriteLine("GameServer: session {0}: guild list: {1}", session.NetId, string.Join(", ", guilds_.ConvertAll(g => g.Name + " " + g.Members.Count)));
+        }
+
+        // 帮会改名卡 (C2SChangeGroupName: 新名字, 背包里 Item.txt IK3 33 的卡的格子): 帮主才能改; 空的或别的帮会的名字
+        // GROUP_NAME_REPEAT, 那一格没有卡 ITEM_NOTENOUGH; 改了用掉卡, 帮会的新名字同建帮会时一样发给帮主
+        void OnChangeName(Session session, IntPtr msg)
+        {
+            Guild mine = session.Role == null ? null : GuildOf(session.Role);
+            if (mine == null || mine.Members[0] != session.Role)
+                return;
+            string name = Proto.C2SChangeGroupName.get_new_name(msg).Trim();
+            int index = Proto.C2SChangeGroupName.get_item_index(msg);
+            int[] card = session.Role.Bag.Find(i => i[0] == index && ItemService.Items[i[1]]["IK3"] == IK3_GROUP_RENAME_CARD.ToString());
+            int code = name.Length == 0 || guilds_.Exists(g => g.Name == name) ? GROUP_NAME_REPEAT : card == null ? StrDef.ITEM_NOTENOUGH : 0;
+            if (code != 0)
+            {
+                TeamService.Tell(session, "rename guild " + mine.Name + " to " + name + " refused", code, null);
+                return;
+            }
+            Console.WriteLine("GameServer: session {0}: guild {1} renamed to {2}", session.NetId, mine.Name, name);
+            ItemService.Take(session, card, 1);
+            mine.Name = name;
+            mine.Members.ForEach(r => r.Group = name);
+            Appear(session, mine.Sn, name, LEADER);
         }
 
         void SendInfo(Session session, Guild guild)
