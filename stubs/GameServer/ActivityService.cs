@@ -25,6 +25,9 @@ namespace GameServer
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
         readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+        // tl_common_config 的节 -> 热门活动ID
+        static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
+            { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
 
         public ActivityService(Server server)
         {
@@ -81,6 +84,9 @@ namespace GameServer
             session.Send(ProtoID.FixScheduled, fix);
             Proto.FixScheduled.Free(fix);
             Console.WriteLine("GameServer: session {0}: activity times: {1}", session.NetId, string.Join(", ", open));
+            // 星位、羽翼的到达和已领的档 (真服务器在登录的 ExtData 里带)
+            SendTiers(session, "starpoint", StarPoint, Flag(session.Role, "starpoint"));
+            SendTiers(session, "wingfeedback", WingFeedBack, Flag(session.Role, "wingfeedback"));
         }
 
         void OnActivity(Session session, IntPtr msg)
@@ -88,9 +94,23 @@ namespace GameServer
             if (session.Role == null)
                 return;
             if (Proto.C2SActivity.has_new_levelup(msg))
-                Claim(session, "levelup", Proto.C2SActivity.get_new_levelup);
+                Claim(session, "levelup", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_new_levelup(m)));
             else if (Proto.C2SActivity.has_equipment_val(msg))
-                Claim(session, "equipval", Proto.C2SActivity.get_equipment_val);
+                Claim(session, "equipval", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_equipment_val(m)));
+            else if (Proto.C2SActivity.has_fitht_val(msg))
+                Claim(session, "fightval", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_fitht_val(m)));
+            else if (Proto.C2SActivity.has_horse_feedback(msg))
+                Claim(session, "horse", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_horse_feedback(m)));
+            else if (Proto.C2SActivity.has_soul_level_up(msg))
+                Claim(session, "soullevelup", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_soul_level_up(m)));
+            else if (Proto.C2SActivity.has_star_point(msg))
+                Claim(session, "starpoint", StarPoint);
+            else if (Proto.C2SActivity.has_wing_feed_back(msg))
+                Claim(session, "wingfeedback", WingFeedBack);
+            else if (Proto.C2SActivity.has_sky_book(msg) && Proto.C2SActivity.SkyBook.get_type(Proto.C2SActivity.get_sky_book(msg)) == Proto.C2SActivity.SkyBook.Type.Award)
+                Claim(session, "skybook", SkyBook);
+            else if (Proto.C2SActivity.has_sky_book(msg))
+                SendTiers(session, "skybook", SkyBook, Flag(session.Role, "skybook"));
             else if (Proto.C2SActivity.has_world_boss(msg) && Proto.C2SActivity.WorldBoss.has_enter(Proto.C2SActivity.get_world_boss(msg)))
                 EnterMap(session, 7, DailyAwardService.Config("world_boss").GetProperty("MapRefId").GetInt32(), 0);
             else if (Proto.C2SActivity.has_group_dungeon(msg))
@@ -125,56 +145,128 @@ namespace GameServer
             DungeonService.EnterActivityMap(session, map);
         }
 
+        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、背包里各件装备 (Item.txt IK1 0) 的品质;
+        // 坐骑、天书、星位替身不记 (没有值, 哪一档都没到)
+        List<int> Values(Role role, string kind)
+        {
+            List<int> have = new List<int>();
+            if (kind == "levelup")
+                have.Add(role.Level);
+            else if (kind == "fightval")
+                have.Add(role.Fight);
+            else if (kind == "wingfeedback")
+                have.Add(role.WingAdvance);
+            else if (kind == "soullevelup")
+            {
+                foreach (int[] soul in role.Souls)
+                    have.Add(soul[1]);
+            }
+            else if (kind == "equipval")
+            {
+                foreach (int[] slot in role.Bag)
+                {
+                    int[] item;
+                    if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
+                        have.Add(item[0]);
+                }
+            }
+            return have;
+        }
+
+        // 每个要求的值 (从高到低) 各要角色一个不低于它的值
         bool Reached(Role role, string kind, int[] value)
         {
-            if (kind == "levelup")
-                return role.Level >= value[0];
-            // 装备: 每个要求的品质 (从高到低) 各要背包里一件不低于它的装备
-            List<int> quality = new List<int>();
-            foreach (int[] slot in role.Bag)
-            {
-                int[] item;
-                if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
-                    quality.Add(item[0]);
-            }
-            quality.Sort((x, y) => y - x);
+            List<int> have = Values(role, kind);
+            have.Sort((x, y) => y - x);
             List<int> want = new List<int>(value);
             want.Sort((x, y) => y - x);
             for (int i = 0; i < want.Count; i++)
             {
-                if (i >= quality.Count || quality[i] < want[i])
+                if (i >= have.Count || have[i] < want[i])
                     return false;
             }
             return true;
         }
 
-        void Claim(Session session, string kind, Func<IntPtr, IntPtr> field)
+        IEnumerable<JsonElement> Tiers(string kind)
         {
-            Role role = session.Role;
+            JsonElement list;
+            if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
+                return list.EnumerateArray();
+            return new JsonElement[0];
+        }
+
+        static int[] Value(JsonElement section)
+        {
+            List<int> value = new List<int>();
+            foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
+                value.Add(v.GetInt32());
+            return value.ToArray();
+        }
+
+        // 领奖的回答: 已领的档 (位 i: 第 i 档); 天书、星位、羽翼的回答前面还有到达的档 (可领 [0], 已领 [1])
+        void SendTiers(Session session, string kind, Func<IntPtr, IntPtr> result, int flag)
+        {
+            IntPtr answer = Proto.C2SActivity.Create();
+            IntPtr values = result(answer);
+            if (kind == "skybook" || kind == "starpoint" || kind == "wingfeedback")
+            {
+                int can = 0, tier = 0;
+                foreach (JsonElement section in Tiers(kind))
+                {
+                    if (Reached(session.Role, kind, Value(section)))
+                        can |= 1 << tier;
+                    tier++;
+                }
+                Proto.IntArray.add_value(values, can);
+            }
+            Proto.IntArray.add_value(values, flag);
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+        }
+
+        static IntPtr StarPoint(IntPtr m)
+        {
+            return Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_star_point(m));
+        }
+
+        static IntPtr WingFeedBack(IntPtr m)
+        {
+            return Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_wing_feed_back(m));
+        }
+
+        static IntPtr SkyBook(IntPtr m)
+        {
+            return Proto.C2SActivity.SkyBook.get_data(Proto.C2SActivity.get_sky_book(m));
+        }
+
+        // 已领的档 (位 i: 第 i 档)
+        int Flag(Role role, string kind)
+        {
             Dictionary<string, int> flags;
             if (!claimed_.TryGetValue(role, out flags))
                 claimed_[role] = flags = new Dictionary<string, int>();
             int flag;
             flags.TryGetValue(kind, out flag);
-            JsonElement list;
+            return flag;
+        }
+
+        void Claim(Session session, string kind, Func<IntPtr, IntPtr> result)
+        {
+            Role role = session.Role;
+            int flag = Flag(role, kind);
             int code = CLAIMED, tier = 0;
             List<int[]> award = new List<int[]>();
-            if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
+            foreach (JsonElement section in Tiers(kind))
             {
-                foreach (JsonElement section in list.EnumerateArray())
-                {
-                    tier++;
-                    List<int> value = new List<int>();
-                    foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
-                        value.Add(v.GetInt32());
-                    if (!Reached(role, kind, value.ToArray()))
-                        code = NOT_REACHED;
-                    if (code == NOT_REACHED || (flag & (1 << (tier - 1))) != 0)
-                        continue;
-                    flag |= 1 << (tier - 1);
-                    foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
-                        award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
-                }
+                tier++;
+                if (!Reached(role, kind, Value(section)))
+                    code = NOT_REACHED;
+                if (code == NOT_REACHED || (flag & (1 << (tier - 1))) != 0)
+                    continue;
+                flag |= 1 << (tier - 1);
+                foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
+                    award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
             }
             if (award.Count > 0 && !ItemService.HasRoom(role, award))
                 code = BAG_FULL;
@@ -185,16 +277,12 @@ namespace GameServer
                 DailyAwardService.Tell(session, code, string.Format("{0} award of role {1} (level {2}) refused", kind, role.Sn, role.Level));
                 return;
             }
-            flags[kind] = flag;
+            claimed_[role][kind] = flag;
             foreach (int[] item in award)
                 ItemService.GiveItem(session, item[0], item[1]);
             // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
-            DungeonService.SendEntered(session, kind == "levelup" ? 50 : 51, 1, 1);
-
-            IntPtr answer = Proto.C2SActivity.Create();
-            Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);
-            session.Send(ProtoID.C2SActivity, answer);
-            Proto.C2SActivity.Free(answer);
+            DungeonService.SendEntered(session, ids_[kind], 1, 1);
+            SendTiers(session, kind, result, flag);
             Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);
         }
     }
