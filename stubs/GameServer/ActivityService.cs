@@ -13,6 +13,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 
 namespace GameServer
@@ -29,8 +30,11 @@ namespace GameServer
         static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
             { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
 
+        readonly Server server_;
+
         public ActivityService(Server server)
         {
+            server_ = server;
             server.Register(ProtoID.C2SActivity, OnActivity);
             server.EnteredWorld += SendActivities;
             activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
@@ -111,6 +115,22 @@ namespace GameServer
                 Claim(session, "skybook", SkyBook);
             else if (Proto.C2SActivity.has_sky_book(msg))
                 SendTiers(session, "skybook", SkyBook, Flag(session.Role, "skybook"));
+            else if (Proto.C2SActivity.has_limit_time_gift(msg))
+                Gift(session, "limit_time_gift", DailyAwardService.Config("limit_time_gift").GetProperty("Items"));
+            else if (Proto.C2SActivity.has_limit_time_levelup(msg))
+            {
+                // 狂冲40/60级: 请求带的等级是 limit_time_levelup 的哪一档, 角色等级要到
+                int level = Proto.Index.get_index(Proto.C2SActivity.get_limit_time_levelup(msg));
+                JsonElement items = default(JsonElement);
+                foreach (JsonElement tier in DailyAwardService.Config("limit_time_levelup").GetProperty("LevelItems").EnumerateArray())
+                    if (tier.GetProperty("Level").GetInt32() == level && session.Role.Level >= level)
+                        items = tier.GetProperty("Items");
+                Gift(session, "limit_time_levelup " + level, items);
+            }
+            else if (Proto.C2SActivity.has_limit_time_fightval(msg))
+                Gift(session, "limit_time_fightvalue", RankAward(session, Proto.RankInfo.Type.Equip, "limit_time_fightvalue", "FightValuItems", "Items"));
+            else if (Proto.C2SActivity.has_limit_time_levelrank(msg))
+                Gift(session, "limit_time_levelrank", RankAward(session, Proto.RankInfo.Type.Level, "limit_time_levelrank", "award", "items"));
             else if (Proto.C2SActivity.has_world_boss(msg) && Proto.C2SActivity.WorldBoss.has_enter(Proto.C2SActivity.get_world_boss(msg)))
                 EnterMap(session, 7, DailyAwardService.Config("world_boss").GetProperty("MapRefId").GetInt32(), 0);
             else if (Proto.C2SActivity.has_group_dungeon(msg))
@@ -124,6 +144,40 @@ namespace GameServer
                         map = m.GetProperty("MapRefId").GetInt32();
                 EnterMap(session, 11, map, map == 0 ? StrDef.DUNGONE_LEVEL_NOT_ENOUGH : 0);
             }
+        }
+
+        // 排行的奖励: 角色在排行榜 (RankService) 上的名次那一项 (配置 key 的 list[名次-1].items), 名次之外没有 (default)
+        JsonElement RankAward(Session session, Proto.RankInfo.Type type, string key, string list, string items)
+        {
+            int rank = 0;
+            foreach (Role r in RankService.AllRoles(server_).OrderByDescending(r => RankService.Value(r, type)).ThenBy(r => r.Sn))
+            {
+                rank++;
+                if (r == session.Role)
+                    break;
+            }
+            JsonElement awards = DailyAwardService.Config(key).GetProperty(list);
+            return rank <= awards.GetArrayLength() ? awards[rank - 1].GetProperty(items) : default(JsonElement);
+        }
+
+        // 限时礼包、冲级、排行的奖励: 每个角色一次; items 为 default: 没到 (1311), 领过: 1315, 背包放不下: 1306
+        void Gift(Session session, string what, JsonElement items)
+        {
+            Role role = session.Role;
+            List<int[]> award = new List<int[]>();
+            if (items.ValueKind == JsonValueKind.Array)
+                foreach (JsonElement item in items.EnumerateArray())
+                    award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
+            int code = award.Count == 0 ? NOT_REACHED : Flag(role, what) != 0 ? CLAIMED : !ItemService.HasRoom(role, award) ? BAG_FULL : 0;
+            if (code != 0)
+            {
+                DailyAwardService.Tell(session, code, string.Format("{0} of role {1} (level {2}, fight {3}) refused", what, role.Sn, role.Level, role.Fight));
+                return;
+            }
+            claimed_[role][what] = 1;
+            foreach (int[] item in award)
+                ItemService.GiveItem(session, item[0], item[1]);
+            Console.WriteLine("GameServer: session {0}: {1} of role {2}: {3} items into the bag", session.NetId, what, role.Sn, award.Count);
         }
 
         // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
