@@ -1,0 +1,63 @@
+using System.Linq;
+using Tests.P10;
+using Tests.P11;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P15
+{
+    // 热门活动页的领奖：替身服务器按页面的配置 (tl_common_config、limit_time_gift、排行奖励) 和角色的状态回答
+    public class HotPageTests
+    {
+        static int Count(P10Server server, int refid)
+        {
+            return server.Role.Bag.Where(slot => slot[1] == refid).Sum(slot => slot[2]);
+        }
+
+        static void Wait()
+        {
+            P10Server.Pump(() => false, 20);
+        }
+
+        // 战斗力比拼: 到达的档 (战斗力 100) 领一次, 下一档 (1000) 没到
+        [Fact]
+        public void TierPageClaimsTheReachedTierOnce()
+        {
+            P11Scene.Load("item_mgr:Item.txt");
+            using (P10Server server = new P10Server())
+            {
+                HotTLFightVal page = new GameObject("HotFightValUI").AddComponent<HotTLFightVal>();
+                page.DoAward();
+                Assert.True(P10Server.Pump(() => ActivityData.Instance.IsFightValAward(1)));
+                Assert.Equal(2, Count(server, 20001));
+                page.DoAward();
+                Wait();
+                Assert.False(ActivityData.Instance.IsFightValAward(2));
+                Assert.Equal(2, Count(server, 20001));
+                UnityEngine.Object.Destroy(page.gameObject);
+            }
+        }
+
+        // 坐骑 (替身不记) 哪一档都没到; 限时礼包只给一次; 排行奖励按名次: 等级第 6 名不在 limit_time_levelrank 的前 3 名里
+        [Fact]
+        public void UnreachedTiersAndRanksGiveNothing_TheGiftOnce()
+        {
+            using (P10Server server = new P10Server())
+            {
+                GameObject go = new GameObject("HotPages");
+                go.AddComponent<HotTLHorseTrain>().DoAward();
+                go.AddComponent<HotTLLevelRank>().DoAward();
+                Wait();
+                Assert.Empty(server.Role.Bag);
+
+                HotTLGift gift = go.AddComponent<HotTLGift>();
+                gift.DoAward();
+                Assert.True(P10Server.Pump(() => Count(server, 20005) == 1));
+                gift.DoAward();
+                Wait();
+                Assert.Equal(3, Count(server, 20001));
+                UnityEngine.Object.Destroy(go);
+            }
+        }
+    }
+}
