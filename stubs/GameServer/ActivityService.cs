@@ -13,6 +13,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 
 namespace GameServer
@@ -25,9 +26,15 @@ namespace GameServer
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
         readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+        // tl_common_config 的节 -> 热门活动ID
+        static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
+            { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
+
+        readonly Server server_;
 
         public ActivityService(Server server)
         {
+            server_ = server;
             server.Register(ProtoID.C2SActivity, OnActivity);
             server.EnteredWorld += SendActivities;
             activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
@@ -81,6 +88,9 @@ namespace GameServer
             session.Send(ProtoID.FixScheduled, fix);
             Proto.FixScheduled.Free(fix);
             Console.WriteLine("GameServer: session {0}: activity times: {1}", session.NetId, string.Join(", ", open));
+            // 星位、羽翼的到达和已领的档 (真服务器在登录的 ExtData 里带)
+            SendTiers(session, "starpoint", StarPoint, Flag(session.Role, "starpoint"));
+            SendTiers(session, "wingfeedback", WingFeedBack, Flag(session.Role, "wingfeedback"));
         }
 
         void OnActivity(Session session, IntPtr msg)
@@ -88,9 +98,39 @@ namespace GameServer
             if (session.Role == null)
                 return;
             if (Proto.C2SActivity.has_new_levelup(msg))
-                Claim(session, "levelup", Proto.C2SActivity.get_new_levelup);
+                Claim(session, "levelup", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_new_levelup(m)));
             else if (Proto.C2SActivity.has_equipment_val(msg))
-                Claim(session, "equipval", Proto.C2SActivity.get_equipment_val);
+                Claim(session, "equipval", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_equipment_val(m)));
+            else if (Proto.C2SActivity.has_fitht_val(msg))
+                Claim(session, "fightval", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_fitht_val(m)));
+            else if (Proto.C2SActivity.has_horse_feedback(msg))
+                Claim(session, "horse", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_horse_feedback(m)));
+            else if (Proto.C2SActivity.has_soul_level_up(msg))
+                Claim(session, "soullevelup", m => Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_soul_level_up(m)));
+            else if (Proto.C2SActivity.has_star_point(msg))
+                Claim(session, "starpoint", StarPoint);
+            else if (Proto.C2SActivity.has_wing_feed_back(msg))
+                Claim(session, "wingfeedback", WingFeedBack);
+            else if (Proto.C2SActivity.has_sky_book(msg) && Proto.C2SActivity.SkyBook.get_type(Proto.C2SActivity.get_sky_book(msg)) == Proto.C2SActivity.SkyBook.Type.Award)
+                Claim(session, "skybook", SkyBook);
+            else if (Proto.C2SActivity.has_sky_book(msg))
+                SendTiers(session, "skybook", SkyBook, Flag(session.Role, "skybook"));
+            else if (Proto.C2SActivity.has_limit_time_gift(msg))
+                Gift(session, "limit_time_gift", DailyAwardService.Config("limit_time_gift").GetProperty("Items"));
+            else if (Proto.C2SActivity.has_limit_time_levelup(msg))
+            {
+                // 狂冲40/60级: 请求带的等级是 limit_time_levelup 的哪一档, 角色等级要到
+                int level = Proto.Index.get_index(Proto.C2SActivity.get_limit_time_levelup(msg));
+                JsonElement items = default(JsonElement);
+                foreach (JsonElement tier in DailyAwardService.Config("limit_time_levelup").GetProperty("LevelItems").EnumerateArray())
+                    if (tier.GetProperty("Level").GetInt32() == level && session.Role.Level >= level)
+                        items = tier.GetProperty("Items");
+                Gift(session, "limit_time_levelup " + level, items);
+            }
+            else if (Proto.C2SActivity.has_limit_time_fightval(msg))
+                Gift(session, "limit_time_fightvalue", RankAward(session, Proto.RankInfo.Type.Equip, "limit_time_fightvalue", "FightValuItems", "Items"));
+            else if (Proto.C2SActivity.has_limit_time_levelrank(msg))
+                Gift(session, "limit_time_levelrank", RankAward(session, Proto.RankInfo.Type.Level, "limit_time_levelrank", "award", "items"));
             else if (Proto.C2SActivity.has_world_boss(msg) && Proto.C2SActivity.WorldBoss.has_enter(Proto.C2SActivity.get_world_boss(msg)))
                 EnterMap(session, 7, DailyAwardService.Config("world_boss").GetProperty("MapRefId").GetInt32(), 0);
             else if (Proto.C2SActivity.has_group_dungeon(msg))
@@ -104,6 +144,40 @@ namespace GameServer
                         map = m.GetProperty("MapRefId").GetInt32();
                 EnterMap(session, 11, map, map == 0 ? StrDef.DUNGONE_LEVEL_NOT_ENOUGH : 0);
             }
+        }
+
+        // 排行的奖励: 角色在排行榜 (RankService) 上的名次那一项 (配置 key 的 list[名次-1].items), 名次之外没有 (default)
+        JsonElement RankAward(Session session, Proto.RankInfo.Type type, string key, string list, string items)
+        {
+            int rank = 0;
+            foreach (Role r in RankService.AllRoles(server_).OrderByDescending(r => RankService.Value(r, type)).ThenBy(r => r.Sn))
+            {
+                rank++;
+                if (r == session.Role)
+                    break;
+            }
+            JsonElement awards = DailyAwardService.Config(key).GetProperty(list);
+            return rank <= awards.GetArrayLength() ? awards[rank - 1].GetProperty(items) : default(JsonElement);
+        }
+
+        // 限时礼包、冲级、排行的奖励: 每个角色一次; items 为 default: 没到 (1311), 领过: 1315, 背包放不下: 1306
+        void Gift(Session session, string what, JsonElement items)
+        {
+            Role role = session.Role;
+            List<int[]> award = new List<int[]>();
+            if (items.ValueKind == JsonValueKind.Array)
+                foreach (JsonElement item in items.EnumerateArray())
+                    award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
+            int code = award.Count == 0 ? NOT_REACHED : Flag(role, what) != 0 ? CLAIMED : !ItemService.HasRoom(role, award) ? BAG_FULL : 0;
+            if (code != 0)
+            {
+                DailyAwardService.Tell(session, code, string.Format("{0} of role {1} (level {2}, fight {3}) refused", what, role.Sn, role.Level, role.Fight));
+                return;
+            }
+            claimed_[role][what] = 1;
+            foreach (int[] item in award)
+                ItemService.GiveItem(session, item[0], item[1]);
+            Console.WriteLine("GameServer: session {0}: {1} of role {2}: {3} items into the bag", session.NetId, what, role.Sn, award.Count);
         }
 
         // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
@@ -125,56 +199,128 @@ namespace GameServer
             DungeonService.EnterActivityMap(session, map);
         }
 
+        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、背包里各件装备 (Item.txt IK1 0) 的品质;
+        // 坐骑、天书、星位替身不记 (没有值, 哪一档都没到)
+        List<int> Values(Role role, string kind)
+        {
+            List<int> have = new List<int>();
+            if (kind == "levelup")
+                have.Add(role.Level);
+            else if (kind == "fightval")
+                have.Add(role.Fight);
+            else if (kind == "wingfeedback")
+                have.Add(role.WingAdvance);
+            else if (kind == "soullevelup")
+            {
+                foreach (int[] soul in role.Souls)
+                    have.Add(soul[1]);
+            }
+            else if (kind == "equipval")
+            {
+                foreach (int[] slot in role.Bag)
+                {
+                    int[] item;
+                    if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
+                        have.Add(item[0]);
+                }
+            }
+            return have;
+        }
+
+        // 每个要求的值 (从高到低) 各要角色一个不低于它的值
         bool Reached(Role role, string kind, int[] value)
         {
-            if (kind == "levelup")
-                return role.Level >= value[0];
-            // 装备: 每个要求的品质 (从高到低) 各要背包里一件不低于它的装备
-            List<int> quality = new List<int>();
-            foreach (int[] slot in role.Bag)
-            {
-                int[] item;
-                if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
-                    quality.Add(item[0]);
-            }
-            quality.Sort((x, y) => y - x);
+            List<int> have = Values(role, kind);
+            have.Sort((x, y) => y - x);
             List<int> want = new List<int>(value);
             want.Sort((x, y) => y - x);
             for (int i = 0; i < want.Count; i++)
             {
-                if (i >= quality.Count || quality[i] < want[i])
+                if (i >= have.Count || have[i] < want[i])
                     return false;
             }
             return true;
         }
 
-        void Claim(Session session, string kind, Func<IntPtr, IntPtr> field)
+        IEnumerable<JsonElement> Tiers(string kind)
         {
-            Role role = session.Role;
+            JsonElement list;
+            if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
+                return list.EnumerateArray();
+            return new JsonElement[0];
+        }
+
+        static int[] Value(JsonElement section)
+        {
+            List<int> value = new List<int>();
+            foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
+                value.Add(v.GetInt32());
+            return value.ToArray();
+        }
+
+        // 领奖的回答: 已领的档 (位 i: 第 i 档); 天书、星位、羽翼的回答前面还有到达的档 (可领 [0], 已领 [1])
+        void SendTiers(Session session, string kind, Func<IntPtr, IntPtr> result, int flag)
+        {
+            IntPtr answer = Proto.C2SActivity.Create();
+            IntPtr values = result(answer);
+            if (kind == "skybook" || kind == "starpoint" || kind == "wingfeedback")
+            {
+                int can = 0, tier = 0;
+                foreach (JsonElement section in Tiers(kind))
+                {
+                    if (Reached(session.Role, kind, Value(section)))
+                        can |= 1 << tier;
+                    tier++;
+                }
+                Proto.IntArray.add_value(values, can);
+            }
+            Proto.IntArray.add_value(values, flag);
+            session.Send(ProtoID.C2SActivity, answer);
+            Proto.C2SActivity.Free(answer);
+        }
+
+        static IntPtr StarPoint(IntPtr m)
+        {
+            return Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_star_point(m));
+        }
+
+        static IntPtr WingFeedBack(IntPtr m)
+        {
+            return Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_wing_feed_back(m));
+        }
+
+        static IntPtr SkyBook(IntPtr m)
+        {
+            return Proto.C2SActivity.SkyBook.get_data(Proto.C2SActivity.get_sky_book(m));
+        }
+
+        // 已领的档 (位 i: 第 i 档)
+        int Flag(Role role, string kind)
+        {
             Dictionary<string, int> flags;
             if (!claimed_.TryGetValue(role, out flags))
                 claimed_[role] = flags = new Dictionary<string, int>();
             int flag;
             flags.TryGetValue(kind, out flag);
-            JsonElement list;
+            return flag;
+        }
+
+        void Claim(Session session, string kind, Func<IntPtr, IntPtr> result)
+        {
+            Role role = session.Role;
+            int flag = Flag(role, kind);
             int code = CLAIMED, tier = 0;
             List<int[]> award = new List<int[]>();
-            if (tiers_.ValueKind == JsonValueKind.Object && tiers_.TryGetProperty(kind, out list))
+            foreach (JsonElement section in Tiers(kind))
             {
-                foreach (JsonElement section in list.EnumerateArray())
-                {
-                    tier++;
-                    List<int> value = new List<int>();
-                    foreach (JsonElement v in section.GetProperty("value").EnumerateArray())
-                        value.Add(v.GetInt32());
-                    if (!Reached(role, kind, value.ToArray()))
-                        code = NOT_REACHED;
-                    if (code == NOT_REACHED || (flag & (1 << (tier - 1))) != 0)
-                        continue;
-                    flag |= 1 << (tier - 1);
-                    foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
-                        award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
-                }
+                tier++;
+                if (!Reached(role, kind, Value(section)))
+                    code = NOT_REACHED;
+                if (code == NOT_REACHED || (flag & (1 << (tier - 1))) != 0)
+                    continue;
+                flag |= 1 << (tier - 1);
+                foreach (JsonElement item in section.GetProperty("item").EnumerateArray())
+                    award.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
             }
             if (award.Count > 0 && !ItemService.HasRoom(role, award))
                 code = BAG_FULL;
@@ -185,16 +331,12 @@ namespace GameServer
                 DailyAwardService.Tell(session, code, string.Format("{0} award of role {1} (level {2}) refused", kind, role.Sn, role.Level));
                 return;
             }
-            flags[kind] = flag;
+            claimed_[role][kind] = flag;
             foreach (int[] item in award)
                 ItemService.GiveItem(session, item[0], item[1]);
             // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
-            DungeonService.SendEntered(session, kind == "levelup" ? 50 : 51, 1, 1);
-
-            IntPtr answer = Proto.C2SActivity.Create();
-            Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(field(answer)), flag);
-            session.Send(ProtoID.C2SActivity, answer);
-            Proto.C2SActivity.Free(answer);
+            DungeonService.SendEntered(session, ids_[kind], 1, 1);
+            SendTiers(session, kind, result, flag);
             Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);
         }
     }
