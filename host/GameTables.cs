@@ -257,6 +257,7 @@ public static class GameTables
         ("TeamView/Members0", "MemberInfoItem"),
         ("TeamView/Members1", "MemberInfoItem"),
         ("TeamView/Members2", "MemberInfoItem"),
+        ("Mianface/MainFaceFuncBt", "MainFaceFuncBt"),
     };
 
     static bool s_Registered;

@@ -2,8 +2,8 @@
 // with the others at world entry). At the first map load it sends the role's military orders (property) and its story
 // progress (Misc story_dungeon_data); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
-// the role to the dungeon's map, where the monsters of its Monster column enter; the player strikes one down at each ping
-// (as the quest's monster); with the last one the dungeon is finished and its result sent; the first flipped card gives an
+// the role to the dungeon's map, where the monsters of its Monster column enter; the player's attacks strike them down
+// (FightService); with the last one the dungeon is finished and its result sent; the first flipped card gives an
 // item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
 // the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
 // Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
@@ -181,7 +181,10 @@ namespace GameServer
                 Leave(session, session.GuardSn);
             session.GuardSn = 0;
             for (int i = 0; i < st.Left; i++)
+            {
                 Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
+                FightService.Add(session, MONSTER_SN + i, Col(st.Map, "Monster"), session.Role.X - 1 - i * 0.5f, session.Role.Y + 1, s => Killed(s, st));
+            }
         }
 
         static void Enter(Session session, int refid, int apprid, int sn, string name, float x, float y)
@@ -197,8 +200,8 @@ namespace GameServer
             if (sn >= MONSTER_SN)
                 ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
             ServerProto.RoleAppear.set_level(appear, 5);
-            ServerProto.RoleAppear.set_maxhp(appear, 100);
-            ServerProto.RoleAppear.set_hp(appear, 100);
+            ServerProto.RoleAppear.set_maxhp(appear, FightService.MaxHp(refid));
+            ServerProto.RoleAppear.set_hp(appear, FightService.MaxHp(refid));
             ServerProto.RoleAppear.set_speed(appear, 3f);
             ServerProto.RoleAppear.set_x(appear, x);
             ServerProto.RoleAppear.set_y(appear, y);
@@ -232,6 +235,7 @@ namespace GameServer
             role.Map = map;
             role.X = x;
             role.Y = y;
+            FightService.Of(session).Clear();           // 旧地图上的怪不在了
             IntPtr world = Proto.World.Create();
             Proto.World.set_subid(world, 2);
             IntPtr done = Proto.World.get_add_done(world);
@@ -358,7 +362,7 @@ namespace GameServer
             Proto.Misc.Free(misc);
         }
 
-        // 主角的 ping: 击倒副本里的一只怪, 最后一只倒下时副本完成; 用元宝补满军令 (military_order_config: 价格, 每日次数, 上限)
+        // 用元宝补满军令 (military_order_config: 价格, 每日次数, 上限)
         void OnMisc(Session session, IntPtr msg)
         {
             State st;
@@ -380,10 +384,12 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: military orders supplied to {1} for {2} yuanbao ({3} left)", session.NetId, st.Orders, price, session.Role.Ingot);
                 return;
             }
-            if (!Proto.Misc.has_ping(msg) || session.Role == null || !states_.TryGetValue(session.Role, out st) || st.Map == 0 || st.Left == 0)
-                return;
+        }
+
+        // 主角击倒副本里的一只怪 (FightService): 最后一只倒下时副本完成
+        void Killed(Session session, State st)
+        {
             st.Left--;
-            Leave(session, MONSTER_SN + st.Left);
             Console.WriteLine("GameServer: session {0}: dungeon {1}: role {2} strikes down a monster, {3} left", session.NetId, st.Map, session.Role.Sn, st.Left);
             if (st.Left == 0)
                 Finish(session, st);

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the free treasure hunt (C2SActivity free_treasure, activity 74). Enter takes one of the
 // role's entries a day (FreeEnterCount of Activity.txt row 74; a second is refused) and answers the role's score data
-// (update) and the ranking of all roles in the hunt by score (load_rank_list). At each of the role's pings (Misc) in the
-// hunt he strikes down a monster (+10) or, every third ping, opens a box (silver, gold, masonry, king in turn: +20).
+// (update) and the ranking of all roles in the hunt by score (load_rank_list). Each monster the role's attacks strike down
+// in the hunt (FightService) scores +10; every third one also opens a box (silver, gold, masonry, king in turn: +20).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,13 +12,13 @@ namespace GameServer
     {
         const int ACT_FREE_TREASURE = 74;
 
-        readonly Dictionary<Role, int[]> hunters_ = new Dictionary<Role, int[]>();   // {积分, 击杀, 银箱, 金箱, 砖石箱, 王者箱, ping 数}
+        readonly Dictionary<Role, int[]> hunters_ = new Dictionary<Role, int[]>();   // {积分, 击杀, 银箱, 金箱, 砖石箱, 王者箱}
         int free_;
 
         public FreeTreasureService(Server server)
         {
             server.Register(ProtoID.C2SActivity, OnActivity);
-            server.Register(ProtoID.Misc, OnMisc);
+            server.KillHooks.Add(OnKill);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
                 if (row["ID"] == ACT_FREE_TREASURE.ToString())
                     free_ = int.Parse(row["FreeEnterCount"]);
@@ -39,27 +39,25 @@ namespace GameServer
                     return;
                 }
                 role.ActEnterCount[ACT_FREE_TREASURE] = entered + 1;
-                hunters_[role] = new int[7];
+                hunters_[role] = new int[6];
                 Console.WriteLine("GameServer: session {0}: role {1} enters the free treasure hunt", session.NetId, role.Sn);
             }
             if (hunters_.ContainsKey(role))
                 SendUpdate(session);
         }
 
-        void OnMisc(Session session, IntPtr msg)
+        // 主角击倒一只怪 (FightService): 在寻宝中 +10, 每第三只还开一个箱子 (银、金、砖石、王者箱轮流: +20)
+        void OnKill(Session session, int refid)
         {
             int[] h;
-            if (!Proto.Misc.has_ping(msg) || session.Role == null || !hunters_.TryGetValue(session.Role, out h))
+            if (!hunters_.TryGetValue(session.Role, out h))
                 return;
-            if (++h[6] % 3 == 0)
+            h[1]++;
+            h[0] += 10;
+            if (h[1] % 3 == 0)
             {
-                h[2 + h[6] / 3 % 4]++;
+                h[2 + h[1] / 3 % 4]++;
                 h[0] += 20;
-            }
-            else
-            {
-                h[1]++;
-                h[0] += 10;
             }
             Console.WriteLine("GameServer: session {0}: free treasure: score {1}, kills {2}, boxes {3}", session.NetId, h[0], h[1], h[2] + h[3] + h[4] + h[5]);
             SendUpdate(session);

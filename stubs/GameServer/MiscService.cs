@@ -1,6 +1,6 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
-// (Property: hp 0, state dead) and leaves again; the player strikes down the monster of a quest he holds (QuestService).
+// (Property: hp 0, state dead) and leaves again.
 // A relive request (item_relive) of a dead player revives him with full hp. Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
 // resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
@@ -42,7 +42,6 @@ namespace GameServer
                     session.Drop();
                     return;
                 }
-                QuestService.OnPing(session);
                 if (session.GuardSn != 0)
                 {
                     // 守城兵击杀主角

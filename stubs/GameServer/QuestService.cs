@@ -1,8 +1,9 @@
 // Stand-in for the game server: the quest requests (ProtoID.C2SQuest). Accepting a quest of data/res/resource/Quest.txt
 // stores it with its kill condition (column KillMonster: <list><item role_ref=".." count=".." /></list>) and answers
 // Accept with the quest data (condition KillMonster {require, already, role refids...}, as QuestCompleteCondition reads it);
-// a monster of that kind (Role.txt) then enters near the player. At the player's next ping (MiscService) he strikes it down:
-// MonsterKilled {quest id, role refid} (and the next one enters while the condition wants more). Cancel drops a held quest.
+// a monster of that kind (Role.txt) then enters near the player as an enemy. Each monster of that kind the player's attacks
+// strike down (FightService) counts: MonsterKilled {quest id, role refid} (and the next one enters while the condition wants
+// more). Cancel drops a held quest.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -13,6 +14,7 @@ namespace GameServer
     {
         const int COND_KILL_MONSTER = 0;         // QuestCompleteConditionType.KillMonster
         const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
+        const int MONSTER_CAMP = 3;              // 任务怪的阵营: 不是玩家的阵营, 主角能打
 
         static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
         static readonly Dictionary<int, string[]> roles_ = new Dictionary<int, string[]>();    // Role.txt: refid -> {名字, 等级}
@@ -117,6 +119,7 @@ namespace GameServer
             Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), MonsterSn(session, questId));
             session.Send(ProtoID.Sync, sync);
             Proto.Sync.Free(sync);
+            FightService.Remove(session, MonsterSn(session, questId));
         }
 
         // 任务要杀的怪出现在主角身边
@@ -136,14 +139,16 @@ namespace GameServer
             ServerProto.RoleAppear.set_sn(appear, MonsterSn(session, questId));
             ServerProto.RoleAppear.set_name(appear, role != null ? role[0] : string.Empty);
             ServerProto.RoleAppear.set_apprid(appear, refid);
+            ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
             ServerProto.RoleAppear.set_level(appear, role != null ? int.Parse(role[1]) : 1);
-            ServerProto.RoleAppear.set_maxhp(appear, 100);
-            ServerProto.RoleAppear.set_hp(appear, 100);
+            ServerProto.RoleAppear.set_maxhp(appear, FightService.MaxHp(refid));
+            ServerProto.RoleAppear.set_hp(appear, FightService.MaxHp(refid));
             ServerProto.RoleAppear.set_speed(appear, 3f);
             ServerProto.RoleAppear.set_x(appear, session.Role.X - 2f);
             ServerProto.RoleAppear.set_y(appear, session.Role.Y + 2f);
             session.Send(ProtoID.Sync, sync);
             Proto.Sync.Free(sync);
+            FightService.Add(session, MonsterSn(session, questId), refid, session.Role.X - 2f, session.Role.Y + 2f, null);
             Console.WriteLine("GameServer: session {0}: quest {1}: monster {2} ({3}) enters near role {4}", session.NetId, questId, MonsterSn(session, questId), refid, session.Role.Sn);
         }
 
@@ -162,15 +167,13 @@ namespace GameServer
             return MONSTER_SN + questId * 100 + session.Role.Sn % 100;
         }
 
-        // 主角的 ping (MiscService): 他击倒身边的任务怪, 任务进度加一 (MonsterKilled), 怪物离开
-        public static void OnPing(Session session)
+        // 主角击倒一只怪 (FightService): 要杀这种怪的任务进度加一 (MonsterKilled); 倒下的是任务怪就再来一只, 杀够了任务怪离开
+        public static void OnKill(Session session, int sn, int refid)
         {
-            if (session.Role == null)
-                return;
             foreach (KeyValuePair<int, int[]> quest in session.Role.Quests)
             {
                 int[] cond = quest.Value;
-                if (cond[1] >= cond[0])
+                if (cond[1] >= cond[0] || Array.IndexOf(cond, refid, 2) < 0)
                     continue;
                 cond[1]++;
                 IntPtr answer = Proto.C2SQuest.Create();
@@ -180,9 +183,11 @@ namespace GameServer
                 session.Send(ProtoID.C2SQuest, answer);
                 Proto.C2SQuest.Free(answer);
 
-                MonsterLeaves(session, quest.Key);
-                Console.WriteLine("GameServer: session {0}: quest {1}: role {2} kills monster {3}: {4}/{5}", session.NetId, quest.Key, session.Role.Sn, cond[2], cond[1], cond[0]);
-                MonsterEnters(session, quest.Key);
+                Console.WriteLine("GameServer: session {0}: quest {1}: role {2} kills monster {3}: {4}/{5}", session.NetId, quest.Key, session.Role.Sn, refid, cond[1], cond[0]);
+                if (sn == MonsterSn(session, quest.Key))
+                    MonsterEnters(session, quest.Key);
+                else if (cond[1] >= cond[0])
+                    MonsterLeaves(session, quest.Key);
             }
         }
 

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.P12
 {
     // 自动战斗 (AutoKillMonster.Action): 空闲时按普攻选最近的敌人 (NearRoleList.GetCastTarget) 追上去用技能栏打, 技能请求
-    // 到替身服务器, 它回冷却; 副本怪 (Role.txt isMonsterAI, 阵营 3) 是敌人, 任务的流寇 (不是怪物 AI) 是友方任务 NPC, 再近也不选
+    // 到替身服务器, 它回冷却; 副本怪 (Role.txt isMonsterAI, 阵营 3) 是敌人, 和主角同阵营 (0) 的流寇不是敌人, 再近也不选
     public class AutoFightTests
     {
         static RoleObject Role(int sn, int refid, int camp, float x, float z)

@@ -100,9 +100,15 @@ namespace Tests.P7
         // 图标只在城里显示: 当前地图换成城 (测试后换回)
         static void InCity(Action body)
         {
+            OnMap(0, body);
+        }
+
+        // 当前地图换成这一类型 (Map.txt Type) 的 (测试后换回)
+        internal static void OnMap(short type, Action body)
+        {
             FieldInfo map = typeof(World).GetField("currentMap_", BindingFlags.Static | BindingFlags.NonPublic);
             object before = map.GetValue(null);
-            map.SetValue(null, new MapReference { Type = 0 });
+            map.SetValue(null, new MapReference { Type = type });
             try
             {
                 body();

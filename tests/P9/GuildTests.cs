@@ -81,7 +81,14 @@ namespace Tests.P9
                 P9Net.Pump(() => false, 20);
                 Assert.True(MainPlayer.Instance.IsQuestAlreadyAccepted(21));
 
-                GameServer.QuestService.OnPing(net.Session);
+                net.Role.Skills.Add(1001);              // 普攻打 4 下, 帮会任务的流寇倒下
+                for (int i = 0; i < 4; i++)
+                    using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
+                    {
+                        use.SetSkillIndex(0);
+                        use.SetTargetSn(802100 + net.Role.Sn % 100);
+                        use.Send();
+                    }
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
                 Send(Proto.C2SQuest.Action.Submit);
                 Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
