@@ -268,6 +268,7 @@ public static class GameTables
         ("LittleAssistant/itemTemplate/allDescrib0", "UISprite"),
         ("LittleAssistant/itemTemplate", "LittleAssistantItem"),
         ("OnLineHook", "OnlineHookUI"),
+        ("Mianface/MainFaceFuncBt", "MainFaceFuncBt"),
     };
 
     static bool s_Registered;

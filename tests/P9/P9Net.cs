@@ -38,6 +38,8 @@ namespace Tests.P9
             DataHandler.Init();
             MainPlayer player = MainPlayer.Instance;
             NetworkManager.SetHolding(false);
+            // 其他测试登录过的话, 连上就会用那次的账号再登录 (GameLogin.strategy_): 这里的会话直接带上角色
+            typeof(GameLogin).GetField("strategy_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
             Assert.True(NetworkManager.ConnectToServer("127.0.0.1", (ushort)Server.Port));
             Assert.True(Pump(() => NetworkManager.IsConnected() && Server.Sessions.Count > 0));
             Session = Server.Sessions[0];
