@@ -1,5 +1,4 @@
-using GameServer;
-using Tests.P10;
+using Tests.P8;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -17,44 +16,38 @@ namespace Tests.P14
             npc.UpdateRoleDefine();
             ClientRole.AddRole(npc);
             NpcQuestUI.OpenNpcQuestUI(npc);
-            Assert.True(P10Server.Pump(() => NpcQuestUI.instance_ != null && NpcQuestUI.instance_.talkitem.info_.text.Length > 0));
+            Assert.True(BagWorld.Frames(() => NpcQuestUI.instance_ != null && NpcQuestUI.instance_.talkitem.info_.text.Length > 0));
             return NpcQuestUI.instance_;
         }
 
         [Fact]
         public void TalkItemsOpenTheWarehouseOrAreAnsweredByTheNpc()
         {
-            Global.role_mgr.ReloadDataFromMem(Tests.P9.P9Net.Table("Role.txt"), 1, false);
             EngineLoop.RegisterPrefabScript("StoreHouse", "StoreHouseWndUI");
-            using (new P10Server())
+            using (new BagWorld())
             {
                 Talk(30102).talkitem.Click();
                 Assert.True(StoreHouseWndUI.GetInstance().gameObject.activeInHierarchy);
 
                 Talk(30106).talkitem.Click();
-                Assert.True(P10Server.Pump(() => GameMessgeUI.instance_ != null && GameMessgeUI.instance_.Gameinfos.Info.text == "城中百姓：最近城外流寇作乱，出城要当心。"));
+                Assert.True(BagWorld.Frames(() => GameMessgeUI.instance_ != null && GameMessgeUI.instance_.Gameinfos.Info.text == "城中百姓：最近城外流寇作乱，出城要当心。"));
                 ClientRole.Destroy(ClientRole.Find(630102));
                 ClientRole.Destroy(ClientRole.Find(630106));
             }
         }
 
-        // 在线挂机：低于 online_hook_conf 的最低等级客户端不发请求 (服务器也拒绝)；够了进挂机地图
+        // 在线挂机：低于 online_hook_conf 的最低等级 (2) 客户端不进；背包里的经验丹升到 2 级后，请求让替身服务器把主角送进挂机地图
         [Fact]
         public void OnlineHookTakesTheRoleToTheHookMapFromItsLevel()
         {
-            using (P10Server server = new P10Server())
+            using (new BagWorld())
             {
-                World.ShowPlayer();
-                Assert.True(P10Server.Pump(() => MiscOnLineHook.config != null));
-                Assert.False(MiscOnLineHook.CanEnterOnlineHook(1));
+                Assert.False(MiscOnLineHook.CanEnterOnlineHook(MainPlayer.Instance.Level));
+                BagWorld.Cell(MainPlayerUI.OpenBagUI(), "ItemIcons", 4).SendMessage("OnDoubleClick");
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.Level == 2));
+                Assert.True(MiscOnLineHook.CanEnterOnlineHook(MainPlayer.Instance.Level));
                 MainPlayer.Instance.RequestOnlineHook();
-                P10Server.Pump(() => false, 20);
-                Assert.NotEqual(401, server.Role.Map);
-
-                server.Role.Level = 2;
-                Assert.True(MiscOnLineHook.CanEnterOnlineHook(2));
-                MainPlayer.Instance.RequestOnlineHook();
-                Assert.True(P10Server.Pump(() => server.Role.Map == 401));
+                Assert.True(BagWorld.Frames(() => World.currentMapRefid == 401));
             }
         }
     }

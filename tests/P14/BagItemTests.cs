@@ -1,13 +1,11 @@
-using GameServer;
-using Tests.P10;
 using Tests.P8;
 using Xunit;
 
 namespace Tests.P14
 {
-    // 改名卡 (Item.txt 21401, IK3 32)：背包里双击打开改名界面；已有的名字 (账号上的、一直在线的) 被拒绝，卡留着；
-    // 没人用的名字改名、用掉卡。建角色同样不能用一直在线的角色的名字
-    public class RenameTests
+    // 背包里用来开界面的物品：改名卡 (Item.txt 21401, IK3 32) 双击打开改名界面，已有的名字 (账号上的、一直在线的) 被拒绝，
+    // 卡留着，没人用的名字改名、用掉卡 (建角色同样不能用一直在线的角色的名字)；帮会改名卡 (IK3 33)；神装图纸 (IK3 71)
+    public class BagItemTests
     {
         static void Confirm(string name, RenameCardCommon view = null)
         {
@@ -58,16 +56,32 @@ namespace Tests.P14
             }
         }
 
+        // 神装图纸 (Item.txt 21403, IK3 71)：物品提示的合成按钮打开装备合成界面
+        [Fact]
+        public void TheBlueprintsTipOpensTheEquipmentCompose()
+        {
+            using (new BagWorld())
+            {
+                foreach (var (prefab, script) in new[] { ("ItemTip", "ItemTipUI"), ("EquipCompose", "EquipComposeUI") })
+                    UnityEngine.StandIn.EngineLoop.RegisterPrefabScript(prefab, script);
+                MainPlayer.Instance.BuyStoreItem(6);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.BagGetAvailableCount(21403) == 1));
+                BagWorld.Cell(MainPlayerUI.OpenBagUI(), "ItemIcons", 8).SendMessage("OnClick");
+                UnityEngine.Object.FindObjectOfType<ItemTipUI>().SendMessage("OnBagCompoundClick");
+                Assert.True(UnityEngine.Object.FindObjectOfType<EquipComposeUI>().gameObject.activeInHierarchy);
+            }
+        }
+
         [Fact]
         public void ANameTheStandInKeepsOnlineCannotBeGivenToANewRole()
         {
-            using (new P10Server())
+            using (new BagWorld())
             {
                 int result = -1;
                 System.Action<int> got = r => result = r;
                 GameLogin.CreateResult += got;
                 Assert.True(GameLogin.CreateRole("貂蝉", 0));
-                P10Server.Pump(() => result >= 0);
+                BagWorld.Frames(() => result >= 0);
                 GameLogin.CreateResult -= got;
                 Assert.Equal((int)RoleCreateResult.SameName, result);
             }
