@@ -1,7 +1,7 @@
 // Stand-in for the game server: palace treasure (C2SActivity palace_treasure). The vase's items are the drop table
 // (DropAward column of data/res/resource/Map.txt) of the palace map that the role's level gives (MapInfos of the config
 // data/gameconfig/palace_treasure_config.json); select_award N puts row N's item into the bag, each row once a game
-// (enter_dungeon starts a new game); a row taken before or not in the table is refused.
+// (enter_dungeon starts a new game and moves the role to that map); a row taken before or not in the table is refused.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -39,13 +39,19 @@ namespace GameServer
             Role role = session.Role;
             if (Proto.C2SActivity.PalaceTreasure.has_enter_dungeon(req) || !taken_.ContainsKey(role))
                 taken_[role] = new HashSet<int>();
-            if (!Proto.C2SActivity.PalaceTreasure.has_select_award(req))
-                return;
-            int index = Proto.C2SActivity.PalaceTreasure.SelectAwardInfo.get_select_index(Proto.C2SActivity.PalaceTreasure.get_select_award(req));
             int map = -1;
             foreach (JsonElement info in DailyAwardService.Config("palace_treasure_config").GetProperty("MapInfos").EnumerateArray())
                 if (role.Level >= info.GetProperty("MinLevel").GetInt32())
                     map = info.GetProperty("MapId").GetInt32();
+            // 活动列表的前往 (enter_dungeon): 角色进等级的皇宫地图 (离开回原处)
+            if (Proto.C2SActivity.PalaceTreasure.has_enter_dungeon(req) && map > 0)
+            {
+                Console.WriteLine("GameServer: session {0}: role {1} enters the palace treasure map {2}", session.NetId, role.Sn, map);
+                DungeonService.EnterActivityMap(session, map);
+            }
+            if (!Proto.C2SActivity.PalaceTreasure.has_select_award(req))
+                return;
+            int index = Proto.C2SActivity.PalaceTreasure.SelectAwardInfo.get_select_index(Proto.C2SActivity.PalaceTreasure.get_select_award(req));
             List<int[]> items;
             if (!drops_.TryGetValue(map, out items) || index < 0 || index >= items.Count || !taken_[role].Add(index))
             {
