@@ -25,6 +25,7 @@ namespace Tests.P7
             WindowControl.CloseAll();
             Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(AwardTests.DataFile("res/resource/Activity.txt")), 1, false);
             AwardTests.Config("elite_dungeon");
+            AwardTests.Config("limit_time_levelup");       // 狂冲40/60级 (活动 23, 24) 的可领次数要它
         }
 
         // 服务器发来的一个活动的开放时间: 日期段 (begin, days) 或今天的时段 (month/day -1)

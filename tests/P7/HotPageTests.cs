@@ -29,7 +29,7 @@ namespace Tests.P7
             HotContainer.ShowUI();
             EngineLoop.Step();
             HotContainer container = UnityEngine.Object.FindObjectOfType<HotContainer>();
-            Assert.Equal(4, container.buttonGrid.transform.childCount);     // 35, 36, 50, 51
+            Assert.Equal(22, container.buttonGrid.transform.childCount);    // 35, 36, 50, 51 和 21-67 的 18 页
             container.buttonGrid.transform.Find(id.ToString()).gameObject.SendMessage("OnClick");
             EngineLoop.Step();
             return UnityEngine.Object.FindObjectOfType<T>();
