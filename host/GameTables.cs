@@ -259,6 +259,20 @@ public static class GameTables
         ("TeamView/Members2", "MemberInfoItem"),
         ("wing_1_hj", "SkinnedMeshRenderer"),
         ("wing_2_hj", "SkinnedMeshRenderer"),
+        ("Soul/soulUpfacehpnNext", "@SoulUpFace/hpn"),
+        ("Soul/soulUpfaceattNext", "@SoulUpFace/att"),
+        ("Soul/soulUpfacecdNext", "@SoulUpFace/cd"),
+        ("Soul/soulUpfacedefNext", "@SoulUpFace/def"),
+        ("Soul/soulUpfacehitNext", "@SoulUpFace/hit"),
+        ("Soul/soulUpfacecriNext", "@SoulUpFace/cri"),
+        ("Soul/soulUpfaceavoNext", "@SoulUpFace/avo"),
+        ("Soul/soulUpfaceavocriNext", "@SoulUpFace/avocri"),
+        ("Soul/soulUpfacewindattNext", "@SoulUpFace/windatt"),
+        ("Soul/soulUpfacewinddefNext", "@SoulUpFace/winddef"),
+        ("Soul/soulUpfacefireattNext", "@SoulUpFace/fireatt"),
+        ("Soul/soulUpfacefiredefNext", "@SoulUpFace/firedef"),
+        ("Soul/soulUpfacethunderattNext", "@SoulUpFace/thunderatt"),
+        ("Soul/soulUpfacethunderdefNext", "@SoulUpFace/thunderdef"),
     };
 
     static bool s_Registered;
