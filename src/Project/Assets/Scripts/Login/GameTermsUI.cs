@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -5,6 +6,8 @@ using UnityEngine;
 /// </summary>
 public class GameTermsUI : MonoBehaviour
 {
+    public UILabel content;     // 条约正文 (res/TXT/GameTerms.txt)
+
     // 还没同意过游戏条约时, 登录前先显示
     public static bool IsShowGameTerms
     {
@@ -14,5 +17,27 @@ public class GameTermsUI : MonoBehaviour
     public static void OpenUI()
     {
         WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.GAME_TERMS_UI);
+    }
+
+    void OnEnable()
+    {
+        StartCoroutine(LoadTerms());
+    }
+
+    IEnumerator LoadTerms()
+    {
+        AsyncLoadRequest req = XYSingleAssetLoader.AsyncLoad("res/TXT/GameTerms.txt", null, null, false);
+        while (!req.isDone)
+        {
+            yield return null;
+        }
+        content.text = GlobalFun.Decrypto(req.text);
+    }
+
+    // 同意: 以后登录前不再显示
+    void OnAgree()
+    {
+        PlayerPrefs.SetInt("GameTerms", 1);
+        gameObject.SetActive(false);
     }
 }

@@ -1,0 +1,28 @@
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P18
+{
+    // 登录界面的条约按钮: 游戏条约界面显示 res/TXT/GameTerms.txt 的正文; 同意之后登录前不再先显示
+    [Collection("P9")]
+    public class GameTermsTests
+    {
+        [Fact]
+        public void TermsButton_ShowsTheTermsText_AgreeIsKept()
+        {
+            XYDirectory.Init();
+            XYCoroutineEngine.Load();
+            XYSingleAssetLoader.Init();
+            PlayerPrefs.DeleteKey("GameTerms");
+            GameTermsUI.OpenUI();
+            GameTermsUI ui = UnityEngine.Object.FindObjectOfType<GameTermsUI>();
+            Assert.True(P9Net.Pump(() => ui.content.text.StartsWith("游戏服务条款")));
+            Assert.True(GameTermsUI.IsShowGameTerms);
+
+            ui.SendMessage("OnAgree");
+            Assert.False(GameTermsUI.IsShowGameTerms);
+            Assert.False(ui.gameObject.activeSelf);
+        }
+    }
+}
