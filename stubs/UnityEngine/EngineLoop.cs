@@ -543,14 +543,25 @@ namespace UnityEngine.StandIn
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
                 if (main != null)
                     FillBlanks(main, 1);
-                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab)
+                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab);
+                // -> "=Value": that Inspector field holds the value the prefab sets (a grid's maxPerLine)
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
-                    if (!kv.Key.StartsWith(name + "/") || !kv.Value.StartsWith("@"))
+                    if (!kv.Key.StartsWith(name + "/") || !(kv.Value.StartsWith("@") || kv.Value.StartsWith("=")))
                         continue;
                     string rel = kv.Key.Substring(name.Length + 1);
                     int slash = rel.LastIndexOf('/');
                     GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
+                    if (kv.Value.StartsWith("="))
+                    {
+                        foreach (Component c in owner.m_Components)
+                        {
+                            FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                            if (f != null)
+                                f.SetValue(c, Convert.ChangeType(kv.Value.Substring(1), f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                        }
+                        continue;
+                    }
                     GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
                     foreach (Component c in owner.m_Components)
                     {
