@@ -1,6 +1,7 @@
 // Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
-// with the others at world entry). At the first map load it sends the role's military orders (property) and its story
-// progress (Misc story_dungeon_data); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// with the others at world entry). At the first map load of a connection it sends the role's military orders (property) and
+// its story progress (Misc story_dungeon_data); a relogin inside a dungeon goes back into it (its monsters left enter again,
+// a cleared one is told finished); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter; the player's attacks strike them down
 // (FightService); with the last one the dungeon is finished and its result sent; the first flipped card gives an
@@ -32,7 +33,7 @@ namespace GameServer
             public int Finished = -1;                    // 已通过的剧情副本序号
             public int Map, Left, Card;                  // 所在副本, 剩下的怪, 已翻的牌
             public int[] Back;                           // 离开副本回到: 地图, x, y
-            public bool Sent;
+            public Session Sent;                         // 已发过军令、剧情进度的连接 (重新登录的新连接再发)
             public Dictionary<int, int> Entered = new Dictionary<int, int>();
             public int EliteDone;                        // 通过的精英副本 (位: 精英副本配置的序号)
             public Dictionary<int, DateTime> WipeEnd = new Dictionary<int, DateTime>();
@@ -97,6 +98,13 @@ namespace GameServer
                 wipeTime_ = story.GetProperty("wipe_time").GetInt32();
                 endWipeCost_ = story.GetProperty("end_wipe_cost").GetInt32();
             }
+        }
+
+        // 角色在通过了的副本里 (重新登录: World.add_done 的 finished, 客户端不再等怪)
+        internal static bool Cleared(Role role)
+        {
+            State st;
+            return states_.TryGetValue(role, out st) && st.Map != 0 && st.Left == 0;
         }
 
         static State Of(Session session)
@@ -165,9 +173,9 @@ namespace GameServer
         // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
         void OnShowPlayer(Session session, State st)
         {
-            if (!st.Sent)
+            if (st.Sent != session)
             {
-                st.Sent = true;
+                st.Sent = session;
                 ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
             }

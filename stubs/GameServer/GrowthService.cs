@@ -65,7 +65,7 @@ namespace GameServer
         }
 
         // 生命上限: 基础加佩戴称号的加成
-        static int MaxHp(Role role)
+        internal static int MaxHp(Role role)
         {
             int hp;
             return BASE_HP + (titleHp_.TryGetValue(role.Title, out hp) ? hp : 0);

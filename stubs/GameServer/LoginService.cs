@@ -287,8 +287,9 @@ namespace GameServer
             foreach (int refid in role.Skills)
             {
                 IntPtr skill = Proto.SkillArray.add_skill(skills);
+                int level;
                 Proto.Skill.set_refid(skill, refid);
-                Proto.Skill.set_level(skill, 1);
+                Proto.Skill.set_level(skill, role.SkillLevels.TryGetValue(refid, out level) ? level : 1);   // 升过级的技能按它的等级
             }
             ItemService.WriteItems(Proto.DBPlayer.get_equip(player), role.Equip);
             Proto.DBPlayer.get_quest(player);
@@ -312,7 +313,7 @@ namespace GameServer
             Proto.World.AddDone.set_relive_mapref(done, role.Map);
             Proto.World.AddDone.set_x(done, role.X);
             Proto.World.AddDone.set_y(done, role.Y);
-            Proto.World.AddDone.set_finished(done, false);
+            Proto.World.AddDone.set_finished(done, DungeonService.Cleared(role));
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);

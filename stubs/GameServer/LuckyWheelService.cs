@@ -1,7 +1,8 @@
 // Stand-in for the game server: the lucky wheel (C2SActivity lucky_wheel, activity 66), numbers from the config
 // data/gameconfig/lucky_wheel_config.json. Enter answers the role's score and the top 10 of all roles by score (rank_data);
 // a draw spends amount_cast yuanbao, draws a prize by the weights (rate) of draw_award, adds one to the score and answers
-// its index (award_index); get_award puts the drawn prize into the bag. A draw without the yuanbao is refused.
+// its index (award_index); get_award puts the drawn prize into the bag (a draw while a prize waits gives that one first).
+// A draw without the yuanbao is refused.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +34,8 @@ namespace GameServer
                 SendRank(session, wheel[0]);
             else if (Proto.C2SActivity.LuckyWheel.has_draw(req))
             {
+                if (wheel[1] >= 0)
+                    GiveAward(session, wheel, awards);      // 上一次抽中的还没领: 先给它, 不被这一次盖掉
                 int cost = config.GetProperty("amount_cast").GetInt32();
                 if (!MiniGameService.Spend(session, cost))
                 {
@@ -51,11 +54,15 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: lucky wheel draw: {1} yuanbao spent, prize {2}, score {3}", session.NetId, cost, index, wheel[0]);
             }
             else if (Proto.C2SActivity.LuckyWheel.has_get_award(req) && wheel[1] >= 0)
-            {
-                JsonElement award = awards[wheel[1]];
-                wheel[1] = -1;
-                ItemService.GiveItem(session, award.GetProperty("id").GetInt32(), award.GetProperty("count").GetInt32());
-            }
+                GiveAward(session, wheel, awards);
+        }
+
+        // 抽中的奖品进背包
+        static void GiveAward(Session session, int[] wheel, JsonElement awards)
+        {
+            JsonElement award = awards[wheel[1]];
+            wheel[1] = -1;
+            ItemService.GiveItem(session, award.GetProperty("id").GetInt32(), award.GetProperty("count").GetInt32());
         }
 
         // 积分和所有角色按积分的前十名

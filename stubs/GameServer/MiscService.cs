@@ -1,7 +1,7 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
 // (Property: hp 0, state dead) and leaves again.
-// A relive request (item_relive) of a dead player revives him with full hp. Each ping is answered with the server time
+// A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService). Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
 // resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
 // so the client's reconnects fail).
@@ -14,7 +14,6 @@ namespace GameServer
         const int PROP_STATE = 0;                // Proto.PropertyType
         const int PROP_HP = 12;
         const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
-        const int MAX_HP = 100;
 
         readonly Server server_;
 
@@ -69,7 +68,7 @@ namespace GameServer
                     Console.WriteLine("GameServer: session {0}: relive {1}: role {2} is not dead", session.NetId, mode, session.Role.Sn);
                     return;
                 }
-                session.Role.Hp = MAX_HP;
+                session.Role.Hp = GrowthService.MaxHp(session.Role);
                 session.Role.State &= ~STATE_DEAD;
                 SendHpState(session);
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);

@@ -1,5 +1,5 @@
 // Stand-in for the game server: the skill requests (ProtoID.C2SSkill). A skill the role has, used by its index,
-// starts its cool-down: Misc set_cd {type CD_TYPE_SKILL, kind = skill refid, cd = level 1 cd of data/res/resource/Skill.txt}.
+// starts its cool-down: Misc set_cd {type CD_TYPE_SKILL, kind = skill refid, cd = the cd of the skill's level in data/res/resource/Skill.txt}.
 // Upgrading a skill takes a skill point and needs the next level's study_level (skill_info answer); the skill-point
 // reset (repoint) takes the item of Misc.txt 3 (p1 x p2) from the bag, puts all skills back to level 1 and returns the points.
 using System;
@@ -15,7 +15,7 @@ namespace GameServer
         const int PROP_SKILL_POINT = 8;          // Proto.PropertyType
         const int MISC_SKILL_REPOINT = 3;        // Misc.txt (客户端 MiscConfig.SKILL_REPOINT)
 
-        readonly Dictionary<int, int> cds_ = new Dictionary<int, int>();
+        readonly Dictionary<int, List<int>> cds_ = new Dictionary<int, List<int>>();   // 技能 -> 各级的冷却
         readonly Dictionary<int, List<int>> studyLevels_ = new Dictionary<int, List<int>>();   // 技能 -> 各级的学习等级
         int repointItem_, repointCount_;
 
@@ -25,9 +25,11 @@ namespace GameServer
             server.Register(ProtoID.C2SSkill, OnUpgrade);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Skill.txt"))
             {
-                Match cd = Regex.Match(row["level_effect"], "cd=\"(\\d+)\"");
-                if (cd.Success)
-                    cds_[int.Parse(row["ID"])] = int.Parse(cd.Groups[1].Value);
+                List<int> cds = new List<int>();
+                foreach (Match cd in Regex.Matches(row["level_effect"], "<item level=\"\\d+\" cd=\"(\\d+)\""))
+                    cds.Add(int.Parse(cd.Groups[1].Value));
+                if (cds.Count > 0)
+                    cds_[int.Parse(row["ID"])] = cds;
                 List<int> study = new List<int>();
                 foreach (Match item in Regex.Matches(row["level_effect"], "<item level=\"\\d+\"[^>]*"))
                 {
@@ -112,13 +114,16 @@ namespace GameServer
             if (!Proto.C2SSkill.has_use_skill(msg) || session.Role == null)
                 return;
             int index = Proto.C2SSkill.UseSkill.get_index(Proto.C2SSkill.get_use_skill(msg));
-            int cd;
-            if (index < 0 || index >= session.Role.Skills.Count || !cds_.TryGetValue(session.Role.Skills[index], out cd))
+            List<int> cds;
+            if (index < 0 || index >= session.Role.Skills.Count || !cds_.TryGetValue(session.Role.Skills[index], out cds))
             {
                 Console.WriteLine("GameServer: session {0}: use skill {1}: no such skill", session.NetId, index);
                 return;
             }
-            int refid = session.Role.Skills[index];
+            int refid = session.Role.Skills[index], level;
+            if (!session.Role.SkillLevels.TryGetValue(refid, out level))
+                level = 1;
+            int cd = cds[Math.Min(level, cds.Count) - 1];
             IntPtr misc = Proto.Misc.Create();
             Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
             IntPtr setCd = Proto.Misc.get_set_cd(misc);
