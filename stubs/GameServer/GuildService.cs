@@ -61,6 +61,8 @@ namespace GameServer
             if (action != (int)Proto.C2SQuest.Action.Submit && action != (int)Proto.C2SQuest.Action.CompleteGroup)
                 return;
             int questId = Proto.C2SQuest.get_quest_id(msg);
+            if (!QuestService.IsGuildQuest(questId))
+                return;                                 // 其他任务在 NPC 那里交 (QuestService)
             int[] cond;
             int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;

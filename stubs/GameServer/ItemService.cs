@@ -286,7 +286,7 @@ namespace GameServer
         }
 
         // 经验够 Role.txt 本职业本级的 nextlevelexp 就升一级 (同客户端 OfflineExpHelper 的算法)
-        static void AddExp(Session session, int exp)
+        internal static void AddExp(Session session, int exp)
         {
             Role role = session.Role;
             role.Exp += exp;

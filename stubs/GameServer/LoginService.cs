@@ -321,31 +321,45 @@ namespace GameServer
 
         }
 
-        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService)
+        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService),
+        // 主角复活时回来 (它是任务 NPC)
         void OnWorld(Session session, IntPtr msg)
         {
             if (!Proto.World.has_show_player(msg) || session.Role == null)
                 return;
             Role role = session.Role;
-            session.GuardSn = 900000 + role.Sn % 100000;
+            session.GuardSn = GuardSn(role);
             session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
+            GuardEnters(session);
+        }
+
+        // 守城兵 (任务 NPC) 的 sn
+        internal static int GuardSn(Role role)
+        {
+            return 900000 + role.Sn % 100000;
+        }
+
+        // 守城兵出现在它的位置 (GuardX, GuardY)
+        internal static void GuardEnters(Session session)
+        {
+            Role role = session.Role;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);
             ServerProto.RoleAppear.set_type(appear, 1);
             ServerProto.RoleAppear.set_refid(appear, 20001);
-            ServerProto.RoleAppear.set_sn(appear, session.GuardSn);
+            ServerProto.RoleAppear.set_sn(appear, GuardSn(role));
             ServerProto.RoleAppear.set_name(appear, "守城兵");
             ServerProto.RoleAppear.set_apprid(appear, 20001);
             ServerProto.RoleAppear.set_level(appear, 10);
             ServerProto.RoleAppear.set_maxhp(appear, 100);
             ServerProto.RoleAppear.set_hp(appear, 100);
             ServerProto.RoleAppear.set_speed(appear, 3f);
-            ServerProto.RoleAppear.set_x(appear, role.X + 2f);
-            ServerProto.RoleAppear.set_y(appear, role.Y + 2f);
+            ServerProto.RoleAppear.set_x(appear, session.GuardX);
+            ServerProto.RoleAppear.set_y(appear, session.GuardY);
             session.Send(ProtoID.Sync, sync);
             Proto.Sync.Free(sync);
-            Console.WriteLine("GameServer: session {0}: guard {1} enters near role {2}", session.NetId, session.GuardSn, role.Sn);
+            Console.WriteLine("GameServer: session {0}: guard {1} enters near role {2}", session.NetId, GuardSn(role), role.Sn);
         }
     }
 }

@@ -3,7 +3,9 @@
 // Accept with the quest data (condition KillMonster {require, already, role refids...}, as QuestCompleteCondition reads it);
 // a monster of that kind (Role.txt) then enters near the player as an enemy. Each monster of that kind the player's attacks
 // strike down (FightService) counts: MonsterKilled {quest id, role refid} (and the next one enters while the condition wants
-// more). Cancel drops a held quest.
+// more). Accept follows the row's MinPlayerLevel and its NPC (the guard: StartNpcTypeId); Submit of a quest killed out at
+// the guard (EndNpcTypeId) takes it off and gives its AwardExp (levels by Role.txt), AwardMoney and AwardItem; a quest not
+// complete is refused (SubmitQuestResult). Cancel drops a held quest. Guild quests (TaskType 4) are handed in at GuildService.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -15,9 +17,12 @@ namespace GameServer
         const int COND_KILL_MONSTER = 0;         // QuestCompleteConditionType.KillMonster
         const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
         const int MONSTER_CAMP = 3;              // 任务怪的阵营: 不是玩家的阵营, 主角能打
+        const int TASK_GROUP = 4;                // Quest.txt TaskType: 帮会任务 (帮会窗口接交, 不找 NPC; 交付归 GuildService)
+        const int PROP_MONEY = 5;                // Proto.PropertyType
 
         static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
         static readonly Dictionary<int, string[]> roles_ = new Dictionary<int, string[]>();    // Role.txt: refid -> {名字, 等级}
+        static readonly Dictionary<int, Dictionary<string, string>> rows_ = new Dictionary<int, Dictionary<string, string>>();   // Quest.txt 的行
 
         public QuestService(Server server)
         {
@@ -40,6 +45,7 @@ namespace GameServer
                     }
                 }
                 kills_[id] = kill.ToArray();
+                rows_[id] = row;
             }
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Role.txt"))
                 roles_[int.Parse(row["ID"])] = new[] { row["Name"], row["level"] };
@@ -50,6 +56,12 @@ namespace GameServer
             if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.Cancel)
             {
                 OnCancel(session, Proto.C2SQuest.get_quest_id(msg));
+                return;
+            }
+            if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.Submit)
+            {
+                if (!IsGuildQuest(Proto.C2SQuest.get_quest_id(msg)))
+                    OnSubmit(session, Proto.C2SQuest.get_quest_id(msg), Proto.C2SQuest.get_npc_sn(msg));
                 return;
             }
             if (session.Role == null || Proto.C2SQuest.get_action(msg) != (int)Proto.C2SQuest.Action.Accept)
@@ -64,6 +76,10 @@ namespace GameServer
                 error = (int)AcceptQuestResult.QuestNotExists;
             else if (session.Role.Quests.ContainsKey(questId))
                 error = (int)AcceptQuestResult.AlreadyAccepted;
+            else if (session.Role.Level < Col(questId, "MinPlayerLevel"))
+                error = (int)AcceptQuestResult.PlayerLevelTooLow;
+            else if (!IsGuildQuest(questId) && Proto.C2SQuest.get_npc_sn(msg) != LoginService.GuardSn(session.Role))
+                error = (int)AcceptQuestResult.NpcIsNotStartNpc;       // 接任务的 NPC (StartNpcTypeId) 只有守城兵
             else
             {
                 // 条件数据: {需要数, 已击杀数, 怪物refid...}
@@ -86,6 +102,57 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: accept quest {1} from npc {2}: error {3}", session.NetId, questId, Proto.C2SQuest.get_npc_sn(msg), error);
             if (error == 0)
                 MonsterEnters(session, questId);
+        }
+
+        static int Col(int questId, string col)
+        {
+            string v;
+            return rows_[questId].TryGetValue(col, out v) && v.Length > 0 ? int.Parse(v) : 0;
+        }
+
+        internal static bool IsGuildQuest(int questId)
+        {
+            return rows_.ContainsKey(questId) && Col(questId, "TaskType") == TASK_GROUP;
+        }
+
+        // 交任务: 接了、杀够了、在交任务的 NPC (EndNpcTypeId: 守城兵) 那里才交; 交了拿掉它, 给奖励, 回 Submit
+        static void OnSubmit(Session session, int questId, int npc)
+        {
+            int[] cond;
+            int error = !rows_.ContainsKey(questId) ? (int)SubmitQuestResult.QuestNotExists
+                      : !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
+                      : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete
+                      : npc != LoginService.GuardSn(session.Role) ? (int)SubmitQuestResult.NpcIsNotEndNpc : 0;
+            if (error == 0)
+                session.Role.Quests.Remove(questId);
+            IntPtr answer = Proto.C2SQuest.Create();
+            Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
+            Proto.C2SQuest.set_error(answer, error);
+            Proto.C2SQuest.set_quest_id(answer, questId);
+            Proto.C2SQuest.set_npc_sn(answer, npc);
+            session.Send(ProtoID.C2SQuest, answer);
+            Proto.C2SQuest.Free(answer);
+            Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
+            if (error == 0)
+                GiveAwards(session, questId);
+        }
+
+        // 任务奖励 (Quest.txt AwardExp, AwardMoney, AwardItem): 经验 (够了升级), 银两, 物品进背包
+        static void GiveAwards(Session session, int questId)
+        {
+            Role role = session.Role;
+            ItemService.AddExp(session, Col(questId, "AwardExp"));
+            role.Money += Col(questId, "AwardMoney");
+            ItemService.SendProps(session, PROP_MONEY, role.Money);
+            Console.WriteLine("GameServer: session {0}: quest {1} awards: exp +{2}, silver +{3}: level {4}, exp {5}, silver {6}", session.NetId, questId,
+                Col(questId, "AwardExp"), Col(questId, "AwardMoney"), role.Level, role.Exp, role.Money);
+            string xml;
+            if (!rows_[questId].TryGetValue("AwardItem", out xml) || xml.Length == 0)
+                return;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            foreach (XmlElement item in doc.DocumentElement.SelectNodes("item"))
+                ItemService.GiveItem(session, int.Parse(item.GetAttribute("item_ref")), int.Parse(item.GetAttribute("count")));
         }
 
         // 放弃任务: 已接的任务删掉 (它的怪离开), 回 Cancel

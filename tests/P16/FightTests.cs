@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Tests.P8;
 using Tests.P9;
 using UnityEngine;
@@ -32,7 +33,7 @@ namespace Tests.P16
             Model(20002);
             using (MsgPacket.Quest msg = new MsgPacket.Quest(Proto.C2SQuest.Action.Accept))
             {
-                msg.SetNpcSN(-1);
+                msg.SetNpcSN(GameServer.LoginService.GuardSn(net.Role));     // 接任务的 NPC: 守城兵
                 msg.SetQuestId(1);
                 msg.Send();
             }
@@ -51,6 +52,17 @@ namespace Tests.P16
             Proto.C2SQuest.Free(msg);
             if (ClientRole.Find(sn) != null)
                 ClientRole.Destroy(ClientRole.Find(sn));
+        }
+
+        // 客户端背包 (别的测试留下的) 和替身服务器的一起清空: 服务器放下的东西进的格子客户端也是空的
+        internal static void EmptyBag(P9Net net)
+        {
+            for (int i = 0; i < 60; i++)
+                if (MainPlayer.Instance.BagGetByIndex(i) != null && !net.Role.Bag.Exists(s => s[0] == i))
+                    net.Role.Bag.Add(GameServer.ItemService.NewItem(i, MainPlayer.Instance.BagGetByIndex(i).refid, MainPlayer.Instance.BagGetByIndex(i).count));
+            foreach (int[] slot in net.Role.Bag.ToArray())
+                GameServer.ItemService.Take(net.Session, slot, slot[2]);
+            Assert.True(P9Net.Pump(() => Enumerable.Range(0, 60).All(i => MainPlayer.Instance.BagGetByIndex(i) == null)));
         }
 
         [Fact]

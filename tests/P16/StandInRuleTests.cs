@@ -44,8 +44,9 @@ namespace Tests.P16
             using (P9Net net = P8Growth.Start())
             {
                 net.Role.Ingot = 240;
+                FightTests.EmptyBag(net);
                 int[] prizes = { 20001, 20002, 20003, 30001 };
-                int before = prizes.Sum(id => MainPlayer.Instance.BagGetAvailableCount(id));
+                int before = 0;
                 for (int i = 0; i < 2; i++)
                     using (MsgPacket.LuckyWheelAwardIndexRequest draw = new MsgPacket.LuckyWheelAwardIndexRequest())
                         draw.Send();
