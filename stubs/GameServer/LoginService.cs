@@ -282,8 +282,9 @@ namespace GameServer
             foreach (int refid in role.Skills)
             {
                 IntPtr skill = Proto.SkillArray.add_skill(skills);
+                int level;
                 Proto.Skill.set_refid(skill, refid);
-                Proto.Skill.set_level(skill, 1);
+                Proto.Skill.set_level(skill, role.SkillLevels.TryGetValue(refid, out level) ? level : 1);   // 升过级的技能按它的等级
             }
             ItemService.WriteItems(Proto.DBPlayer.get_equip(player), role.Equip);
             Proto.DBPlayer.get_quest(player);
@@ -308,7 +309,7 @@ namespace GameServer
             Proto.World.AddDone.set_relive_mapref(done, role.Map);
             Proto.World.AddDone.set_x(done, role.X);
             Proto.World.AddDone.set_y(done, role.Y);
-            Proto.World.AddDone.set_finished(done, false);
+            Proto.World.AddDone.set_finished(done, DungeonService.Cleared(role));
             session.Send(ProtoID.World, world);
             Proto.World.Free(world);
             Console.WriteLine("GameServer: session {0}: role {1} {2} enters map {3}", session.NetId, role.Sn, role.Name, role.Map);
@@ -316,31 +317,45 @@ namespace GameServer
 
         }
 
-        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService)
+        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService),
+        // 主角复活时回来 (它是任务 NPC)
         void OnWorld(Session session, IntPtr msg)
         {
             if (!Proto.World.has_show_player(msg) || session.Role == null)
                 return;
             Role role = session.Role;
-            session.GuardSn = 900000 + role.Sn % 100000;
+            session.GuardSn = GuardSn(role);
             session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
+            GuardEnters(session);
+        }
+
+        // 守城兵 (任务 NPC) 的 sn
+        internal static int GuardSn(Role role)
+        {
+            return 900000 + role.Sn % 100000;
+        }
+
+        // 守城兵出现在它的位置 (GuardX, GuardY)
+        internal static void GuardEnters(Session session)
+        {
+            Role role = session.Role;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);
             ServerProto.RoleAppear.set_type(appear, 1);
             ServerProto.RoleAppear.set_refid(appear, 20001);
-            ServerProto.RoleAppear.set_sn(appear, session.GuardSn);
+            ServerProto.RoleAppear.set_sn(appear, GuardSn(role));
             ServerProto.RoleAppear.set_name(appear, "守城兵");
             ServerProto.RoleAppear.set_apprid(appear, 20001);
             ServerProto.RoleAppear.set_level(appear, 10);
             ServerProto.RoleAppear.set_maxhp(appear, 100);
             ServerProto.RoleAppear.set_hp(appear, 100);
             ServerProto.RoleAppear.set_speed(appear, 3f);
-            ServerProto.RoleAppear.set_x(appear, role.X + 2f);
-            ServerProto.RoleAppear.set_y(appear, role.Y + 2f);
+            ServerProto.RoleAppear.set_x(appear, session.GuardX);
+            ServerProto.RoleAppear.set_y(appear, session.GuardY);
             session.Send(ProtoID.Sync, sync);
             Proto.Sync.Free(sync);
-            Console.WriteLine("GameServer: session {0}: guard {1} enters near role {2}", session.NetId, session.GuardSn, role.Sn);
+            Console.WriteLine("GameServer: session {0}: guard {1} enters near role {2}", session.NetId, GuardSn(role), role.Sn);
         }
     }
 }
