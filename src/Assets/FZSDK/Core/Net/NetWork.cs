@@ -264,6 +264,10 @@ namespace BrisaNia
                 Debug.Log(string.Format("***** network post recv error: {0}, msg: {1}", e.SocketErrorCode, (e as Exception).ToString()));
                 OnDisconnect(ENetworkState.E_NWS_DISCONNECT_RECV_1);
             }
+            catch (ObjectDisposedException)
+            {
+                // 连接已被关掉 (Close 和收数据的回调同时): 不再收
+            }
         }
 
         private void PostSend()
