@@ -4,7 +4,7 @@
 // a cleared one is told finished); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter; the player's attacks strike them down
-// (FightService); with the last one the dungeon is finished and its result sent; the first flipped card gives an
+// (FightService); with the last one the dungeon is finished and its result sent (its ExpAward, MoneyAward given to the role); the first flipped card gives an
 // item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
 // the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
 // Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
@@ -470,6 +470,9 @@ namespace GameServer
             session.Send(ProtoID.World, w);
             Proto.World.Free(w);
             Console.WriteLine("GameServer: session {0}: dungeon {1} cleared, story progress {2}", session.NetId, st.Map, st.Finished);
+            ItemService.AddExpMoney(session, Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"));     // 结算的经验、银两到主角
+            Console.WriteLine("GameServer: session {0}: dungeon {1} awards: exp +{2}, silver +{3} (level {4}, exp {5}, silver {6})", session.NetId, st.Map,
+                Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"), session.Role.Level, session.Role.Exp, session.Role.Money);
         }
     }
 }

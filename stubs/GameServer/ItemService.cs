@@ -285,8 +285,15 @@ namespace GameServer
             Take(session, it, 1);
         }
 
+        // 奖励的经验 (够了升级) 和银两: 任务、答题、迷宫格子、副本结算
+        internal static void AddExpMoney(Session session, int exp, int money)
+        {
+            AddExp(session, exp);
+            SendProps(session, PROP_MONEY, session.Role.Money += money);
+        }
+
         // 经验够 Role.txt 本职业本级的 nextlevelexp 就升一级 (同客户端 OfflineExpHelper 的算法)
-        internal static void AddExp(Session session, int exp)
+        static void AddExp(Session session, int exp)
         {
             Role role = session.Role;
             role.Exp += exp;

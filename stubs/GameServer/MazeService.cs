@@ -1,6 +1,6 @@
 // Stand-in for the game server: the maze gem hunt (C2SActivity mazefindgem, activity 8). A roll throws a die (1-6), moves
 // the role's piece round the 14 cells of the config data/gameconfig/mazefindgemConfig.json and puts the cell's items into
-// the bag; the answer is the info {step, paid rolls so far}. A free roll needs a free entry of Activity.txt row 8 left and
+// the bag, its exp and money to the role; the answer is the info {step, paid rolls so far}. A free roll needs a free entry of Activity.txt row 8 left and
 // starts the config's cool-down (Misc set_cd, activity kind CD_MZ_FINDGEM); a paid roll needs a paid entry left (PayEnterCount)
 // and spends SinglePay yuanbao, and its reward counts `doubles` times.
 using System;
@@ -76,6 +76,9 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: maze {1} roll: die {2}, piece on cell {3}", session.NetId, paid ? "paid" : "free", step, piece[0]);
             foreach (JsonElement item in cells[piece[0]].GetProperty("items").EnumerateArray())
                 ItemService.GiveItem(session, item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() * times);
+            ItemService.AddExpMoney(session, cells[piece[0]].GetProperty("exp").GetInt32() * times, cells[piece[0]].GetProperty("money").GetInt32() * times);
+            Console.WriteLine("GameServer: session {0}: maze cell {1}: exp +{2}, silver +{3} (level {4}, exp {5}, silver {6})", session.NetId, piece[0],
+                cells[piece[0]].GetProperty("exp").GetInt32() * times, cells[piece[0]].GetProperty("money").GetInt32() * times, role.Level, role.Exp, role.Money);
 
             IntPtr answer = Proto.C2SActivity.Create();
             IntPtr info = Proto.C2SActivity.MazeFindGem.get_info(Proto.C2SActivity.get_mazefindgem(answer));

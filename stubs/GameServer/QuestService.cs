@@ -18,7 +18,6 @@ namespace GameServer
         const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
         const int MONSTER_CAMP = 3;              // 任务怪的阵营: 不是玩家的阵营, 主角能打
         const int TASK_GROUP = 4;                // Quest.txt TaskType: 帮会任务 (帮会窗口接交, 不找 NPC; 交付归 GuildService)
-        const int PROP_MONEY = 5;                // Proto.PropertyType
 
         static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
         static readonly Dictionary<int, string[]> roles_ = new Dictionary<int, string[]>();    // Role.txt: refid -> {名字, 等级}
@@ -141,9 +140,7 @@ namespace GameServer
         static void GiveAwards(Session session, int questId)
         {
             Role role = session.Role;
-            ItemService.AddExp(session, Col(questId, "AwardExp"));
-            role.Money += Col(questId, "AwardMoney");
-            ItemService.SendProps(session, PROP_MONEY, role.Money);
+            ItemService.AddExpMoney(session, Col(questId, "AwardExp"), Col(questId, "AwardMoney"));
             Console.WriteLine("GameServer: session {0}: quest {1} awards: exp +{2}, silver +{3}: level {4}, exp {5}, silver {6}", session.NetId, questId,
                 Col(questId, "AwardExp"), Col(questId, "AwardMoney"), role.Level, role.Exp, role.Money);
             string xml;

@@ -2,7 +2,7 @@
 // data/res/resource/Question.txt in turn (question_resp: the refid); an answer is scored against the row's Answer column
 // (begin_question_resp: the right answer's index, the round's exp and money so far). A question's reward is the level's
 // exp/money of Misc row 11 (p2, p3) times the rate of its place in the round and the right/wrong rate of the config
-// data/gameconfig/question.json; the gold answer (amount_answer_req) spends its AmountCost yuanbao and is scored right.
+// data/gameconfig/question.json, given to the role with the answer; the gold answer (amount_answer_req) spends its AmountCost yuanbao and is scored right.
 // The round's end counts one entry of activity 10; with no free entry left a question is refused (GameMessage).
 using System;
 using System.Collections.Generic;
@@ -94,6 +94,7 @@ namespace GameServer
                 * config.GetProperty(isRight ? "ResultRightRate" : "ResultWrongRate").GetInt32() / 10000.0;
             round[2] += (int)(reward[0] * rate);
             round[3] += (int)(reward[1] * rate);
+            ItemService.AddExpMoney(session, (int)(reward[0] * rate), (int)(reward[1] * rate));    // 这一题的奖励到主角
             round[0]++;
             round[1] = 0;
             IntPtr result = Proto.C2SActivity.Create();
@@ -103,8 +104,8 @@ namespace GameServer
             Proto.C2SActivity.Question.Answer.set_total_exp(a, round[2]);
             Proto.C2SActivity.Question.Answer.set_total_money(a, round[3]);
             MiniGameService.SendActivity(session, result);
-            Console.WriteLine("GameServer: session {0}: quiz answer {1} to question {2}: {3}, exp {4} money {5} so far", session.NetId,
-                index == -1 ? "gold" : index.ToString(), refid, isRight ? "right" : "wrong", round[2], round[3]);
+            Console.WriteLine("GameServer: session {0}: quiz answer {1} to question {2}: {3}, exp {4} money {5} so far (role level {6}, exp {7}, silver {8})", session.NetId,
+                index == -1 ? "gold" : index.ToString(), refid, isRight ? "right" : "wrong", round[2], round[3], role.Level, role.Exp, role.Money);
             if (round[0] >= config.GetProperty("TotalCount").GetInt32())
             {
                 role.ActEnterCount[ACT_QUESTION] = role.ActEnterCount.GetValueOrDefault(ACT_QUESTION) + 1;
