@@ -7,6 +7,19 @@ namespace Tests.P16
     // 客户端显示的奖励到主角: 答题每题的经验、银两, 副本结算的 ExpAward、MoneyAward (Map.txt)
     public class RewardTests
     {
+        // 副本 (黄巾初起) 的两只流寇, 每只用角色的第一个技能 (横扫) 打 4 下
+        internal static void StrikeTheDungeonsMonsters()
+        {
+            foreach (int sn in new[] { 710000, 710001 })
+                for (int i = 0; i < 4; i++)
+                    using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
+                    {
+                        use.SetSkillIndex(0);
+                        use.SetTargetSn(sn);
+                        use.Send();
+                    }
+        }
+
         [Fact]
         public void AQuizAnswersExpAndMoneyReachTheRole()
         {
@@ -41,14 +54,7 @@ namespace Tests.P16
                 MainPlayer.Instance.EnterDungeon(201, -1);
                 Assert.True(P10Server.Pump(() => World.currentMapRefid == 201));
                 World.ShowPlayer();
-                foreach (int sn in new[] { 710000, 710001 })
-                    for (int i = 0; i < 4; i++)
-                        using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
-                        {
-                            use.SetSkillIndex(0);
-                            use.SetTargetSn(sn);
-                            use.Send();
-                        }
+                StrikeTheDungeonsMonsters();
                 // 黄巾初起: ExpAward 100 (1 级升 2 级), MoneyAward 50
                 Assert.True(P10Server.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Money == 50));
                 MainPlayer.Instance.Level = 1;

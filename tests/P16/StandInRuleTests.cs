@@ -1,4 +1,6 @@
 using System.Linq;
+using Tests.P10;
+using Tests.P12;
 using Tests.P8;
 using Tests.P9;
 using Xunit;
@@ -35,6 +37,36 @@ namespace Tests.P16
                     relive.Send();
                 }
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.Hp == 400));
+            }
+        }
+
+        // 打完的副本里断线重连: 回到副本地图, 告诉客户端副本已完成; 技能按升过的等级发
+        [Fact]
+        public void ARelogInAClearedDungeonComesBackFinished_SkillsAtTheirLevels()
+        {
+            P10Server.LoadMaps();
+            using (P9Net net = new P9Net())
+            {
+                try
+                {
+                    net.Role.Skills.Add(1001);
+                    net.Role.SkillLevels[1001] = 2;
+                    World.ShowPlayer();
+                    MainPlayer.Instance.EnterDungeon(201, -1);
+                    Assert.True(P9Net.Pump(() => World.currentMapRefid == 201));
+                    World.ShowPlayer();
+                    RewardTests.StrikeTheDungeonsMonsters();
+                    Assert.True(P9Net.Pump(() => net.Role.Level == 2));     // 结算的经验到了: 副本打完
+                    ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(P9Net.Pump(() => World.isFinished && World.currentMapRefid == 201, 2000));
+                    Assert.Equal(2, MainPlayer.Instance.SkillGetByRefid(1001, true).level);
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                    MainPlayer.Instance.Level = 1;
+                }
             }
         }
 
