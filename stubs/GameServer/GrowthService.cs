@@ -14,7 +14,7 @@ namespace GameServer
         const int PROP_ACHIEVE_POINT = 32;
         const int PROP_TITLE = 62;
         const int PROP_MAXHP = 13;
-        const int BASE_HP = 100;                 // 同 MiscService 的满血
+        const int BASE_HP = 100;                 // 生命上限的基础 (MiscService 复活时回满到 MaxHp)
 
         static readonly Dictionary<int, int> titleHp_ = new Dictionary<int, int>();        // Title.txt: id -> 生命加成
 
