@@ -11,7 +11,7 @@ namespace Tests.P18
         [Fact]
         public void SkillIcon_Click_ShowsTheSkillsTip()
         {
-            P8Growth.Start().Dispose();                         // 技能表 (Skill.txt)、SkillTips 预制体
+            Global.sr_mgr.ReloadDataFromMem(P8Growth.Data("resource/Skill.txt"), 1, false);   // SkillTips 预制体: P8Growth 的行
             EngineLoop.RegisterPrefabScript("P18SkillIcon", "IconItem");
             IconItem icon = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("P18SkillIcon"))).GetComponent<IconItem>();
             icon.setSprite("Skill/icon_qlx", Global.sr_mgr.GetReference(2401), 1);
