@@ -60,7 +60,7 @@ namespace Tests.P16
                     ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     Assert.True(P9Net.Pump(() => World.isFinished && World.currentMapRefid == 201, 2000));
-                    Assert.Equal(2, MainPlayer.Instance.SkillGetByRefid(1001, true).level);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1001, true) != null && MainPlayer.Instance.SkillGetByRefid(1001, true).level == 2));
                 }
                 finally
                 {
