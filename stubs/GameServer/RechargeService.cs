@@ -8,7 +8,10 @@
 // spends the fund's amount of ingots once (Property LEVEL_FUND_TYPE); Get returns the ingots of each level reached and not
 // yet taken (result: bit i = level row i taken, BitMask bit i+1); nothing reached: MISC_LEVEL_GIFTBAG_DONT_GET. A VIP
 // level-up gift (C2SActivity tl_vip_lvup get_award: the VIP level) needs that VIP level; nothing is ever paid, so the
-// role is VIP 0 and every gift is refused (INVALID_PARAMETER).
+// role is VIP 0 and every gift is refused (INVALID_PARAMETER). Rush goods (Store.txt DiscountPrice / limited_count) sell
+// while hot activity 26 商场折扣 (limited goods: 27 商场限量) is open (Activity.txt OpenDay/Days, the goods' begin/end time),
+// at DiscountPrice; a limited good sells limited_count to each role (its current_count: what is left, Store sync_count
+// after a purchase), a purchase past it is refused (PURCHASE_FAIL).
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -26,15 +29,19 @@ namespace GameServer
             public List<int> Rebates = new List<int>();
             public int Fund;                     // 买了的等级基金档位
             public int FundTaken;                // 已领的等级返还 (第 i 行记在第 i+1 位)
+            public Dictionary<int, int> Bought = new Dictionary<int, int>();   // 限量商品已买的数量
         }
 
         internal static readonly Dictionary<Role, Purse> Purses = new Dictionary<Role, Purse>();
         static readonly Dictionary<int, Dictionary<string, string>> stores_ = new Dictionary<int, Dictionary<string, string>>();
+        static readonly Dictionary<int, Dictionary<string, string>> activities_ = new Dictionary<int, Dictionary<string, string>>();
 
         public RechargeService(Server server)
         {
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Store.txt"))
                 stores_[int.Parse(row["ID"])] = row;
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
+                activities_[int.Parse(row["ID"])] = row;
             server.EnteredWorld += OnEnteredWorld;
             server.Register(ProtoID.Store, OnStore);
             server.Register(ProtoID.C2SActivity, OnActivity);
@@ -69,10 +76,46 @@ namespace GameServer
                 Proto.Store.StoreOne.set_cost_type(one, int.Parse(row["CostType"]));
                 Proto.Store.StoreOne.set_price(one, int.Parse(row["Price"]));
                 Proto.Store.StoreOne.set_sort(one, int.Parse(row["Sort"]));
+                uint begin, end;
+                if (Rush(row, out begin, out end))
+                {
+                    Proto.Store.StoreOne.set_discount_price(one, Num(row, "DiscountPrice"));
+                    Proto.Store.StoreOne.set_limited_count(one, Num(row, "limited_count"));
+                    Proto.Store.StoreOne.set_current_count(one, Left(purse, row));
+                    Proto.Store.StoreOne.set_begin_time(one, begin);
+                    Proto.Store.StoreOne.set_end_time(one, end);
+                }
             }
             session.Send(ProtoID.Store, msg);
             Proto.Store.Free(msg);
             Console.WriteLine("GameServer: session {0}: role {1}: {2} ingots, paid {3}, {4} goods in the shop", session.NetId, session.Role.Sn, session.Role.Ingot, purse.Paid, stores_.Count);
+        }
+
+        static int Num(Dictionary<string, string> row, string col)
+        {
+            string v;
+            return row.TryGetValue(col, out v) && v.Length > 0 ? int.Parse(v) : 0;
+        }
+
+        // 限量商品这个角色还能买几个
+        static int Left(Purse purse, Dictionary<string, string> row)
+        {
+            int bought;
+            purse.Bought.TryGetValue(int.Parse(row["ID"]), out bought);
+            return Num(row, "limited_count") - bought;
+        }
+
+        // 抢购商品 (打折或限量): 开卖、停卖的时间是热门活动 26 (限量: 27) 开着的时段 (UTC 秒)
+        static bool Rush(Dictionary<string, string> row, out uint begin, out uint end)
+        {
+            begin = end = 0;
+            Dictionary<string, string> activity;
+            if (Num(row, "DiscountPrice") == 0 && Num(row, "limited_count") == 0 || !activities_.TryGetValue(Num(row, "limited_count") > 0 ? 27 : 26, out activity))
+                return false;
+            DateTime b = DateTime.Now.Date.AddDays(int.Parse(activity["OpenDay"]));
+            begin = (uint)new DateTimeOffset(b).ToUnixTimeSeconds();
+            end = (uint)new DateTimeOffset(b.AddDays(int.Parse(activity["Days"]))).ToUnixTimeSeconds();
+            return true;
         }
 
         static void SendTotals(Session session, Purse purse)
@@ -96,7 +139,13 @@ namespace GameServer
             Dictionary<string, string> row;
             Purse purse = Of(session.Role);
             int code = !stores_.TryGetValue(id, out row) || count <= 0 || int.Parse(row["CostType"]) != COST_INGOTS ? StrDef.INVALID_PARAMETER : 0;
-            int cost = code == 0 ? int.Parse(row["Price"]) * count : 0;
+            uint begin = 0, end = 0, now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            bool rush = code == 0 && Rush(row, out begin, out end);
+            if (rush && (now < begin || now >= end))
+                code = StrDef.INVALID_PARAMETER;
+            else if (rush && Num(row, "limited_count") > 0 && count > Left(purse, row))
+                code = StrDef.PURCHASE_FAIL;
+            int cost = code == 0 ? (rush && Num(row, "DiscountPrice") > 0 ? Num(row, "DiscountPrice") : int.Parse(row["Price"])) * count : 0;
             List<int[]> goods = code == 0 ? new List<int[]> { new[] { int.Parse(row["ItemID"]), int.Parse(row["ItemCnt"]) * count } } : null;
             if (code == 0 && cost > session.Role.Ingot)
                 code = StrDef.DUNGONE_AMOUNT_NOT_ENOUGH;
@@ -113,6 +162,19 @@ namespace GameServer
             ItemService.SendIngot(session);
             SendTotals(session, purse);
             Console.WriteLine("GameServer: session {0}: role {1} buys goods {2} x{3} for {4} ingots: {5} left, {6} spent in all", session.NetId, session.Role.Sn, id, count, cost, session.Role.Ingot, purse.Consumed);
+            if (rush && Num(row, "limited_count") > 0)
+            {
+                int bought;
+                purse.Bought.TryGetValue(id, out bought);
+                purse.Bought[id] = bought + count;
+                IntPtr sync = Proto.Store.Create();
+                Proto.Store.set_subid(sync, Proto.Store.SubId.opStoreSyncCount);
+                Proto.Store.SyncCount.set_store_id(Proto.Store.get_sync_count(sync), id);
+                Proto.Store.SyncCount.set_count(Proto.Store.get_sync_count(sync), Left(purse, row));
+                session.Send(ProtoID.Store, sync);
+                Proto.Store.Free(sync);
+                Console.WriteLine("GameServer: session {0}: goods {1}: {2} left to role {3}", session.NetId, id, Left(purse, row), session.Role.Sn);
+            }
         }
 
         void OnActivity(Session session, IntPtr msg)

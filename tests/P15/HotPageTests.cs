@@ -1,4 +1,5 @@
 using System.Linq;
+using GameServer;
 using Tests.P10;
 using Tests.P11;
 using UnityEngine;
@@ -57,6 +58,30 @@ namespace Tests.P15
                 Wait();
                 Assert.Equal(3, Count(server, 20001));
                 UnityEngine.Object.Destroy(go);
+            }
+        }
+
+        // 商场折扣、商场限量开着时的抢购商品 (Store.txt 7、8): 按折扣价扣元宝; 限量的每人 2 个, 买了 1 个再买 2 个被拒绝
+        [Fact]
+        public void RushGoodsCostTheDiscountPrice_TheLimitRefusesMore()
+        {
+            P11Scene.Load("item_mgr:Item.txt");
+            MainPlayer.Instance.ResetAllStore();
+            using (P10Server server = new P10Server())
+            {
+                server.Role.Ingot = 300;
+                server.Server.OnEnteredWorld(server.Session);
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetStoreRef(8) != null && MainPlayer.Instance.amount == 300));
+                MainPlayer.Instance.BuyStoreItem(7);
+                MainPlayer.Instance.BuyStoreItem(8);
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetStoreRef(8).current_count == 1));
+                MainPlayer.Instance.BuyStoreItem(8, 2);
+                Wait();
+                Assert.Equal(300 - 60 - 50, server.Role.Ingot);
+                Assert.Equal(1, MainPlayer.Instance.GetStoreRef(8).current_count);
+                server.Role.Ingot = 0;          // 客户端的元宝回到 0 (别的测试按没有元宝算)
+                ItemService.SendIngot(server.Session);
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.amount == 0));
             }
         }
     }
