@@ -179,6 +179,7 @@ public static class GameTables
         ("Shop/Item3", "ShopItem"),
         ("Shop/Item4", "ShopItem"),
         ("Shop/Item5", "ShopItem"),
+        ("Shop/Item6", "ShopItem"),
         ("ConsumeAward/Award0", "ConsumeRewardItem"),
         ("ConsumeAward/Award1", "ConsumeRewardItem"),
         ("BagUI/QuickSellWnd", "-QuickSellUI"),

@@ -8,21 +8,48 @@ namespace Tests.P18
     // 主界面的变强图标: 列表的格子每行几个 (预制体的 maxPerLine) 由宿主的行给出; 新角色能淬炼神兵, 这一项打开神兵的强化页
     public class StrongerIconTests
     {
-        [Fact]
-        public void NewRole_ShowsTheGodWeaponEntry_WhichOpensTheUpgradePage()
+        static StrongerIconTests()
         {
             foreach (var (prefab, script) in new[] { ("P18Hud/PushStrongerIcon", "PushStrongerIcon"), ("P18Hud/PushStrongerIcon/pushgrid/maxPerLine", "=4"), ("MagicWeapon", "MagicWeaponView") })
                 EngineLoop.RegisterPrefabScript(prefab, script);
             for (int i = 0; i < 16; i++)
                 EngineLoop.RegisterPrefabScript("FuncUI/Checkboxs" + i, "UICheckbox");
+        }
+
+        static PushStrongerIcon Icon(out GameObject hud)
+        {
+            hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("P18Hud"));
+            return hud.transform.Find("PushStrongerIcon").GetComponent<PushStrongerIcon>();
+        }
+
+        [Fact]
+        public void NewRole_ShowsTheGodWeaponEntry_WhichOpensTheUpgradePage()
+        {
             using (new BagWorld())
             {
-                GameObject hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("P18Hud"));
-                PushStrongerIcon icon = hud.transform.Find("PushStrongerIcon").GetComponent<PushStrongerIcon>();
+                PushStrongerIcon icon = Icon(out GameObject hud);
                 Assert.True(BagWorld.Frames(() => icon.gameObject.activeSelf && icon.pushGodWeaponIncrease.activeSelf));
 
                 icon.SendMessage("PushshortcutClick", icon.pushGodWeaponIncrease);
                 Assert.True(BagWorld.Frames(() => MagicWeaponView.Instance != null && MagicWeaponView.Instance.IncreaseView.activeSelf));
+                UnityEngine.Object.Destroy(hud);
+            }
+        }
+
+        // 灵脉一项: 灵脉数据到了 (窗口打开时要) 还不够, 要新到一颗灵脉丹药 (IK3 72, 商城 Store.txt 7) 才显示
+        [Fact]
+        public void ThePulseEntry_ShowsWhenAPulseMedicineArrives_AfterThePulseData()
+        {
+            using (new BagWorld())
+            {
+                PushStrongerIcon icon = Icon(out GameObject hud);
+                bool got = false;
+                MainPlayer.Instance.TryGetExtData(2, () => got = true);
+                Assert.True(BagWorld.Frames(() => got && icon.gameObject.activeSelf));
+                Assert.False(icon.pushSpiritual.activeSelf);
+
+                MainPlayer.Instance.BuyStoreItem(7);
+                Assert.True(BagWorld.Frames(() => icon.pushSpiritual.activeSelf));
                 UnityEngine.Object.Destroy(hud);
             }
         }
