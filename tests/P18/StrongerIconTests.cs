@@ -10,7 +10,7 @@ namespace Tests.P18
     {
         static StrongerIconTests()
         {
-            foreach (var (prefab, script) in new[] { ("P18Hud/PushStrongerIcon", "PushStrongerIcon"), ("P18Hud/PushStrongerIcon/pushgrid/maxPerLine", "=4"), ("MagicWeapon", "MagicWeaponView") })
+            foreach (var (prefab, script) in new[] { ("P18Hud/PushStrongerIcon", "PushStrongerIcon"), ("P18Hud/PushStrongerIcon/pushgrid/maxPerLine", "=4"), ("MagicWeapon", "MagicWeaponView"), ("SpiritualPulseUI", "SpiritualPulseView") })
                 EngineLoop.RegisterPrefabScript(prefab, script);
             for (int i = 0; i < 16; i++)
                 EngineLoop.RegisterPrefabScript("FuncUI/Checkboxs" + i, "UICheckbox");
@@ -36,9 +36,9 @@ namespace Tests.P18
             }
         }
 
-        // 灵脉一项: 灵脉数据到了 (窗口打开时要) 还不够, 要新到一颗灵脉丹药 (IK3 72, 商城 Store.txt 7) 才显示
+        // 灵脉一项: 有了灵脉数据 (窗口打开时要), 点它打开灵脉窗口并收起; 新到一颗灵脉丹药 (IK3 72, 商城 Store.txt 7) 它又显示
         [Fact]
-        public void ThePulseEntry_ShowsWhenAPulseMedicineArrives_AfterThePulseData()
+        public void ThePulseEntry_OpensThePulseWindow_AndComesBackWithANewPulseMedicine()
         {
             using (new BagWorld())
             {
@@ -46,6 +46,8 @@ namespace Tests.P18
                 bool got = false;
                 MainPlayer.Instance.TryGetExtData(2, () => got = true);
                 Assert.True(BagWorld.Frames(() => got && icon.gameObject.activeSelf));
+                icon.SendMessage("PushshortcutClick", icon.pushSpiritual);
+                Assert.True(UnityEngine.Object.FindObjectOfType<SpiritualPulseView>().gameObject.activeInHierarchy);
                 Assert.False(icon.pushSpiritual.activeSelf);
 
                 MainPlayer.Instance.BuyStoreItem(7);
