@@ -181,6 +181,7 @@ public static class GameTables
         ("Shop/Item5", "ShopItem"),
         ("Shop/Item6", "ShopItem"),
         ("Shop/Item7", "ShopItem"),
+        ("Shop/Item8", "ShopItem"),
         ("ConsumeAward/Award0", "ConsumeRewardItem"),
         ("ConsumeAward/Award1", "ConsumeRewardItem"),
         ("BagUI/QuickSellWnd", "-QuickSellUI"),
