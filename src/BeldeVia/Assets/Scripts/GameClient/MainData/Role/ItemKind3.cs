@@ -13,6 +13,22 @@ public class ItemKind3
     public const int Freq_RidingAlone = 5;  //单骑
     [EditorEnum("翻牌")]
     public const int Freq_Card = 6;         //翻牌
+    [EditorEnum("武器")]
+    public const int Equip_Weapon = 0;      //装备的IK3是部位(MainPlayer.Equip的下标): 武器
+    [EditorEnum("灵药")]
+    public const int Elixir = 30;           //灵药(ItemKey3)
+    [EditorEnum("玩具配件")]
+    public const int ToyPart = 31;          //玩具配件(ItemKey3)
+    [EditorEnum("改名卡")]
+    public const int RenameCard = 32;       //角色改名卡(ItemTypeEnum)
+    [EditorEnum("帮会改名卡")]
+    public const int GroupRenameCard = 33;  //帮会改名卡(ItemTypeEnum)
+    [EditorEnum("神秘礼包")]
+    public const int MysteryGift = 40;      //神秘礼包(ItemKey3)
+    [EditorEnum("兵书")]
+    public const int SoulEquip_Book = 43;   //魂器部位书(soul_equip_config EquipIK3)
+    [EditorEnum("神装图纸")]
+    public const int GodEquip_Drawing = 71; //神装图纸: 物品提示的合成按钮打开神装合成界面
 
     static readonly string[] EquipPartNames = { "头盔", "项链", "铠甲", "护腕", "戒指", "腰带", "护腿", "鞋子", "护符", "武器" };
 
