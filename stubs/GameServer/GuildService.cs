@@ -6,7 +6,8 @@
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
 // (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
-// the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. The guild activities
+// the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. Either way its Quest.txt
+// awards are paid (QuestService.GiveAwards). The guild activities
 // (Activity.txt IsGroup rows) show by the guild's level and ActivityService's times.
 // Joining a listed guild: its leader, a kept-online role, takes the role in while the guild has room (groupConfig's
 // MemberNumber of its level; GROUP_NOPOS_NOJOIN), a role in a guild gets HAS_GROUP. Leaving (member_exit): a leader with
@@ -117,6 +118,8 @@ namespace GameServer
             session.Send(ProtoID.C2SQuest, answer);
             Proto.C2SQuest.Free(answer);
             Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
+            if (error == 0)
+                QuestService.GiveAwards(session, questId);
         }
 
         // 领地页 (C2SActivity group_territory): 领地信息 (没有最强帮会), 领地奖励 (帮会没有领地)

@@ -136,8 +136,8 @@ namespace GameServer
                 GiveAwards(session, questId);
         }
 
-        // 任务奖励 (Quest.txt AwardExp, AwardMoney, AwardItem): 经验 (够了升级), 银两, 物品进背包
-        static void GiveAwards(Session session, int questId)
+        // 任务奖励 (Quest.txt AwardExp, AwardMoney, AwardItem): 经验 (够了升级), 银两, 物品进背包; 帮会任务也是 (GuildService)
+        internal static void GiveAwards(Session session, int questId)
         {
             Role role = session.Role;
             ItemService.AddExpMoney(session, Col(questId, "AwardExp"), Col(questId, "AwardMoney"));

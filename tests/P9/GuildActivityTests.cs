@@ -79,6 +79,8 @@ namespace Tests.P9
                 task.SendMessage("CompleteTaskRightNowClick");
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
                 Assert.Equal(10, net.Role.Ingot);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2));    // 任务的 AwardExp 200: 1 级升 2 级
+                MainPlayer.Instance.Level = 1;                  // 别的测试按 1 级算
                 task.SendMessage("CompleteTaskRightNowClick");
                 Assert.Equal("今日帮会任务已完成", P9Net.Toast());
             }

@@ -92,6 +92,8 @@ namespace Tests.P9
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
                 Send(Proto.C2SQuest.Action.Submit);
                 Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2));    // 交付的奖励: AwardExp 200, 1 级升 2 级
+                MainPlayer.Instance.Level = 1;                  // 别的测试按 1 级算
             }
         }
     }
