@@ -59,8 +59,9 @@ namespace Tests.P16
                     Assert.True(P9Net.Pump(() => net.Role.Level == 2));     // 结算的经验到了: 副本打完
                     ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    // 技能表在重连进世界时才到 (之前是 1 级): 等到它, 再看副本已完成
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1001, true)?.level == 2, 2000));
                     Assert.True(P9Net.Pump(() => World.isFinished && World.currentMapRefid == 201, 2000));
-                    Assert.Equal(2, MainPlayer.Instance.SkillGetByRefid(1001, true).level);
                 }
                 finally
                 {
