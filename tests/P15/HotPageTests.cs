@@ -12,7 +12,10 @@ namespace Tests.P15
     {
         static int Count(P10Server server, int refid)
         {
-            return server.Role.Bag.Where(slot => slot[1] == refid).Sum(slot => slot[2]);
+            lock (server.Server.Lock)       // 服务器的处理函数在它的线程上改背包
+            {
+                return server.Role.Bag.Where(slot => slot[1] == refid).Sum(slot => slot[2]);
+            }
         }
 
         static void Wait()

@@ -97,7 +97,7 @@ namespace Tests.P16
                         button.SendMessage("OnClick");
                         P9Net.Pump(() => monster.Hp <= 50 - 25 * i, 300);
                     }
-                    Assert.True(MainPlayer.Instance.IsQuestCompleted(1));
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(1)));
                     Assert.True(P9Net.Pump(() => ClientRole.Find(monster.Sn) == null));
                 }
                 finally

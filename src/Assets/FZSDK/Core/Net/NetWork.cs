@@ -268,6 +268,10 @@ namespace BrisaNia
             {
                 // 连接已被关掉 (Close 和收数据的回调同时): 不再收
             }
+            catch (NullReferenceException)
+            {
+                // 同上: Close 已把 m_kSocket 置空
+            }
         }
 
         private void PostSend()
