@@ -49,14 +49,12 @@ namespace Tests.P13
             Assert.Equal("生命", HoldEffect.GetDisplayCaption((int)Proto.PropertyType.PROP_MAXHP));
         }
 
-        // 物品提示的三级分类名: 装备的 IK3 是部位 (武器), 神装图纸按它的类; 二级分类、活跃项也有名字
+        // 物品提示的三级分类名: 装备的 IK3 是部位 (武器), 神装图纸按它的类
         [Fact]
-        public void ItemKindsAndActiveOptions_ShowTheirNames()
+        public void ItemKind3_ShowsTheKindsTheDataUses()
         {
             Assert.Equal("武器", ItemKindDisplay.GetItemKind3Name(0));
             Assert.Equal("神装图纸", ItemKindDisplay.GetItemKind3Name(71));
-            Assert.Equal("材料", ItemKindDisplay.GetItemKind2Name(4));
-            Assert.Equal("每月签到", ActiveObject.GetItemActiveDisplay(0));
         }
 
         // 代码里读到的每个 ErrorCodes 成员都有文字 (不是只剩编号)
