@@ -21,6 +21,7 @@ namespace GameServer
         const int HAS_IQE = 2;                                   // Proto.FLAG: 物品带星级、品质、随机属性
 
         public static readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();
+        internal static int ExpRate = 1;      // 经验倍率 (--exp-rate): 所得经验乘它
 
         public ItemService(Server server)
         {
@@ -292,15 +293,16 @@ namespace GameServer
             SendProps(session, PROP_MONEY, session.Role.Money += money);
         }
 
-        // 经验够 Role.txt 本职业本级的 nextlevelexp 就升一级 (同客户端 OfflineExpHelper 的算法)
+        // 经验够 Role.txt 本职业本级的 nextlevelexp 就升一级 (同客户端 OfflineExpHelper 的算法), 到表里最后一级为止; 每升一级一个技能点
         static void AddExp(Session session, int exp)
         {
             Role role = session.Role;
-            role.Exp += exp;
-            for (Dictionary<string, string> row; (row = Server.ReadTable("res/resource/Role.txt").FirstOrDefault(r => r["type"] == "0" && r["occupation"] == role.Occupation.ToString()
-                && r["level"] == role.Level.ToString())) != null && role.Exp >= int.Parse(row["nextlevelexp"]); role.Level++)
+            role.Exp += exp * ExpRate;
+            List<Dictionary<string, string>> rows = Server.ReadTable("res/resource/Role.txt").Where(r => r["type"] == "0" && r["occupation"] == role.Occupation.ToString()).ToList();
+            for (Dictionary<string, string> row; (row = rows.FirstOrDefault(r => r["level"] == role.Level.ToString())) != null && rows.Any(r => r["level"] == (role.Level + 1).ToString())
+                && role.Exp >= int.Parse(row["nextlevelexp"]); role.Level++, role.SkillPoint++)
                 role.Exp -= int.Parse(row["nextlevelexp"]);
-            SendProps(session, (int)Proto.PropertyType.PROP_LEVEL, role.Level, PROP_EXP, role.Exp);
+            SendProps(session, (int)Proto.PropertyType.PROP_LEVEL, role.Level, PROP_EXP, role.Exp, (int)Proto.PropertyType.PROP_SKILL_POINT, role.SkillPoint);
         }
 
         static void SendEquip(Session session, bool equip, int slot, int part)

@@ -229,7 +229,7 @@ namespace GameServer
             ServerProto.PlayerBase.set_level(b, role.Level);
             ServerProto.PlayerBase.set_camp(b, role.Camp);
             ServerProto.PlayerBase.set_hp(b, role.Hp);
-            ServerProto.PlayerBase.set_exp(b, 0);
+            ServerProto.PlayerBase.set_exp(b, role.Exp);
             ServerProto.PlayerBase.set_money(b, role.Money);
             ServerProto.PlayerBase.set_bag_size(b, role.BagSize);
             ServerProto.PlayerBase.set_x(b, role.X);

@@ -1,5 +1,5 @@
 // Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]
-// [--drop-at-ping N | --down-at-ping N]`.
+// [--drop-at-ping N | --down-at-ping N] [--exp-rate N]`.
 // Without --port it listens on the port of 127.0.0.1 in data/update/serverlist.txt (the list the client reads).
 using System;
 using System.IO;
@@ -47,8 +47,9 @@ namespace GameServer
                     case "--accounts": accounts = args[i + 1]; break;
                     case "--drop-at-ping": drop = int.Parse(args[i + 1]); break;
                     case "--down-at-ping": drop = int.Parse(args[i + 1]); down = true; break;
+                    case "--exp-rate": ItemService.ExpRate = int.Parse(args[i + 1]); break;
                     default:
-                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N]");
+                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N] [--exp-rate N]");
                         return 2;
                 }
             }
