@@ -26,7 +26,7 @@ partial class MainPlayer : ClientRole
         FightValue = PlayerBase.get_fight_value(DBPlayer.get_base(ptr));
         ProcessExtendsCells((int)BagType.BAG, PlayerBase.get_bag_size(DBPlayer.get_base(ptr)));
         ProcessExtendsCells((int)BagType.STOREHOUSE, PlayerBase.get_storehouse_size(DBPlayer.get_base(ptr)));
-        ReadEquip(DBPlayer.get_equip(ptr));
+        EquipReadAll(DBPlayer.get_equip(ptr));
         BagReadAll(DBPlayer.get_item(ptr));
         StorehouseReadAll(DBPlayer.get_storehouse(ptr));
         ClothesStoreReadAll(DBPlayer.get_clothes_store(ptr));

@@ -47,7 +47,7 @@ public class ActivityUIOpener
                 ID != 47)) &&
                 ID != 55)
             {
-                GameMessgeUI.ShowPrompt(err, false);
+                GameMessgeUI.ShowPrompt(err == ErrorCodes.GROUP_ACTIVITY_LEVEL_NOT_ENOUGH ? ErrorCodes.GetTextFormat(err, Global.activity_mgr.GetReference(ID).GroupLevel) : ErrorCodes.GetText(err), false);
                 return;
             }
         }
