@@ -1,7 +1,7 @@
 // Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
 // with the others at world entry). At the first map load of a connection it sends the role's military orders (property) and
 // its story progress (Misc story_dungeon_data); a relogin inside a dungeon goes back into it (its monsters left enter again,
-// a cleared one is told finished); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// a cleared one is told finished); where MapObjectConfig.txt places the story-dungeon NPC (Role.txt 30002: the city) it stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter; the player's attacks strike them down
 // (FightService); with the last one the dungeon is finished and its result sent (its ExpAward, MoneyAward given to the role); the first flipped card gives an
@@ -170,7 +170,7 @@ namespace GameServer
                 OnShowPlayer(session, st);
         }
 
-        // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
+        // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里副本的怪出现
         void OnShowPlayer(Session session, State st)
         {
             if (st.Sent != session)
@@ -182,12 +182,10 @@ namespace GameServer
             QuestService.OnMapChange(session, true);
             if (st.Map == 0)
             {
-                Enter(session, NPC, NPC_APPR, NPC_SN + session.Role.Sn % 1000, "说书先生", 1, 1);
+                if (NpcService.Places(session.Role.Map, NPC))        // MapObjectConfig.txt 放它的地图 (城里)
+                    Enter(session, NPC, NPC_APPR, NPC_SN + session.Role.Sn % 1000, "说书先生", 1, 1);
                 return;
             }
-            if (session.GuardSn != 0)
-                Leave(session, session.GuardSn);
-            session.GuardSn = 0;
             for (int i = 0; i < st.Left; i++)
             {
                 Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
@@ -241,6 +239,11 @@ namespace GameServer
         {
             NpcService.LeaveMap(session);
             Role role = session.Role;
+            if (NpcService.Places(role.Map, LoginService.GUARD))     // 守城兵、城里的剧情副本 NPC 留在旧地图上
+                Leave(session, LoginService.GuardSn(role));
+            session.GuardSn = 0;
+            if (NpcService.Places(role.Map, NPC))
+                Leave(session, NPC_SN + role.Sn % 1000);
             role.Map = map;
             role.X = x;
             role.Y = y;
@@ -266,7 +269,6 @@ namespace GameServer
             st.Map = map;
             st.Left = 0;
             st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
-            Leave(session, NPC_SN + session.Role.Sn % 1000);
             QuestService.OnMapChange(session, false);
             MoveTo(session, map, 0, 0);
         }
@@ -353,7 +355,6 @@ namespace GameServer
             st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
             Console.WriteLine("GameServer: session {0}: enter dungeon {1} {2}: {3} orders spent ({4} left), entry {5}/{6}",
                 session.NetId, map, maps_[map]["Name"], cost, st.Orders, entered + 1, Col(map, "FreeEnterCount"));
-            Leave(session, NPC_SN + session.Role.Sn % 1000);    // 城里的剧情副本 NPC 不在副本地图上
             QuestService.OnMapChange(session, false);
             MoveTo(session, map, 0, 0);
         }

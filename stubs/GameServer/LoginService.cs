@@ -1,6 +1,6 @@
 // Stand-in for the game server: the login requests (ProtoID.Login) — random key, account login, role list,
 // create/remove/select role, relogin after a reconnect — the world entry of the selected role, and once the client has
-// loaded the map (World.show_player) a guard that appears next to the player.
+// loaded the map (World.show_player) a guard that appears next to the player where MapObjectConfig.txt places it (the city).
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -17,6 +17,7 @@ namespace GameServer
         const int RESULT_RELOGIN_FAILED = 16;
         const int MAX_ROLES = 3;
         const int MAX_NAME = 14;
+        internal const int GUARD = 20001;            // 守城兵 (Role.txt)
 
         readonly Server server_;
         readonly Random random_ = new Random();
@@ -317,14 +318,16 @@ namespace GameServer
 
         }
 
-        // 客户端载入完地图 (World.show_player): 地图上的守城兵 (Role.txt 20001) 出现在主角身边; 它在下一次 ping 时离开 (MiscService),
+        // 客户端载入完地图 (World.show_player): MapObjectConfig.txt 放了守城兵 (Role.txt 20001) 的地图上, 它出现在主角身边; 它在下一次 ping 时离开 (MiscService),
         // 主角复活时回来 (它是任务 NPC)
         void OnWorld(Session session, IntPtr msg)
         {
             if (!Proto.World.has_show_player(msg) || session.Role == null)
                 return;
             Role role = session.Role;
-            session.GuardSn = GuardSn(role);
+            session.GuardSn = NpcService.Places(role.Map, GUARD) ? GuardSn(role) : 0;
+            if (session.GuardSn == 0)
+                return;
             session.GuardX = role.X + 2f; session.GuardY = role.Y + 2f;
             GuardEnters(session);
         }
@@ -343,7 +346,7 @@ namespace GameServer
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_ENTERROLE);
             IntPtr appear = Proto.Sync.get_enter_role(sync);
             ServerProto.RoleAppear.set_type(appear, 1);
-            ServerProto.RoleAppear.set_refid(appear, 20001);
+            ServerProto.RoleAppear.set_refid(appear, GUARD);
             ServerProto.RoleAppear.set_sn(appear, GuardSn(role));
             ServerProto.RoleAppear.set_name(appear, "守城兵");
             ServerProto.RoleAppear.set_apprid(appear, 20001);

@@ -2,7 +2,7 @@
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
 // (Property: hp 0, state dead) and leaves again.
 // A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService); the guard, the
-// quests' NPC, comes back to its place. Each ping is answered with the server time
+// quests' NPC, comes back to its place on its map. Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
 // resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
 // so the client's reconnects fail).
@@ -73,7 +73,8 @@ namespace GameServer
                 session.Role.State &= ~STATE_DEAD;
                 SendHpState(session);
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
-                LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
+                if (NpcService.Places(session.Role.Map, LoginService.GUARD))
+                    LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
                 return;
             }
             if (GrowthService.Answers(msg) || QueryService.Answers(msg) || SoulService.Answers(msg))

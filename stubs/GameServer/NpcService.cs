@@ -22,13 +22,14 @@ namespace GameServer
 
         static readonly Dictionary<int, Dictionary<string, string>> roles_ = new Dictionary<int, Dictionary<string, string>>();
         static readonly List<Dictionary<string, string>> places_ = new List<Dictionary<string, string>>();
+        static readonly List<Dictionary<string, string>> config_ = Server.ReadTable("res/resource/MapObjectConfig.txt").ToList();
         readonly List<int[]> hookMaps_ = new List<int[]>();     // online_hook_conf: {地图, 最低等级}
 
         static NpcService()
         {
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Role.txt"))
                 roles_[int.Parse(row["ID"])] = row;
-            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/MapObjectConfig.txt"))
+            foreach (Dictionary<string, string> row in config_)
             {
                 Dictionary<string, string> role;
                 if (roles_.TryGetValue(int.Parse(row["refid"]), out role) && role["isNpcAI"] == "1" && Procs(role).Length > 0 && Procs(role)[0] != 1)
@@ -48,6 +49,12 @@ namespace GameServer
         static int[] Procs(Dictionary<string, string> role)
         {
             return Regex.Matches(role["npc_chat"], "chat_proc_id=\"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        }
+
+        // MapObjectConfig.txt 在这张地图上放了这个角色 (守城兵、说书先生只在它们的地图上出现)
+        internal static bool Places(int map, int refid)
+        {
+            return config_.Exists(r => r["map"] == map.ToString() && r["refid"] == refid.ToString());
         }
 
         static IEnumerable<Dictionary<string, string>> On(int map)

@@ -1,0 +1,92 @@
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P21
+{
+    // 守城兵、说书先生只在 MapObjectConfig.txt 放它们的地图上 (城里, 地图 1)
+    public class NpcMapTests
+    {
+        // 替身服务器把主角送到地图 map (World add_done), 客户端载入完 (show_player)
+        internal static P9Net OnMap(int map)
+        {
+            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Tests.P16.FightTests.Model(20001);
+            Tests.P10.P10Server.LoadMaps();
+            XYCoroutineEngine.Load();
+            P9Net net = new P9Net();
+            MoveTo(net, map);
+            return net;
+        }
+
+        static void MoveTo(P9Net net, int map)
+        {
+            lock (net.Server.Lock)
+                GameServer.DungeonService.MoveTo(net.Session, map, 0, 0);
+            Arrive(map);
+        }
+
+        // 测试进程里没有场景: 载入地图的收尾 (放开网络) 走不到, 这里放开
+        static void Arrive(int map)
+        {
+            Assert.True(P9Net.Pump(() => { NetworkManager.SetHolding(false); return World.currentMapRefid == map; }));
+            World.ShowPlayer();
+        }
+
+        static void Ping(P9Net net)
+        {
+            int pings = net.Session.Pings;
+            using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
+            {
+                ping.Send();
+            }
+            Assert.True(P9Net.Pump(() => net.Session.Pings > pings));
+        }
+
+        // 城里两个都出现; 挂机地图 401 上没有, 那里的 ping 不击杀主角
+        [Fact]
+        public void TheGuardAndTheStorytellerStandInTheCityOnly_TheHookMapIsSafe()
+        {
+            using (P9Net net = OnMap(1))
+            {
+                int guard = GameServer.LoginService.GuardSn(net.Role), teller = 700000 + net.Role.Sn % 1000;
+                Assert.True(P9Net.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(teller) != null));
+                ClientRole.Destroy(ClientRole.Find(guard));
+                ClientRole.Destroy(ClientRole.Find(teller));
+
+                net.Role.Level = 2;
+                MainPlayer.Instance.RequestOnlineHook();
+                Arrive(401);
+                Ping(net);
+                Assert.Equal(0, net.Role.State);
+                Assert.Null(ClientRole.Find(guard));
+                Assert.Null(ClientRole.Find(teller));
+            }
+        }
+
+        // 城里守城兵在 ping 时击杀主角, 复活时它 (任务 NPC) 回来; 野外地图 101 上复活没有它
+        [Fact]
+        public void AfterAReliveTheCitysQuestGiverIsBack_NotOnAFieldMap()
+        {
+            using (P9Net net = OnMap(1))
+            {
+                int guard = GameServer.LoginService.GuardSn(net.Role);
+                foreach (int map in new[] { 1, 101 })
+                {
+                    if (map != 1)
+                        MoveTo(net, map);
+                    Ping(net);
+                    ClientRole.Destroy(ClientRole.Find(guard));
+                    net.Role.State = 0x20;
+                    using (MsgPacket.Relive relive = new MsgPacket.Relive())
+                    {
+                        relive.SetItemIndex(0);
+                        relive.Send();
+                    }
+                    Assert.True(P9Net.Pump(() => net.Role.State == 0));
+                    Assert.Equal(map == 1, P9Net.Pump(() => ClientRole.Find(guard) != null, 100));
+                    ClientRole.Destroy(ClientRole.Find(guard));
+                }
+            }
+        }
+    }
+}
