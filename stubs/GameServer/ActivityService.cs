@@ -9,7 +9,8 @@
 // carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
 // Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
 // Entering the activity maps (world boss 7, guild dungeon 31, bloody battle 11: the map of the game config world_boss,
-// group_dungeon_config, bloody_battle by level) counts the day's entries; refused: no guild (1029), level (718), count (717).
+// group_dungeon_config, bloody_battle by level; palace treasure 15: PalaceTreasureService) counts the day's entries; refused:
+// no guild (1029), level (718), outside the open time sent at world entry (801), count (717).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +27,8 @@ namespace GameServer
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
         readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+        readonly Dictionary<Role, Dictionary<int, DateTime[]>> sent_ = new Dictionary<Role, Dictionary<int, DateTime[]>>();   // 发给角色的活动时间: 活动ID -> {开始, 结束}
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, ActivityService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, ActivityService>();
         // tl_common_config 的节 -> 热门活动ID
         static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
             { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
@@ -35,6 +38,7 @@ namespace GameServer
         public ActivityService(Server server)
         {
             server_ = server;
+            of_.Add(server, this);
             server.Register(ProtoID.C2SActivity, OnActivity);
             server.EnteredWorld += SendActivities;
             activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
@@ -50,6 +54,7 @@ namespace GameServer
             DateTime now = DateTime.Now;
             IntPtr fix = Proto.FixScheduled.Create();
             List<string> open = new List<string>();
+            sent_[session.Role] = new Dictionary<int, DateTime[]>();
             foreach (Dictionary<string, string> row in activities_)
             {
                 string v;
@@ -72,6 +77,7 @@ namespace GameServer
                 else
                     continue;
                 IntPtr a = Proto.FixScheduled.add_activity(fix);
+                sent_[session.Role][int.Parse(row["ID"])] = new[] { b, e };
                 Proto.FixScheduled.Fix.set_id(a, int.Parse(row["ID"]));
                 Proto.FixScheduled.Fix.set_begin_month(a, dated ? b.Month : -1);
                 Proto.FixScheduled.Fix.set_begin_day(a, dated ? b.Day : -1);
@@ -180,13 +186,22 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: {1} of role {2}: {3} items into the bag", session.NetId, what, role.Sn, award.Count);
         }
 
-        // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
+        internal static ActivityService Of(Server server)
+        {
+            ActivityService a;
+            return of_.TryGetValue(server, out a) ? a : null;
+        }
+
+        // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11, 皇宫夺宝 15: PalaceTreasureService): 发给角色的时间之外不开 (801), 每天 Activity.txt FreeEnterCount 次 (0: 不限);
         // code: 规则的拒绝 (没有帮会, 等级不够). 进入: 次数 (Misc set_enter), 角色到活动的地图; 离开回原处 (DungeonService)
-        void EnterMap(Session session, int id, int map, int code)
+        internal void EnterMap(Session session, int id, int map, int code)
         {
             Role role = session.Role;
             int free = int.Parse(activities_.Find(r => r["ID"] == id.ToString())["FreeEnterCount"]), entered = role.ActEnterCount.GetValueOrDefault(id);
-            if (code == 0 && free > 0 && entered >= free)
+            DateTime[] open;
+            if (code == 0 && sent_.ContainsKey(role) && sent_[role].TryGetValue(id, out open) && (DateTime.Now < open[0] || DateTime.Now >= open[1]))
+                code = StrDef.ACTIVIT_IS_CLOSEED;
+            else if (code == 0 && free > 0 && entered >= free)
                 code = StrDef.ENTER_COUNT_LIMIT;
             if (code != 0)
             {
