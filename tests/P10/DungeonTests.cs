@@ -69,6 +69,7 @@ namespace Tests.P10
             using (P10Server server = Start())
             {
                 Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
+                DailyAwardService.EnterWorld(server.Session);      // 进入地图时的背包格数
                 int[] card = ItemService.NewItem(0, 505, 1);
                 server.Role.Bag.Add(card);
                 ItemService.SendAdd(server.Session, 0, card);

@@ -34,6 +34,20 @@ namespace Tests.P10
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             DataHandler.Init();
+            // 启动时做的 (已做过就不再做)：基础组件读表、错误码文字和模型，UIManager 登记窗口的打开方式
+            XYDirectory.Init();
+            XYCoroutineEngine.Load();
+            XYSingleAssetLoader.Init();
+            GameManager.CreateBaseComponets();
+            Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
+            // GameInitLoader 读的角色模型配置 (res/PreloadRespath.txt)：排行榜卡片上的角色模型
+            if (ResourceManager.GetRoleConfig(10001) == null)
+            {
+                XYCoroutineEngine.Execute(ResourceManager.PreloadRespath());
+                Pump(() => Global.preload_path != null);
+                ResourceManager.DoPreload();
+                Pump(() => ResourceManager.GetRoleConfig(10001) != null && ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
+            }
             // 从空场景开始 (其他测试留下的场景脚本先清掉)，窗口全关
             EngineLoop.RegisterScene("P10Empty");
             EngineLoop.LoadScene("P10Empty");
@@ -52,6 +66,7 @@ namespace Tests.P10
             sessions[0].Role = Role;
             MainPlayer.Instance.Sn = Role.Sn;
             MainPlayer.Instance.Level = Role.Level;
+            MainPlayer.Instance.Apprid = ClientRole.GetAppridByOcc(0);     // 角色数据里的外形 (主场景载入时建主角的模型)
         }
 
         static void Assert(bool ok)
@@ -59,13 +74,22 @@ namespace Tests.P10
             if (!ok) throw new InvalidOperationException("no connection");
         }
 
-        // 地图表 (剧情、精英副本的行)
+        // 地图表 (剧情、精英副本的行)，换地图经过的场景 (宿主的场景表：载入场景、主场景)
         public static void LoadMaps()
         {
+            EngineLoop.RegisterScene("AsyncLevelLoader", "AsyncLevelLoader");
+            EngineLoop.RegisterScene("Main", "EventObjectManager");
             System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(AppContext.BaseDirectory);
             while (!System.IO.Directory.Exists(System.IO.Path.Combine(dir.FullName, "data", "res")))
                 dir = dir.Parent;
             Global.mapr_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(System.IO.Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
+        }
+
+        // 主角先进主城 (地图 1)：替身服务器的进入地图，客户端按它载入 (之后地图上的角色才有地图可放)
+        public static void EnterCity(Session session)
+        {
+            DungeonService.MoveTo(session, 1, 0, 0);
+            Pump(() => World.currentMapRefid == 1 && EngineLoop.LoadedSceneName == "Main", 2000);
         }
 
         public static bool Pump(Func<bool> done, int frames = 300)

@@ -49,6 +49,7 @@ namespace Tests.P16
             P10Server.LoadMaps();
             using (P10Server server = new P10Server())
             {
+                P10Server.EnterCity(server.Session);
                 World.ShowPlayer();
                 server.Role.Skills.Add(1001);
                 MainPlayer.Instance.EnterDungeon(201, -1);

@@ -51,6 +51,7 @@ namespace Tests.P16
                 {
                     net.Role.Skills.Add(1001);
                     net.Role.SkillLevels[1001] = 2;
+                    P10Server.EnterCity(net.Session);
                     World.ShowPlayer();
                     MainPlayer.Instance.EnterDungeon(201, -1);
                     Assert.True(P9Net.Pump(() => World.currentMapRefid == 201));
