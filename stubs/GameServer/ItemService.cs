@@ -478,6 +478,11 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: {1} {2} x{3} refused", session.NetId, compound ? "compound" : "decompound", id, times);
                 return;
             }
+            if (!HasRoom(role, give))          // 产物放不下: 什么都不扣
+            {
+                DailyAwardService.Tell(session, StrDef.PACKSPACE_NOT_ENOUGH, (compound ? "compound " : "decompound ") + id + " x" + times + " refused");
+                return;
+            }
             foreach (int[] t in take)
                 for (int n = t[1] * times; n > 0;)
                 {

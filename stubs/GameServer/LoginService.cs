@@ -136,6 +136,7 @@ namespace GameServer
                     Camp = Proto.Login.CreateRole.has_camp(create) ? Proto.Login.CreateRole.get_camp(create) : SmallestCamp(),
                     SaveTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
                     Map = server_.StartMap,
+                    BagSize = server_.BagSize,
                 };
                 // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
                 ItemService.StartingGoods(role);

@@ -35,7 +35,7 @@ namespace GameServer
         static int Main(string[] args)
         {
             int port = PortFromServerList();
-            int map = 0, drop = 0;
+            int map = 0, drop = 0, bag = 0;
             bool down = false;
             string accounts = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -47,8 +47,9 @@ namespace GameServer
                     case "--accounts": accounts = args[i + 1]; break;
                     case "--drop-at-ping": drop = int.Parse(args[i + 1]); break;
                     case "--down-at-ping": drop = int.Parse(args[i + 1]); down = true; break;
+                    case "--bag-size": bag = int.Parse(args[i + 1]); break;
                     default:
-                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N]");
+                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N] [--bag-size N]");
                         return 2;
                 }
             }
@@ -56,6 +57,8 @@ namespace GameServer
             Server server = new Server(port);
             if (map != 0)
                 server.StartMap = map;
+            if (bag != 0)
+                server.BagSize = bag;
             server.DropAtPing = drop;
             server.DownOnDrop = down;
             server.LoadAccounts(accounts);

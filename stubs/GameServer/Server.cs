@@ -22,6 +22,7 @@ namespace GameServer
         internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         internal readonly List<Action<Session, int>> KillHooks = new List<Action<Session, int>>();   // 主角击倒一只怪 (FightService) 后其他服务的计数: 怪物refid
         public int StartMap = 1;          // 新角色进入的地图
+        public int BagSize = 60;          // 新角色的背包格数
         public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
         public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int Port { get; private set; }
