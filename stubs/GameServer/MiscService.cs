@@ -2,11 +2,14 @@
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
 // (Property: hp 0, state dead) and leaves again.
 // A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService); the guard, the
-// quests' NPC, comes back to its place. Each ping is answered with the server time
+// quests' NPC, comes back to its place. On a map with a Map.txt ReliveCost (the client's ReliveDialog) the relive in place
+// (E_Relive_IN) costs that many of the role's ingots (short: refused), the relive on town takes him back to the city.
+// Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
 // resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
 // so the client's reconnects fail).
 using System;
+using System.Collections.Generic;
 
 namespace GameServer
 {
@@ -15,13 +18,18 @@ namespace GameServer
         const int PROP_STATE = 0;                // Proto.PropertyType
         const int PROP_HP = 12;
         const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
+        const int RELIVE_IN = 1;                 // Proto.Enum.E_ReliveMode.E_Relive_IN: 原地复活
+        const int CITY = 1;
 
         readonly Server server_;
+        readonly Dictionary<int, int> reliveCost_ = new Dictionary<int, int>();      // Map.txt: 地图 -> ReliveCost (原地复活的元宝)
 
         public MiscService(Server server)
         {
             server_ = server;
             server.Register(ProtoID.Misc, OnMisc);
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
+                reliveCost_[int.Parse(row["ID"])] = row["ReliveCost"].Length > 0 ? int.Parse(row["ReliveCost"]) : 0;
         }
 
         void OnMisc(Session session, IntPtr msg)
@@ -69,11 +77,22 @@ namespace GameServer
                     Console.WriteLine("GameServer: session {0}: relive {1}: role {2} is not dead", session.NetId, mode, session.Role.Sn);
                     return;
                 }
+                int cost;
+                reliveCost_.TryGetValue(session.Role.Map, out cost);
+                if (mode == RELIVE_IN && !MiniGameService.Spend(session, cost))
+                {
+                    Console.WriteLine("GameServer: session {0}: relive {1} on map {2} refused: ingots {3} < {4}", session.NetId, mode, session.Role.Map, session.Role.Ingot, cost);
+                    return;
+                }
                 session.Role.Hp = GrowthService.MaxHp(session.Role);
                 session.Role.State &= ~STATE_DEAD;
                 SendHpState(session);
-                Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}", session.NetId, mode, session.Role.Sn, session.Role.Hp);
-                LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
+                Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}{4}", session.NetId, mode, session.Role.Sn, session.Role.Hp,
+                    mode == RELIVE_IN && cost > 0 ? string.Format(", -{0} ingots: {1} left", cost, session.Role.Ingot) : "");
+                if (mode != RELIVE_IN && cost > 0)
+                    DungeonService.MoveTo(session, CITY, 0, 0);     // 复活点复活: 回城
+                else
+                    LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
                 return;
             }
             if (GrowthService.Answers(msg) || QueryService.Answers(msg) || SoulService.Answers(msg))
