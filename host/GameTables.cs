@@ -286,6 +286,20 @@ public static class GameTables
         ("Soul/soulUpfacefiredefNext", "@SoulUpFace/firedef"),
         ("Soul/soulUpfacethunderattNext", "@SoulUpFace/thunderatt"),
         ("Soul/soulUpfacethunderdefNext", "@SoulUpFace/thunderdef"),
+        ("Soul/soulPracticefacehpnNext", "@SoulPracticeFace/hpn"),
+        ("Soul/soulPracticefaceattNext", "@SoulPracticeFace/att"),
+        ("Soul/soulPracticefacecdNext", "@SoulPracticeFace/cd"),
+        ("Soul/soulPracticefacedefNext", "@SoulPracticeFace/def"),
+        ("Soul/soulPracticefacehitNext", "@SoulPracticeFace/hit"),
+        ("Soul/soulPracticefacecriNext", "@SoulPracticeFace/cri"),
+        ("Soul/soulPracticefaceavoNext", "@SoulPracticeFace/avo"),
+        ("Soul/soulPracticefaceavocriNext", "@SoulPracticeFace/avocri"),
+        ("Soul/soulPracticefacewindattNext", "@SoulPracticeFace/windatt"),
+        ("Soul/soulPracticefacewinddefNext", "@SoulPracticeFace/winddef"),
+        ("Soul/soulPracticefacefireattNext", "@SoulPracticeFace/fireatt"),
+        ("Soul/soulPracticefacefiredefNext", "@SoulPracticeFace/firedef"),
+        ("Soul/soulPracticefacethunderattNext", "@SoulPracticeFace/thunderatt"),
+        ("Soul/soulPracticefacethunderdefNext", "@SoulPracticeFace/thunderdef"),
         ("Mianface/PushStrongerIcon", "PushStrongerIcon"),
         ("Mianface/PushStrongerIcon/pushgrid/maxPerLine", "=4"),
         ("Mianface/PushStrongerIcon/PushParent", "-"),
@@ -309,6 +323,7 @@ public static class GameTables
         ("FuncUI/Checkboxs13", "UICheckbox"),
         ("FuncUI/Checkboxs14", "UICheckbox"),
         ("FuncUI/Checkboxs15", "UICheckbox"),
+        ("GameMessge/GamePromptList0", "GamePromptInfo"),
     };
 
     static bool s_Registered;

@@ -1,11 +1,11 @@
 // Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
 // with the others at world entry). At the first map load of a connection it sends the role's military orders (property) and
-// its story progress (Misc story_dungeon_data); a relogin inside a dungeon goes back into it (its monsters left enter again,
-// a cleared one is told finished); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
+// its story progress (Misc story_dungeon_data); a relogin inside a dungeon goes back into it (its monsters left enter again with
+// their hp, a cleared one is told finished and gets its result again); in the city the story-dungeon NPC (Role.txt 30002) stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
-// the role to the dungeon's map, where the monsters of its Monster column enter; the player's attacks strike them down
-// (FightService); with the last one the dungeon is finished and its result sent (its ExpAward, MoneyAward given to the role); the first flipped card gives an
-// item of the map's DropItem, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
+// the role to the dungeon's map, where the monsters of its Monster column enter (named and levelled by their Role.txt row); the player's attacks strike them down
+// (FightService); with the last one the dungeon is finished and its result sent (its ExpAward, MoneyAward given to the role); each flipped card gives an
+// item of the map's DropItem drawn by its rate, the first free, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
 // the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
 // Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
 // (C2SActivity elite_dungeon) sweeps the day's entries left of the cleared elite dungeons for their yuanbao price.
@@ -118,14 +118,14 @@ namespace GameServer
             return maps_.ContainsKey(map) && maps_[map].TryGetValue(col, out v) && v.Length > 0 ? int.Parse(v) : 0;
         }
 
-        // 地图的 DropItem: {物品, 数量}...
+        // 地图的 DropItem: {物品, 数量, rate}...
         List<int[]> Drops(int map)
         {
             List<int[]> drops = new List<int[]>();
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(maps_[map]["DropItem"]);
             foreach (XmlElement item in doc.DocumentElement.SelectNodes("item"))
-                drops.Add(new[] { int.Parse(item.GetAttribute("item_ref")), int.Parse(item.GetAttribute("item_count")) });
+                drops.Add(new[] { int.Parse(item.GetAttribute("item_ref")), int.Parse(item.GetAttribute("item_count")), int.Parse(item.GetAttribute("rate")) });
             return drops;
         }
 
@@ -151,7 +151,10 @@ namespace GameServer
                     return;
                 }
                 session.Role.Ingot -= price;
-                int[] drop = Drops(st.Map)[st.Card++ % Drops(st.Map).Count];
+                List<int[]> drops = Drops(st.Map);          // 按掉落的 rate 抽一件
+                int roll = Random.Shared.Next(drops.Sum(d => d[2])), at = 0;
+                int[] drop = drops.First(d => (at += d[2]) > roll);
+                st.Card++;
                 IntPtr w = Proto.World.Create();
                 Proto.World.set_subid(w, 10);
                 IntPtr r = Proto.World.get_turn_card_result(w);
@@ -173,7 +176,8 @@ namespace GameServer
         // 地图载入完: 第一次发军令、剧情进度; 城里站着剧情副本 NPC; 副本里守城兵离开, 副本的怪出现
         void OnShowPlayer(Session session, State st)
         {
-            if (st.Sent != session)
+            bool relogin = st.Sent != session;
+            if (relogin)
             {
                 st.Sent = session;
                 ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
@@ -188,10 +192,20 @@ namespace GameServer
             if (session.GuardSn != 0)
                 Leave(session, session.GuardSn);
             session.GuardSn = 0;
-            for (int i = 0; i < st.Left; i++)
+            int refid = Col(st.Map, "Monster");
+            for (int i = 0; i < MONSTERS && st.Left > 0; i++)
             {
-                Enter(session, Col(st.Map, "Monster"), Col(st.Map, "Monster"), MONSTER_SN + i, "流寇", session.Role.X - 1 - i * 0.5f, session.Role.Y + 1);   // 主角技能距离 (2) 之内
-                FightService.Add(session, MONSTER_SN + i, Col(st.Map, "Monster"), session.Role.X - 1 - i * 0.5f, session.Role.Y + 1, s => Killed(s, st));
+                // 刚进副本: 怪都出现在主角身边; 重新登录: 剩下的怪带着它们的血量再出现
+                FightService.Monster m;
+                if (!FightService.Of(session).TryGetValue(MONSTER_SN + i, out m) && st.Left == MONSTERS)
+                    FightService.Add(session, MONSTER_SN + i, refid, session.Role.X - 1 - i * 0.5f, session.Role.Y + 1, s => Killed(s, st));   // 主角技能距离 (2) 之内
+                if (FightService.Of(session).TryGetValue(MONSTER_SN + i, out m))
+                    Enter(session, refid, refid, MONSTER_SN + i, FightService.Name(refid), m.X, m.Y);
+            }
+            if (relogin && st.Left == 0 && refid != 0)
+            {
+                SendResult(session, st);                // 重新登录到打完的副本: 再发结算, 它的窗口离开副本
+                Console.WriteLine("GameServer: session {0}: dungeon {1} cleared: its result again", session.NetId, st.Map);
             }
         }
 
@@ -207,9 +221,10 @@ namespace GameServer
             ServerProto.RoleAppear.set_apprid(appear, apprid);
             if (sn >= MONSTER_SN)
                 ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
-            ServerProto.RoleAppear.set_level(appear, 5);
+            FightService.Monster m;
+            ServerProto.RoleAppear.set_level(appear, FightService.Level(refid));
             ServerProto.RoleAppear.set_maxhp(appear, FightService.MaxHp(refid));
-            ServerProto.RoleAppear.set_hp(appear, FightService.MaxHp(refid));
+            ServerProto.RoleAppear.set_hp(appear, FightService.Of(session).TryGetValue(sn, out m) ? m.Hp : FightService.MaxHp(refid));
             ServerProto.RoleAppear.set_speed(appear, 3f);
             ServerProto.RoleAppear.set_x(appear, x);
             ServerProto.RoleAppear.set_y(appear, y);
@@ -470,6 +485,16 @@ namespace GameServer
                 st.Finished++;
                 SendStory(session, st);
             }
+            SendResult(session, st);
+            Console.WriteLine("GameServer: session {0}: dungeon {1} cleared, story progress {2}", session.NetId, st.Map, st.Finished);
+            ItemService.AddExpMoney(session, Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"));     // 结算的经验、银两到主角
+            Console.WriteLine("GameServer: session {0}: dungeon {1} awards: exp +{2}, silver +{3} (level {4}, exp {5}, silver {6})", session.NetId, st.Map,
+                Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"), session.Role.Level, session.Role.Exp, session.Role.Money);
+        }
+
+        // 副本完成和它的结算 (客户端打开结算窗口; 它的关闭离开副本)
+        void SendResult(Session session, State st)
+        {
             IntPtr w = Proto.World.Create();
             Proto.World.set_subid(w, 6);
             Proto.World.get_dungeon_finished(w);
@@ -482,10 +507,6 @@ namespace GameServer
             Proto.World.DungeonResult.set_money(r, Col(st.Map, "MoneyAward"));
             session.Send(ProtoID.World, w);
             Proto.World.Free(w);
-            Console.WriteLine("GameServer: session {0}: dungeon {1} cleared, story progress {2}", session.NetId, st.Map, st.Finished);
-            ItemService.AddExpMoney(session, Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"));     // 结算的经验、银两到主角
-            Console.WriteLine("GameServer: session {0}: dungeon {1} awards: exp +{2}, silver +{3} (level {4}, exp {5}, silver {6})", session.NetId, st.Map,
-                Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"), session.Role.Level, session.Role.Exp, session.Role.Money);
         }
     }
 }

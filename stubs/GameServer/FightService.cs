@@ -25,8 +25,9 @@ namespace GameServer
             public Action<Session> Dead;             // 倒下后 (放它的服务)
         }
 
-        static readonly ConditionalWeakTable<Session, Dictionary<int, Monster>> monsters_ = new ConditionalWeakTable<Session, Dictionary<int, Monster>>();
+        static readonly ConditionalWeakTable<Role, Dictionary<int, Monster>> monsters_ = new ConditionalWeakTable<Role, Dictionary<int, Monster>>();   // 角色的 (重新登录后还在)
         static readonly Dictionary<int, int> levels_ = new Dictionary<int, int>();                 // Role.txt: refid -> 等级
+        static readonly Dictionary<int, string> names_ = new Dictionary<int, string>();            // Role.txt: refid -> 名字
         readonly Dictionary<int, List<int[]>> skills_ = new Dictionary<int, List<int[]>>();      // 技能 -> 各级 {damage_rate, addition_damage, around}
         readonly Server server_;
 
@@ -35,7 +36,10 @@ namespace GameServer
             server_ = server;
             server.Register(ProtoID.C2SSkill, OnSkill);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Role.txt"))
+            {
                 levels_[int.Parse(row["ID"])] = int.Parse(row["level"]);
+                names_[int.Parse(row["ID"])] = row["Name"];
+            }
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Skill.txt"))
                 skills_[int.Parse(row["ID"])] = Regex.Matches(row["level_effect"], "<item level=\"\\d+\"[^>]*").Select(m => new[] { "damage_rate", "addition_damage", "around" }
                     .Select(k => Regex.Match(m.Value, k + "=\"(\\d+)\"")).Select(v => v.Success ? int.Parse(v.Groups[1].Value) : 0).ToArray()).ToList();
@@ -43,14 +47,26 @@ namespace GameServer
 
         internal static Dictionary<int, Monster> Of(Session session)
         {
-            return monsters_.GetValue(session, s => new Dictionary<int, Monster>());
+            return monsters_.GetValue(session.Role, r => new Dictionary<int, Monster>());
         }
 
         // 怪物的血量: 20 x Role.txt 的等级
         internal static int MaxHp(int refid)
         {
+            return 20 * Level(refid);
+        }
+
+        // Role.txt 的等级、名字
+        internal static int Level(int refid)
+        {
             int level;
-            return 20 * (levels_.TryGetValue(refid, out level) ? level : 1);
+            return levels_.TryGetValue(refid, out level) ? level : 1;
+        }
+
+        internal static string Name(int refid)
+        {
+            string name;
+            return names_.TryGetValue(refid, out name) ? name : string.Empty;
         }
 
         // 一只怪出现在主角身边 (它的 RoleAppear 已发): 记下它的血量和位置

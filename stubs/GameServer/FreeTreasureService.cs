@@ -1,7 +1,7 @@
 // Stand-in for the game server: the free treasure hunt (C2SActivity free_treasure, activity 74). Enter takes one of the
 // role's entries a day (FreeEnterCount of Activity.txt row 74; a second is refused) and answers the role's score data
 // (update) and the ranking of all roles in the hunt by score (load_rank_list). Each monster the role's attacks strike down
-// in the hunt (FightService) scores +10; every third one also opens a box (silver, gold, masonry, king in turn: +20).
+// in the hunt (FightService) scores +10; every third one also opens a box (silver first, then gold, masonry, king in turn: +20).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,7 +56,7 @@ namespace GameServer
             h[0] += 10;
             if (h[1] % 3 == 0)
             {
-                h[2 + h[1] / 3 % 4]++;
+                h[2 + (h[1] / 3 - 1) % 4]++;
                 h[0] += 20;
             }
             Console.WriteLine("GameServer: session {0}: free treasure: score {1}, kills {2}, boxes {3}", session.NetId, h[0], h[1], h[2] + h[3] + h[4] + h[5]);

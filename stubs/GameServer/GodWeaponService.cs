@@ -1,7 +1,7 @@
 // Stand-in for the game server: the role's god weapon (神兵, ProtoID.C2SGodWeapon). The god-weapon function (140) is
 // open for a new role, who holds the level-1 weapon of its occupation (data/res/resource/GodWeapon.txt) in its ext
 // data. A quench adds a step (up to 9) and starts data/gameconfig/godweapon_config.json's cool-down of the level; a
-// full quench ends the cool-down for `consume` yuanbao; at step 9 a level-up takes the levelup item of the level from
+// full quench ends the cool-down for `consume` yuanbao (short of them: GameMessage 719, the client's recharge box); at step 9 a level-up takes the levelup item of the level from
 // the bag and gives the chosen (deviation) or first weapon of the next level, step 0; a recast takes the weapon's
 // RecastCost for another weapon of its level; put on/off shows the weapon on the role (PROP_MAGIC_WEAPON_APPRID, then
 // the role's stats).
@@ -136,7 +136,10 @@ namespace GameServer
                 int cost = Config().GetProperty("consume").GetInt32();
                 if (left <= 0 || !MiniGameService.Spend(session, cost))
                 {
-                    Console.WriteLine("GameServer: session {0}: god weapon full quench refused (cool-down {1} s, {2} yuanbao)", session.NetId, Math.Max(left, 0), role.Ingot);
+                    if (left > 0)               // 元宝不够: 客户端问要不要充值
+                        DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "god weapon full quench refused (" + role.Ingot + " yuanbao)");
+                    else
+                        Console.WriteLine("GameServer: session {0}: god weapon full quench refused (cool-down {1} s, {2} yuanbao)", session.NetId, Math.Max(left, 0), role.Ingot);
                     return;
                 }
                 w.CdEnd = DateTime.Now;

@@ -55,11 +55,10 @@ namespace GameServer
             return p;
         }
 
-        // 进入地图: 元宝、累计充值与消费、商城列表
+        // 进入地图: 累计充值与消费、商城列表 (元宝数: ItemService.OnEnterWorld)
         void OnEnteredWorld(Session session)
         {
             Purse purse = Of(session.Role);
-            ItemService.SendIngot(session);
             SendTotals(session, purse);
             IntPtr msg = Proto.Store.Create();
             Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreUpdate);

@@ -2,7 +2,10 @@
 // positions, the soul functions opened: FuncOpenDefine 104-106). Deploying a soul into an open position (Misc
 // deploy_soul) binds it there (set_soul); infusing a position (spirit_deploy) spends SoulDeploy.txt's CostMoney for its
 // AddSpirit, a position whose spirit reaches NextLevelSpirit goes up a level (set_deploy); a soul's level-up
-// (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level.
+// (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level
+// (answered with soul_levelup_result; refused: GameMessage, at a level without a LevelUpConsume row the client's
+// SOUL_MAXIMUM text); practice and evolution need 9-star souls, which Soul.txt has none of: soul_practice_result /
+// soul_evolution_result false.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -125,27 +128,38 @@ namespace GameServer
             {
                 IntPtr op = Proto.Misc.get_soul_operation(msg);
                 index = Proto.Misc.SoulOperation.get_soul_index(op);
-                if (Proto.Misc.SoulOperation.get_action(op) != Proto.Misc.SoulOperation.Action.Upgrade || index < 0 || index >= role.Souls.Count)
+                Proto.Misc.SoulOperation.Action action = Proto.Misc.SoulOperation.get_action(op);
+                if (index < 0 || index >= role.Souls.Count)
                     return;
-                if (role.Souls[index][1] >= role.Level)
+                Dictionary<string, string> row = Server.ReadTable("res/resource/Soul.txt").First(r => r["ID"] == role.Souls[index][0].ToString());
+                if (action == Proto.Misc.SoulOperation.Action.Practice || action == Proto.Misc.SoulOperation.Action.Evolution)
                 {
-                    Console.WriteLine("GameServer: session {0}: soul {1} level-up: role level {2} reached", session.NetId, role.Souls[index][0], role.Level);
+                    // 修炼要 9 星战魂, 进化要 9 星修炼满的 (StrDef SOULSTAR_IS_NINE, SOULSTAR_IS_NINE_MAX); Soul.txt 的战魂都不到 9 星: 回失败
+                    Console.WriteLine("GameServer: session {0}: soul {1} {2} refused: star {3} (9 needed)", session.NetId, role.Souls[index][0], action, row["Star"]);
+                    SendResult(session, action == Proto.Misc.SoulOperation.Action.Practice ? Proto.Misc.soul_practice_result : Proto.Misc.soul_evolution_result, false);
                     return;
                 }
-                // 本级的消耗 (Soul.txt LevelUpConsume, 客户端 Soul.LevelUpCost)
-                Dictionary<string, string> row = Server.ReadTable("res/resource/Soul.txt").First(r => r["ID"] == role.Souls[index][0].ToString());
+                if (action != Proto.Misc.SoulOperation.Action.Upgrade)
+                    return;
+                // 本级的消耗 (Soul.txt LevelUpConsume, 客户端 Soul.LevelUpCost); 没有本级的一行: 最高等级 (客户端 SOUL_MAXIMUM)
                 System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(row.GetValueOrDefault("LevelUpConsume", ""),
                     "level=\"" + role.Souls[index][1] + "\" item_ref=\"(\\d+)\" item_count=\"(\\d+)\"");
                 int[] it = m.Success ? role.Bag.Find(x => x[1] == int.Parse(m.Groups[1].Value) && x[2] >= int.Parse(m.Groups[2].Value)) : null;
-                if (m.Success && it == null)
-                {
-                    Console.WriteLine("GameServer: session {0}: soul {1} level-up: not enough items", session.NetId, role.Souls[index][0]);
+                string what = string.Format("soul {0} level-up at level {1} refused", role.Souls[index][0], role.Souls[index][1]);
+                if (role.Souls[index][1] >= role.Level)
+                    it = null;
+                if (role.Souls[index][1] >= role.Level)
+                    TeamService.Tell(session, what + " (role level " + role.Level + ")", StrDef.LEVEL_ISNOT_ENOUGH, null);
+                else if (!m.Success)
+                    TeamService.Tell(session, what, 0, Server.ReadTable("res/language/ErrorCodes.txt").First(r => r["ID"] == "SOUL_MAXIMUM")["简体中文"]);
+                else if (it == null)
+                    TeamService.Tell(session, what + " (items)", StrDef.ITEM_NOTENOUGH, null);
+                if (it == null)
                     return;
-                }
-                if (it != null)
-                    ItemService.Take(session, it, int.Parse(m.Groups[2].Value));
+                ItemService.Take(session, it, int.Parse(m.Groups[2].Value));
                 role.Souls[index][1]++;
                 Console.WriteLine("GameServer: session {0}: soul {1} up to level {2}", session.NetId, role.Souls[index][0], role.Souls[index][1]);
+                SendResult(session, Proto.Misc.soul_levelup_result, true);
             }
             else
                 return;
@@ -154,6 +168,21 @@ namespace GameServer
             IntPtr set = Proto.Misc.get_set_soul(answer);
             Proto.Misc.SetSoul.set_index(set, index);
             WriteSoul(Proto.Misc.SetSoul.get_soul(set), role.Souls[index]);
+            session.Send(ProtoID.Misc, answer);
+            Proto.Misc.Free(answer);
+        }
+
+        // 升级、修炼、进化的结果 (客户端的提示: 升级成功, 修炼失败 ...)
+        static void SendResult(Session session, int subid, bool ok)
+        {
+            IntPtr answer = Proto.Misc.Create();
+            Proto.Misc.set_subid(answer, subid);
+            if (subid == Proto.Misc.soul_levelup_result)
+                Proto.Misc.SoulLevelupResult.set_result(Proto.Misc.get_soul_levelup_result(answer), ok);
+            else if (subid == Proto.Misc.soul_practice_result)
+                Proto.Misc.SoulPracticeResult.set_result(Proto.Misc.get_soul_practice_result(answer), ok);
+            else
+                Proto.Misc.SoulEvolutionResult.set_result(Proto.Misc.get_soul_evolution_result(answer), ok);
             session.Send(ProtoID.Misc, answer);
             Proto.Misc.Free(answer);
         }
