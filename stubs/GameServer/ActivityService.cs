@@ -1,7 +1,8 @@
 // Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
 // A role entering the world gets FixScheduled: each activity of data/res/resource/Activity.txt that has a server
 // schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
-// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
+// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes; the server's --open activity from now); activities
+// without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
 // equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
@@ -26,6 +27,7 @@ namespace GameServer
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
         readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Session, Dictionary<int, DateTime[]>> sent_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Session, Dictionary<int, DateTime[]>>();   // 发给各连接的时段: 活动 -> {开始, 结束}
         // tl_common_config 的节 -> 热门活动ID
         static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
             { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
@@ -62,7 +64,7 @@ namespace GameServer
                 }
                 else if (row.TryGetValue("StartIn", out v) && v.Length > 0)
                 {
-                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(int.Parse(v));
+                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(row["ID"] == server_.OpenActivity.ToString() ? 0 : int.Parse(v));
                     e = b.AddMinutes(int.Parse(row["Minutes"]));
                     if (b < now.Date)
                         b = now.Date;                           // 今天的时段, 不跨过午夜
@@ -71,6 +73,7 @@ namespace GameServer
                 }
                 else
                     continue;
+                sent_.GetOrCreateValue(session)[int.Parse(row["ID"])] = new[] { b, e };
                 IntPtr a = Proto.FixScheduled.add_activity(fix);
                 Proto.FixScheduled.Fix.set_id(a, int.Parse(row["ID"]));
                 Proto.FixScheduled.Fix.set_begin_month(a, dated ? b.Month : -1);
@@ -91,6 +94,14 @@ namespace GameServer
             // 星位、羽翼的到达和已领的档 (真服务器在登录的 ExtData 里带)
             SendTiers(session, "starpoint", StarPoint, Flag(session.Role, "starpoint"));
             SendTiers(session, "wingfeedback", WingFeedBack, Flag(session.Role, "wingfeedback"));
+        }
+
+        // 活动 id 在发给这个连接的时段里 (进世界时算的)
+        internal static bool IsOpen(Session session, int id)
+        {
+            Dictionary<int, DateTime[]> sent;
+            DateTime[] t;
+            return sent_.TryGetValue(session, out sent) && sent.TryGetValue(id, out t) && t[0] <= DateTime.Now && DateTime.Now < t[1];
         }
 
         void OnActivity(Session session, IntPtr msg)

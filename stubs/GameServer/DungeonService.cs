@@ -453,6 +453,23 @@ namespace GameServer
             }
         }
 
+        // 副本完成 (World dungeon_finished) 和结算 (dungeon_result: 经验、银两); 领地战也用 (TerritoryService)
+        internal static void SendResult(Session session, int exp, int money)
+        {
+            IntPtr w = Proto.World.Create();
+            Proto.World.set_subid(w, 6);
+            Proto.World.get_dungeon_finished(w);
+            session.Send(ProtoID.World, w);
+            Proto.World.Clear(w);
+            Proto.World.set_subid(w, 8);
+            IntPtr r = Proto.World.get_dungeon_result(w);
+            Proto.World.DungeonResult.set_result(r, 1);
+            Proto.World.DungeonResult.set_exp(r, exp);
+            Proto.World.DungeonResult.set_money(r, money);
+            session.Send(ProtoID.World, w);
+            Proto.World.Free(w);
+        }
+
         void Finish(Session session, State st)
         {
             int elite = elite_.FindIndex(e => e[0] == st.Map);
@@ -470,18 +487,7 @@ namespace GameServer
                 st.Finished++;
                 SendStory(session, st);
             }
-            IntPtr w = Proto.World.Create();
-            Proto.World.set_subid(w, 6);
-            Proto.World.get_dungeon_finished(w);
-            session.Send(ProtoID.World, w);
-            Proto.World.Clear(w);
-            Proto.World.set_subid(w, 8);
-            IntPtr r = Proto.World.get_dungeon_result(w);
-            Proto.World.DungeonResult.set_result(r, 1);
-            Proto.World.DungeonResult.set_exp(r, Col(st.Map, "ExpAward"));
-            Proto.World.DungeonResult.set_money(r, Col(st.Map, "MoneyAward"));
-            session.Send(ProtoID.World, w);
-            Proto.World.Free(w);
+            SendResult(session, Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"));
             Console.WriteLine("GameServer: session {0}: dungeon {1} cleared, story progress {2}", session.NetId, st.Map, st.Finished);
             ItemService.AddExpMoney(session, Col(st.Map, "ExpAward"), Col(st.Map, "MoneyAward"));     // 结算的经验、银两到主角
             Console.WriteLine("GameServer: session {0}: dungeon {1} awards: exp +{2}, silver +{3} (level {4}, exp {5}, silver {6})", session.NetId, st.Map,

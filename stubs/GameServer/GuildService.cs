@@ -16,8 +16,8 @@
 // (groupConfig's LevelupMoney of its level; the top level GROUP_IS_MAX_LEVEL, short GROUP_QUEST_FAIL_MONEY), kicks a lower
 // post; the leader appoints a post or hands on the lead (Leader), sets the notice (empty: INVALID_PARAMETER). Silver
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
-// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The stand-in runs no
-// territory battle: no guild holds a territory, the territory info names none and its award is GROUP_TERR_HASNT_TERRITORY.
+// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The territory tab and
+// battle: TerritoryService.
 // The leader renames the guild with a guild rename card
 // (C2SChangeGroupName; Item.txt IK3 33): a taken name is refused (GROUP_NAME_REPEAT), the card is used up.
 using System;
@@ -57,12 +57,22 @@ namespace GameServer
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
+
+        // 帮会 name 的帮主的名字 (领地战: TerritoryService)
+        internal static string LeaderOf(Server server, string name)
+        {
+            GuildService guilds;
+            Guild guild = of_.TryGetValue(server, out guilds) ? guilds.guilds_.Find(g => g.Name == name) : null;
+            return guild != null ? guild.Members[0].Name : "";
+        }
+
         public GuildService(Server server)
         {
+            of_.Add(server, this);
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
-            server.Register(ProtoID.C2SActivity, OnTerritory);
             server.Register(ProtoID.C2SChangeGroupName, OnChangeName);
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
@@ -120,23 +130,6 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
             if (error == 0)
                 QuestService.GiveAwards(session, questId);
-        }
-
-        // 领地页 (C2SActivity group_territory): 领地信息 (没有最强帮会), 领地奖励 (帮会没有领地)
-        void OnTerritory(Session session, IntPtr msg)
-        {
-            if (session.Role == null || !Proto.C2SActivity.has_group_territory(msg))
-                return;
-            IntPtr territory = Proto.C2SActivity.get_group_territory(msg);
-            if (Proto.C2SActivity.GroupTerritory.has_award_req(territory))
-                DailyAwardService.Tell(session, StrDef.GROUP_TERR_HASNT_TERRITORY, "territory award");
-            if (!Proto.C2SActivity.GroupTerritory.has_terrs_info_req(territory))
-                return;
-            IntPtr answer = Proto.C2SActivity.Create();
-            Proto.C2SActivity.GroupTerritory.get_terrs_info_resp(Proto.C2SActivity.get_group_territory(answer));
-            session.Send(ProtoID.C2SActivity, answer);
-            Proto.C2SActivity.Free(answer);
-            Console.WriteLine("GameServer: session {0}: territory info: no guild holds a territory", session.NetId);
         }
 
         Guild GuildOf(Role role)

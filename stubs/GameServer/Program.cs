@@ -1,5 +1,5 @@
 // Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]
-// [--drop-at-ping N | --down-at-ping N]`.
+// [--drop-at-ping N | --down-at-ping N] [--open ACTIVITY]`.
 // Without --port it listens on the port of 127.0.0.1 in data/update/serverlist.txt (the list the client reads).
 using System;
 using System.IO;
@@ -35,7 +35,7 @@ namespace GameServer
         static int Main(string[] args)
         {
             int port = PortFromServerList();
-            int map = 0, drop = 0;
+            int map = 0, drop = 0, open = 0;
             bool down = false;
             string accounts = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -47,8 +47,9 @@ namespace GameServer
                     case "--accounts": accounts = args[i + 1]; break;
                     case "--drop-at-ping": drop = int.Parse(args[i + 1]); break;
                     case "--down-at-ping": drop = int.Parse(args[i + 1]); down = true; break;
+                    case "--open": open = int.Parse(args[i + 1]); break;
                     default:
-                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N]");
+                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N] [--open ACTIVITY]");
                         return 2;
                 }
             }
@@ -58,6 +59,7 @@ namespace GameServer
                 server.StartMap = map;
             server.DropAtPing = drop;
             server.DownOnDrop = down;
+            server.OpenActivity = open;
             server.LoadAccounts(accounts);
             server.Start();
             Thread.Sleep(Timeout.Infinite);

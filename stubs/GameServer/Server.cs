@@ -24,6 +24,7 @@ namespace GameServer
         public int StartMap = 1;          // 新角色进入的地图
         public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
         public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
+        public int OpenActivity;          // 进世界时就开着的活动 (--open: 它的 StartIn 当 0)
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
         internal List<Session> Sessions { get { return sessions_; } }
@@ -63,6 +64,7 @@ namespace GameServer
             new GuildService(this);
             new CountryService(this);
             new DungeonService(this);
+            new TerritoryService(this);
             new RoomService(this);
             new GuideService(this);
             new NpcService(this);
