@@ -1,7 +1,8 @@
 // Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
 // A role entering the world gets FixScheduled: each activity of data/res/resource/Activity.txt that has a server
 // schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
-// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
+// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes; the server's --open activity from now); activities
+// without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
 // equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
@@ -67,7 +68,7 @@ namespace GameServer
                 }
                 else if (row.TryGetValue("StartIn", out v) && v.Length > 0)
                 {
-                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(int.Parse(v));
+                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(row["ID"] == server_.OpenActivity.ToString() ? 0 : int.Parse(v));
                     e = b.AddMinutes(int.Parse(row["Minutes"]));
                     if (b < now.Date)
                         b = now.Date;                           // 今天的时段, 不跨过午夜
@@ -97,6 +98,13 @@ namespace GameServer
             // 星位、羽翼的到达和已领的档 (真服务器在登录的 ExtData 里带)
             SendTiers(session, "starpoint", StarPoint, Flag(session.Role, "starpoint"));
             SendTiers(session, "wingfeedback", WingFeedBack, Flag(session.Role, "wingfeedback"));
+        }
+
+        // 活动 id 在发给角色的时段里 (进世界时算的)
+        internal bool IsOpen(Session session, int id)
+        {
+            DateTime[] t;
+            return sent_.ContainsKey(session.Role) && sent_[session.Role].TryGetValue(id, out t) && t[0] <= DateTime.Now && DateTime.Now < t[1];
         }
 
         void OnActivity(Session session, IntPtr msg)

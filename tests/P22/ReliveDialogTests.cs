@@ -13,9 +13,15 @@ namespace Tests.P22
         // 守城兵在下一次 ping 时击杀主角 (替身服务器 MiscService), 客户端的死亡状态打开复活对话框
         static ReliveDialog Die(P9Net net)
         {
-            net.Session.GuardSn = GameServer.LoginService.GuardSn(net.Role);
-            NetworkManager.last_send_ping = Time.time - 10f;
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
+            Assert.True(P9Net.Pump(() =>
+            {
+                if (net.Session.GuardSn == 0)       // 载入地图 (show_player) 之后: 401 上没有守城兵, 测试放一个
+                {
+                    net.Session.GuardSn = GameServer.LoginService.GuardSn(net.Role);
+                    NetworkManager.last_send_ping = Time.time - 10f;
+                }
+                return MainPlayer.Instance.StateDead;
+            }));
             DeadManager.OnDead();               // 死亡状态 (ControlState 的 CStateDead.OnInit) 做的
             ReliveDialog dialog = P9Net.Find<ReliveDialog>();
             Assert.True(dialog != null && dialog.gameObject.activeInHierarchy);
