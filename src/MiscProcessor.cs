@@ -22,6 +22,10 @@ public static class MiscProcessor
             case Proto.Misc.set_enter:
                 player.OnSetEnter(Proto.Misc.get_set_enter(ptr));
                 break;
+            case Proto.Misc.guide_set:
+                // 服务器设的功能标记 (交了开放功能的任务): 同客户端自己设的, GuideFlagChanged 播放新功能开放
+                player.SetGuideFlag(Proto.Misc.GuideSet.get_gat(Proto.Misc.get_guide_set(ptr)), !Proto.Misc.GuideSet.get_reset(Proto.Misc.get_guide_set(ptr)));
+                break;
             case Proto.Misc.set_cd:
                 player.OnSetCD(Proto.Misc.get_set_cd(ptr));
                 break;

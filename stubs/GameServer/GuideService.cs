@@ -1,7 +1,13 @@
 // Stand-in for the game server: the novice-guide flags (Misc guide_set {gat, reset}). The flags a role's client sets or
 // resets are kept on the role (32 a word) and go back to the client in ExtData.guide_flag when the role enters the world
-// again (LoginService), so a second login resumes the guide where it was left.
+// again (LoginService), so a second login resumes the guide where it was left. The functions the game config open_system
+// (data/gameconfig/open_system.json, the client's FuncOpenDefine) opens at a quest's hand-in (commit_questid) get their flag
+// when that quest is handed in (QuestService), sent to the client as Misc guide_set.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
 
 namespace GameServer
 {
@@ -9,9 +15,31 @@ namespace GameServer
     {
         const int MAX_FLAGS = 512;              // 客户端的引导标记 64 字节
 
+        static readonly List<int[]> opens_ = new List<int[]>();     // open_system: {功能, 交了开放它的任务}
+
         public GuideService(Server server)
         {
             server.MiscHooks.Add(OnMisc);
+            using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Server.FindDataFile("gameconfig/open_system.json"))))
+            {
+                opens_.Clear();
+                opens_.AddRange(doc.RootElement.GetProperty("all").EnumerateArray().Select(f => new[] { f.GetProperty("tag").GetInt32(), f.GetProperty("commit_questid").GetInt32() }));
+            }
+        }
+
+        // 交了任务: 它开放的功能设上标记, 告诉客户端 (它播放新功能开放)
+        internal static void OnQuestHandedIn(Session session, int questId)
+        {
+            foreach (int[] open in opens_.Where(o => o[1] == questId))
+            {
+                PulseService.OpenFunction(session.Role, open[0]);
+                IntPtr misc = Proto.Misc.Create();
+                Proto.Misc.set_subid(misc, Proto.Misc.guide_set);
+                Proto.Misc.GuideSet.set_gat(Proto.Misc.get_guide_set(misc), open[0]);
+                session.Send(ProtoID.Misc, misc);
+                Proto.Misc.Free(misc);
+                Console.WriteLine("GameServer: session {0}: quest {1} opens function {2} for role {3}", session.NetId, questId, open[0], session.Role.Sn);
+            }
         }
 
         static bool OnMisc(Session session, IntPtr msg)

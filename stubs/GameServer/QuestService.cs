@@ -133,7 +133,10 @@ namespace GameServer
             Proto.C2SQuest.Free(answer);
             Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
             if (error == 0)
+            {
                 GiveAwards(session, questId);
+                GuideService.OnQuestHandedIn(session, questId);
+            }
         }
 
         // 任务奖励 (Quest.txt AwardExp, AwardMoney, AwardItem): 经验 (够了升级), 银两, 物品进背包; 帮会任务也是 (GuildService)

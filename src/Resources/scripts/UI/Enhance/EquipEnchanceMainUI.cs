@@ -26,6 +26,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
     public bool auto = false;   //自动强化中
 
     EnchanceItem selected_ = null;
+    bool showingTab_ = false;   // 切页中: 页的 OnEnable 又选中装备 (新手强化引导) 时不再切, 否则没完没了
 
     public static GameObject OpenEquipEnchance()
     {
@@ -128,6 +129,9 @@ public class EquipEnchanceMainUI : MonoBehaviour
     // 先都关掉, 打开的分页在OnEnable里按选中的装备刷新
     void ShowTab(string tab)
     {
+        if (showingTab_)
+            return;
+        showingTab_ = true;
         defaultTab = tab;
         levelUpTab.SetActive(false);
         qualityTab.SetActive(false);
@@ -137,6 +141,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
         qualityTab.SetActive(tab == "QualityLevelUp");
         randomTab.SetActive(tab == "RandomEquip");
         composeTab.SetActive(tab == "ComposeEquip");
+        showingTab_ = false;
     }
 
     public EnchanceItem GetItem(int index)
