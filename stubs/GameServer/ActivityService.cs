@@ -182,7 +182,7 @@ namespace GameServer
 
         // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
         // code: 规则的拒绝 (没有帮会, 等级不够). 进入: 次数 (Misc set_enter), 角色到活动的地图; 离开回原处 (DungeonService)
-        void EnterMap(Session session, int id, int map, int code)
+        internal void EnterMap(Session session, int id, int map, int code)
         {
             Role role = session.Role;
             int free = int.Parse(activities_.Find(r => r["ID"] == id.ToString())["FreeEnterCount"]), entered = role.ActEnterCount.GetValueOrDefault(id);

@@ -69,6 +69,8 @@ namespace GameServer
                     Console.WriteLine("GameServer: session {0}: relive {1}: role {2} is not dead", session.NetId, mode, session.Role.Sn);
                     return;
                 }
+                if (!CountryBattleService.PaidRelive(session, mode))
+                    return;
                 session.Role.Hp = GrowthService.MaxHp(session.Role);
                 session.Role.State &= ~STATE_DEAD;
                 SendHpState(session);
@@ -85,7 +87,7 @@ namespace GameServer
         }
 
         // 主角的血量和状态 (ProtoID.Property)
-        static void SendHpState(Session session)
+        internal static void SendHpState(Session session)
         {
             IntPtr prop = Proto.Property.Create();
             Proto.Property.add_type(prop, PROP_HP);

@@ -19,9 +19,11 @@ namespace GameServer
         public readonly object Lock = new object();
         internal Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         internal int NextRoleSn = 10001;
+        internal ActivityService Activities;
         internal readonly List<Func<Session, IntPtr, bool>> MiscHooks = new List<Func<Session, IntPtr, bool>>();   // 其他服务处理的 Misc 请求 (处理了返回 true)
         internal readonly List<Action<Session, int>> KillHooks = new List<Action<Session, int>>();   // 主角击倒一只怪 (FightService) 后其他服务的计数: 怪物refid
         public int StartMap = 1;          // 新角色进入的地图
+        public int WarAtPing = 3;         // 角色第几次 ping 时它的阵营开始国战 (CountryBattleService)
         public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
         public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int Port { get; private set; }
@@ -37,7 +39,7 @@ namespace GameServer
             new FightService(this);
             new RenameService(this);
             new QuestService(this);
-            new ActivityService(this);
+            Activities = new ActivityService(this);
             new MoveService(this);
             new DailyAwardService(this);
             new RedEnvelopeService(this);
@@ -66,6 +68,7 @@ namespace GameServer
             new RoomService(this);
             new GuideService(this);
             new NpcService(this);
+            new CountryBattleService(this);
         }
 
         internal void Register(int pid, Action<Session, IntPtr> handler)

@@ -18,7 +18,7 @@ namespace Tests.P16
         }
 
         // 角色模型 (res/role/N.role)
-        static void Model(int apprid)
+        internal static void Model(int apprid)
         {
             G9ZModel.Role model = ScriptableObject.CreateInstance<G9ZModel.Role>();
             model.ApprId = apprid;

@@ -1,0 +1,78 @@
+using Tests.P7;
+using Tests.P8;
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P23
+{
+    // 国战: 国战图标等国战配置 (country_war) 和服务器的概况; 开战后它进国战地图, 击倒敌人的积分和城防回到客户端,
+    // 城防倒下国战结束, 图标隐藏; 没开战或不参战的国家进不去, 一场只进一次
+    [Collection("P9")]
+    public class CountryWarTests
+    {
+        [Fact]
+        public void IconEntersTheWarMap_StrikesScore_TheFallenDefenceEndsTheWar()
+        {
+            P23CountryScene.Load();
+            AwardTests.Config("country_war");
+            GameManager.isInGame = true;
+            ActivityIconTests.OnMap(0, () =>
+            {
+                using (P9Net net = P8Growth.Start())
+                {
+                    net.Server.WarAtPing = 0;                        // 第一次请求就开战
+                    MainPlayer.Instance.Camp = 0;
+                    net.Role.Map = 1;
+                    GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("CountryWarIcon"));   // Awake: 要国战概况
+                    UnityEngine.Object.DontDestroyOnLoad(go);        // 换地图的场景载入不销毁 (HUD 的一部分)
+                    Assert.True(P9Net.Pump(() => go.activeSelf));
+                    Assert.Equal(CountryWarLogInfo.WarState.Waring, MainPlayer.Instance.warSummary.warState);
+
+                    go.SendMessage("OnClick");
+                    go.SendMessage("OnClick");                       // 第二次: 这场国战已进过, 拒绝
+                    P23CountryScene.MapLoaded(371);                  // 魏国的士兵和城门
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().GetEnumerator().MoveNext()));
+                    ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];
+                    MainPlayer.Instance.UseSkillOnTarget(skill, 730000);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.country_war_my_score == 10));
+                    for (int i = 0; i < 4; i++)
+                        MainPlayer.Instance.UseSkillOnTarget(skill, 730001);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
+                    Assert.Equal(60, MainPlayer.Instance.country_war_my_score);
+                    foreach (CountryWarDefenceInfo d in MainPlayer.Instance.GetCountryWarDefenceEnumerator())
+                        Assert.Equal(0, d.cur_hp);
+                    Assert.Equal(1, MainPlayer.Instance.warSummary.fight_result);     // 蜀国 (0) 积分多: 胜
+                    Assert.True(P9Net.Pump(() => !go.activeSelf));
+                    UnityEngine.Object.Destroy(go);
+                    P23CountryScene.Forget();
+                }
+            });
+            new MiscCountryWarConfig().ClearConfig();
+            GameManager.isInGame = false;
+        }
+
+        [Fact]
+        public void NoWarBeforeItsPing_ACountryNotAtWarIsRefused()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Map = 1;
+                MainPlayer.Instance.RequestWarSummary();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
+                MainPlayer.Instance.RequestEnterWar();
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(1, net.Role.Map);
+
+                net.Server.WarAtPing = 0;
+                net.Role.Camp = 2;
+                MainPlayer.Instance.RequestWarSummary();                 // 吴国 (2) 和蜀国 (0) 开战
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
+                net.Role.Camp = 1;                                       // 魏国不参战
+                MainPlayer.Instance.RequestEnterWar();
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(1, net.Role.Map);
+            }
+        }
+    }
+}
