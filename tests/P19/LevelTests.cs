@@ -93,8 +93,7 @@ namespace Tests.P19
                 RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
                 Assert.True(P9Net.Pump(() => w.nameLabel_.text == "旋风斩"));
                 w.SendMessage("OnLevelUp");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2));
-                Assert.Equal(0, MainPlayer.Instance.SkillPoint);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && MainPlayer.Instance.SkillPoint == 0));   // 技能和技能点是两条消息
                 Assert.Equal(0, net.Role.SkillPoint);
                 Reset();
                 UIManager.DestroyAllWnd();          // 技能窗口和成就提示: 别的测试自己打开
