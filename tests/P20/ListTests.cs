@@ -1,0 +1,62 @@
+using System.Linq;
+using Tests.P8;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P20
+{
+    // 活动表的开始/结束时间、奖励、图标 (每日活动列表、帮会活动页)；任务表的任务组 (任务面板、放弃的确认框)
+    public class ListTests
+    {
+        [Fact]
+        public void DailyList_ShowsTimesAwardsAndIcons()
+        {
+            using (new BagWorld())
+            {
+                ActivitysUI.OpenActivitysById(-1);
+                BagWorld.Frames(() => false, 30);
+                PerActivityItem[] rows = ActivitysUI.instance_.listGrid_.GetComponentsInChildren<PerActivityItem>();
+                PerActivityItem elite = rows.Single(r => r.activityId == 1), war = rows.Single(r => r.activityId == 11);
+                Assert.Equal("全天开放", elite.time_Label_.text);
+                Assert.Equal("强化石、经验", elite.arward_Label_.text);
+                Assert.Equal("jingying", elite.icon_texture.mainTexture.name);
+                // 血战到底: 替身服务器进世界时发的今天的时段
+                Assert.Matches("^[0-2][0-9]:[0-5][0-9]－[0-2][0-9]:[0-5][0-9]$", war.time_Label_.text);
+            }
+        }
+
+        [Fact]
+        public void GuildActivityPage_LoadsTheRowsIcons()
+        {
+            using (new BagWorld())
+            {
+                CreateGroupView create = Tests.P9.GuildTests.OpenCreate(null);
+                create.GroupName.text = "龙骧营";
+                create.SendMessage("OnConfirm");
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1));
+                GroupView.OpenActivityView();
+                BagWorld.Frames(() => false, 30);
+                GroupActivityItem dungeon = UnityEngine.Object.FindObjectsOfType<GroupActivityItem>().Single(i => i.gameObject.activeInHierarchy && i.NameLabel.text == "帮会副本");
+                Assert.True(dungeon.Icon.gameObject.activeSelf);
+                Assert.Equal("bangfuben", dungeon.Icon.mainTexture.name);
+            }
+        }
+
+        [Fact]
+        public void GuildQuest_PanelAndGiveUpBoxNameItsGroup()
+        {
+            using (new BagWorld())
+            {
+                MainPlayer.Instance.RequestQuestAccept(-1, 21);        // 帮会任务页的接取按钮
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GetCurrentQuest(21) != null));
+                TaskMianFaceUI panel = TaskMianFaceUI.OpenTaskMianFace().GetComponent<TaskMianFaceUI>();
+                BagWorld.Frames(() => false, 5);
+                Assert.Contains("【帮会】帮会剿匪", panel.questname.text);
+
+                panel.SendMessage("CancelQuestClick");
+                BagWorld.Frames(() => false, 5);
+                Assert.Equal("确定要放弃【帮会】帮会剿匪吗？", UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>().Content.text);
+            }
+        }
+    }
+}
