@@ -33,11 +33,10 @@ namespace Tests.P20
                 CreateGroupView create = Tests.P9.GuildTests.OpenCreate(null);
                 create.GroupName.text = "龙骧营";
                 create.SendMessage("OnConfirm");
-                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1));
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1 && MainPlayer.Instance.GroupLevel == 1));
                 GroupView.OpenActivityView();
-                BagWorld.Frames(() => false, 30);
                 GroupActivityItem dungeon = UnityEngine.Object.FindObjectsOfType<GroupActivityItem>().Single(i => i.gameObject.activeInHierarchy && i.NameLabel.text == "帮会副本");
-                Assert.True(dungeon.Icon.gameObject.activeSelf);
+                Assert.True(BagWorld.Frames(() => dungeon.Icon.gameObject.activeSelf));
                 Assert.Equal("bangfuben", dungeon.Icon.mainTexture.name);
             }
         }
