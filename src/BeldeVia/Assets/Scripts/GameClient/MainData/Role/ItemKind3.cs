@@ -37,6 +37,8 @@ public class ItemKind3
     public const int SoulEquip_Book = 43;   //魂器部位书(soul_equip_config EquipIK3)
     [EditorEnum("神装图纸")]
     public const int GodEquip_Drawing = 71; //神装图纸: 物品提示的合成按钮打开神装合成界面
+    [EditorEnum("灵脉丹药")]
+    public const int SpiritualPill = 72;    //灵脉丹药(enItemIK3.spiritualPulse)
 
     static readonly string[] EquipPartNames = { "武器", "铠甲", "头盔", "项链", "护腕", "戒指", "腰带", "护腿", "鞋子", "护符" };
 
