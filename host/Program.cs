@@ -8,7 +8,8 @@
 //   wait frames N          run N frames
 //   type PATH TEXT         set UIInput.text (or, with no UIInput there, UILabel.text) of the widget at the
 //                          GameObject path PATH (Root/Child/..., e.g. GameLoginUI/accinput) to TEXT
-//   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click
+//   click PATH             SendMessage("OnClick") to the GameObject at PATH, as NGUI does for a click (none to a disabled
+//                          button: UIButton/UIImageButton isEnabled false, its collider off)
 //   send PATH METHOD [ARG] SendMessage(METHOD[, ARG]) to the GameObject at PATH, as a button wired in a scene
 //                          (UIButtonMessage: target + function name) would; scenes are not in the repo. ARG: true/false,
 //                          a number, @PATH (the GameObject at PATH, as UIButtonMessage sends the clicked button) or text
@@ -126,6 +127,12 @@ static class Program
                     GameObject go = EngineLoop.FindPath(p[1]);
                     if (go == null || !go.activeInHierarchy)
                         return WaitPath;
+                    Component button = go.GetComponents(EngineLoop.FindType("UIImageButton")).FirstOrDefault() ?? go.GetComponents(EngineLoop.FindType("UIButton")).FirstOrDefault();
+                    if (button != null && !(bool)button.GetType().GetProperty("isEnabled").GetValue(button))
+                    {
+                        Console.WriteLine("[host] click " + p[1] + ": the button is disabled");
+                        return Done;
+                    }
                     Console.WriteLine("[host] click " + p[1]);
                     go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                     return Done;

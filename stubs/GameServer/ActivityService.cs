@@ -4,7 +4,7 @@
 // StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
-// equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
+// equipval (worn and bag equipment, Item.txt IK1 0, each piece by its own quality, reach each quality of value[]): its items go into the bag
 // (C2SItem add or count), the activity's entry is used up (Misc set_enter: activity 50 / 51, count 1) and the answer
 // carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
 // Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
@@ -155,13 +155,7 @@ namespace GameServer
         // 排行的奖励: 角色在排行榜 (RankService) 上的名次那一项 (配置 key 的 list[名次-1].items), 名次之外没有 (default)
         JsonElement RankAward(Session session, Proto.RankInfo.Type type, string key, string list, string items)
         {
-            int rank = 0;
-            foreach (Role r in RankService.AllRoles(server_).OrderByDescending(r => RankService.Value(r, type)).ThenBy(r => r.Sn))
-            {
-                rank++;
-                if (r == session.Role)
-                    break;
-            }
+            int rank = RankService.Ranked(server_, type).IndexOf(session.Role) + 1;
             JsonElement awards = DailyAwardService.Config(key).GetProperty(list);
             return rank <= awards.GetArrayLength() ? awards[rank - 1].GetProperty(items) : default(JsonElement);
         }
@@ -214,7 +208,7 @@ namespace GameServer
             DungeonService.EnterActivityMap(session, map);
         }
 
-        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、背包里各件装备 (Item.txt IK1 0) 的品质;
+        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、身上和背包里各件装备 (Item.txt IK1 0) 的品质;
         // 坐骑、天书、星位替身不记 (没有值, 哪一档都没到)
         List<int> Values(Role role, string kind)
         {
@@ -232,11 +226,14 @@ namespace GameServer
             }
             else if (kind == "equipval")
             {
+                // 身上的和背包里的装备, 各按自己的品质 (EquipService 升过的)
+                foreach (int[] slot in role.Equip)
+                    have.Add(slot[4]);
                 foreach (int[] slot in role.Bag)
                 {
                     int[] item;
                     if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
-                        have.Add(item[0]);
+                        have.Add(slot[4]);
                 }
             }
             return have;

@@ -2,6 +2,7 @@
 // in the run and the other players' roles of roles.txt, the online ones of online.txt among them) by level, fight value,
 // money or achievement points, and the guilds
 // of their guild names by the members' summed fight value; answers query_rank_info_result (type, rank_info or group_rank).
+// The hot pages' rank digest (query_rank_digest: type, count) gets rank_digest_result: the top count of that ranking.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +51,12 @@ namespace GameServer
             return server.Accounts.Values.SelectMany(a => a.Roles).Concat(Kept(server));
         }
 
+        // 一类排行: 值从高到低, 同值按 sn (排行榜、热门活动的名次摘要和排行奖励都用它)
+        internal static List<Role> Ranked(Server server, Proto.RankInfo.Type type)
+        {
+            return AllRoles(server).OrderByDescending(r => Value(r, type)).ThenBy(r => r.Sn).ToList();
+        }
+
         internal static int Value(Role r, Proto.RankInfo.Type type)
         {
             switch (type)
@@ -64,6 +71,8 @@ namespace GameServer
 
         bool OnMisc(Session session, IntPtr msg)
         {
+            if (Proto.Misc.has_query_rank_digest(msg))
+                return SendDigest(session, Proto.Misc.get_query_rank_digest(msg));
             if (!Proto.Misc.has_query_rank_info(msg))
                 return false;
             Proto.RankInfo.Type type = Proto.Misc.QueryRankInfo.get_type(Proto.Misc.get_query_rank_info(msg));
@@ -91,7 +100,7 @@ namespace GameServer
             }
             else
             {
-                foreach (Role r in AllRoles(server_).OrderByDescending(r => Value(r, type)).ThenBy(r => r.Sn))
+                foreach (Role r in Ranked(server_, type))
                 {
                     IntPtr info = Proto.Misc.QueryRankInfoResult.add_rank_info(result);
                     Proto.PlayerRankInfo.set_sn(info, r.Sn);
@@ -109,6 +118,28 @@ namespace GameServer
             session.Send(ProtoID.Misc, answer);
             Proto.Misc.Free(answer);
             Console.WriteLine("GameServer: session {0}: rank {1}: {2}", session.NetId, type, string.Join(", ", shown));
+            return true;
+        }
+
+        // 名次摘要 (热门活动的排行页): 这一类排行的前 count 名 (sn, 名字); 客户端在里面找主角的名次
+        bool SendDigest(Session session, IntPtr query)
+        {
+            Proto.RankInfo.Type type = Proto.Misc.QueryRankInfo.get_type(query);
+            List<Role> top = Ranked(server_, type).Take(Proto.Misc.QueryRankInfo.get_count(query)).ToList();
+            IntPtr answer = Proto.Misc.Create();
+            Proto.Misc.set_subid(answer, Proto.Misc.rank_digest_result);
+            IntPtr list = Proto.Misc.get_rank_digest_result(answer);
+            Proto.Misc.RankDigestList.set_type(list, type);
+            foreach (Role r in top)
+            {
+                IntPtr digest = Proto.Misc.RankDigestList.add_rank_list(list);
+                Proto.Misc.RankDigestList.RankDigest.set_sn(digest, r.Sn);
+                Proto.Misc.RankDigestList.RankDigest.set_name(digest, r.Name);
+            }
+            session.Send(ProtoID.Misc, answer);
+            Proto.Misc.Free(answer);
+            Console.WriteLine("GameServer: session {0}: rank digest {1}: {2}; role {3} {4}", session.NetId, type, string.Join(", ", top.Select(r => r.Name)),
+                session.Role.Sn, top.Contains(session.Role) ? "ranked " + (top.IndexOf(session.Role) + 1) : "not ranked");
             return true;
         }
     }

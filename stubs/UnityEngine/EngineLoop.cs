@@ -673,12 +673,13 @@ namespace UnityEngine.StandIn
 
         static object Blank(Component owner, string name, Type type, int depth)
         {
-            // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field
+            // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field (the field's
+            // component is added to it when it has another: a button with its UIButtonMessage)
             Transform placed = owner.transform.FindExisting(name);
             object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : (object)placed.gameObject.FindComponent(type);
             if (found != null)
                 return found;
-            GameObject go = MakeBlank(owner.transform, name);
+            GameObject go = placed != null ? placed.gameObject : MakeBlank(owner.transform, name);
             if (type == typeof(GameObject))
                 return go;
             if (type == typeof(Transform))

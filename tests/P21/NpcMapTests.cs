@@ -20,6 +20,7 @@ namespace Tests.P21
 
         static void MoveTo(P9Net net, int map)
         {
+            World.Clear();                              // 别的测试留下的地图不算到达
             lock (net.Server.Lock)
                 GameServer.DungeonService.MoveTo(net.Session, map, 0, 0);
             Arrive(map);
