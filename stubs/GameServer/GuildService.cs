@@ -38,7 +38,7 @@ namespace GameServer
         const int PROP_MONEY = 5;                // Proto.PropertyType
         const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
-        class Guild
+        internal class Guild
         {
             public int Sn;
             public string Name, Notice;
@@ -51,6 +51,7 @@ namespace GameServer
 
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
         int createLevel_ = 1;
         int lastSn_ = 100;                                      // 帮会 sn (解散的不再用)
         readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
@@ -60,6 +61,7 @@ namespace GameServer
         public GuildService(Server server)
         {
             server_ = server;
+            of_.Add(server, this);
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
             server.Register(ProtoID.C2SActivity, OnTerritory);
@@ -74,7 +76,16 @@ namespace GameServer
                 Role leader = cols.Length > 5 ? server.Online.Find(r => r.Name == cols[1]) : null;
                 if (leader != null)
                     guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
+                if (leader != null)
+                    leader.Group = cols[5];
             }
+        }
+
+        // 替身服务器的帮会 (帮会排行: RankService)
+        internal static List<Guild> Guilds(Server server)
+        {
+            GuildService g;
+            return of_.TryGetValue(server, out g) ? g.guilds_ : new List<Guild>();
         }
 
         // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the leaderboards (Misc query_rank_info). Ranks the roles the stand-in keeps (those created
 // in the run and the other players' roles of roles.txt, the online ones of online.txt among them) by level, fight value,
-// money or achievement points, and the guilds
-// of their guild names by the members' summed fight value; answers query_rank_info_result (type, rank_info or group_rank).
+// money or achievement points, and GuildService's guilds (sn, level, leader, members) by the members' summed fight value;
+// answers query_rank_info_result (type, rank_info or group_rank).
 // The hot pages' rank digest (query_rank_digest: type, count) gets rank_digest_result: the top count of that ranking.
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace GameServer
 
         readonly Server server_;
 
-        // roles.txt: 其他玩家的角色 (按这个顺序), 一直在线的 (online.txt) 用同一个角色, 加上这里的战斗力、银两、成就点、帮派
+        // roles.txt: 其他玩家的角色 (按这个顺序), 一直在线的 (online.txt) 用同一个角色, 加上这里的战斗力、银两、成就点 (帮派: GuildService)
         internal static List<Role> Kept(Server server)
         {
             return kept_.GetValue(server, sv =>
@@ -25,14 +25,12 @@ namespace GameServer
                 foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "roles.txt")))
                 {
                     string[] c = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                    if (c.Length < 9 || c[0].StartsWith("#"))
+                    if (c.Length < 8 || c[0].StartsWith("#"))
                         continue;
                     Role r = sv.Online.Find(o => o.Name == c[1]) ?? new Role { Sn = int.Parse(c[0]), Name = c[1], Occupation = int.Parse(c[2]), Camp = int.Parse(c[3]), Level = int.Parse(c[4]) };
                     r.Fight = int.Parse(c[5]);
                     r.Money = int.Parse(c[6]);
                     r.AchievePoint = int.Parse(c[7]);
-                    if (r.Group.Length == 0 && c[8] != "-")
-                        r.Group = c[8];
                     kept.Add(r);
                 }
                 return kept;
@@ -83,19 +81,18 @@ namespace GameServer
             List<string> shown = new List<string>();
             if (type == Proto.RankInfo.Type.Group)
             {
-                var groups = AllRoles(server_).Where(r => r.Group.Length > 0).GroupBy(r => r.Group).OrderByDescending(g => g.Sum(r => r.Fight)).ToList();
-                foreach (var g in groups)
+                foreach (GuildService.Guild g in GuildService.Guilds(server_).OrderByDescending(g => g.Members.Sum(r => r.Fight)).ThenBy(g => g.Sn))
                 {
-                    Role leader = g.OrderByDescending(r => r.Level).First();
+                    Role leader = g.Members[0];                 // 帮主 (GuildService: 第一个成员)
                     IntPtr info = Proto.Misc.QueryRankInfoResult.add_group_rank(result);
-                    Proto.GroupRankInfo.set_sn(info, leader.Sn);
-                    Proto.GroupRankInfo.set_name(info, g.Key);
+                    Proto.GroupRankInfo.set_sn(info, g.Sn);
+                    Proto.GroupRankInfo.set_name(info, g.Name);
                     Proto.GroupRankInfo.set_leader_name(info, leader.Name);
-                    Proto.GroupRankInfo.set_level(info, 1);
-                    Proto.GroupRankInfo.set_member_count(info, g.Count());
-                    Proto.GroupRankInfo.set_fightvalue(info, g.Sum(r => r.Fight));
+                    Proto.GroupRankInfo.set_level(info, g.Level);
+                    Proto.GroupRankInfo.set_member_count(info, g.Members.Count);
+                    Proto.GroupRankInfo.set_fightvalue(info, g.Members.Sum(r => r.Fight));
                     Proto.GroupRankInfo.set_camp(info, leader.Camp);
-                    shown.Add(g.Key + " " + g.Sum(r => r.Fight));
+                    shown.Add(g.Name + " " + g.Members.Sum(r => r.Fight));
                 }
             }
             else

@@ -47,8 +47,8 @@ namespace Tests.P10
                 Assert.Equal("3", ui.chart.text);
 
                 ui.SendMessage("GroupClick", true);
-                Assert.True(P10Server.Pump(() => ui.Groupmodelitems[0].groupname_.text == "桃园"));
-                Assert.Equal("闭月", ui.Groupmodelitems[1].groupname_.text);
+                Assert.True(P10Server.Pump(() => ui.Groupmodelitems[0].groupname_.text == "虎牢关"));
+                Assert.Equal("凤仪阁", ui.Groupmodelitems[1].groupname_.text);
                 Assert.False(ui.Groupmodelitems[2].gameObject.activeSelf);
                 Assert.Equal(ErrorCodes.GetText(ErrorCodes.CHARTS_NO_PASTE_TO_BOARD), ui.chart.text);
             }
