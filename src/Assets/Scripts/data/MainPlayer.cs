@@ -978,8 +978,8 @@ partial class MainPlayer : ClientRole
                 else if ((tmpMem.YourRelationBits & (int)ClientRelationMem.RSBits.Black) == (int)ClientRelationMem.RSBits.Black)
                     Blacks.Add(tmpMem.YourSN, tmpMem);
             }
-            isRequestedList_ = false;
         }
+        isRequestedList_ = false;
         if (RelationShipChanged != null)
             RelationShipChanged();
     }
