@@ -4,7 +4,8 @@
 // guild list. Creating checks level, an empty or taken name (GameMessage HAS_GROUP / GROUP_NAME_REPEAT / LEVEL_NOT_ENOUGH),
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
-// (GroupSync add_member) or refuses it; both only for the leader and a vice leader (GROUP_NOT_PERMISSION). A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
+// (GroupSync add_member) or refuses it; both only for the leader and a vice leader (GROUP_NOT_PERMISSION).
+// A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. Either way its Quest.txt
 // awards are paid (QuestService.GiveAwards). The guild activities

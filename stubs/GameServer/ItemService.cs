@@ -2,7 +2,8 @@
 // table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
 // attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
 // buy bag or warehouse cells with yuanbao (prices in data/gameconfig/quick_buygrids_config.json, the game config sent to the client).
-// Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt. A new role's starting goods and money come from here too.
+// Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt; a product the bag has no room for is refused
+// before anything is taken (PACKSPACE_NOT_ENOUGH). A new role's starting goods and money come from here too.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,8 @@
 // 1 friend, 2 black) are kept for the run. DigestList lists them (online: a kept-online role or one in the world); Add by
 // sn or name puts the role in one list (leaving the other): a name no role has is NotFound, the role itself or a role
 // already in that list AlreadyIn, a 21st entry ListFull; a kept-online role added as a friend adds the player back
-// (BacameFriend); a friend added gets its online state (PeerOnlineChange). Delete takes a role out of the list; Info answers a role's digest by name (NotFound otherwise).
+// (BacameFriend); a friend added gets its online state (PeerOnlineChange). Delete takes a role out of the list; Info
+// answers a role's digest by name (NotFound otherwise).
 // A month card given to a friend (C2SActivity monthcard_presented) is a paid thing: the giver's month-card score comes
 // from his recharge total, which stays 0 (WEALTH_NOT_ENOUGH) unless a test sets it (PRESENTE_MONTHCARD_SUCCESS).
 using System;
@@ -125,13 +126,14 @@ namespace GameServer
             // 加为好友的角色在不在线 (客户端加上时先当他在线)
             if (action == Proto.Relation.Action.Add && error == 0 && rs == FRIEND)
             {
+                bool online = OnlineRoles.IsOnline(server_, other);
                 answer = Proto.Relation.Create();
                 Proto.Relation.set_action(answer, (int)Proto.Relation.Action.PeerOnlineChange);
                 Proto.Relation.set_sn(answer, other.Sn);
-                Proto.Relation.set_online(answer, OnlineRoles.IsOnline(server_, other));
+                Proto.Relation.set_online(answer, online);
                 session.Send(ProtoID.Relation, answer);
                 Proto.Relation.Free(answer);
-                Console.WriteLine("GameServer: session {0}: relation PeerOnlineChange {1}: {2}", session.NetId, other.Name, OnlineRoles.IsOnline(server_, other) ? "online" : "offline");
+                Console.WriteLine("GameServer: session {0}: relation PeerOnlineChange {1}: {2}", session.NetId, other.Name, online ? "online" : "offline");
             }
         }
 
