@@ -4,7 +4,7 @@
 // guild list. Creating checks level, an empty or taken name (GameMessage HAS_GROUP / GROUP_NAME_REPEAT / LEVEL_NOT_ENOUGH),
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
-// (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
+// (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is, by a member,
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. Either way its Quest.txt
 // awards are paid (QuestService.GiveAwards). The guild activities
@@ -53,7 +53,7 @@ namespace GameServer
         readonly List<Guild> guilds_ = new List<Guild>();
         int createLevel_ = 1;
         int lastSn_ = 100;                                      // 帮会 sn (解散的不再用)
-        readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
+        internal static readonly HashSet<Role> Done = new HashSet<Role>();     // 今天交过帮会任务的角色 (QuestService 不再让接)
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
 
@@ -87,13 +87,15 @@ namespace GameServer
             if (!QuestService.IsGuildQuest(questId))
                 return;                                 // 其他任务在 NPC 那里交 (QuestService)
             int[] cond;
-            int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
+            int error = GuildOf(session.Role) == null ? (int)SubmitQuestResult.HasGroup
+                      : Done.Contains(session.Role) ? (int)SubmitQuestResult.CanNotNow
+                      : !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;
             if (action == (int)Proto.C2SQuest.Action.CompleteGroup)
             {
                 // 立即完成: 接没接都行, 花 group_quest_config 的 CompleteAmount 元宝; 元宝不够 GameMessage, 不在帮会或已完成则不理
                 int cost = DailyAwardService.Config("group_quest_config").GetProperty("CompleteAmount").GetInt32();
-                if (GuildOf(session.Role) == null || done_.Contains(session.Role))
+                if (GuildOf(session.Role) == null || Done.Contains(session.Role))
                     return;
                 if (session.Role.Ingot < cost)
                 {
@@ -108,7 +110,7 @@ namespace GameServer
             if (error == 0)
             {
                 session.Role.Quests.Remove(questId);
-                done_.Add(session.Role);
+                Done.Add(session.Role);
             }
             IntPtr answer = Proto.C2SQuest.Create();
             Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);

@@ -5,7 +5,8 @@
 // strike down (FightService) counts: MonsterKilled {quest id, role refid} (and the next one enters while the condition wants
 // more). Accept follows the row's MinPlayerLevel and its NPC (the guard: StartNpcTypeId); Submit of a quest killed out at
 // the guard (EndNpcTypeId) takes it off and gives its AwardExp (levels by Role.txt), AwardMoney and AwardItem; a quest not
-// complete is refused (SubmitQuestResult). Cancel drops a held quest. Guild quests (TaskType 4) are handed in at GuildService.
+// complete is refused (SubmitQuestResult). Cancel drops a held quest. Guild quests (TaskType 4) are accepted by a guild member in
+// the guild window (npc -1), not once handed in that day, and handed in at GuildService.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -77,8 +78,12 @@ namespace GameServer
                 error = (int)AcceptQuestResult.AlreadyAccepted;
             else if (session.Role.Level < Col(questId, "MinPlayerLevel"))
                 error = (int)AcceptQuestResult.PlayerLevelTooLow;
-            else if (!IsGuildQuest(questId) && Proto.C2SQuest.get_npc_sn(msg) != LoginService.GuardSn(session.Role))
-                error = (int)AcceptQuestResult.NpcIsNotStartNpc;       // 接任务的 NPC (StartNpcTypeId) 只有守城兵
+            else if (IsGuildQuest(questId) && session.Role.Group.Length == 0)
+                error = (int)AcceptQuestResult.GroupNo;                 // 帮会任务: 帮会成员才能接
+            else if (IsGuildQuest(questId) && GuildService.Done.Contains(session.Role))
+                error = (int)AcceptQuestResult.AlreadyCompleted;        // 一天交一次
+            else if (Proto.C2SQuest.get_npc_sn(msg) != (IsGuildQuest(questId) ? -1 : LoginService.GuardSn(session.Role)))
+                error = (int)AcceptQuestResult.NpcIsNotStartNpc;       // 接任务的 NPC (StartNpcTypeId) 只有守城兵; 帮会任务在帮会窗口接 (npc -1)
             else
             {
                 // 条件数据: {需要数, 已击杀数, 怪物refid...}

@@ -8,7 +8,7 @@ namespace Tests.P16
     // 等级不够的接交被拒绝
     public class QuestHandInTests
     {
-        static void Send(Proto.C2SQuest.Action action, int npc, int quest)
+        internal static void Send(Proto.C2SQuest.Action action, int npc, int quest)
         {
             using (MsgPacket.Quest msg = new MsgPacket.Quest(action))
             {

@@ -8,7 +8,7 @@ namespace Tests.P9
     [Collection("P9")]
     public class GuildActivityTests
     {
-        static void EnterWithGuild(P9Net net)
+        internal static void EnterWithGuild(P9Net net)
         {
             XYCoroutineEngine.Load();
             LanguageManager.OnErrorCodesFile(System.IO.File.ReadAllText(GameServer.Server.FindDataFile("res/language/ErrorCodes.txt")));

@@ -74,7 +74,7 @@ namespace Tests.P9
         {
             using (P9Net net = new P9Net())
             {
-                Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+                GuildActivityTests.EnterWithGuild(net);         // 帮会任务: 帮会成员才能接
                 Send(Proto.C2SQuest.Action.Accept);
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
                 Send(Proto.C2SQuest.Action.Submit);
