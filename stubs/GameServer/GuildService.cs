@@ -59,13 +59,10 @@ namespace GameServer
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
 
-        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
-
         // 帮会 name 的帮主的名字 (领地战: TerritoryService)
         internal static string LeaderOf(Server server, string name)
         {
-            GuildService guilds;
-            Guild guild = of_.TryGetValue(server, out guilds) ? guilds.guilds_.Find(g => g.Name == name) : null;
+            Guild guild = Guilds(server).Find(g => g.Name == name);
             return guild != null ? guild.Members[0].Name : "";
         }
 
@@ -73,7 +70,6 @@ namespace GameServer
         {
             of_.Add(server, this);
             server_ = server;
-            of_.Add(server, this);
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
             server.Register(ProtoID.C2SChangeGroupName, OnChangeName);

@@ -46,6 +46,10 @@ namespace Tests.P20
         {
             using (new BagWorld())
             {
+                CreateGroupView create = Tests.P9.GuildTests.OpenCreate(null);     // 帮会任务只给帮会成员
+                create.GroupName.text = "龙骧营";
+                create.SendMessage("OnConfirm");
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1));
                 MainPlayer.Instance.RequestQuestAccept(-1, 21);        // 帮会任务页的接取按钮
                 Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GetCurrentQuest(21) != null));
                 TaskMianFaceUI panel = TaskMianFaceUI.OpenTaskMianFace().GetComponent<TaskMianFaceUI>();

@@ -61,6 +61,7 @@ namespace Tests.P21
                 Assert.Equal(0, net.Role.State);
                 Assert.Null(ClientRole.Find(guard));
                 Assert.Null(ClientRole.Find(teller));
+                P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000);     // 挂机地图的载入走完, 别的测试不接着它
             }
         }
 
