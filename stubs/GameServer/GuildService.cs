@@ -74,10 +74,10 @@ namespace GameServer
             {
                 string[] cols = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 Role leader = cols.Length > 5 ? server.Online.Find(r => r.Name == cols[1]) : null;
-                if (leader != null)
-                    guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
-                if (leader != null)
-                    leader.Group = cols[5];
+                if (leader == null)
+                    continue;
+                guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
+                leader.Group = cols[5];         // 排行榜 (RankService) 上也是这个帮会
             }
         }
 
