@@ -4,7 +4,8 @@
 // guild list. Creating checks level, an empty or taken name (GameMessage HAS_GROUP / GROUP_NAME_REPEAT / LEVEL_NOT_ENOUGH),
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
-// (GroupSync add_member) or refuses it. A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
+// (GroupSync add_member) or refuses it; both only for the leader and a vice leader (GROUP_NOT_PERMISSION).
+// A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is, by a member,
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. Either way its Quest.txt
 // awards are paid (QuestService.GiveAwards). The guild activities
@@ -38,7 +39,7 @@ namespace GameServer
         const int PROP_MONEY = 5;                // Proto.PropertyType
         const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
-        class Guild
+        internal class Guild
         {
             public int Sn;
             public string Name, Notice;
@@ -51,19 +52,17 @@ namespace GameServer
 
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
         int createLevel_ = 1;
         int lastSn_ = 100;                                      // 帮会 sn (解散的不再用)
-        readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
+        internal static readonly HashSet<Role> Done = new HashSet<Role>();     // 今天交过帮会任务的角色 (QuestService 不再让接)
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
-
-        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
 
         // 帮会 name 的帮主的名字 (领地战: TerritoryService)
         internal static string LeaderOf(Server server, string name)
         {
-            GuildService guilds;
-            Guild guild = of_.TryGetValue(server, out guilds) ? guilds.guilds_.Find(g => g.Name == name) : null;
+            Guild guild = Guilds(server).Find(g => g.Name == name);
             return guild != null ? guild.Members[0].Name : "";
         }
 
@@ -84,7 +83,16 @@ namespace GameServer
                 Role leader = cols.Length > 5 ? server.Online.Find(r => r.Name == cols[1]) : null;
                 if (leader != null)
                     guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
+                if (leader != null)
+                    leader.Group = cols[5];
             }
+        }
+
+        // 替身服务器的帮会 (帮会排行: RankService)
+        internal static List<Guild> Guilds(Server server)
+        {
+            GuildService g;
+            return of_.TryGetValue(server, out g) ? g.guilds_ : new List<Guild>();
         }
 
         // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉
@@ -97,13 +105,15 @@ namespace GameServer
             if (!QuestService.IsGuildQuest(questId))
                 return;                                 // 其他任务在 NPC 那里交 (QuestService)
             int[] cond;
-            int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
+            int error = GuildOf(session.Role) == null ? (int)SubmitQuestResult.HasGroup
+                      : Done.Contains(session.Role) ? (int)SubmitQuestResult.CanNotNow
+                      : !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;
             if (action == (int)Proto.C2SQuest.Action.CompleteGroup)
             {
                 // 立即完成: 接没接都行, 花 group_quest_config 的 CompleteAmount 元宝; 元宝不够 GameMessage, 不在帮会或已完成则不理
                 int cost = DailyAwardService.Config("group_quest_config").GetProperty("CompleteAmount").GetInt32();
-                if (GuildOf(session.Role) == null || done_.Contains(session.Role))
+                if (GuildOf(session.Role) == null || Done.Contains(session.Role))
                     return;
                 if (session.Role.Ingot < cost)
                 {
@@ -118,7 +128,7 @@ namespace GameServer
             if (error == 0)
             {
                 session.Role.Quests.Remove(questId);
-                done_.Add(session.Role);
+                Done.Add(session.Role);
             }
             IntPtr answer = Proto.C2SQuest.Create();
             Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
@@ -178,6 +188,8 @@ namespace GameServer
             }
             else if (Proto.Group.has_list_join(msg))
                 SendList(session);
+            else if ((Proto.Group.has_request_list(msg) || Proto.Group.has_request_result(msg)) && mine != null && PostOf(mine, me) < VICE_LEADER)
+                TeamService.Tell(session, "applicants of guild " + mine.Name + " to " + me.Name + " refused", StrDef.GROUP_NOT_PERMISSION, null);
             else if (Proto.Group.has_request_list(msg) && mine != null)
             {
                 Send(session, 13, m =>

@@ -3,7 +3,7 @@
 // (Property: hp 0, state dead) and leaves again.
 // A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService); the guard, the
 // quests' NPC, comes back to its place on its map. On a map with a Map.txt ReliveCost (the client's ReliveDialog) the relive in place
-// (E_Relive_IN) costs that many of the role's ingots (short: refused), the relive on town takes him back to the city.
+// (E_Relive_IN) costs that many of the role's ingots (short: refused), the relive on town of a field map (Type 1) takes him back to the city.
 // Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
 // resets the connection of a role in the world at its Nth ping, once, as a network drop (and, "down", stops listening,
@@ -23,13 +23,18 @@ namespace GameServer
 
         readonly Server server_;
         readonly Dictionary<int, int> reliveCost_ = new Dictionary<int, int>();      // Map.txt: 地图 -> ReliveCost (原地复活的元宝)
+        readonly HashSet<int> field_ = new HashSet<int>();                           // Map.txt Type 1: 野外地图, 复活点在城里
 
         public MiscService(Server server)
         {
             server_ = server;
             server.Register(ProtoID.Misc, OnMisc);
             foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Map.txt"))
+            {
                 reliveCost_[int.Parse(row["ID"])] = row["ReliveCost"].Length > 0 ? int.Parse(row["ReliveCost"]) : 0;
+                if (row["Type"] == "1")
+                    field_.Add(int.Parse(row["ID"]));
+            }
         }
 
         void OnMisc(Session session, IntPtr msg)
@@ -89,7 +94,7 @@ namespace GameServer
                 SendHpState(session);
                 Console.WriteLine("GameServer: session {0}: relive {1}: role {2} hp {3}{4}", session.NetId, mode, session.Role.Sn, session.Role.Hp,
                     mode == RELIVE_IN && cost > 0 ? string.Format(", -{0} ingots: {1} left", cost, session.Role.Ingot) : "");
-                if (mode != RELIVE_IN && cost > 0)
+                if (mode != RELIVE_IN && cost > 0 && field_.Contains(session.Role.Map))
                     DungeonService.MoveTo(session, CITY, 0, 0);     // 复活点复活: 回城
                 else if (NpcService.Places(session.Role.Map, LoginService.GUARD))
                     LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
@@ -104,7 +109,7 @@ namespace GameServer
         }
 
         // 主角的血量和状态 (ProtoID.Property)
-        static void SendHpState(Session session)
+        internal static void SendHpState(Session session)
         {
             IntPtr prop = Proto.Property.Create();
             Proto.Property.add_type(prop, PROP_HP);

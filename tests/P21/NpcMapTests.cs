@@ -20,6 +20,7 @@ namespace Tests.P21
 
         static void MoveTo(P9Net net, int map)
         {
+            World.Clear();                              // 别的测试留下的地图不算到达
             lock (net.Server.Lock)
                 GameServer.DungeonService.MoveTo(net.Session, map, 0, 0);
             Arrive(map);
@@ -60,6 +61,7 @@ namespace Tests.P21
                 Assert.Equal(0, net.Role.State);
                 Assert.Null(ClientRole.Find(guard));
                 Assert.Null(ClientRole.Find(teller));
+                P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000);     // 挂机地图的载入走完, 别的测试不接着它
             }
         }
 
