@@ -34,20 +34,7 @@ namespace Tests.P10
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             DataHandler.Init();
-            // 启动时做的 (已做过就不再做)：基础组件读表、错误码文字和模型，UIManager 登记窗口的打开方式
-            XYDirectory.Init();
-            XYCoroutineEngine.Load();
-            XYSingleAssetLoader.Init();
-            GameManager.CreateBaseComponets();
-            Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
-            // GameInitLoader 读的角色模型配置 (res/PreloadRespath.txt)：排行榜卡片上的角色模型
-            if (ResourceManager.GetRoleConfig(10001) == null)
-            {
-                XYCoroutineEngine.Execute(ResourceManager.PreloadRespath());
-                Pump(() => Global.preload_path != null);
-                ResourceManager.DoPreload();
-                Pump(() => ResourceManager.GetRoleConfig(10001) != null && ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
-            }
+            StartUp();
             // 从空场景开始 (其他测试留下的场景脚本先清掉)，窗口全关
             EngineLoop.RegisterScene("P10Empty");
             EngineLoop.LoadScene("P10Empty");
@@ -66,7 +53,26 @@ namespace Tests.P10
             sessions[0].Role = Role;
             MainPlayer.Instance.Sn = Role.Sn;
             MainPlayer.Instance.Level = Role.Level;
-            MainPlayer.Instance.Apprid = ClientRole.GetAppridByOcc(0);     // 角色数据里的外形 (主场景载入时建主角的模型)
+        }
+
+        // 启动时做的 (已做过就不再做)：基础组件读表、错误码文字和模型，UIManager 登记窗口的打开方式；
+        // 主角数据里的外形 (主场景载入时建主角的模型)
+        public static void StartUp()
+        {
+            XYDirectory.Init();
+            XYCoroutineEngine.Load();
+            XYSingleAssetLoader.Init();
+            GameManager.CreateBaseComponets();
+            Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
+            // GameInitLoader 读的角色模型配置 (res/PreloadRespath.txt)：排行榜卡片上的角色模型
+            if (ResourceManager.GetRoleConfig(10001) == null)
+            {
+                XYCoroutineEngine.Execute(ResourceManager.PreloadRespath());
+                Pump(() => Global.preload_path != null);
+                ResourceManager.DoPreload();
+                Pump(() => ResourceManager.GetRoleConfig(10001) != null && ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000);
+            }
+            MainPlayer.Instance.Apprid = ClientRole.GetAppridByOcc(0);
         }
 
         static void Assert(bool ok)

@@ -34,6 +34,7 @@ namespace Tests.P15
             P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
             P11Scene.Table(null, "Misc.txt");
             P11Scene.GameConfig("elite_dungeon");
+            P11Scene.GameConfig("limit_time_levelup");      // 活动的进入次数 (ActivityManager.GetCanEnterCount) 读的配置
             Global.activity_mgr.CheckCurrentActivity();
             MainPlayer.Instance.Level = 1;
             MianFaceUI.OpenAssistant();
@@ -59,6 +60,8 @@ namespace Tests.P15
         {
             P11Scene.Load("activity_mgr:Activity.txt");
             P11Scene.GameConfig("boss_select");
+            P11Scene.GameConfig("elite_dungeon");
+            P11Scene.GameConfig("limit_time_levelup");
             Global.activity_mgr.CheckCurrentActivity();
             ActivitysUI.OpenActivityView(13);
             P11Scene.Frames(1);

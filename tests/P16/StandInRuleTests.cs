@@ -45,6 +45,7 @@ namespace Tests.P16
         public void ARelogInAClearedDungeonComesBackFinished_SkillsAtTheirLevels()
         {
             P10Server.LoadMaps();
+            P10Server.StartUp();
             using (P9Net net = new P9Net())
             {
                 try

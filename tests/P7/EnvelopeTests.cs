@@ -30,6 +30,7 @@ namespace Tests.P7
         public void ReceivedEnvelopeGreysTheButtonAndLogsTheAmount()
         {
             ActivityIconTests.LoadActivities();
+            XYCoroutineEngine.Load();           // 窗口的底图异步载入 (载入链建的协程引擎)
             AwardTests.Config("luck_red_envelope");
             DateTime today = XYTime.Now.Date;
             ActivityIconTests.Schedule(70, today, today.AddDays(7), true);
