@@ -95,6 +95,7 @@ namespace Tests.P7
         [Fact]
         public void ShopPurchase_ShortOfIngotsAsksToRecharge()
         {
+            Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(AwardTests.DataFile("res/resource/Item.txt")), 1, false);     // 商品的物品
             FromStore(Proto.Store.SubId.opStoreUpdate, msg =>
             {
                 IntPtr update = Proto.Store.get_store_update(msg);
