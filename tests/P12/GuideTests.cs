@@ -20,8 +20,7 @@ namespace Tests.P12
                     player.SetGuideFlag(300, true);
                     player.SetGuideFlag(333, true);
                     player.SetGuideFlag(333, false);
-                    Assert.True(P9Net.Pump(() => net.Role.GuideFlags.Count > 10 && net.Role.GuideFlags[9] == 1 << 12));
-                    Assert.Equal(0, net.Role.GuideFlags[10]);
+                    Assert.True(P9Net.Pump(() => net.Role.GuideFlags.Count > 10 && net.Role.GuideFlags[9] == 1 << 12 && net.Role.GuideFlags[10] == 0));   // 333 设了又清了
 
                     MainPlayer.OnEventAllDataRead += onRead;
                     ReconnectTests.DropAtNextPing(net, false);
