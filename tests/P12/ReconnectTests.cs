@@ -18,6 +18,11 @@ namespace Tests.P12
         // 替身服务器在下一次 ping 时断开 (down: 并停止监听); 客户端的下一次 ping 就在眼前
         internal static void DropAtNextPing(P9Net net, bool down)
         {
+            DropAtNextPing(net.Server, net.Session, down);
+        }
+
+        internal static void DropAtNextPing(GameServer.Server server, GameServer.Session session, bool down)
+        {
             // 启动时做的 (已做过就不再做): 基础组件, UIManager 登记网络事件, 语言表
             XYDirectory.Init();
             XYCoroutineEngine.Load();
@@ -26,9 +31,9 @@ namespace Tests.P12
             Assert.True(P9Net.Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000));
             GameManager.isInGame = true;
             GameLogin.Account = "test";
-            net.Session.Pings = 0;
-            net.Server.DropAtPing = 1;
-            net.Server.DownOnDrop = down;
+            session.Pings = 0;
+            server.DropAtPing = 1;
+            server.DownOnDrop = down;
             NetworkManager.last_send_ping = Time.time - 10f;
         }
 

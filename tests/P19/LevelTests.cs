@@ -23,7 +23,7 @@ namespace Tests.P19
         }
 
         // 别的测试按 1 级、0 经验算
-        static void Reset()
+        internal static void Reset()
         {
             MainPlayer.Instance.Level = 1;
             MainPlayer.Instance.Exp = 0;
