@@ -100,12 +100,8 @@ namespace GameServer
                 return;
             WarTime(session);
             int fighter = FightService.Of(session).Keys.FirstOrDefault(sn => sn >= FIGHTER_SN && sn < WAR_SN);
-            if (role.Map != MeleeMap || fighter == 0 || (role.State & STATE_DEAD) != 0)
-                return;
-            role.Hp = 0;
-            role.State |= STATE_DEAD;
-            MiscService.SendHpState(session);
-            Console.WriteLine("GameServer: session {0}: {1} ({2}) strikes down role {3} in the melee", session.NetId, names_[FightService.Of(session)[fighter].Refid], fighter, role.Sn);
+            if (role.Map == MeleeMap && fighter != 0)
+                FightService.Strike(session, fighter, role.Hp, " in the melee");
         }
 
         // 混战、国战地图载入完: 敌人出现 (DungeonService 之后: 它让守城兵离开)

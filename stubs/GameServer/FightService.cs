@@ -140,6 +140,20 @@ namespace GameServer
                 hook(session, m.Refid);
         }
 
+        // 主角身边的怪 sn 打活着的主角一下 (ping 时: 野外地图的怪 MiscService, 混战的敌人 CountryBattleService): 血量减 damage, 到 0 倒下 (状态死亡)
+        internal static void Strike(Session session, int sn, int damage, string where)
+        {
+            Role role = session.Role;
+            if ((role.State & STATE_DEAD) != 0)
+                return;
+            role.Hp = Math.Max(0, role.Hp - damage);
+            if (role.Hp == 0)
+                role.State |= STATE_DEAD;
+            MiscService.SendHpState(session);
+            Console.WriteLine(role.Hp == 0 ? "GameServer: session {0}: {1} ({2}) strikes down role {3}{6}" : "GameServer: session {0}: {1} ({2}) strikes role {3} for {4}: hp {5}{6}",
+                session.NetId, Name(Of(session)[sn].Refid), sn, role.Sn, damage, role.Hp, where);
+        }
+
         internal static void Remove(Session session, int sn)
         {
             Of(session).Remove(sn);

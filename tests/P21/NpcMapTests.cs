@@ -79,9 +79,10 @@ namespace Tests.P21
                     Ping(net);
                     ClientRole.Destroy(ClientRole.Find(guard));
                     net.Role.State = 0x20;
+                    net.Role.Ingot = 200;                   // 101 上原地复活 (Map.txt ReliveCost 200; 复活点复活回城)
                     using (MsgPacket.Relive relive = new MsgPacket.Relive())
                     {
-                        relive.SetItemIndex(0);
+                        relive.SetItemIndex(map == 1 ? 0 : 1);
                         relive.Send();
                     }
                     Assert.True(P9Net.Pump(() => net.Role.State == 0));

@@ -1,4 +1,5 @@
 using Tests.P10;
+using Tests.P16;
 using Tests.P8;
 using Tests.P9;
 using UnityEngine;
@@ -6,20 +7,16 @@ using Xunit;
 
 namespace Tests.P22
 {
-    // 复活对话框: Map.txt 有 ReliveCost 的地图 (挂机地图 401) 上死亡打开它; 原地复活花角色自己的元宝, 不够时客户端拒绝,
+    // 复活对话框: Map.txt 有 ReliveCost 的野外地图 (黄巾之乱 101) 上被怪打倒时打开它; 原地复活花角色自己的元宝, 不够时客户端拒绝,
     // 复活点复活 (倒计时完) 回城
     public class ReliveDialogTests
     {
-        // 守城兵在下一次 ping 时击杀主角 (替身服务器 MiscService), 客户端的死亡状态打开复活对话框
-        static ReliveDialog Die(P9Net net)
+        // 不还手: 主角身边的流寇每次 ping 打他一下 (替身服务器 MiscService), 打倒后客户端的死亡状态打开复活对话框
+        static ReliveDialog Die()
         {
             Assert.True(P9Net.Pump(() =>
             {
-                if (net.Session.GuardSn == 0)       // 载入地图 (show_player) 之后: 401 上没有守城兵, 测试放一个
-                {
-                    net.Session.GuardSn = GameServer.LoginService.GuardSn(net.Role);
-                    NetworkManager.last_send_ping = Time.time - 10f;
-                }
+                NetworkManager.last_send_ping = Time.time - 10f;
                 return MainPlayer.Instance.StateDead;
             }));
             DeadManager.OnDead();               // 死亡状态 (ControlState 的 CStateDead.OnInit) 做的
@@ -28,7 +25,8 @@ namespace Tests.P22
             return dialog;
         }
 
-        static P9Net OnTheHookMap()
+        // 野外地图 101 上接任务 1: 它的流寇出现在主角身边
+        static P9Net OnTheFieldMap()
         {
             P10Server.LoadMaps();
             P9Net net = P8Growth.Start();
@@ -36,30 +34,32 @@ namespace Tests.P22
             MiscHelper.Init(new Cross3V3Config());
             net.Role.Ingot = 300;
             GameServer.ItemService.SendIngot(net.Session);
-            GameServer.DungeonService.MoveTo(net.Session, 401, 0, 0);
-            Assert.True(P9Net.Pump(() => World.currentMapRefid == 401 && MainPlayer.Instance.amount == 300));
+            GameServer.DungeonService.MoveTo(net.Session, 101, 0, 0);
+            Assert.True(P9Net.Pump(() => World.currentMapRefid == 101 && MainPlayer.Instance.amount == 300));
             NetworkManager.SetHolding(false);       // 测试里没有场景, 载入地图的收尾走不到放开网络
+            FightTests.AcceptQuestOne(net);
             return net;
         }
 
         [Fact]
-        public void ReliveInPlaceOnTheHookMapSpendsTheMapsIngots()
+        public void ReliveInPlaceOnTheFieldMapSpendsTheMapsIngots()
         {
-            using (P9Net net = OnTheHookMap())
+            using (P9Net net = OnTheFieldMap())
             {
                 try
                 {
-                    ReliveDialog dialog = Die(net);
+                    ReliveDialog dialog = Die();
                     Assert.Equal("花费200元宝原地复活", dialog.Context.text);
                     Assert.True(dialog.SecondButton.activeSelf);
                     dialog.OnHandleFirstButton();
                     Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead && MainPlayer.Instance.amount == 100));
                     Assert.Equal(100, net.Role.Ingot);
-                    Assert.Equal(401, World.currentMapRefid);
+                    Assert.Equal(101, World.currentMapRefid);
                 }
                 finally
                 {
                     MainPlayer.Instance.State = 0;
+                    FightTests.Forget(800100 + net.Role.Sn % 100);
                 }
             }
         }
@@ -67,13 +67,13 @@ namespace Tests.P22
         [Fact]
         public void TooFewIngotsAreRefused_TheTownReliveGoesBackToTheCity()
         {
-            using (P9Net net = OnTheHookMap())
+            using (P9Net net = OnTheFieldMap())
             {
                 try
                 {
                     net.Role.Ingot = 100;
                     GameServer.ItemService.SendIngot(net.Session);
-                    ReliveDialog dialog = Die(net);
+                    ReliveDialog dialog = Die();
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 100));
                     dialog.OnHandleFirstButton();
                     Assert.True(P9Net.Pump(() => P9Net.Toast() == "元宝不足"));
@@ -85,6 +85,7 @@ namespace Tests.P22
                 finally
                 {
                     MainPlayer.Instance.State = 0;
+                    FightTests.Forget(800100 + net.Role.Sn % 100);
                 }
             }
         }
