@@ -40,6 +40,7 @@ public static class GameTables
         ("taskmianface", "TaskMianFaceUI"),
         ("npcQuest", "NpcQuestUI"),
         ("GameMessge", "GameMessgeUI"),
+        ("GameMessge/sfobj_", "-"),
         ("CommonMsgBox", "CommonMsgBoxUI"),
         ("ModalDlg1", "ModalDlg1UI"),
         ("NoviceGuide", "NoviceGuideUI"),

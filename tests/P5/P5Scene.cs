@@ -13,6 +13,7 @@ namespace Tests.P5
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             EngineLoop.RegisterPrefabScript("Mianface", "MianFaceUI");
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            EngineLoop.RegisterPrefabScript("GameMessge/sfobj_", "-");          // 跑马灯：预制体里藏着，有系统消息才显示
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
             EngineLoop.RegisterPrefabScript("NoviceGuide", "NoviceGuideUI");
         }
