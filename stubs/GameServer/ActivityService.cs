@@ -1,15 +1,17 @@
 // Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
 // A role entering the world gets FixScheduled: each activity of data/res/resource/Activity.txt that has a server
 // schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
-// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes); activities without one stay as the table has them.
+// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes; the server's --open activity from now); activities
+// without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
-// equipval (the bag holds equipment, Item.txt IK1 0, of at least each quality of value[]): its items go into the bag
+// equipval (worn and bag equipment, Item.txt IK1 0, each piece by its own quality, reach each quality of value[]): its items go into the bag
 // (C2SItem add or count), the activity's entry is used up (Misc set_enter: activity 50 / 51, count 1) and the answer
 // carries the claimed tiers (LimitTimeCommon result: bit i = tier i claimed).
 // Nothing to claim: GameMessage 1311 (next tier not reached) or 1315 (all claimed); no room in the bag: 1306.
 // Entering the activity maps (world boss 7, guild dungeon 31, bloody battle 11: the map of the game config world_boss,
-// group_dungeon_config, bloody_battle by level) counts the day's entries; refused: no guild (1029), level (718), count (717).
+// group_dungeon_config, bloody_battle by level; palace treasure 15: PalaceTreasureService) counts the day's entries; refused:
+// no guild (1029), level (718), outside the open time sent at world entry (801), count (717).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +28,8 @@ namespace GameServer
         readonly Dictionary<int, int[]> items_ = new Dictionary<int, int[]>();                 // Item.txt: refid -> {品质, IK1}
         JsonElement tiers_;                                                                     // tl_common_config
         readonly Dictionary<Role, Dictionary<string, int>> claimed_ = new Dictionary<Role, Dictionary<string, int>>();
+        readonly Dictionary<Role, Dictionary<int, DateTime[]>> sent_ = new Dictionary<Role, Dictionary<int, DateTime[]>>();   // 发给角色的活动时间: 活动ID -> {开始, 结束}
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, ActivityService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, ActivityService>();
         // tl_common_config 的节 -> 热门活动ID
         static readonly Dictionary<string, int> ids_ = new Dictionary<string, int> { { "levelup", 50 }, { "equipval", 51 }, { "fightval", 49 },
             { "horse", 48 }, { "soullevelup", 43 }, { "skybook", 58 }, { "starpoint", 59 }, { "wingfeedback", 60 } };
@@ -35,6 +39,7 @@ namespace GameServer
         public ActivityService(Server server)
         {
             server_ = server;
+            of_.Add(server, this);
             server.Register(ProtoID.C2SActivity, OnActivity);
             server.EnteredWorld += SendActivities;
             activities_.AddRange(Server.ReadTable("res/resource/Activity.txt"));
@@ -50,6 +55,7 @@ namespace GameServer
             DateTime now = DateTime.Now;
             IntPtr fix = Proto.FixScheduled.Create();
             List<string> open = new List<string>();
+            sent_[session.Role] = new Dictionary<int, DateTime[]>();
             foreach (Dictionary<string, string> row in activities_)
             {
                 string v;
@@ -62,7 +68,7 @@ namespace GameServer
                 }
                 else if (row.TryGetValue("StartIn", out v) && v.Length > 0)
                 {
-                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(int.Parse(v));
+                    b = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(row["ID"] == server_.OpenActivity.ToString() ? 0 : int.Parse(v));
                     e = b.AddMinutes(int.Parse(row["Minutes"]));
                     if (b < now.Date)
                         b = now.Date;                           // 今天的时段, 不跨过午夜
@@ -72,6 +78,7 @@ namespace GameServer
                 else
                     continue;
                 IntPtr a = Proto.FixScheduled.add_activity(fix);
+                sent_[session.Role][int.Parse(row["ID"])] = new[] { b, e };
                 Proto.FixScheduled.Fix.set_id(a, int.Parse(row["ID"]));
                 Proto.FixScheduled.Fix.set_begin_month(a, dated ? b.Month : -1);
                 Proto.FixScheduled.Fix.set_begin_day(a, dated ? b.Day : -1);
@@ -91,6 +98,13 @@ namespace GameServer
             // 星位、羽翼的到达和已领的档 (真服务器在登录的 ExtData 里带)
             SendTiers(session, "starpoint", StarPoint, Flag(session.Role, "starpoint"));
             SendTiers(session, "wingfeedback", WingFeedBack, Flag(session.Role, "wingfeedback"));
+        }
+
+        // 活动 id 在发给角色的时段里 (进世界时算的)
+        internal bool IsOpen(Session session, int id)
+        {
+            DateTime[] t;
+            return sent_.ContainsKey(session.Role) && sent_[session.Role].TryGetValue(id, out t) && t[0] <= DateTime.Now && DateTime.Now < t[1];
         }
 
         void OnActivity(Session session, IntPtr msg)
@@ -149,13 +163,7 @@ namespace GameServer
         // 排行的奖励: 角色在排行榜 (RankService) 上的名次那一项 (配置 key 的 list[名次-1].items), 名次之外没有 (default)
         JsonElement RankAward(Session session, Proto.RankInfo.Type type, string key, string list, string items)
         {
-            int rank = 0;
-            foreach (Role r in RankService.AllRoles(server_).OrderByDescending(r => RankService.Value(r, type)).ThenBy(r => r.Sn))
-            {
-                rank++;
-                if (r == session.Role)
-                    break;
-            }
+            int rank = RankService.Ranked(server_, type).IndexOf(session.Role) + 1;
             JsonElement awards = DailyAwardService.Config(key).GetProperty(list);
             return rank <= awards.GetArrayLength() ? awards[rank - 1].GetProperty(items) : default(JsonElement);
         }
@@ -180,13 +188,22 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: {1} of role {2}: {3} items into the bag", session.NetId, what, role.Sn, award.Count);
         }
 
-        // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11): 每天 Activity.txt FreeEnterCount 次 (0: 不限);
+        internal static ActivityService Of(Server server)
+        {
+            ActivityService a;
+            return of_.TryGetValue(server, out a) ? a : null;
+        }
+
+        // 活动地图的进入 (世界BOSS 7, 帮会副本 31, 血战到底 11, 皇宫夺宝 15: PalaceTreasureService): 发给角色的时间之外不开 (801), 每天 Activity.txt FreeEnterCount 次 (0: 不限);
         // code: 规则的拒绝 (没有帮会, 等级不够). 进入: 次数 (Misc set_enter), 角色到活动的地图; 离开回原处 (DungeonService)
-        void EnterMap(Session session, int id, int map, int code)
+        internal void EnterMap(Session session, int id, int map, int code)
         {
             Role role = session.Role;
             int free = int.Parse(activities_.Find(r => r["ID"] == id.ToString())["FreeEnterCount"]), entered = role.ActEnterCount.GetValueOrDefault(id);
-            if (code == 0 && free > 0 && entered >= free)
+            DateTime[] open;
+            if (code == 0 && sent_.ContainsKey(role) && sent_[role].TryGetValue(id, out open) && (DateTime.Now < open[0] || DateTime.Now >= open[1]))
+                code = StrDef.ACTIVIT_IS_CLOSEED;
+            else if (code == 0 && free > 0 && entered >= free)
                 code = StrDef.ENTER_COUNT_LIMIT;
             if (code != 0)
             {
@@ -199,7 +216,7 @@ namespace GameServer
             DungeonService.EnterActivityMap(session, map);
         }
 
-        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、背包里各件装备 (Item.txt IK1 0) 的品质;
+        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、身上和背包里各件装备 (Item.txt IK1 0) 的品质;
         // 坐骑、天书、星位替身不记 (没有值, 哪一档都没到)
         List<int> Values(Role role, string kind)
         {
@@ -217,11 +234,14 @@ namespace GameServer
             }
             else if (kind == "equipval")
             {
+                // 身上的和背包里的装备, 各按自己的品质 (EquipService 升过的)
+                foreach (int[] slot in role.Equip)
+                    have.Add(slot[4]);
                 foreach (int[] slot in role.Bag)
                 {
                     int[] item;
                     if (items_.TryGetValue(slot[1], out item) && item[1] == 0)
-                        have.Add(item[0]);
+                        have.Add(slot[4]);
                 }
             }
             return have;

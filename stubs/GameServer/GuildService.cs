@@ -5,7 +5,7 @@
 // then the role leads the new guild: SyncEvent group (sn, name, post), group_info (members), enter success; a kept role
 // in no guild then applies to join it (requestsync_info). request_list lists the applicants; request_result accepts one
 // (GroupSync add_member) or refuses it; both only for the leader and a vice leader (GROUP_NOT_PERMISSION).
-// A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is
+// A guild task (Quest.txt TaskType 4, accepted and counted by QuestService) is, by a member,
 // submitted once its kills are done (SubmitQuestResult otherwise), or completed at once (CompleteGroup, accepted or not) for
 // the game config group_quest_config's CompleteAmount ingots (short: GameMessage 719); once a day. Either way its Quest.txt
 // awards are paid (QuestService.GiveAwards). The guild activities
@@ -17,8 +17,8 @@
 // (groupConfig's LevelupMoney of its level; the top level GROUP_IS_MAX_LEVEL, short GROUP_QUEST_FAIL_MONEY), kicks a lower
 // post; the leader appoints a post or hands on the lead (Leader), sets the notice (empty: INVALID_PARAMETER). Silver
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
-// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The stand-in runs no
-// territory battle: no guild holds a territory, the territory info names none and its award is GROUP_TERR_HASNT_TERRITORY.
+// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The territory tab and
+// battle: TerritoryService.
 // The leader renames the guild with a guild rename card
 // (C2SChangeGroupName; Item.txt IK3 33): a taken name is refused (GROUP_NAME_REPEAT), the card is used up.
 using System;
@@ -39,7 +39,7 @@ namespace GameServer
         const int PROP_MONEY = 5;                // Proto.PropertyType
         const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
-        class Guild
+        internal class Guild
         {
             public int Sn;
             public string Name, Notice;
@@ -52,18 +52,26 @@ namespace GameServer
 
         readonly Server server_;
         readonly List<Guild> guilds_ = new List<Guild>();
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService> of_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Server, GuildService>();
         int createLevel_ = 1;
         int lastSn_ = 100;                                      // 帮会 sn (解散的不再用)
-        readonly HashSet<Role> done_ = new HashSet<Role>();     // 今天交过帮会任务的角色
+        internal static readonly HashSet<Role> Done = new HashSet<Role>();     // 今天交过帮会任务的角色 (QuestService 不再让接)
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
 
+        // 帮会 name 的帮主的名字 (领地战: TerritoryService)
+        internal static string LeaderOf(Server server, string name)
+        {
+            Guild guild = Guilds(server).Find(g => g.Name == name);
+            return guild != null ? guild.Members[0].Name : "";
+        }
+
         public GuildService(Server server)
         {
+            of_.Add(server, this);
             server_ = server;
             server.Register(ProtoID.Group, OnGroup);
             server.Register(ProtoID.C2SQuest, OnQuestSubmit);
-            server.Register(ProtoID.C2SActivity, OnTerritory);
             server.Register(ProtoID.C2SChangeGroupName, OnChangeName);
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
@@ -73,9 +81,18 @@ namespace GameServer
             {
                 string[] cols = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 Role leader = cols.Length > 5 ? server.Online.Find(r => r.Name == cols[1]) : null;
-                if (leader != null)
-                    guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
+                if (leader == null)
+                    continue;
+                guilds_.Add(new Guild { Sn = ++lastSn_, Name = cols[5], Notice = cols[5], Members = { leader } });
+                leader.Group = cols[5];         // 排行榜 (RankService) 上也是这个帮会
             }
+        }
+
+        // 替身服务器的帮会 (帮会排行: RankService)
+        internal static List<Guild> Guilds(Server server)
+        {
+            GuildService g;
+            return of_.TryGetValue(server, out g) ? g.guilds_ : new List<Guild>();
         }
 
         // 帮会任务 (Quest.txt TaskType 4) 的交付: 接取与杀怪进度归 QuestService; 杀够了就完成, 从已接任务里拿掉
@@ -88,13 +105,15 @@ namespace GameServer
             if (!QuestService.IsGuildQuest(questId))
                 return;                                 // 其他任务在 NPC 那里交 (QuestService)
             int[] cond;
-            int error = !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
+            int error = GuildOf(session.Role) == null ? (int)SubmitQuestResult.HasGroup
+                      : Done.Contains(session.Role) ? (int)SubmitQuestResult.CanNotNow
+                      : !session.Role.Quests.TryGetValue(questId, out cond) ? (int)SubmitQuestResult.QuestNotAccept
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete : 0;
             if (action == (int)Proto.C2SQuest.Action.CompleteGroup)
             {
                 // 立即完成: 接没接都行, 花 group_quest_config 的 CompleteAmount 元宝; 元宝不够 GameMessage, 不在帮会或已完成则不理
                 int cost = DailyAwardService.Config("group_quest_config").GetProperty("CompleteAmount").GetInt32();
-                if (GuildOf(session.Role) == null || done_.Contains(session.Role))
+                if (GuildOf(session.Role) == null || Done.Contains(session.Role))
                     return;
                 if (session.Role.Ingot < cost)
                 {
@@ -109,7 +128,7 @@ namespace GameServer
             if (error == 0)
             {
                 session.Role.Quests.Remove(questId);
-                done_.Add(session.Role);
+                Done.Add(session.Role);
             }
             IntPtr answer = Proto.C2SQuest.Create();
             Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
@@ -121,23 +140,6 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: submit quest {1}: error {2}", session.NetId, questId, error);
             if (error == 0)
                 QuestService.GiveAwards(session, questId);
-        }
-
-        // 领地页 (C2SActivity group_territory): 领地信息 (没有最强帮会), 领地奖励 (帮会没有领地)
-        void OnTerritory(Session session, IntPtr msg)
-        {
-            if (session.Role == null || !Proto.C2SActivity.has_group_territory(msg))
-                return;
-            IntPtr territory = Proto.C2SActivity.get_group_territory(msg);
-            if (Proto.C2SActivity.GroupTerritory.has_award_req(territory))
-                DailyAwardService.Tell(session, StrDef.GROUP_TERR_HASNT_TERRITORY, "territory award");
-            if (!Proto.C2SActivity.GroupTerritory.has_terrs_info_req(territory))
-                return;
-            IntPtr answer = Proto.C2SActivity.Create();
-            Proto.C2SActivity.GroupTerritory.get_terrs_info_resp(Proto.C2SActivity.get_group_territory(answer));
-            session.Send(ProtoID.C2SActivity, answer);
-            Proto.C2SActivity.Free(answer);
-            Console.WriteLine("GameServer: session {0}: territory info: no guild holds a territory", session.NetId);
         }
 
         Guild GuildOf(Role role)
