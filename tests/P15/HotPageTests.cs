@@ -74,6 +74,7 @@ namespace Tests.P15
             {
                 server.Role.Ingot = 300;
                 server.Server.OnEnteredWorld(server.Session);
+                ItemService.OnEnterWorld(server.Session);       // 进入地图时的元宝数 (LoginService 发)
                 Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetStoreRef(8) != null && MainPlayer.Instance.amount == 300));
                 MainPlayer.Instance.BuyStoreItem(7);
                 MainPlayer.Instance.BuyStoreItem(8);
