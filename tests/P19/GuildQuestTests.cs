@@ -14,6 +14,7 @@ namespace Tests.P19
         {
             using (P9Net net = new P9Net())
             {
+                MainPlayer.Instance.Level = 1;                              // 角色数据里的等级 (帮会任务要 1 级)
                 GuildActivityTests.EnterWithGuild(net);
                 object done = typeof(MainPlayer).GetField("completedQuestList_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(MainPlayer.Instance);
                 done.GetType().GetMethod("Clear").Invoke(done, null);     // 别的测试可能交过帮会任务
