@@ -153,7 +153,6 @@ namespace GameServer
                 role.Souls.Add(new[] { 2, 1, -1 });
                 role.Deploys.Add(new[] { 0, 1, 0 });
                 MiniGameService.OpenFunctions(role);
-                SoulService.OpenFunctions(role);
                 WingService.OpenFunctions(role);
                 PulseService.OpenFunction(role, 146);                   // 灵脉 (FuncOpenDefine.Func_Spiritual)
                 PulseService.OpenFunction(role, GodWeaponService.FUNC_WEAPON);   // 神兵

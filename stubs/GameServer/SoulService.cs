@@ -1,5 +1,5 @@
 // Stand-in for the game server: the role's souls. They go out in the role's DBPlayer (soul array, the open soul deploy
-// positions, the soul functions opened: FuncOpenDefine 104-106). Deploying a soul into an open position (Misc
+// positions; the soul functions 104-106 open at a quest's hand-in: GuideService). Deploying a soul into an open position (Misc
 // deploy_soul) binds it there (set_soul); infusing a position (spirit_deploy) spends SoulDeploy.txt's CostMoney for its
 // AddSpirit, a position whose spirit reaches NextLevelSpirit goes up a level (set_deploy); a soul's level-up
 // (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level
@@ -14,7 +14,6 @@ namespace GameServer
 {
     class SoulService
     {
-        static readonly int[] SoulFuncs = { 104, 105, 106 };     // 战魂、战魂培养、战魂炼阵 (客户端 FuncOpenDefine)
 
         const int PROP_MONEY = 5;
         static readonly Dictionary<string, int[]> deployRows_ = new Dictionary<string, int[]>();   // SoulDeploy.txt: "位置,等级" -> {CostMoney, AddSpirit, NextLevelSpirit}
@@ -83,17 +82,6 @@ namespace GameServer
                 Proto.Deploy.set_pos(d, pos[0]);
                 Proto.Deploy.set_level(d, pos[1]);
                 Proto.Deploy.set_spirit(d, pos[2]);
-            }
-        }
-
-        // 新角色开着战魂功能 (引导标记, 同 MiniGameService.OpenFunctions)
-        internal static void OpenFunctions(Role role)
-        {
-            foreach (int f in SoulFuncs)
-            {
-                while (role.GuideFlags.Count <= f / 32)
-                    role.GuideFlags.Add(0);
-                role.GuideFlags[f / 32] |= 1 << (f % 32);
             }
         }
 
