@@ -24,7 +24,6 @@ namespace GameServer
     {
         const int ACT_MELEE = 68, MELEE = 18, WAR = 17;          // 活动ID; C2SCountry 的 subid
         const int FIGHTER = 20200, FIGHTER_SN = 720000, WAR_SN = 730000, MODEL = 20002;   // 敌人用流寇的模型 (res/role/20002.role)
-        const int STATE_DEAD = 0x0020, RELIVE_IN = 1;            // 客户端 StateFlag.STATE_DEAD; E_ReliveMode.E_Relive_IN
         const int WAR_SECONDS = 30 * 60;
 
         readonly Dictionary<int, string> names_ = new Dictionary<int, string>();            // Role.txt
