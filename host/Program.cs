@@ -18,13 +18,40 @@
 //   call TYPE.METHOD N     the same with one int argument (call ActivityUIOpener.GotoActivityByID 5: an activity list entry)
 //   print PATH             print whether the GameObject at PATH is shown and the texts of the labels shown in it
 //   show PATH              print the text and color of the UILabel at PATH (what the window shows there)
-// type/click/send wait up to 300 frames for PATH to exist (and be active).
+//   wait text TEXT         run frames until the log holds TEXT after what the last `wait text` saw
+//   wait shown PATH        run frames until the GameObject at PATH is shown
+// type/click/send wait up to 300 frames for PATH to exist (and be active); wait text/shown up to 3000 frames.
 using UnityEngine;
 using UnityEngine.StandIn;
 
 static class Program
 {
-    const int PathWaitFrames = 300;
+    const int PathWaitFrames = 300, TextWaitFrames = 3000;
+
+    // The log as the steps read it: what is printed goes on to standard output and is kept for `wait text`.
+    sealed class LogTee : TextWriter
+    {
+        readonly TextWriter out_;
+        readonly System.Text.StringBuilder seen_ = new System.Text.StringBuilder();
+        public LogTee(TextWriter o) { out_ = o; }
+        public override System.Text.Encoding Encoding => out_.Encoding;
+        public override void Write(char c) { lock (seen_) seen_.Append(c); out_.Write(c); }
+        public override void Write(string s) { lock (seen_) seen_.Append(s); out_.Write(s); }
+        public override void Flush() { out_.Flush(); }
+        // TEXT in what was printed since the last text seen; the log before it is dropped
+        public bool See(string text)
+        {
+            lock (seen_)
+            {
+                int at = seen_.ToString().IndexOf(text, StringComparison.Ordinal);
+                if (at < 0)
+                    return false;
+                seen_.Remove(0, at + text.Length);
+                return true;
+            }
+        }
+    }
+    static LogTee log_;
 
     static int Main(string[] args)
     {
@@ -43,6 +70,8 @@ static class Program
             }
         }
 
+        log_ = new LogTee(Console.Out);
+        Console.SetOut(log_);
         GameTables.Register();
 
         Queue<string> steps = new Queue<string>();
@@ -62,10 +91,12 @@ static class Program
             {
                 string step = steps.Peek();
                 int r = RunStep(step, ref waitUntil);
-                if (r == WaitScene || (r == WaitPath && ++pathWait < PathWaitFrames))
+                if (r == WaitScene || (r == WaitPath && ++pathWait < PathWaitFrames) || (r == WaitText && ++pathWait < TextWaitFrames))
                     break;
                 if (r == WaitPath)
                     Console.WriteLine("[host] gave up on step (no such object): " + step);
+                if (r == WaitText)
+                    Console.WriteLine("[host] gave up on step (not seen): " + step);
                 steps.Dequeue();
                 pathWait = 0;
             }
@@ -84,7 +115,7 @@ static class Program
         return 0;
     }
 
-    const int Done = 0, WaitScene = 1, WaitPath = 2;
+    const int Done = 0, WaitScene = 1, WaitPath = 2, WaitText = 3;
 
     // One step: Done, or what it waits for (its scene, its object).
     static int RunStep(string step, ref int waitUntil)
@@ -100,6 +131,13 @@ static class Program
                 }
                 if (p.Length >= 3 && p[1] == "scene")
                     return EngineLoop.LoadedSceneName == p[2] ? Done : WaitScene;
+                if (p.Length >= 3 && p[1] == "text")
+                    return log_.See(p[2]) ? Done : WaitText;
+                if (p.Length >= 3 && p[1] == "shown")
+                {
+                    GameObject go = EngineLoop.FindPath(p[2]);
+                    return go != null && go.activeInHierarchy ? Done : WaitText;
+                }
                 break;
             case "type":
                 if (p.Length >= 2)
