@@ -1,7 +1,8 @@
 // Stand-in for the game server: the offline arena (C2SActivity offline_arena). The arena ranks are the order of roles.txt,
 // the run's roles after them. Info: the role's rank, the three roles ranked just above it as opponents, its fight records,
 // and its pending day reward (property 49). A challenge uses one of the day's free entries of data/res/resource/Activity.txt
-// (none left: GameMessage ENTER_COUNT_LIMIT); the higher fight value wins, and a win swaps the two ranks. Claiming the reward
+// (none left: GameMessage ENTER_COUNT_LIMIT); the higher fight value wins, and a win swaps the two ranks; the fight is answered
+// with the info (the new rank, opponents and records). Claiming the reward
 // puts the day award of the rank into the bag. Top rank: the first ten. The battlefield match (online arena) finds the kept
 // role whose fight value is nearest the player's.
 using System;
@@ -62,11 +63,14 @@ namespace GameServer
             else if (Proto.C2SActivity.OfflineArenaMsg.has_request_top_rank(arena))
                 Send(session, Proto.C2SActivity.OfflineArenaMsg.top_rank, st, ranks_.Take(10));
             else if (Proto.C2SActivity.OfflineArenaMsg.has_request_info(arena))
-            {
-                int rank = RankOf(session.Role);
-                Send(session, Proto.C2SActivity.OfflineArenaMsg.info, st, ranks_.Skip(Math.Max(0, rank - 4)).Take(Math.Min(3, rank - 1)));
-                ItemService.SendProps(session, PROP_ARENA_REWARD, st.Reward);
-            }
+                Info(session, st);
+        }
+
+        void Info(Session session, State st)
+        {
+            int rank = RankOf(session.Role);
+            Send(session, Proto.C2SActivity.OfflineArenaMsg.info, st, ranks_.Skip(Math.Max(0, rank - 4)).Take(Math.Min(3, rank - 1)));
+            ItemService.SendProps(session, PROP_ARENA_REWARD, st.Reward);
         }
 
         void Send(Session session, int subid, State st, IEnumerable<Role> roles)
@@ -123,6 +127,7 @@ namespace GameServer
             st.Records.Add(new object[] { target.Name, win ? rank - other : 0, win, true });
             Console.WriteLine("GameServer: session {0}: offline arena: {1} (fight {2}) challenges {3} (rank {4}, fight {5}): {6}, rank {7}",
                 session.NetId, session.Role.Name, session.Role.Fight, target.Name, other, target.Fight, win ? "win" : "lose", RankOf(session.Role));
+            Info(session, st);
         }
 
         void Reward(Session session, State st)

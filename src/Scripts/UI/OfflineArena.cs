@@ -52,6 +52,13 @@ public class OfflineArena : MonoBehaviour, IUIEntry
 
     public static void OpenOfflineArenaView()
     {
+        // 窗口开着时 (挑战的回应) 不再走 OnEnable: 名次、对手和记录就地刷新
+        if (instance_ != null && instance_.gameObject.activeInHierarchy)
+        {
+            instance_.SetSelfInfo();
+            instance_.SetMatchInfo();
+            instance_.UpdateRecords();
+        }
         WindowControl.ShowWindowWithCheckCoExist((int)WindowID.WindowID_OfflineArena, true, true, true);
     }
 
