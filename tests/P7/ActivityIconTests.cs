@@ -14,6 +14,9 @@ namespace Tests.P7
         static ActivityIconTests()
         {
             EngineLoop.AddScriptAssembly(typeof(HotActivityIcon).Assembly);
+            // 奖励折叠按钮的数字在它自己的角标里 (主界面 prefab 的 CountMark): 没数时藏起的是角标, 不是按钮
+            EngineLoop.RegisterPrefabScript("TotalClientReWardIcon/CountMark/Countlabel", "UILabel");
+            EngineLoop.RegisterPrefabScript("TotalClientReWardIcon/Countlabel", "@CountMark/Countlabel");
         }
 
         // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它), 从一个空场景开始
