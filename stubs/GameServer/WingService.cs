@@ -2,6 +2,7 @@
 // window asks for its ext data (UpdateExtData subid 1: the role's wing). A star-up (star_request) spends
 // data/gameconfig/wing_config.json's starConfig money of the current star and adds a star (star_info_update); an
 // advance (advance_request) takes the advanceConfig items of the current level from the bag (advance_info_update).
+// Showing / hiding the wing (equip_wing / unequip_wing) sends the role's wing look (its advance level) and wing state.
 using System;
 using System.Text.Json;
 
@@ -12,6 +13,8 @@ namespace GameServer
         const int FUNC_WING = 138;               // 客户端 FuncOpenDefine.Func_Wing
         const int EXT_WING = 1;                  // 客户端 EMExtType.MET_WING
         const int PROP_MONEY = 5;
+        const int PROP_PLAYER_WING_STATE = 56;
+        const int PROP_WING_APPRID = 68;
 
         public WingService(Server server)
         {
@@ -73,6 +76,13 @@ namespace GameServer
             if (Proto.C2SWing.has_advance_request(msg))
             {
                 Advance(session);
+                return;
+            }
+            if (Proto.C2SWing.has_equip_wing(msg) || Proto.C2SWing.has_unequip_wing(msg))
+            {
+                int shown = Proto.C2SWing.has_equip_wing(msg) ? 1 : 0;
+                ItemService.SendProps(session, PROP_WING_APPRID, role.WingAdvance, PROP_PLAYER_WING_STATE, shown);
+                Console.WriteLine("GameServer: session {0}: wing {1} shown {2}", session.NetId, role.WingAdvance, shown == 1);
                 return;
             }
             if (!Proto.C2SWing.has_star_request(msg))

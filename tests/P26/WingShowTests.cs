@@ -1,0 +1,37 @@
+using System.IO;
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P26
+{
+    // 羽翼分页的显示翅膀按钮 (WingRest): 服务器发角色的翅膀外观 (进阶的阶) 和翅膀状态, 按钮文字随之变; 再按隐藏
+    [Collection("P9")]
+    public class WingShowTests
+    {
+        [Fact]
+        public void WingButton_ShowsTheWing_ASecondPressHidesIt()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
+                Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
+                MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
+                MainPlayer.Instance.IsWingState = false;
+                net.Role.WingAdvance = 2;
+                WingUI.OpenWingUI();
+                Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
+                WingUI ui = P9Net.Find<WingUI>();
+
+                ui.SendMessage("WingRest");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsWingState));
+                Assert.Equal(2, MainPlayer.Instance.wing_apprid);
+                Assert.Equal("隐藏翅膀", ui.OnWingLabel.text);
+
+                ui.SendMessage("WingRest");
+                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsWingState));
+                Assert.Equal("显示翅膀", ui.OnWingLabel.text);
+            }
+        }
+    }
+}
