@@ -71,6 +71,7 @@ public static class GameTables
         ("InterActive/mailWnd_", "MailController"),
         ("MagicWeapon", "MagicWeaponView"),
         ("SpiritualPulseUI", "SpiritualPulseView"),
+        ("SpiritualPulseUI/LevelUpMoneyLabel", "@LevelUpMoney/LevelUpMoneyLabel"),    // 洗髓的元宝数在它的一块里 (满品质时藏起那块)
         ("HotActivity", "HotContainer"),
         ("HotActivity/awardButton", "UIButtonMessage"),
         ("HotActivity/awardButton/target", "@"),
