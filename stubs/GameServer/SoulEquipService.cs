@@ -1,6 +1,8 @@
 // Stand-in for the game server: soul equipment (ProtoID.C2SItem soul_item_equip / soul_item_unequip) by
 // data/gameconfig/soul_equip_config.json: the item's IK3 gives its place (EquipIK3), an exclusive item (ExclusiveItemIds)
 // fits only its soul (ExclusiveSoulIds). A new role's 青龙 and 白虎 wear 青龙兵书 and 白虎兵书 (in the souls of its role data).
+// A worn piece's stars (ProtoID.Equip soul_equip_stars_request) go up for LevelUpCost's item and silver at its stars, up to
+// the item's MaxStar and the soul's level; a recast (soul_equip_recast_request) takes the piece and gives RecastBack's.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -9,11 +11,13 @@ namespace GameServer
 {
     class SoulEquipService
     {
+        const int PROP_MONEY = 5;
         static readonly Dictionary<int[], int[][]> equips_ = new Dictionary<int[], int[][]>();   // 战魂 -> 3 个位置的物品
 
         public SoulEquipService(Server server)
         {
             server.Register(ProtoID.C2SItem, OnItem);
+            server.Register(ProtoID.Equip, OnEquip);
         }
 
         internal static void Give(Role role)
@@ -96,6 +100,55 @@ namespace GameServer
             Proto.C2SItem.Free(answer);
             Console.WriteLine("GameServer: session {0}: soul {1} {2} item {3} at place {4} (bag slot {5})", session.NetId, soul[0],
                 equip ? "equips" : "takes off", (item ?? old)[1], pos, slot);
+        }
+
+        void OnEquip(Session session, IntPtr msg)
+        {
+            Role role = session.Role;
+            bool stars = Proto.Equip.has_soul_equip_stars_request(msg);
+            if (role == null || !stars && !Proto.Equip.has_soul_equip_recast_request(msg))
+                return;
+            IntPtr req = stars ? Proto.Equip.get_soul_equip_stars_request(msg) : Proto.Equip.get_soul_equip_recast_request(msg);
+            int pos = Proto.Equip.SoulEquipRequest.get_equip_pos(req), si = Proto.Equip.SoulEquipRequest.get_soul_index(req);
+            int[] soul = si >= 0 && si < role.Souls.Count ? role.Souls[si] : null;
+            int[] item = soul != null && pos >= 0 && pos < 3 ? Equips(soul)[pos] : null;
+            JsonElement table = DailyAwardService.Config("soul_equip_config").GetProperty(stars ? "LevelUpCost" : "RecastBack");
+            JsonElement c = item != null && item[3] < table.GetArrayLength() ? table[item[3]] : default;
+            int id = c.ValueKind == JsonValueKind.Object ? c.GetProperty("ItemId").GetInt32() : 0;
+            int count = id != 0 ? c.GetProperty("ItemCount").GetInt32() : 0, money = id != 0 ? c.GetProperty("money").GetInt32() : 0;
+            int[] cost = stars ? role.Bag.Find(it => it[1] == id && it[2] >= count) : null;
+            if (id == 0 || stars && (cost == null || role.Money < money || item[3] >= int.Parse(ItemService.Items[item[1]]["MaxStar"]) || item[3] >= soul[1]))
+            {
+                Console.WriteLine("GameServer: session {0}: soul {1} place {2} {3} refused", session.NetId, si, pos, stars ? "star up" : "recast");
+                return;
+            }
+            IntPtr answer = Proto.Equip.Create();
+            if (stars)
+            {
+                ItemService.Take(session, cost, count);
+                role.Money -= money;
+                item[3]++;
+                Proto.Equip.set_subid(answer, Proto.Equip.SUB_EQUIP_GRAVE);
+                IntPtr r = Proto.Equip.get_soul_equip_stars_result(answer);
+                Proto.Equip.SoulEquipEnchanceResult.set_equip_pos(r, pos);
+                Proto.Equip.SoulEquipEnchanceResult.set_soul_index(r, si);
+                Proto.Equip.SoulEquipEnchanceResult.set_equip_star(r, item[3]);
+            }
+            else
+            {
+                Equips(soul)[pos] = null;
+                role.Money += money;
+                ItemService.GiveItem(session, id, count);
+                Proto.Equip.set_subid(answer, Proto.Equip.SUB_EQUIP_REMOVE_GRAVE);
+                IntPtr r = Proto.Equip.get_soul_equip_remove(answer);
+                Proto.Equip.SoulEquipRemove.set_equip_pos(r, pos);
+                Proto.Equip.SoulEquipRemove.set_soul_index(r, si);
+            }
+            ItemService.SendProps(session, PROP_MONEY, role.Money);
+            session.Send(ProtoID.Equip, answer);
+            Proto.Equip.Free(answer);
+            Console.WriteLine("GameServer: session {0}: soul {1} item {2} at place {3} {4} item {5} x{6} and {7} silver, silver left {8}", session.NetId,
+                soul[0], item[1], pos, stars ? "up to star " + item[3] + " for" : "recast into", id, count, money, role.Money);
         }
     }
 }
