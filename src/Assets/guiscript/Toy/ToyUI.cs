@@ -37,6 +37,12 @@ public class ToyUI : MonoBehaviour
         feedWindow.setInfo(CurrentToy);
     }
 
+    // 培养页技能格的培养: 当前宠物第 index 个技能的喂养窗口
+    public void openFeedSkillWindow(int index)
+    {
+        feedWindow.setInfo(CurrentToy.skils[index]);
+    }
+
     public void closeFeedWindow()
     {
         feedWindow.gameObject.SetActive(false);
