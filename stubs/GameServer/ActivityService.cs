@@ -216,8 +216,8 @@ namespace GameServer
             DungeonService.EnterActivityMap(session, map);
         }
 
-        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、身上和背包里各件装备 (Item.txt IK1 0) 的品质;
-        // 坐骑、天书、星位替身不记 (没有值, 哪一档都没到)
+        // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、身上和背包里各件装备 (Item.txt IK1 0) 的品质、各本天书的等级;
+        // 坐骑、星位替身不记 (没有值, 哪一档都没到)
         List<int> Values(Role role, string kind)
         {
             List<int> have = new List<int>();
@@ -227,6 +227,8 @@ namespace GameServer
                 have.Add(role.Fight);
             else if (kind == "wingfeedback")
                 have.Add(role.WingAdvance);
+            else if (kind == "skybook")
+                have.AddRange(SkyBookService.Levels(role));
             else if (kind == "soullevelup")
             {
                 foreach (int[] soul in role.Souls)

@@ -63,6 +63,7 @@ namespace GameServer
             new PulseService(this);
             new GodWeaponService(this);
             new SoulEquipService(this);
+            new SkyBookService(this);
             new TeamService(this);
             new GuildService(this);
             new CountryService(this);
