@@ -213,7 +213,7 @@ namespace GameServer
             role.ActEnterCount[id] = entered + 1;
             DungeonService.SendEntered(session, id, entered + 1, 1);
             Console.WriteLine("GameServer: session {0}: role {1} enters activity {2} ({3}/{4} entries): map {5}", session.NetId, role.Sn, id, entered + 1, free, map);
-            DungeonService.EnterActivityMap(session, map);
+            DungeonService.EnterActivityMap(session, map, true);
         }
 
         // 角色在这一类上的值: 等级、战斗力、羽翼的阶、各战魂的等级、身上和背包里各件装备 (Item.txt IK1 0) 的品质;

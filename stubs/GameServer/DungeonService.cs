@@ -39,7 +39,7 @@ namespace GameServer
             public Dictionary<int, DateTime> WipeEnd = new Dictionary<int, DateTime>();
         }
 
-        readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
+        static readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Role, State> states_ = new System.Runtime.CompilerServices.ConditionalWeakTable<Role, State>();
         readonly List<int> story_ = new List<int>();     // 剧情副本依次, 和它们的编号 (章节 << 16 | 节点)
         readonly List<int> codes_ = new List<int>();
@@ -112,7 +112,7 @@ namespace GameServer
             return states_.GetValue(session.Role, r => new State());
         }
 
-        int Col(int map, string col)
+        static int Col(int map, string col)
         {
             string v;
             return maps_.ContainsKey(map) && maps_[map].TryGetValue(col, out v) && v.Length > 0 ? int.Parse(v) : 0;
@@ -262,7 +262,9 @@ namespace GameServer
             role.Map = map;
             role.X = x;
             role.Y = y;
-            FightService.Of(session).Clear();           // 旧地图上的怪不在了
+            foreach (int sn in FightService.Of(session).Keys)
+                Leave(session, sn);                     // 旧地图上的怪不在了 (野外BOSS、剩下的副本怪)
+            FightService.Of(session).Clear();
             IntPtr world = Proto.World.Create();
             Proto.World.set_subid(world, 2);
             IntPtr done = Proto.World.get_add_done(world);
@@ -277,12 +279,13 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: role {1} enters map {2}", session.NetId, role.Sn, map);
         }
 
-        // 活动的地图 (ActivityService: 世界BOSS、帮会副本、血战到底): 没有副本的怪; 离开 (World exit_dungeon) 回到原处
-        internal static void EnterActivityMap(Session session, int map)
+        // 活动的地图 (ActivityService: 世界BOSS、帮会副本、血战到底): fight 时地图表 Monster 列的怪出现, 同副本打完结算 (帮会副本、血战到底),
+        // 别的没有副本的怪 (世界BOSS: BossService); 离开 (World exit_dungeon) 回到原处
+        internal static void EnterActivityMap(Session session, int map, bool fight = false)
         {
             State st = Of(session);
             st.Map = map;
-            st.Left = 0;
+            st.Left = fight && Col(map, "Monster") != 0 ? MONSTERS : 0;
             st.Back = new[] { session.Role.Map, (int)session.Role.X, (int)session.Role.Y };
             QuestService.OnMapChange(session, false);
             MoveTo(session, map, 0, 0);
@@ -469,8 +472,8 @@ namespace GameServer
             }
         }
 
-        // 副本完成 (World dungeon_finished) 和结算 (dungeon_result: 经验、银两); 领地战也用 (TerritoryService)
-        internal static void SendResult(Session session, int exp, int money)
+        // 副本完成 (World dungeon_finished) 和结算 (dungeon_result: 经验、银两, 物品); 领地战、世界BOSS也用 (TerritoryService, BossService)
+        internal static void SendResult(Session session, int exp, int money, int item = 0, int count = 0)
         {
             IntPtr w = Proto.World.Create();
             Proto.World.set_subid(w, 6);
@@ -482,6 +485,11 @@ namespace GameServer
             Proto.World.DungeonResult.set_result(r, 1);
             Proto.World.DungeonResult.set_exp(r, exp);
             Proto.World.DungeonResult.set_money(r, money);
+            if (item != 0)
+            {
+                Proto.World.DungeonResult.add_item_ref(r, item);
+                Proto.World.DungeonResult.add_item_count(r, count);
+            }
             session.Send(ProtoID.World, w);
             Proto.World.Free(w);
         }

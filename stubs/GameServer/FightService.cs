@@ -23,6 +23,7 @@ namespace GameServer
             public int Refid, Hp, MaxHp;
             public float X, Y;
             public Action<Session> Dead;             // 倒下后 (放它的服务)
+            public Action<Session, int> Hurt;        // 每一击打掉的血量 (世界BOSS 记各角色的伤害: BossService)
         }
 
         static readonly ConditionalWeakTable<Role, Dictionary<int, Monster>> monsters_ = new ConditionalWeakTable<Role, Dictionary<int, Monster>>();   // 角色的 (重新登录后还在)
@@ -101,6 +102,7 @@ namespace GameServer
 
         void Hit(Session session, int sn, Monster m, int skill, int damage)
         {
+            m.Hurt?.Invoke(session, Math.Min(damage, m.Hp));
             m.Hp = Math.Max(0, m.Hp - damage);
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_HP_CHANGE);

@@ -67,6 +67,7 @@ namespace GameServer
             new GuildService(this);
             new CountryService(this);
             new DungeonService(this);
+            new BossService(this);
             new TerritoryService(this);
             new RoomService(this);
             new GuideService(this);
