@@ -17,7 +17,7 @@ namespace GameServer
     class BossService
     {
         const int FIELD_SN = 730000, BOSS_SN = 740000;    // 不小于 DungeonService 的怪物 sn: 敌方阵营
-        const int APPR = 20006;                           // 用黄巾力士的模型
+        const int APPR = 20001;                           // 用守城兵的模型 (它的包围盒可点选)
 
         readonly Server server_;
         readonly List<Tuple<int, int, float, float>> field_ = new List<Tuple<int, int, float, float>>();   // 野外BOSS: refid, 地图, x, y
