@@ -1,8 +1,10 @@
 // Stand-in for the game server: the player's moves (ProtoID.Move). The role's position is kept (the roles that enter
 // "near" the player are placed from it). While the guard of the map is there, it follows the player: when he stops
 // (a move to where he is) farther than FOLLOW from the guard, the guard walks to NEAR from him (SyncEvent pos Move at
-// GUARD_SPEED; the client walks it there in its own time, the stand-in keeps it there).
+// GUARD_SPEED; the client walks it there in its own time, the stand-in keeps it there). The move's destination is kept
+// too (QuestService's goto check: the client reports only where a move starts and stops).
 using System;
+using System.Collections.Generic;
 
 namespace GameServer
 {
@@ -13,6 +15,8 @@ namespace GameServer
         const float GUARD_SPEED = 3f;            // 守城兵的速度 (米/秒, 同它出现时的 speed)
         const float FOLLOW = 4f;
         const float NEAR = 2f;
+
+        internal static readonly Dictionary<Role, float[]> Dests = new Dictionary<Role, float[]>();   // 角色这次移动的目的地 (任务地点的检查看它)
 
         public MoveService(Server server)
         {
@@ -38,6 +42,7 @@ namespace GameServer
             role.X = Proto.Move.get_cur_x(msg);
             role.Y = Proto.Move.get_cur_y(msg);
             float x = Proto.Move.get_x(msg), y = Proto.Move.get_y(msg);
+            Dests[role] = new[] { x, y };
             Console.WriteLine("GameServer: session {0}: role {1} at ({2:0.0}, {3:0.0}) moves to ({4:0.0}, {5:0.0})", session.NetId, role.Sn, role.X, role.Y, x, y);
 
             float dx = session.GuardX - x, dy = session.GuardY - y;

@@ -6,7 +6,9 @@
 // more). Accept follows the row's MinPlayerLevel and its NPC (the guard: StartNpcTypeId); Submit of a quest killed out at
 // the guard (EndNpcTypeId) takes it off and gives its AwardExp (levels by Role.txt), AwardMoney and AwardItem; a quest not
 // complete is refused (SubmitQuestResult). Cancel drops a held quest. Guild quests (TaskType 4) are accepted by a guild member in
-// the guild window (npc -1), not once handed in that day, and handed in at GuildService.
+// the guild window (npc -1), not once handed in that day, and handed in at GuildService. A quest with a place to go to
+// (column GotoArea: <list><item map_ref X Y radius /></list>) has the condition Goto {map, x, z, radius, status}; the
+// client's CheckGoto completes it (GotoCompleted) when the role's move on that map ends within the radius.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -16,11 +18,13 @@ namespace GameServer
     class QuestService
     {
         const int COND_KILL_MONSTER = 0;         // QuestCompleteConditionType.KillMonster
+        const int COND_GOTO = 2;                 // QuestCompleteConditionType.Goto
         const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
         const int MONSTER_CAMP = 3;              // 任务怪的阵营: 不是玩家的阵营, 主角能打
         const int TASK_GROUP = 4;                // Quest.txt TaskType: 帮会任务 (帮会窗口接交, 不找 NPC; 交付归 GuildService)
 
         static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
+        static readonly Dictionary<int, int[]> gotos_ = new Dictionary<int, int[]>();          // 任务id -> {地图, X, Z, 半径} (Quest.txt GotoArea)
         static readonly Dictionary<int, string[]> roles_ = new Dictionary<int, string[]>();    // Role.txt: refid -> {名字, 等级}
         static readonly Dictionary<int, Dictionary<string, string>> rows_ = new Dictionary<int, Dictionary<string, string>>();   // Quest.txt 的行
 
@@ -44,6 +48,14 @@ namespace GameServer
                         kill[0] = Math.Max(kill[0], int.Parse(item.GetAttribute("count")));
                     }
                 }
+                if (row.TryGetValue("GotoArea", out xml) && xml.Length > 0)
+                {
+                    XmlDocument doc = new XmlDocument();
+                    doc.LoadXml(xml);
+                    XmlElement area = (XmlElement)doc.DocumentElement.SelectSingleNode("item");
+                    gotos_[id] = new[] { int.Parse(area.GetAttribute("map_ref")), int.Parse(area.GetAttribute("X")), int.Parse(area.GetAttribute("Y")), int.Parse(area.GetAttribute("radius")) };
+                    kill[0] = 1;                 // 走到那里算完成 (条件 {1, 0}, CheckGoto 置 1)
+                }
                 kills_[id] = kill.ToArray();
                 rows_[id] = row;
             }
@@ -56,6 +68,11 @@ namespace GameServer
             if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.Cancel)
             {
                 OnCancel(session, Proto.C2SQuest.get_quest_id(msg));
+                return;
+            }
+            if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.CheckGoto)
+            {
+                OnCheckGoto(session, Proto.C2SQuest.get_param1(msg));
                 return;
             }
             if (session.Role != null && Proto.C2SQuest.get_action(msg) == (int)Proto.C2SQuest.Action.Submit)
@@ -184,8 +201,38 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: cancel quest {1}: error {2}", session.NetId, questId, error);
         }
 
+        // 到达任务地点: 客户端走进 Goto 条件的半径时发 CheckGoto (param1: 它的任务序号); 角色在那张地图、这次移动停在那个半径里
+        // (客户端只在起步和停下时报位置: 看移动的目的地) 的已接地点任务完成, 回 GotoCompleted
+        static void OnCheckGoto(Session session, int index)
+        {
+            Role role = session.Role;
+            foreach (KeyValuePair<int, int[]> quest in role.Quests)
+            {
+                int[] area;
+                if (!gotos_.TryGetValue(quest.Key, out area) || quest.Value[1] >= quest.Value[0])
+                    continue;
+                float[] dest;
+                if (!MoveService.Dests.TryGetValue(role, out dest))
+                    dest = new[] { role.X, role.Y };
+                float dx = dest[0] - area[1], dz = dest[1] - area[2];
+                bool there = role.Map == area[0] && dx * dx + dz * dz <= area[3] * area[3];
+                Console.WriteLine("GameServer: session {0}: check goto (quest index {1}): role {2} on map {3} walks to ({4:0.0}, {5:0.0}), quest {6} wants map {7} ({8}, {9}) within {10}: {11}",
+                    session.NetId, index, role.Sn, role.Map, dest[0], dest[1], quest.Key, area[0], area[1], area[2], area[3], there ? "reached" : "not there");
+                if (!there)
+                    continue;
+                quest.Value[1] = 1;
+                IntPtr answer = Proto.C2SQuest.Create();
+                Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.GotoCompleted);
+                Proto.C2SQuest.set_quest_id(answer, quest.Key);
+                session.Send(ProtoID.C2SQuest, answer);
+                Proto.C2SQuest.Free(answer);
+            }
+        }
+
         static void MonsterLeaves(Session session, int questId)
         {
+            if (gotos_.ContainsKey(questId))
+                return;
             IntPtr sync = Proto.Sync.Create();
             Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
             Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), MonsterSn(session, questId));
@@ -198,7 +245,7 @@ namespace GameServer
         static void MonsterEnters(Session session, int questId)
         {
             int[] cond = session.Role.Quests[questId];
-            if (cond[1] >= cond[0])
+            if (cond[1] >= cond[0] || gotos_.ContainsKey(questId))
                 return;
             int refid = cond[2];
             string[] role;
@@ -270,6 +317,16 @@ namespace GameServer
             if (cond[0] <= 0)
                 return;
             IntPtr c = Proto.Quest.add_condition(pcq);
+            int[] area;
+            if (gotos_.TryGetValue(questId, out area))
+            {
+                // Goto 条件: {地图, X, Z, 半径, 状态}
+                Proto.Quest.Condition.set_type(c, COND_GOTO);
+                foreach (int data in area)
+                    Proto.Quest.Condition.add_data(c, data);
+                Proto.Quest.Condition.add_data(c, (int)(cond[1] >= cond[0] ? Quest.Status.Completed : Quest.Status.Unknown));
+                return;
+            }
             Proto.Quest.Condition.set_type(c, COND_KILL_MONSTER);
             string[] role;
             if (roles_.TryGetValue(cond[2], out role))
