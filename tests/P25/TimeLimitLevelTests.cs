@@ -23,6 +23,8 @@ namespace Tests.P25
         // 进入世界时服务器发的背包格数 (领奖前客户端查背包有没有空位)
         static P9Net Start()
         {
+            foreach (AsyncLevelLoader loader in UnityEngine.Object.FindObjectsOfType<AsyncLevelLoader>())
+                UnityEngine.Object.Destroy(loader.gameObject);      // 别的测试没载完的换图: 它的"正在进入场景"会盖住提示
             P9Net net = P8Growth.Start();
             DailyAwardService.EnterWorld(net.Session);
             Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 60));
