@@ -73,7 +73,7 @@ namespace Tests.P4
             ReferenceManager<SkillReference> skills = (ReferenceManager<SkillReference>)GlobalManager("sr_mgr");
             Reload(skills, Data("resource/Skill.txt"));
 
-            Assert.Equal(4, skills.Count);
+            Assert.Equal(6, skills.Count);
             SkillReference sweep = skills.GetReference(1001);
             Assert.Equal("横扫", sweep.Name);
             Assert.Equal(2, sweep.level_effect.Length);
