@@ -117,7 +117,8 @@ namespace GameServer
             int id = c.ValueKind == JsonValueKind.Object ? c.GetProperty("ItemId").GetInt32() : 0;
             int count = id != 0 ? c.GetProperty("ItemCount").GetInt32() : 0, money = id != 0 ? c.GetProperty("money").GetInt32() : 0;
             int[] cost = stars ? role.Bag.Find(it => it[1] == id && it[2] >= count) : null;
-            if (id == 0 || stars && (cost == null || role.Money < money || item[3] >= int.Parse(ItemService.Items[item[1]]["MaxStar"]) || item[3] >= soul[1]))
+            if (id == 0 || stars && (cost == null || role.Money < money || item[3] >= int.Parse(ItemService.Items[item[1]]["MaxStar"]) || item[3] >= soul[1])
+                || !stars && !ItemService.HasRoom(role, new List<int[]> { new[] { id, count } }))
             {
                 Console.WriteLine("GameServer: session {0}: soul {1} place {2} {3} refused", session.NetId, si, pos, stars ? "star up" : "recast");
                 return;
