@@ -39,6 +39,7 @@ namespace GameServer
         public string Group = "";                       // 帮派名
         public Dictionary<int, int> ActEnterCount = new Dictionary<int, int>();  // 活动已进入次数: 活动id -> 次数
         public Dictionary<int, int[]> Quests = new Dictionary<int, int[]>();   // 已接任务: 任务id -> 击杀条件 {需要数, 已击杀数, 怪物refid...}
+        public Dictionary<int, System.DateTime> QuestsDone = new Dictionary<int, System.DateTime>();   // 交过的任务: 任务id -> 交的那天
         public int SkillPoint = 1;                      // 未用的技能点 (共有等级数那么多)
         public Dictionary<int, int> SkillLevels = new Dictionary<int, int>();  // 升过级的技能: refid -> 等级
         public List<int> Titles = new List<int>();      // 拥有的称号

@@ -2,11 +2,13 @@
 // resets are kept on the role (32 a word) and go back to the client in ExtData.guide_flag when the role enters the world
 // again (LoginService), so a second login resumes the guide where it was left. The functions the game config open_system
 // (data/gameconfig/open_system.json, the client's FuncOpenDefine) opens at a quest's hand-in (commit_questid) get their flag
-// when that quest is handed in (QuestService), sent to the client as Misc guide_set.
+// when that quest is handed in (QuestService), sent to the client as Misc guide_set. A new role has the functions open that
+// no quest opens: FuncOpenDefine's DefineFuncOpen gives them no quest (-1) and open_system no hand-in quest.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json;
 
 namespace GameServer
@@ -24,6 +26,17 @@ namespace GameServer
             {
                 opens_.Clear();
                 opens_.AddRange(doc.RootElement.GetProperty("all").EnumerateArray().Select(f => new[] { f.GetProperty("tag").GetInt32(), f.GetProperty("commit_questid").GetInt32() }));
+            }
+        }
+
+        // 新角色: 不由任务开放的功能设上标记
+        internal static void OpenFunctions(Role role)
+        {
+            foreach (FieldInfo f in typeof(FuncOpenDefine).GetFields())
+            {
+                DefineFuncOpenAttribute att = f.GetCustomAttribute<DefineFuncOpenAttribute>();
+                if (att != null && att.QuestID < 0 && !opens_.Any(o => o[0] == (int)f.GetValue(null) && o[1] > 0))
+                    PulseService.OpenFunction(role, (int)f.GetValue(null));
             }
         }
 

@@ -128,6 +128,7 @@ namespace GameServer
             if (error == 0)
             {
                 session.Role.Quests.Remove(questId);
+                session.Role.QuestsDone[questId] = DateTime.Today;
                 Done.Add(session.Role);
             }
             IntPtr answer = Proto.C2SQuest.Create();

@@ -176,22 +176,26 @@ namespace GameServer
             Proto.C2SItem.Free(msg);
         }
 
-        // 背包放得下这些 {refid, 数量}: 可叠的 (Item.txt Count > 1) 叠在已有的格子上, 其余各占一个空格
+        // 背包放得下这些 {refid, 数量}: 可叠的 (Item.txt Count > 1) 叠在已有的格子上或占一个空格, 不可叠的一件占一个空格
         public static bool HasRoom(Role role, List<int[]> items)
         {
             int free = role.BagSize - role.Bag.Count;
             foreach (int[] item in items)
             {
-                if (Col(item[0], "Count") <= 1 || !role.Bag.Exists(s => s[1] == item[0]))
+                if (Col(item[0], "Count") <= 1)
+                    free -= item[1];
+                else if (!role.Bag.Exists(s => s[1] == item[0]))
                     free--;
             }
             return free >= 0;
         }
 
-        // 物品进背包: 可叠的叠到同种物品的格子 (C2SItem 数量), 否则放进第一个空格 (C2SItem add_item); 没有空格返回 false
+        // 物品进背包: 可叠的叠到同种物品的格子 (C2SItem 数量), 否则放进第一个空格 (C2SItem add_item), 不可叠的一件一格; 没有空格返回 false
         public static bool GiveItem(Session session, int refid, int count)
         {
             Role role = session.Role;
+            if (Col(refid, "Count") <= 1 && count > 1)
+                return GiveItem(session, refid, 1) && GiveItem(session, refid, count - 1);
             int[] it = Col(refid, "Count") > 1 ? role.Bag.Find(s => s[1] == refid) : null;
             if (it != null)
             {
@@ -481,7 +485,7 @@ namespace GameServer
                 Console.WriteLine("GameServer: session {0}: {1} {2} x{3} refused", session.NetId, compound ? "compound" : "decompound", id, times);
                 return;
             }
-            if (!HasRoom(role, give))          // 产物放不下: 什么都不扣
+            if (!HasRoom(role, give.ConvertAll(g => new[] { g[0], g[1] * times })))          // 产物放不下: 什么都不扣
             {
                 DailyAwardService.Tell(session, StrDef.PACKSPACE_NOT_ENOUGH, (compound ? "compound " : "decompound ") + id + " x" + times + " refused");
                 return;

@@ -152,10 +152,7 @@ namespace GameServer
                 role.Souls.Add(new[] { 1, 1, -1 });                     // 战魂 青龙、白虎 (Soul.txt), 炼阵位置 0
                 role.Souls.Add(new[] { 2, 1, -1 });
                 role.Deploys.Add(new[] { 0, 1, 0 });
-                MiniGameService.OpenFunctions(role);
-                WingService.OpenFunctions(role);
-                PulseService.OpenFunction(role, 146);                   // 灵脉 (FuncOpenDefine.Func_Spiritual)
-                PulseService.OpenFunction(role, GodWeaponService.FUNC_WEAPON);   // 神兵
+                GuideService.OpenFunctions(role);                       // 不由任务开放的功能
                 SoulEquipService.Give(role);
                 session.Account.Roles.Add(role);
             }
@@ -288,7 +285,7 @@ namespace GameServer
                 Proto.Skill.set_level(skill, role.SkillLevels.TryGetValue(refid, out level) ? level : 1);   // 升过级的技能按它的等级
             }
             ItemService.WriteItems(Proto.DBPlayer.get_equip(player), role.Equip);
-            Proto.DBPlayer.get_quest(player);
+            QuestService.WritePlayer(role, Proto.DBPlayer.get_quest(player));
             IntPtr ext = Proto.DBPlayer.get_ext(player);
             foreach (int refid in role.ShortCuts)
                 ServerProto.ExtData.add_shortcut(ext, refid);
@@ -318,8 +315,7 @@ namespace GameServer
 
         }
 
-        // 客户端载入完地图 (World.show_player): MapObjectConfig.txt 放了守城兵 (Role.txt 20001) 的地图上, 它出现在主角身边; 它在下一次 ping 时离开 (MiscService),
-        // 主角复活时回来 (它是任务 NPC)
+        // 客户端载入完地图 (World.show_player): MapObjectConfig.txt 放了守城兵 (Role.txt 20001) 的地图上, 它出现在主角身边 (它是任务 NPC, 不打人)
         void OnWorld(Session session, IntPtr msg)
         {
             if (!Proto.World.has_show_player(msg) || session.Role == null)
@@ -339,7 +335,7 @@ namespace GameServer
         }
 
         // 守城兵出现在它的位置 (GuardX, GuardY)
-        internal static void GuardEnters(Session session)
+        static void GuardEnters(Session session)
         {
             Role role = session.Role;
             IntPtr sync = Proto.Sync.Create();

@@ -21,15 +21,6 @@ namespace GameServer
             new TreasureService(server);
         }
 
-        // 新角色的引导标记 (ExtData guide_flag, 每个 int 32 位, GuideService 保存): 不要等级和任务的祈福神殿 (功能 150) 对角色开放
-        internal static void OpenFunctions(Role role)
-        {
-            const int FUNC_BLESS_TEMPLE = 150;
-            while (role.GuideFlags.Count <= FUNC_BLESS_TEMPLE / 32)
-                role.GuideFlags.Add(0);
-            role.GuideFlags[FUNC_BLESS_TEMPLE / 32] |= 1 << (FUNC_BLESS_TEMPLE % 32);
-        }
-
         // 花元宝: 够就扣掉并同步给客户端
         internal static bool Spend(Session session, int cost)
         {

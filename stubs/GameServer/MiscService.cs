@@ -1,9 +1,7 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
-// the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
-// (Property: hp 0, state dead) and leaves again. On a field map (Map.txt Type 1) each monster near the living player (FightService)
-// strikes him at a ping for 5 x its Role.txt level (a quarter of its hp); at hp 0 he falls.
-// A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService); the guard, the
-// quests' NPC, comes back to its place on its map. On a map with a Map.txt ReliveCost (the client's ReliveDialog) the relive in place
+// the connection. The city's guard (the quests' NPC) kills no one: on a field map (Map.txt Type 1) each monster near the
+// living player (FightService) strikes him at a ping for 5 x its Role.txt level (a quarter of its hp); at hp 0 he falls.
+// A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService). On a map with a Map.txt ReliveCost (the client's ReliveDialog) the relive in place
 // (E_Relive_IN) costs that many of the role's ingots (short: refused), the relive on town of a field map (Type 1) takes him back to the city.
 // Each ping is answered with the server time
 // (the client reads no answer: it only keeps the line busy). With --drop-at-ping N (or --down-at-ping N) the stand-in
@@ -56,24 +54,7 @@ namespace GameServer
                     session.Drop();
                     return;
                 }
-                if (session.GuardSn != 0)
-                {
-                    // 守城兵击杀主角
-                    session.Role.Hp = 0;
-                    session.Role.State |= STATE_DEAD;
-                    SendHpState(session);
-                    Console.WriteLine("GameServer: session {0}: guard {1} kills role {2}", session.NetId, session.GuardSn, session.Role.Sn);
-
-                    // 守城兵离开
-                    IntPtr sync = Proto.Sync.Create();
-                    Proto.Sync.set_subid(sync, (int)Proto.Sync.EventType.SEVT_LEAVE);
-                    Proto.Sync.Leave.set_sn(Proto.Sync.get_leave(sync), session.GuardSn);
-                    session.Send(ProtoID.Sync, sync);
-                    Proto.Sync.Free(sync);
-                    Console.WriteLine("GameServer: session {0}: guard {1} leaves", session.NetId, session.GuardSn);
-                    session.GuardSn = 0;
-                }
-                else if (field_.Contains(session.Role.Map))
+                if (field_.Contains(session.Role.Map))
                     foreach (KeyValuePair<int, FightService.Monster> m in FightService.Of(session))
                         FightService.Strike(session, m.Key, 5 * FightService.Level(m.Value.Refid), string.Empty);      // 野外地图: 主角身边的怪各打他一下, 伤害 5 x Role.txt 等级 (它血量的四分之一)
                 return;
@@ -100,8 +81,6 @@ namespace GameServer
                     mode == RELIVE_IN && cost > 0 ? string.Format(", -{0} ingots: {1} left", cost, session.Role.Ingot) : "");
                 if (mode != RELIVE_IN && cost > 0 && field_.Contains(session.Role.Map))
                     DungeonService.MoveTo(session, CITY, 0, 0);     // 复活点复活: 回城
-                else if (NpcService.Places(session.Role.Map, LoginService.GUARD))
-                    LoginService.GuardEnters(session);      // 守城兵 (任务 NPC) 回到它的位置, 不再击杀
                 return;
             }
             if (GrowthService.Answers(msg) || QueryService.Answers(msg) || SoulService.Answers(msg))

@@ -22,7 +22,7 @@ namespace GameServer
             server.Register(ProtoID.SpiritualPulse, OnPulse);
         }
 
-        // 新角色的功能开关 (引导标记, 同 WingService.OpenFunctions)
+        // 功能开关 (引导标记, 每个 int 32 位): 新角色的 (GuideService.OpenFunctions), 交任务开放的
         internal static void OpenFunction(Role role, int id)
         {
             while (role.GuideFlags.Count <= id / 32)

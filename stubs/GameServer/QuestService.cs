@@ -6,7 +6,9 @@
 // more). Accept follows the row's MinPlayerLevel and its NPC (the guard: StartNpcTypeId); Submit of a quest killed out at
 // the guard (EndNpcTypeId) takes it off and gives its AwardExp (levels by Role.txt), AwardMoney and AwardItem; a quest not
 // complete is refused (SubmitQuestResult). Cancel drops a held quest. Guild quests (TaskType 4) are accepted by a guild member in
-// the guild window (npc -1), not once handed in that day, and handed in at GuildService.
+// the guild window (npc -1) and handed in at GuildService. A handed-in quest is refused at a second accept (AlreadyCompleted):
+// a main or side quest for good, a daily (TaskType 1) or guild quest that day. The world entry sends the held quests with
+// their kill counts and the handed-in quests that still count (QuestData).
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -18,6 +20,7 @@ namespace GameServer
         const int COND_KILL_MONSTER = 0;         // QuestCompleteConditionType.KillMonster
         const int MONSTER_SN = 800000;           // 任务怪的 sn: MONSTER_SN + 任务id * 100 + 角色sn % 100
         const int MONSTER_CAMP = 3;              // 任务怪的阵营: 不是玩家的阵营, 主角能打
+        const int TASK_DAILY = 1;                // Quest.txt TaskType: 日常 (一天交一次)
         const int TASK_GROUP = 4;                // Quest.txt TaskType: 帮会任务 (帮会窗口接交, 不找 NPC; 交付归 GuildService)
 
         static readonly Dictionary<int, int[]> kills_ = new Dictionary<int, int[]>();          // 任务id -> {需要数, 怪物refid...}
@@ -80,8 +83,8 @@ namespace GameServer
                 error = (int)AcceptQuestResult.PlayerLevelTooLow;
             else if (IsGuildQuest(questId) && session.Role.Group.Length == 0)
                 error = (int)AcceptQuestResult.GroupNo;                 // 帮会任务: 帮会成员才能接
-            else if (IsGuildQuest(questId) && GuildService.Done.Contains(session.Role))
-                error = (int)AcceptQuestResult.AlreadyCompleted;        // 一天交一次
+            else if (Done(session.Role, questId) || IsGuildQuest(questId) && GuildService.Done.Contains(session.Role))
+                error = (int)AcceptQuestResult.AlreadyCompleted;        // 主线、支线交过了; 日常、帮会任务今天交过了
             else if (Proto.C2SQuest.get_npc_sn(msg) != (IsGuildQuest(questId) ? -1 : LoginService.GuardSn(session.Role)))
                 error = (int)AcceptQuestResult.NpcIsNotStartNpc;       // 接任务的 NPC (StartNpcTypeId) 只有守城兵; 帮会任务在帮会窗口接 (npc -1)
             else
@@ -128,7 +131,10 @@ namespace GameServer
                       : cond[1] < cond[0] ? (int)SubmitQuestResult.QuestNotComplete
                       : npc != LoginService.GuardSn(session.Role) ? (int)SubmitQuestResult.NpcIsNotEndNpc : 0;
             if (error == 0)
+            {
                 session.Role.Quests.Remove(questId);
+                session.Role.QuestsDone[questId] = DateTime.Today;
+            }
             IntPtr answer = Proto.C2SQuest.Create();
             Proto.C2SQuest.set_action(answer, (int)Proto.C2SQuest.Action.Submit);
             Proto.C2SQuest.set_error(answer, error);
@@ -141,6 +147,28 @@ namespace GameServer
             {
                 GiveAwards(session, questId);
                 GuideService.OnQuestHandedIn(session, questId);
+            }
+        }
+
+        // 交过的任务还算数: 主线、支线一直算, 日常、帮会任务只算交的那天
+        static bool Done(Role role, int questId)
+        {
+            DateTime day;
+            int type = Col(questId, "TaskType");
+            return role.QuestsDone.TryGetValue(questId, out day) && (day == DateTime.Today || type != TASK_DAILY && type != TASK_GROUP);
+        }
+
+        // 进入世界 (DBPlayer quest): 已接的任务和它们的击杀数, 还算数的交过的任务 (客户端的完成次数)
+        internal static void WritePlayer(Role role, IntPtr data)
+        {
+            foreach (KeyValuePair<int, int[]> quest in role.Quests)
+                FillQuest(Proto.QuestData.add_quest(data), quest.Key, quest.Value);
+            foreach (int questId in role.QuestsDone.Keys)
+            {
+                if (!Done(role, questId))
+                    continue;
+                ServerProto.QuestData.add_complete_questid(data, questId);
+                ServerProto.QuestData.add_quest_repeat_count(data, 1);
             }
         }
 

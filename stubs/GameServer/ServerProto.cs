@@ -90,6 +90,13 @@ namespace GameServer
             [DllImport("libproto", EntryPoint = "Proto_ExtData_add_guide_flag", CallingConvention = CallingConvention.Cdecl)]
             public static extern void add_guide_flag(IntPtr obj, int val);
         }
+        public static class QuestData
+        {
+            [DllImport("libproto", EntryPoint = "Proto_QuestData_add_complete_questid", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_complete_questid(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_QuestData_add_quest_repeat_count", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void add_quest_repeat_count(IntPtr obj, int val);
+        }
         public static class ArenaRankInfo
         {
             [DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_sn", CallingConvention = CallingConvention.Cdecl)]

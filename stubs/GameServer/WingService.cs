@@ -9,7 +9,6 @@ namespace GameServer
 {
     class WingService
     {
-        const int FUNC_WING = 138;               // 客户端 FuncOpenDefine.Func_Wing
         const int EXT_WING = 1;                  // 客户端 EMExtType.MET_WING
         const int PROP_MONEY = 5;
 
@@ -17,14 +16,6 @@ namespace GameServer
         {
             server.Register(ProtoID.UpdateExtData, OnExtData);
             server.Register(ProtoID.C2SWing, OnWing);
-        }
-
-        // 新角色开着羽翼功能 (引导标记, 同 MiniGameService.OpenFunctions)
-        internal static void OpenFunctions(Role role)
-        {
-            while (role.GuideFlags.Count <= FUNC_WING / 32)
-                role.GuideFlags.Add(0);
-            role.GuideFlags[FUNC_WING / 32] |= 1 << (FUNC_WING % 32);
         }
 
         void OnExtData(Session session, IntPtr msg)

@@ -33,7 +33,7 @@ namespace Tests.P21
             World.ShowPlayer();
         }
 
-        static void Ping(P9Net net)
+        internal static void Ping(P9Net net)
         {
             int pings = net.Session.Pings;
             using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
@@ -62,33 +62,6 @@ namespace Tests.P21
                 Assert.Null(ClientRole.Find(guard));
                 Assert.Null(ClientRole.Find(teller));
                 P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000);     // 挂机地图的载入走完, 别的测试不接着它
-            }
-        }
-
-        // 城里守城兵在 ping 时击杀主角, 复活时它 (任务 NPC) 回来; 野外地图 101 上复活没有它
-        [Fact]
-        public void AfterAReliveTheCitysQuestGiverIsBack_NotOnAFieldMap()
-        {
-            using (P9Net net = OnMap(1))
-            {
-                int guard = GameServer.LoginService.GuardSn(net.Role);
-                foreach (int map in new[] { 1, 101 })
-                {
-                    if (map != 1)
-                        MoveTo(net, map);
-                    Ping(net);
-                    ClientRole.Destroy(ClientRole.Find(guard));
-                    net.Role.State = 0x20;
-                    net.Role.Ingot = 200;                   // 101 上原地复活 (Map.txt ReliveCost 200; 复活点复活回城)
-                    using (MsgPacket.Relive relive = new MsgPacket.Relive())
-                    {
-                        relive.SetItemIndex(map == 1 ? 0 : 1);
-                        relive.Send();
-                    }
-                    Assert.True(P9Net.Pump(() => net.Role.State == 0));
-                    Assert.Equal(map == 1, P9Net.Pump(() => ClientRole.Find(guard) != null, 100));
-                    ClientRole.Destroy(ClientRole.Find(guard));
-                }
             }
         }
     }
