@@ -280,6 +280,7 @@ public static class GameTables
         ("LittleAssistant/itemTemplate", "LittleAssistantItem"),
         ("OnLineHook", "OnlineHookUI"),
         ("Mianface/MainFaceFuncBt", "MainFaceFuncBt"),
+        ("Mianface/SoulControlUI", "SoulControlUI"),      // 主界面的战魂按钮 (变魂体)
         ("Soul/soulUpfacehpnNext", "@SoulUpFace/hpn"),
         ("Soul/soulUpfaceattNext", "@SoulUpFace/att"),
         ("Soul/soulUpfacecdNext", "@SoulUpFace/cd"),

@@ -22,7 +22,7 @@ namespace GameServer
                 Equips(role.Souls[i])[2] = ItemService.NewItem(0, 20301 + i, 1);
         }
 
-        static int[][] Equips(int[] soul)
+        internal static int[][] Equips(int[] soul)
         {
             if (!equips_.ContainsKey(soul))
                 equips_[soul] = new int[3][];

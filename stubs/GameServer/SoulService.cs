@@ -5,7 +5,12 @@
 // (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level
 // (answered with soul_levelup_result; refused: GameMessage, at a level without a LevelUpConsume row the client's
 // SOUL_MAXIMUM text); practice and evolution need 9-star souls, which Soul.txt has none of: soul_practice_result /
-// soul_evolution_result false.
+// soul_evolution_result false. Obtaining a soul (Obtain) takes its ObtainNeed items and adds it (set_soul); sealing (Seal) gives
+// its level's SealProduce items and takes it (set_soul of it and the souls after it, which move up); Rise makes a soul the
+// main one (exchange_soul with 0). The soul turn (TurnSoul) gives the role the main soul's look (ApprId) and state
+// STATE_SOUL for its turn_time seconds, then takes them back; its CD (ms, from the turn) is sent as the soul cool-down and a
+// turn inside it is refused. The stand-in counts that time in the client's pings (one every 10 s of the client's time):
+// the form ends at the first ping after turn_time has surely passed, the cool-down at the last ping before CD.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +21,9 @@ namespace GameServer
     {
 
         const int PROP_MONEY = 5;
+        const int PROP_STATE = 0, PROP_APPRID = 1, STATE_SOUL = 0x0100, CD_TYPE_SOUL = 3;   // Proto.PropertyType, 客户端 StateFlag, SetCD.CDTYPE
+        const int PING_SECONDS = 10;             // 客户端每 10 秒 ping 一次
+        static readonly Dictionary<Role, int[]> turn_ = new Dictionary<Role, int[]>();     // 魂体: {第几次 ping 变回来, 第几次 ping 冷却完}
         static readonly Dictionary<string, int[]> deployRows_ = new Dictionary<string, int[]>();   // SoulDeploy.txt: "位置,等级" -> {CostMoney, AddSpirit, NextLevelSpirit}
 
         public SoulService(Server server)
@@ -91,6 +99,14 @@ namespace GameServer
             if (role == null)
                 return;
             int index;
+            int[] turn;
+            if (Proto.Misc.has_ping(msg) && (role.State & STATE_SOUL) != 0 && turn_.TryGetValue(role, out turn) && session.Pings >= turn[0])
+            {
+                role.State &= ~STATE_SOUL;
+                ItemService.SendProps(session, PROP_APPRID, 10001 + role.Occupation, PROP_STATE, role.State);     // 同 LoginService 的角色外观
+                Console.WriteLine("GameServer: session {0}: role {1} leaves its soul form", session.NetId, role.Sn);
+                return;
+            }
             if (Proto.Misc.has_spirit_deploy(msg))
             {
                 Infuse(session, Proto.Misc.get_spirit_deploy(msg));
@@ -117,9 +133,38 @@ namespace GameServer
                 IntPtr op = Proto.Misc.get_soul_operation(msg);
                 index = Proto.Misc.SoulOperation.get_soul_index(op);
                 Proto.Misc.SoulOperation.Action action = Proto.Misc.SoulOperation.get_action(op);
+                if (action == Proto.Misc.SoulOperation.Action.Obtain)
+                {
+                    Obtain(session, Proto.Misc.SoulOperation.get_soul_ref(op));
+                    return;
+                }
                 if (index < 0 || index >= role.Souls.Count)
                     return;
                 Dictionary<string, string> row = Server.ReadTable("res/resource/Soul.txt").First(r => r["ID"] == role.Souls[index][0].ToString());
+                if (action == Proto.Misc.SoulOperation.Action.TurnSoul)
+                {
+                    Turn(session, row);
+                    return;
+                }
+                if (action == Proto.Misc.SoulOperation.Action.Seal)
+                {
+                    Seal(session, index, row);
+                    return;
+                }
+                if (action == Proto.Misc.SoulOperation.Action.Rise && index > 0)
+                {
+                    int[] main = role.Souls[0];
+                    role.Souls[0] = role.Souls[index];
+                    role.Souls[index] = main;
+                    IntPtr exchange = Proto.Misc.Create();
+                    Proto.Misc.set_subid(exchange, Proto.Misc.exchange_soul);
+                    Proto.Misc.ExchangeSoul.set_index1(Proto.Misc.get_exchange_soul(exchange), 0);
+                    Proto.Misc.ExchangeSoul.set_index2(Proto.Misc.get_exchange_soul(exchange), index);
+                    session.Send(ProtoID.Misc, exchange);
+                    Proto.Misc.Free(exchange);
+                    Console.WriteLine("GameServer: session {0}: soul {1} is the main soul", session.NetId, row["Name"]);
+                    return;
+                }
                 if (action == Proto.Misc.SoulOperation.Action.Practice || action == Proto.Misc.SoulOperation.Action.Evolution)
                 {
                     // 修炼要 9 星战魂, 进化要 9 星修炼满的 (StrDef SOULSTAR_IS_NINE, SOULSTAR_IS_NINE_MAX); Soul.txt 的战魂都不到 9 星: 回失败
@@ -151,13 +196,84 @@ namespace GameServer
             }
             else
                 return;
+            SendSoul(session, index);
+        }
+
+        // 第 index 个战魂 (没有了: 不带 soul)
+        static void SendSoul(Session session, int index)
+        {
             IntPtr answer = Proto.Misc.Create();
             Proto.Misc.set_subid(answer, Proto.Misc.set_soul);
             IntPtr set = Proto.Misc.get_set_soul(answer);
             Proto.Misc.SetSoul.set_index(set, index);
-            WriteSoul(Proto.Misc.SetSoul.get_soul(set), role.Souls[index]);
+            if (index < session.Role.Souls.Count)
+                WriteSoul(Proto.Misc.SetSoul.get_soul(set), session.Role.Souls[index]);
             session.Send(ProtoID.Misc, answer);
             Proto.Misc.Free(answer);
+        }
+
+        // Soul.txt 一格 <list> 里的物品 {item_ref, item_count} (level: 只要这一级的)
+        static List<int[]> Items(string xml, int level)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(xml ?? "", "<item (?:level=\"(\\d+)\" )?item_ref=\"(\\d+)\" item_count=\"(\\d+)\"")
+                .Where(m => level < 0 || m.Groups[1].Value == level.ToString()).Select(m => new[] { int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value) }).ToList();
+        }
+
+        static void Obtain(Session session, int refid)
+        {
+            Role role = session.Role;
+            Dictionary<string, string> row = Server.ReadTable("res/resource/Soul.txt").FirstOrDefault(r => r["ID"] == refid.ToString());
+            List<int[]> need = row == null ? new List<int[]>() : Items(row.GetValueOrDefault("ObtainNeed"), -1);
+            int[] it = need.Count == 0 ? null : role.Bag.Find(x => x[1] == need[0][0] && x[2] >= need[0][1]);
+            if (it == null || role.Souls.Count >= 7 || role.Souls.Exists(x => x[0] == refid))
+            {
+                Console.WriteLine("GameServer: session {0}: obtain soul {1} refused", session.NetId, refid);
+                return;
+            }
+            ItemService.Take(session, it, need[0][1]);
+            role.Souls.Add(new[] { refid, 1, -1 });
+            SendSoul(session, role.Souls.Count - 1);
+            Console.WriteLine("GameServer: session {0}: soul {1} {2} obtained for item {3} x{4}", session.NetId, refid, row["Name"], need[0][0], need[0][1]);
+        }
+
+        // 封灵: 本级的 SealProduce (前三样), 后面的战魂往前挪
+        static void Seal(Session session, int index, Dictionary<string, string> row)
+        {
+            Role role = session.Role;
+            int[] soul = role.Souls[index];
+            if (SoulEquipService.Equips(soul).Any(e => e != null))
+            {
+                Console.WriteLine("GameServer: session {0}: seal soul {1} refused: it wears equipment", session.NetId, row["Name"]);
+                return;
+            }
+            role.Souls.RemoveAt(index);
+            foreach (int[] it in Items(row.GetValueOrDefault("SealProduce"), soul[1]).Take(3))
+                ItemService.GiveItem(session, it[0], it[1]);
+            for (int i = index; i <= role.Souls.Count; i++)
+                SendSoul(session, i);
+            Console.WriteLine("GameServer: session {0}: soul {1} {2} sealed", session.NetId, soul[0], row["Name"]);
+        }
+
+        // 魂体: 主战魂的外观和 STATE_SOUL, turn_time 秒后回来; CD 从变身起算
+        static void Turn(Session session, Dictionary<string, string> row)
+        {
+            Role role = session.Role;
+            int cd = int.Parse(row["CD"]), seconds = int.Parse(row["turn_time"]);
+            if ((role.State & STATE_SOUL) != 0 || turn_.ContainsKey(role) && session.Pings < turn_[role][1])
+            {
+                Console.WriteLine("GameServer: session {0}: soul turn refused: cool-down (ping {1})", session.NetId, session.Pings);
+                return;
+            }
+            turn_[role] = new[] { session.Pings + 1 + (seconds + PING_SECONDS - 1) / PING_SECONDS, session.Pings + cd / 1000 / PING_SECONDS };
+            role.State |= STATE_SOUL;
+            ItemService.SendProps(session, PROP_APPRID, int.Parse(row["ApprId"]), PROP_STATE, role.State);
+            IntPtr misc = Proto.Misc.Create();
+            Proto.Misc.set_subid(misc, Proto.Misc.set_cd);
+            Proto.Misc.SetCD.set_type(Proto.Misc.get_set_cd(misc), CD_TYPE_SOUL);
+            Proto.Misc.SetCD.set_cd(Proto.Misc.get_set_cd(misc), cd);
+            session.Send(ProtoID.Misc, misc);
+            Proto.Misc.Free(misc);
+            Console.WriteLine("GameServer: session {0}: role {1} turns into soul {2} for {3} s, cool-down {4} ms", session.NetId, role.Sn, row["Name"], seconds, cd);
         }
 
         // 升级、修炼、进化的结果 (客户端的提示: 升级成功, 修炼失败 ...)
