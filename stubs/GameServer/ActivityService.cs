@@ -1,7 +1,8 @@
 // Stand-in for the game server: the activity list and its open times, and the tier claims of the hot-activity pages.
 // A role entering the world gets FixScheduled: each activity of data/res/resource/Activity.txt that has a server
 // schedule, its open time computed from the server clock: OpenDay/Days (from today + OpenDay 00:00 for Days days) or
-// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes; the server's --open activity from now); activities
+// StartIn/Minutes (today, from now + StartIn minutes for Minutes minutes; the server's --open activity from now, its --close
+// activity 00:01-00:02, over for today); activities
 // without one stay as the table has them.
 // C2SActivity new_levelup / equipment_val (TLLvUpAwardMsg, EquipValAwardMsg) claims every reached, unclaimed tier of
 // the game config tl_common_config (data/gameconfig/, sent by DailyAwardService) levelup (role level >= value[0]) /
@@ -74,6 +75,8 @@ namespace GameServer
                         b = now.Date;                           // 今天的时段, 不跨过午夜
                     if (b.Date == now.Date && e.Date != now.Date)
                         e = now.Date.AddMinutes(23 * 60 + 59);  // 明天才开始的是明天的时段
+                    if (row["ID"] == server_.CloseActivity.ToString())
+                        e = (b = now.Date.AddMinutes(1)).AddMinutes(1);
                 }
                 else
                     continue;

@@ -1,11 +1,13 @@
 // Stand-in for the game server: the country melee (C2SCountry country_melee, activity 68) and the country war (C2SCountry
 // country_war); the game configs country_melee and country_war (data/gameconfig/, sent by DailyAwardService).
 // Melee: the enter request takes one of the day's entries of Activity.txt row 68 (ActivityService.EnterMap: a second is
-// refused) to the map of country_melee MapID (Map.txt type 8), where a fighter of each other camp (Role.txt 20200 + camp)
+// refused) to the map of country_melee MapID (Map.txt type 8), where a fighter of each other camp (Role.txt 20350 + camp)
 // enters; each one the player's attacks strike down (FightService) scores country_melee PlayerSocre: the answer is the
 // role's score and rank (my_rank_info) and the roles of the melee by score (rank_resp). At each ping a fighter left strikes
-// the living player down. A relive in place (Misc item_relive 1, MiscService) costs the map's Map.txt ReliveCost ingots.
-// War: at a role's Server.WarAtPing-th ping its camp goes to war with the next camp ((camp + 1) % 3) for 30 minutes: the
+// the living player for 5 x its Role.txt level, as a field map's monster does. A relive in place (Misc item_relive 1,
+// MiscService) costs the map's Map.txt ReliveCost ingots.
+// War (only in a run with --war-at-ping N): at a role's Nth ping (Server.WarAtPing) its camp goes to war with the next
+// camp ((camp + 1) % 3) for 30 minutes: the
 // roles in the world get the GameMessage sub-event country_war_begin; the summary (CountryWarLogInfo) tells the camps, the
 // begin and end time and the seconds left. The enter request of a role of a camp at war (else, or no war:
 // COUNTRY_WAR_NOT_OPEN; a second entry: ENTER_COUNT_LIMIT) goes to the map of country_war MapID[camp1 + camp2] (Map.txt
@@ -23,7 +25,7 @@ namespace GameServer
     class CountryBattleService
     {
         const int ACT_MELEE = 68, MELEE = 18, WAR = 17;          // 活动ID; C2SCountry 的 subid
-        const int FIGHTER = 20200, FIGHTER_SN = 720000, WAR_SN = 730000, MODEL = 20002;   // 敌人用流寇的模型 (res/role/20002.role)
+        const int FIGHTER = 20350, FIGHTER_SN = 720000, WAR_SN = 730000, MODEL = 20002;   // 敌人用流寇的模型 (res/role/20002.role)
         const int WAR_SECONDS = 30 * 60;
 
         readonly Dictionary<int, string> names_ = new Dictionary<int, string>();            // Role.txt
@@ -91,7 +93,7 @@ namespace GameServer
                 SendWar(session);
         }
 
-        // ping: 国战到时开始、结束; 混战地图上剩下的敌人击倒活着的主角
+        // ping: 国战到时开始、结束; 混战地图上剩下的敌人打活着的主角一下, 伤害 5 x Role.txt 等级
         void OnMisc(Session session, IntPtr msg)
         {
             Role role = session.Role;
@@ -100,7 +102,7 @@ namespace GameServer
             WarTime(session);
             int fighter = FightService.Of(session).Keys.FirstOrDefault(sn => sn >= FIGHTER_SN && sn < WAR_SN);
             if (role.Map == MeleeMap && fighter != 0)
-                FightService.Strike(session, fighter, role.Hp, " in the melee");
+                FightService.Strike(session, fighter, 5 * FightService.Level(FightService.Of(session)[fighter].Refid), " in the melee");
         }
 
         // 混战、国战地图载入完: 敌人出现 (DungeonService 之后: 它让守城兵离开)
@@ -161,7 +163,7 @@ namespace GameServer
                 SendSummary(s);
         }
 
-        // 角色的第 WarAtPing 次 ping 起它的阵营和下一个阵营开战 (ping 或国战的请求时), 30 分钟后结束
+        // 角色的第 WarAtPing 次 ping 起它的阵营和下一个阵营开战 (ping 或国战的请求时), 30 分钟后结束; 没有 --war-at-ping 不开战
         void WarTime(Session session)
         {
             if (begin_ == DateTime.MinValue && session.Pings >= server_.WarAtPing)

@@ -1,5 +1,5 @@
 // Stand-in for the game server: `dotnet run --project stubs/GameServer -- [--port N] [--map REFID] [--accounts FILE]
-// [--drop-at-ping N | --down-at-ping N] [--exp-rate N] [--bag-size N] [--open ACTIVITY]`.
+// [--drop-at-ping N | --down-at-ping N] [--exp-rate N] [--bag-size N] [--open ACTIVITY] [--close ACTIVITY] [--war-at-ping N]`.
 // Without --port it listens on the port of 127.0.0.1 in data/update/serverlist.txt (the list the client reads).
 using System;
 using System.IO;
@@ -35,7 +35,7 @@ namespace GameServer
         static int Main(string[] args)
         {
             int port = PortFromServerList();
-            int map = 0, drop = 0, bag = 0, open = 0;
+            int map = 0, drop = 0, bag = 0, open = 0, close = 0, war = int.MaxValue;
             bool down = false;
             string accounts = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -50,8 +50,10 @@ namespace GameServer
                     case "--exp-rate": ItemService.ExpRate = int.Parse(args[i + 1]); break;
                     case "--bag-size": bag = int.Parse(args[i + 1]); break;
                     case "--open": open = int.Parse(args[i + 1]); break;
+                    case "--close": close = int.Parse(args[i + 1]); break;
+                    case "--war-at-ping": war = int.Parse(args[i + 1]); break;
                     default:
-                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N] [--exp-rate N] [--bag-size N] [--open ACTIVITY]");
+                        Console.Error.WriteLine("usage: GameServer [--port N] [--map REFID] [--accounts FILE] [--drop-at-ping N | --down-at-ping N] [--exp-rate N] [--bag-size N] [--open ACTIVITY] [--close ACTIVITY] [--war-at-ping N]");
                         return 2;
                 }
             }
@@ -64,6 +66,8 @@ namespace GameServer
             server.DropAtPing = drop;
             server.DownOnDrop = down;
             server.OpenActivity = open;
+            server.CloseActivity = close;
+            server.WarAtPing = war;
             server.LoadAccounts(accounts);
             server.Start();
             Thread.Sleep(Timeout.Infinite);

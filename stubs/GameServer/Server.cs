@@ -24,10 +24,11 @@ namespace GameServer
         internal readonly List<Action<Session, int>> KillHooks = new List<Action<Session, int>>();   // 主角击倒一只怪 (FightService) 后其他服务的计数: 怪物refid
         public int StartMap = 1;          // 新角色进入的地图
         public int BagSize = 60;          // 新角色的背包格数
-        public int WarAtPing = 3;         // 角色第几次 ping 时它的阵营开始国战 (CountryBattleService)
+        public int WarAtPing = int.MaxValue;   // 角色第几次 ping 时它的阵营开始国战 (CountryBattleService; --war-at-ping, 没有: 不开战)
         public int DropAtPing;            // 地图里的角色第几次 ping 时断开连接 (一次; 0: 不断)
         public bool DownOnDrop;           // 断开时服务器停止监听 (客户端重连不上)
         public int OpenActivity;          // 进世界时就开着的活动 (--open: 它的 StartIn 当 0)
+        public int CloseActivity;         // 今天不开的活动 (--close: 发给它今天已过的时段 00:01-00:02)
         public int Port { get; private set; }
         internal readonly List<Role> Online = OnlineRoles.Load();      // 一直在线的其他玩家 (online.txt)
         internal List<Session> Sessions { get { return sessions_; } }

@@ -56,8 +56,8 @@ namespace Tests.P23
                 Assert.Equal(1, MainPlayer.Instance.GetActEnterCount(68));
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.countryMeleeMyRank.rank == 1));
                 Assert.True(P9Net.Pump(() => ClientRole.Find(720001) != null && ClientRole.Find(720002) != null));
-                MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.GetSkillArray()[0], 720001);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.countryMeleeMyRank.score == 10));
+                ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];   // 士兵 100 血 (5 级), 一下 25: 冷却过了再打
+                Assert.True(P9Net.Pump(() => { MainPlayer.Instance.UseSkillOnTarget(skill, 720001); return MainPlayer.Instance.countryMeleeMyRank.score == 10; }, 1000));
                 Assert.Equal("赵云", Assert.Single(MainPlayer.Instance.countryMeleeRankList.rankList).playerName);
 
                 ActivityUIOpener.GotoActivityByID(68);               // 今天的次数用完: 客户端不发
@@ -77,6 +77,7 @@ namespace Tests.P23
                 P23CountryScene.MapLoaded(361);
                 Assert.True(P9Net.Pump(() => ClientRole.Find(720002) != null));
                 net.Role.Ingot = 250;
+                net.Role.Hp = 25;                                    // 士兵一下 25 (5 x 5 级)
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
@@ -85,6 +86,7 @@ namespace Tests.P23
                 Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead));
                 Assert.Equal(50, net.Role.Ingot);
 
+                net.Role.Hp = 25;
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));

@@ -1,0 +1,54 @@
+using Tests.P23;
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P24
+{
+    // 替身服务器的规则按表: 混战的士兵在 ping 时按 Role.txt 等级打主角 (5 x 等级, 同野外的怪);
+    // 国战只在用 --war-at-ping 起的服务器上开战
+    [Collection("P9")]
+    public class RuleTableTests
+    {
+        [Fact]
+        public void AMeleeFighterStrikesByItsLevel_TheFourthStrikeFells()
+        {
+            CountryMeleeTests.InMelee(net =>
+            {
+                ActivityUIOpener.GotoActivityByID(68);
+                P23CountryScene.MapLoaded(361);
+                Assert.True(P9Net.Pump(() => ClientRole.Find(720001) != null));
+                for (int hp = 75; hp > 0; hp -= 25)                  // Role.txt 20351: 5 级
+                {
+                    using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
+                        ping.Send();
+                    int expect = hp;
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.Hp == expect));
+                    Assert.False(MainPlayer.Instance.StateDead);
+                }
+                using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
+                    ping.Send();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
+            });
+        }
+
+        // 没有 --war-at-ping: 多少次 ping 都不开战, 国战进不去
+        [Fact]
+        public void WithoutTheOptionNoWarBegins()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Map = 1;
+                for (int i = 0; i < 5; i++)
+                    using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
+                        ping.Send();
+                Assert.True(P9Net.Pump(() => net.Session.Pings == 5));
+                MainPlayer.Instance.RequestWarSummary();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
+                MainPlayer.Instance.RequestEnterWar();
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(1, net.Role.Map);
+            }
+        }
+    }
+}
