@@ -7,8 +7,8 @@
 // them down (FightService), each one a point of the role's score; the flag's fall ends the battle: the guild whose members
 // scored most holds the territory, and each fighter on the map gets the result (GroupTerritory result: its rank by score,
 // 0 without a point; the holder and its leader), World dungeon_finished and dungeon_result, and the awards of Misc.txt 13
-// (silver p2, exp p3 of the role's level) x the BattleAward rates of the participation and of the rank. Leaving goes back
-// (DungeonService). The award (award_req): the Award of each territory the role's guild holds, once a day
+// (silver p2, exp p3 of the role's level) x the BattleAward rates of the participation and of the rank, paid as it leaves
+// the map (the result window shows them by the level they were counted at). Leaving goes back (DungeonService). The award (award_req): the Award of each territory the role's guild holds, once a day
 // (GROUP_TERR_GOT_AWARD); none held: GROUP_TERR_HASNT_TERRITORY.
 using System;
 using System.Collections.Generic;
@@ -34,6 +34,7 @@ namespace GameServer
         readonly Dictionary<int, Battle> battles_ = new Dictionary<int, Battle>();       // 领地ID -> 今天的战斗
         readonly Dictionary<Role, int> at_ = new Dictionary<Role, int>();                 // 角色进的领地
         readonly HashSet<Role> claimed_ = new HashSet<Role>();                            // 今天领过领地奖励的角色
+        readonly Dictionary<Role, int[]> awards_ = new Dictionary<Role, int[]>();         // 战斗结束时算的奖励 {经验, 银两}, 离开领地地图时给
         readonly List<int[]> levels_ = new List<int[]>();                                 // Misc.txt 13 各级: {银两, 经验}
         readonly Dictionary<int, Dictionary<string, string>> maps_ = new Dictionary<int, Dictionary<string, string>>();
 
@@ -130,6 +131,13 @@ namespace GameServer
         void OnWorld(Session session, IntPtr msg)
         {
             int id;
+            int[] award;
+            if (session.Role != null && Proto.World.has_exit_dungeon(msg) && awards_.Remove(session.Role, out award))
+            {
+                ItemService.AddExpMoney(session, award[0], award[1]);     // 结算窗口按给之前的等级显示过了
+                Console.WriteLine("GameServer: session {0}: role {1} leaves the territory battle: exp +{2}, silver +{3} (level {4}, silver {5})",
+                    session.NetId, session.Role.Sn, award[0], award[1], session.Role.Level, session.Role.Money);
+            }
             if (session.Role == null || !Proto.World.has_show_player(msg) || !at_.TryGetValue(session.Role, out id))
                 return;
             JsonElement t = Territory(id).Value;
@@ -186,9 +194,9 @@ namespace GameServer
             int rate = Rate(0) + (rank > 0 ? Rate(rank) : 0);
             int money = level[0] * rate / 10000, exp = level[1] * rate / 10000;
             DungeonService.SendResult(session, exp, money);
-            ItemService.AddExpMoney(session, exp, money);
-            Console.WriteLine("GameServer: session {0}: territory battle result of role {1}: rank {2}, guild {3} (leader {4}); awards: exp +{5}, silver +{6} (level {7}, silver {8})",
-                session.NetId, session.Role.Sn, rank, battle.Holder, GuildService.LeaderOf(server_, battle.Holder), exp, money, session.Role.Level, session.Role.Money);
+            awards_[session.Role] = new[] { exp, money };
+            Console.WriteLine("GameServer: session {0}: territory battle result of role {1}: rank {2}, guild {3} (leader {4}); awards at leaving: exp +{5}, silver +{6} (level {7})",
+                session.NetId, session.Role.Sn, rank, battle.Holder, GuildService.LeaderOf(server_, battle.Holder), exp, money, session.Role.Level);
         }
 
         // BattleAward 的比例 (万分比): 名次在 [MinRank, MaxRank) 的一项; 没有 (名次 0: 参与) 用 MinRank、MaxRank 都为 0 的参与奖

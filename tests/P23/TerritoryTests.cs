@@ -63,11 +63,11 @@ namespace Tests.P23
                     Assert.Equal("100", result.DungeonAwardMoney.text);
                     Assert.Equal("400", result.RankAward.MoneyLabel.text);
                     Assert.Equal(1, ActivityData.Instance.TerritoryRank);
-                    Assert.Equal(500, net.Role.Money);
 
-                    // 确认: 回城; 领地页显示占领的帮会, 奖励领一次
+                    // 确认: 回城, 战斗的奖励这时给; 领地页显示占领的帮会, 奖励领一次
                     result.OnHandleConfirm();
                     Assert.True(P9Net.Pump(() => World.currentMapRefid == 1));
+                    Assert.Equal(500, net.Role.Money);
                     NetworkManager.SetHolding(false);
                     MainPlayer.Instance.RequestGroupTerritoryInfo();
                     Assert.True(P9Net.Pump(() => ActivityData.Instance.TerritoryGroupName == "龙骧营"));
