@@ -20,7 +20,7 @@ namespace Tests.P7
             Global.item_mgr.ReloadDataFromMem(File.ReadAllText(AwardTests.DataFile("res/resource/Item.txt")), 1, false);
         }
 
-        static T OpenPage<T>(int id) where T : HotActivityLogic
+        internal static T OpenPage<T>(int id) where T : HotActivityLogic
         {
             ActivityIconTests.LoadActivities();
             AwardTests.Config("tl_common_config");

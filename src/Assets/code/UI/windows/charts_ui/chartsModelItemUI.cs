@@ -26,7 +26,7 @@ public class chartsModelItemUI : MonoBehaviour
 		group.text = string.IsNullOrEmpty(info.group) ? ErrorCodes.GetText(ErrorCodes.COMMON_NONE) : info.group;
 		switch( type ) {
 		case 1:
-			level.text = string.Format(ErrorCodes.GetText(ErrorCodes.GROUP_LEVEL),info.level);
+			level.text = string.Format(ErrorCodes.GetText(ErrorCodes.COMMON_OTHER_LEVEL),info.level);
 			break;
 		case 3:
 			level.text = string.Format("{0}:{1}",ErrorCodes.GetText(ErrorCodes.ACTIVE_FIGHT_VALUE),info.fightValue);
