@@ -19,6 +19,9 @@
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
 // contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The territory tab and
 // battle: TerritoryService.
+// A guild activity of Activity.txt with InitOpen 0 is opened by the leader (or a vice leader: open_act; a member:
+// GROUP_NOT_PERMISSION); the guild keeps it opened and its members get the flag (GroupSync flag_event, GroupInfo act_flag);
+// before that its entry is refused (ActOpen: TerritoryService).
 // The leader renames the guild with a guild rename card
 // (C2SChangeGroupName; Item.txt IK3 33): a taken name is refused (GROUP_NAME_REPEAT), the card is used up.
 using System;
@@ -48,6 +51,7 @@ namespace GameServer
             public int Level = 1, Money;
             public Dictionary<Role, int> Posts = new Dictionary<Role, int>();          // 任命过的职位 (帮主是第一个成员)
             public Dictionary<Role, int> Contribution = new Dictionary<Role, int>();
+            public HashSet<int> Opened = new HashSet<int>();                           // 帮主开启了的帮会活动
         }
 
         readonly Server server_;
@@ -58,12 +62,23 @@ namespace GameServer
         internal static readonly HashSet<Role> Done = new HashSet<Role>();     // 今天交过帮会任务的角色 (QuestService 不再让接)
         readonly HashSet<Role> weal_ = new HashSet<Role>();     // 今天领过帮会福利的角色
         readonly Dictionary<Role, int> given_ = new Dictionary<Role, int>();   // 今天捐献的次数
+        readonly HashSet<int> leaderOpens_ = new HashSet<int>();                // 帮主开启才有的帮会活动 (Activity.txt IsGroup 1, InitOpen 0)
 
         // 帮会 name 的帮主的名字 (领地战: TerritoryService)
         internal static string LeaderOf(Server server, string name)
         {
             Guild guild = Guilds(server).Find(g => g.Name == name);
             return guild != null ? guild.Members[0].Name : "";
+        }
+
+        // 帮会活动 act 对 role 开着: 不用帮主开启的, 或 role 的帮会开启了 (领地战的进入: TerritoryService)
+        internal static bool ActOpen(Server server, Role role, int act)
+        {
+            GuildService g;
+            if (!of_.TryGetValue(server, out g) || !g.leaderOpens_.Contains(act))
+                return true;
+            Guild guild = g.GuildOf(role);
+            return guild != null && guild.Opened.Contains(act);
         }
 
         public GuildService(Server server)
@@ -76,6 +91,9 @@ namespace GameServer
             string config = Server.FindDataFile("gameconfig/groupConfig.json");
             if (config != null)
                 createLevel_ = JsonDocument.Parse(File.ReadAllText(config)).RootElement.GetProperty("Level").GetInt32();
+            foreach (Dictionary<string, string> row in Server.ReadTable("res/resource/Activity.txt"))
+                if (row["IsGroup"] == "1" && row["InitOpen"] == "0")
+                    leaderOpens_.Add(int.Parse(row["ID"]));
             string path = Path.Combine(AppContext.BaseDirectory, "online.txt");
             foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
             {
@@ -375,6 +393,26 @@ namespace GameServer
                     return;
                 }
             }
+            else if (Proto.Group.has_open_act(msg))
+            {
+                // 开启帮会活动: 帮主开启才有、帮会还没开的; 成员们收到标记
+                int act = Proto.Index.get_index(Proto.Group.get_open_act(msg));
+                what = "open guild activity " + act + " of guild " + mine.Name;
+                code = PostOf(mine, me) < VICE_LEADER ? StrDef.GROUP_NOT_PERMISSION : !leaderOpens_.Contains(act) || mine.Opened.Contains(act) ? StrDef.INVALID_PARAMETER : 0;
+                if (code == 0)
+                {
+                    mine.Opened.Add(act);
+                    Sync(mine, null, s =>
+                    {
+                        IntPtr e = Proto.GroupSync.add_flag_event(s);
+                        Proto.GroupSync.ActFlagEvent.set_act_id(e, act);
+                        Proto.GroupSync.ActFlagEvent.set_flag(e, true);
+                    });
+                    Send(session, 19, m => Proto.Index.set_index(Proto.Group.get_open_act(m), act));
+                    Console.WriteLine("GameServer: session {0}: {1}: opened by {2}", session.NetId, what, me.Name);
+                    return;
+                }
+            }
             else
                 return;
             TeamService.Tell(session, what + (code == StrDef.GROUP_LEVELUP_SUCCESS ? "" : " refused"), code, null);
@@ -516,6 +554,11 @@ namespace GameServer
                 Proto.GroupInfo.set_money(info, guild.Money);
                 foreach (Role r in guild.Members)
                     WriteMember(Proto.GroupInfo.add_online_member(info), r, guild);
+                int[] flags = new int[3];                       // 帮会活动标记 (客户端 BitMask(75): 第 id 位)
+                foreach (int act in guild.Opened)
+                    flags[(act - 1) / 32] |= 1 << ((act - 1) % 32);
+                foreach (int word in flags)
+                    Proto.IntArray.add_value(Proto.GroupInfo.get_act_flag(info), word);
             });
             Send(session, 17, m => Proto.Group.GroupWeal.set_is_weal(Proto.Group.get_group_weal(m), !weal_.Contains(session.Role)));
         }

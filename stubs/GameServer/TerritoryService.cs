@@ -1,7 +1,8 @@
 // Stand-in for the game server: the guild territory battle (activity 33, C2SActivity group_territory) on the territories
 // of the game config group_territory (data/gameconfig/, sent at world entry). The territory tab's info names the strongest
 // guild (the one holding the most territories) and its leader. Entering a territory (enter_req: its ID) needs a guild
-// (GROUP_NOT_EXISTS), the activity open in the times the role got at world entry (ActivityService; ACTIVIT_IS_CLOSEED) and
+// (GROUP_NOT_EXISTS), the activity open in the times the role got at world entry (ActivityService) and opened by the guild's
+// leader (Activity.txt InitOpen 0: GuildService; either not: ACTIVIT_IS_CLOSEED) and
 // the territory's battle of the day not over (ENTER_COUNT_LIMIT); the role goes to the territory's MapID (Map.txt), where
 // the defenders of the map's Monster column and the territory's flag (RoleID, Role.txt) enter. The player's attacks strike
 // them down (FightService), each one a point of the role's score; the flag's fall ends the battle: the guild whose members
@@ -110,7 +111,7 @@ namespace GameServer
         {
             Role role = session.Role;
             JsonElement? t = Territory(id);
-            int code = role.Group.Length == 0 ? StrDef.GROUP_NOT_EXISTS : !ActivityService.Of(server_).IsOpen(session, ACT_TERRITORY) ? StrDef.ACTIVIT_IS_CLOSEED
+            int code = role.Group.Length == 0 ? StrDef.GROUP_NOT_EXISTS : !ActivityService.Of(server_).IsOpen(session, ACT_TERRITORY) || !GuildService.ActOpen(server_, role, ACT_TERRITORY) ? StrDef.ACTIVIT_IS_CLOSEED
                      : t == null ? StrDef.INVALID_PARAMETER : BattleOf(id).Holder != null ? StrDef.ENTER_COUNT_LIMIT : 0;
             if (code != 0)
             {

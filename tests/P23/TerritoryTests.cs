@@ -34,6 +34,8 @@ namespace Tests.P23
                     create.SendMessage("OnConfirm");
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
                     Global.activity_mgr.CheckCurrentActivity();
+                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (Activity.txt InitOpen 0: tests/P27/GuildActOpenTests)
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
 
                     // 领地页: 活动开着, 进入按钮显示; 虎牢关的进入: 角色到领地的地图 501
                     GroupView.OpenGroupInfoView();
