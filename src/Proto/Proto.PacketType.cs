@@ -8,7 +8,7 @@ public partial class Proto
         GAME_TEAMDUNGEON = 17,  // Proto.TeamDungeon
         GAME_MISC = 21,         // Proto.Misc
         GAME_PRODUCT = 24,      // Proto.Product
-        GAME_ITEM = 33,         // Proto.C2SItem
+        GAME_ITEM = 39,         // Proto.DropItem (MsgPacket.DropItemBase)
         GAME_RELATION = 34,     // Proto.Relation
         GAME_MAIL = 36,         // Proto.Mail
         GAME_OFFLINEEXP = 41,   // Proto.OfflineExp

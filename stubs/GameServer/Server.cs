@@ -71,6 +71,7 @@ namespace GameServer
             new RoomService(this);
             new GuideService(this);
             new NpcService(this);
+            new DropService(this);
             new CountryBattleService(this);
         }
 

@@ -441,6 +441,7 @@ internal static class AutoKillMonster {
                     return new IdleState(-1f);
                 }
                 if (Vector3.Distance(ControlState.control.Position, new Vector3(f.x, 0, f.y)) < 1f) {
+                    f.onPickUp(true);
                     StopMove();
                     finished = true;
                 }
@@ -476,6 +477,8 @@ internal static class AutoKillMonster {
                     if (m != null) {
                         MainPlayer.Instance.Pickup(m);
                     }
+                } else if (FallItemContainer.Get(fall_item_index) != null) {
+                    FallItemContainer.Get(fall_item_index).onPickUp(true);
                 }
             }
             StopMove();
