@@ -74,6 +74,7 @@ namespace GameServer
             new RoomService(this);
             new GuideService(this);
             new NpcService(this);
+            new DropService(this);
             new CountryBattleService(this);
         }
 
