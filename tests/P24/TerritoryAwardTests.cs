@@ -33,6 +33,8 @@ namespace Tests.P24
                     create.SendMessage("OnConfirm");
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
                     Global.activity_mgr.CheckCurrentActivity();
+                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (tests/P27/GuildActOpenTests)
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
                     MainPlayer.Instance.EnterGroupTerritory(1);
                     Assert.True(P9Net.Pump(() => World.currentMapRefid == 501));
                     NetworkManager.SetHolding(false);
