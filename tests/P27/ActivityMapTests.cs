@@ -1,0 +1,81 @@
+using System;
+using GameServer;
+using Tests.P10;
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P27
+{
+    // 活动地图的怪: 帮会副本 (31, 地图 352) 和血战到底 (11, 地图 353) 的两只怪 (Map.txt Monster) 倒下时同剧情副本结算
+    // (Map.txt ExpAward, MoneyAward); 野外BOSS 站在 boss_select 放它的地方, 倒下时它的掉落 (Role.txt drop_item) 进背包
+    public class ActivityMapTests
+    {
+        static void Hit(int sn, int times)
+        {
+            for (int i = 0; i < times; i++)
+                using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
+                {
+                    use.SetSkillIndex(0);
+                    use.SetTargetSn(sn);
+                    use.Send();
+                }
+        }
+
+        // 地图载入完 (测试进程里走不到载入的收尾: 放开网络), 地图上的怪出现
+        static void Loaded(P9Net net, int map, int monsters)
+        {
+            Assert.True(P9Net.Pump(() => net.Role.Map == map && World.currentMapRefid == map));
+            NetworkManager.SetHolding(false);
+            World.ShowPlayer();
+            Assert.True(P9Net.Pump(() => FightService.Of(net.Session).Count == monsters));
+        }
+
+        [Theory]
+        [InlineData(31, 352, 150, 80)]
+        [InlineData(11, 353, 120, 60)]
+        public void TheMapsTwoMonstersFall_ItEndsInTheResultOfItsMap(int activity, int map, int exp, int money)
+        {
+            P10Server.LoadMaps();
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Map = 1;
+                net.Role.Group = "龙骧营";
+                if (activity == 31)
+                    MainPlayer.Instance.EnterGroupDungeon();
+                else
+                    ActivityUIOpener.GotoBloodyBattle();
+                Loaded(net, map, 2);
+                int silver = net.Role.Money;
+                Hit(710000, 4);
+                Hit(710001, 4);
+                Assert.True(P9Net.Pump(() => World.IsDungeonFinished && ActivityData.Instance.mDungeonExp == exp && ActivityData.Instance.mDungeonMoney == money));
+                Assert.Equal(silver + money, net.Role.Money);
+                Assert.True(DungeonService.Cleared(net.Role));
+                MainPlayer.Instance.ExitDungeon();
+                Assert.True(P9Net.Pump(() => net.Role.Map == 1));
+            }
+        }
+
+        // 张角 (Role.txt 20100, 120 血) 在洛阳 (20, 25); 五下倒下, 掉落 强化石 x3 (rate 10000) 进背包; 再载入地图, 它又站在那里
+        [Fact]
+        public void TheFieldBossStandsWhereTheConfigPlacesIt_ItsFallPaysItsDrop()
+        {
+            P10Server.LoadMaps();
+            using (P9Net net = P8Growth.Start())
+            {
+                Tests.P16.FightTests.EmptyBag(net);
+                net.Role.Map = 1;
+                World.ShowPlayer();
+                Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
+                FightService.Monster boss = FightService.Of(net.Session)[730000];
+                Assert.Equal(new[] { 20100f, 20f, 25f, 120f }, new[] { boss.Refid, boss.X, boss.Y, boss.Hp });
+                Hit(730000, 5);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 3));
+                World.ShowPlayer();
+                Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
+                Tests.P16.FightTests.EmptyBag(net);
+            }
+        }
+    }
+}
