@@ -1,7 +1,7 @@
 // Stand-in for the game server: the Misc requests (ProtoID.Misc). The client pings every 10 seconds to keep
 // the connection; at the first ping after entering the map the guard that appeared there strikes the player dead
-// (Property: hp 0, state dead) and leaves again. On a field map (Map.txt Type 1) each monster near the living player (FightService)
-// strikes him at a ping for 5 x its Role.txt level (a quarter of its hp); at hp 0 he falls.
+// (Property: hp 0, state dead) and leaves again. On a field map (Map.txt Type 1) each monster near the living player (FightService;
+// within 10 of him on both axes: not a field boss standing afar) strikes him at a ping for 5 x its Role.txt level (a quarter of its hp); at hp 0 he falls.
 // A relive request (item_relive) of a dead player revives him with full hp (his max hp: GrowthService); the guard, the
 // quests' NPC, comes back to its place on its map. On a map with a Map.txt ReliveCost (the client's ReliveDialog) the relive in place
 // (E_Relive_IN) costs that many of the role's ingots (short: refused), the relive on town of a field map (Type 1) takes him back to the city.
@@ -21,6 +21,7 @@ namespace GameServer
         const int STATE_DEAD = 0x0020;           // 客户端 StateFlag.STATE_DEAD
         const int RELIVE_IN = 1;                 // Proto.Enum.E_ReliveMode.E_Relive_IN: 原地复活
         const int CITY = 1;
+        const float NEAR = 10f;                  // 主角身边: 两个方向都在 10 之内
 
         readonly Server server_;
         readonly Dictionary<int, int> reliveCost_ = new Dictionary<int, int>();      // Map.txt: 地图 -> ReliveCost (原地复活的元宝)
@@ -75,7 +76,8 @@ namespace GameServer
                 }
                 else if (field_.Contains(session.Role.Map))
                     foreach (KeyValuePair<int, FightService.Monster> m in FightService.Of(session))
-                        FightService.Strike(session, m.Key, 5 * FightService.Level(m.Value.Refid), string.Empty);      // 野外地图: 主角身边的怪各打他一下, 伤害 5 x Role.txt 等级 (它血量的四分之一)
+                        if (Math.Abs(m.Value.X - session.Role.X) <= NEAR && Math.Abs(m.Value.Y - session.Role.Y) <= NEAR)
+                            FightService.Strike(session, m.Key, 5 * FightService.Level(m.Value.Refid), string.Empty);      // 野外地图: 主角身边的怪各打他一下, 伤害 5 x Role.txt 等级 (它血量的四分之一)
                 return;
             }
             if (Proto.Misc.has_item_relive(msg) && session.Role != null)
