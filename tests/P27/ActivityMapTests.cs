@@ -22,11 +22,20 @@ namespace Tests.P27
                 }
         }
 
-        // 地图载入完 (测试进程里走不到载入的收尾: 放开网络), 地图上的怪出现
+        // 客户端换到地图 map: 地图的载入 (载入场景, 主场景) 走完再放开网络 (测试进程里走不到载入的收尾); 载入完的主场景关掉之前开的窗口
+        internal static void MapLoaded(int map)
+        {
+            Assert.True(P9Net.Pump(() => World.currentMapRefid == map));
+            P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
+            Assert.True(P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000));
+            NetworkManager.SetHolding(false);
+        }
+
+        // 地图载入完, 地图上的怪出现
         static void Loaded(P9Net net, int map, int monsters)
         {
-            Assert.True(P9Net.Pump(() => net.Role.Map == map && World.currentMapRefid == map));
-            NetworkManager.SetHolding(false);
+            Assert.True(P9Net.Pump(() => net.Role.Map == map));
+            MapLoaded(map);
             World.ShowPlayer();
             Assert.True(P9Net.Pump(() => FightService.Of(net.Session).Count == monsters));
         }
@@ -53,7 +62,7 @@ namespace Tests.P27
                 Assert.Equal(silver + money, net.Role.Money);
                 Assert.True(DungeonService.Cleared(net.Role));
                 MainPlayer.Instance.ExitDungeon();
-                Assert.True(P9Net.Pump(() => net.Role.Map == 1));
+                MapLoaded(1);
             }
         }
 

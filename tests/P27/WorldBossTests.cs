@@ -38,11 +38,7 @@ namespace Tests.P27
             }
             new MiscWorldBossProxy().SetConfig(new WorldBossConfig { MapRefId = 351 });
             MainPlayer.Instance.EnterWorldBoss();
-            Assert.True(P9Net.Pump(() => World.currentMapRefid == 351));
-            // 地图的载入 (载入场景, 主场景) 走完再放开网络: 载入完的主场景关掉之前开的窗口
-            P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
-            Assert.True(P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000));
-            NetworkManager.SetHolding(false);
+            ActivityMapTests.MapLoaded(351);
             World.ShowPlayer();
             Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(BOSS)));
         }
@@ -60,7 +56,7 @@ namespace Tests.P27
                     Enter(net);
                     body(net);
                     EliteDumplicateResult.Instance.OnButtonRightClick();    // 确定: 离开, 回到洛阳
-                    Assert.True(P9Net.Pump(() => net.Role.Map == 1));
+                    ActivityMapTests.MapLoaded(1);
                     Tests.P16.FightTests.EmptyBag(net);
                 }
                 finally
