@@ -264,6 +264,8 @@ public static class GameTables
         ("MianPlayerProperty/achieveTab", "AchieveUI"),
         ("storyDumplicate/ChapterItems0", "ChapterInfoItem"),
         ("storyDumplicate/military/MilitaryCardBox", "MilitaryCardBox"),
+        ("storyDumplicate/military/MilitaryCardBox1", "MilitaryCardBox"),
+        ("storyDumplicate/military/MilitaryCardBox1/boxType", "=1"),
         ("EliteDumplicate/DungeonItemTemplate", "DungeonItem"),
         ("TeamView/Rooms0", "RoomInfoItem"),
         ("TeamView/Rooms1", "RoomInfoItem"),

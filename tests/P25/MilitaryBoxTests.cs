@@ -1,0 +1,57 @@
+using System.Runtime.CompilerServices;
+using GameServer;
+using Tests.P10;
+using Tests.P9;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P25
+{
+    // 剧情副本的军令框 (军令不够时进副本打开它): 没有军令卡时卡的“使用”按钮灰, 点了客户端提示, 不发请求; 购买军令框 (boxType 1)
+    // 要 VIP, 没有 VIP 的角色按钮灰 (host/GameTables.cs 的两行)
+    public class MilitaryBoxTests
+    {
+        [ModuleInitializer]
+        internal static void RegisterPrefabs()
+        {
+            EngineLoop.RegisterPrefabScript("storyDumplicate/military/MilitaryCardBox", "MilitaryCardBox");
+            EngineLoop.RegisterPrefabScript("storyDumplicate/military/MilitaryCardBox1", "MilitaryCardBox");
+            EngineLoop.RegisterPrefabScript("storyDumplicate/military/MilitaryCardBox1/boxType", "=1");
+        }
+
+        [Fact]
+        public void WithoutAnOrderCardTheUseIsRefused_TheBuyBoxWantsVip()
+        {
+            P10Server.LoadMaps();
+            using (P10Server server = new P10Server())
+            {
+                World.ShowPlayer();
+                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
+                Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
+                try
+                {
+                    MainPlayer.Instance.military_orders = 0;        // 军令用完了 (扫荡、进副本花掉的)
+                    StoryDumplicate.OpenStoryDumplicate(0);
+                    StoryDumplicate.Instance.ChapterItems[0].DungeonItems[0].SendMessage("OnPress", false);
+                    StoryDumplicate.Instance.OnEnter();
+                    Assert.True(StoryDumplicate.Instance.military.activeInHierarchy);
+                    MilitaryCardBox card = StoryDumplicate.Instance.military.transform.Find("MilitaryCardBox").GetComponent<MilitaryCardBox>();
+                    MilitaryCardBox buy = StoryDumplicate.Instance.military.transform.Find("MilitaryCardBox1").GetComponent<MilitaryCardBox>();
+                    Assert.Equal("背包中数量：[FF0000]0[-]", card.numLabel.text);
+                    Assert.Equal("成为VIP后可购买军令", buy.numLabel.text);
+                    Assert.Equal("20", buy.priceLabel.text);
+
+                    card.OnButtonClick();
+                    Assert.True(P10Server.Pump(() => !string.IsNullOrEmpty(P9Net.Toast())));
+                    P10Server.Pump(() => false, 20);
+                    Assert.Equal(0, MainPlayer.Instance.military_orders);
+                }
+                finally
+                {
+                    MainPlayer.Instance.military_orders = 10;
+                }
+            }
+        }
+    }
+}
