@@ -8,6 +8,7 @@ namespace GameServer
         public string Name;
         public string Password;
         public List<Role> Roles = new List<Role>();
+        public List<string[]> Stored = new List<string[]>();   // 存档里的角色 (accounts.txt 的 名字 职业, 合服留下的可多于 3 个): 第一次登录时读出
     }
 
     class Role

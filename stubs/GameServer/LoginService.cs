@@ -2,6 +2,7 @@
 // create/remove/select role, relogin after a reconnect — the world entry of the selected role, and once the client has
 // loaded the map (World.show_player) a guard that appears next to the player where MapObjectConfig.txt places it (the city).
 using System;
+using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -89,6 +90,9 @@ namespace GameServer
             if (result == RESULT_OK)
             {
                 session.Account = account;
+                foreach (string[] stored in account.Stored)
+                    account.Roles.Add(new Role { Sn = server_.NextRoleSn++, Name = stored[0], Occupation = int.Parse(stored[1]), Camp = SmallestCamp(), Map = server_.StartMap, BagSize = server_.BagSize });
+                account.Stored.Clear();
                 SendRoleList(session);
             }
         }
@@ -190,12 +194,15 @@ namespace GameServer
         void OnRemoveRoles(Session session, IntPtr list)
         {
             int size = Proto.Login.RoleList.sn_size(list);
+            List<string> removed = new List<string>();
             for (int i = 0; i < size; i++)
             {
                 int sn = Proto.Login.RoleList.get_sn(list, i);
+                removed.AddRange(session.Account.Roles.FindAll(r => r.Sn == sn).ConvertAll(r => r.Name));
                 session.Account.Roles.RemoveAll(r => r.Sn == sn);
             }
-            Console.WriteLine("GameServer: session {0}: removed {1} roles", session.NetId, size);
+            Console.WriteLine("GameServer: session {0}: removed {1} roles: {2}; left {3}", session.NetId, size, string.Join(", ", removed),
+                string.Join(", ", session.Account.Roles.ConvertAll(r => r.Name)));
             SendResult(session, Proto.Login.remove_result, RESULT_OK, 0);
             SendRoleList(session);
         }

@@ -73,7 +73,7 @@ namespace GameServer
                     Console.WriteLine("GameServer: session {0}: guard {1} leaves", session.NetId, session.GuardSn);
                     session.GuardSn = 0;
                 }
-                else if (field_.Contains(session.Role.Map))
+                else if (session.Role != null && field_.Contains(session.Role.Map))
                     foreach (KeyValuePair<int, FightService.Monster> m in FightService.Of(session))
                         FightService.Strike(session, m.Key, 5 * FightService.Level(m.Value.Refid), string.Empty);      // 野外地图: 主角身边的怪各打他一下, 伤害 5 x Role.txt 等级 (它血量的四分之一)
                 return;

@@ -124,6 +124,8 @@ namespace GameServer
                 if (cols.Length < 2 || cols[0].StartsWith("#"))
                     continue;
                 Accounts[cols[0]] = new Account { Name = cols[0], Password = cols[1] };
+                for (int i = 2; i + 1 < cols.Length; i += 2)
+                    Accounts[cols[0]].Stored.Add(new[] { cols[i], cols[i + 1] });
             }
         }
 

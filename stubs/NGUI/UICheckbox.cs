@@ -19,8 +19,8 @@ public class UICheckbox : MonoBehaviour
 
     [SerializeField] bool option = false;
 
-    bool mChecked = true;
-    bool mStarted = false;
+    [System.NonSerialized] bool mChecked = true;     // not copied by Instantiate (as in Unity): a copy starts from startsChecked
+    [System.NonSerialized] bool mStarted = false;
     Transform mTrans;
 
     public bool isChecked

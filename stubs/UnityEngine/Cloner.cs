@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine: Object.Instantiate, copying a GameObject hierarchy with its scripts' fields
-// (references inside the copied hierarchy point at the copies, as in Unity).
+// (references inside the copied hierarchy point at the copies, as in Unity; [NonSerialized] fields of the toolkits keep their defaults, as in Unity).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -106,7 +106,7 @@ namespace UnityEngine.StandIn
                 bool game = t.Assembly.GetName().Name == "Assembly-CSharp";
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (game ? !EngineLoop.IsSerialized(f) : (f.IsStatic || typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                    if (game ? !EngineLoop.IsSerialized(f) : (f.IsStatic || f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)))
                         continue;
                     f.SetValue(to, CopyValue(f.GetValue(from), map));
                 }
