@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.P25
 {
-    // 剧情副本的军令框 (军令不够时进副本打开它): 没有军令卡时卡的“使用”按钮灰, 点了客户端提示, 不发请求; 购买军令框 (boxType 1)
+    // 剧情副本的军令框 (军令不够时进副本打开它): 没有军令卡时卡的“使用”按钮灰, 点了客户端提示 (物品不存在), 不发请求; 购买军令框 (boxType 1)
     // 要 VIP, 没有 VIP 的角色按钮灰 (host/GameTables.cs 的两行)
     public class MilitaryBoxTests
     {
@@ -43,9 +43,8 @@ namespace Tests.P25
                     Assert.Equal("20", buy.priceLabel.text);
 
                     card.OnButtonClick();
-                    Assert.True(P10Server.Pump(() => !string.IsNullOrEmpty(P9Net.Toast())));
-                    P10Server.Pump(() => false, 20);
-                    Assert.Equal(0, MainPlayer.Instance.military_orders);
+                    Assert.True(P10Server.Pump(() => P9Net.Toast() == "物品不存在"));
+                    Assert.Equal("背包中数量：[FF0000]0[-]", card.numLabel.text);
                 }
                 finally
                 {
