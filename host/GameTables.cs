@@ -312,6 +312,8 @@ public static class GameTables
         ("Mianface/PushStrongerIcon", "PushStrongerIcon"),
         ("Mianface/PushStrongerIcon/pushgrid/maxPerLine", "=4"),
         ("Mianface/PushStrongerIcon/PushParent", "-"),
+        ("Mianface/PushSkillUI", "PushSkillUI"),
+        ("Mianface/PushSkillUI/child", "-"),
         ("Mianface/TotalClientReWardIcon", "TotalClientReWardIcon"),
         ("Mianface/TotalClientReWardIcon/GridSelf/maxPerLine", "=4"),
         ("Mianface/TotalClientReWardIcon/child", "-"),
