@@ -56,7 +56,7 @@ namespace GameServer
                     session.Drop();
                     return;
                 }
-                if (field_.Contains(session.Role.Map))
+                if (session.Role != null && field_.Contains(session.Role.Map))
                     foreach (KeyValuePair<int, FightService.Monster> m in FightService.Of(session))
                         if (Math.Abs(m.Value.X - session.Role.X) <= NEAR && Math.Abs(m.Value.Y - session.Role.Y) <= NEAR)
                             FightService.Strike(session, m.Key, 5 * FightService.Level(m.Value.Refid), string.Empty);      // 野外地图: 主角身边的怪各打他一下, 伤害 5 x Role.txt 等级 (它血量的四分之一)
