@@ -1,60 +1,61 @@
 using System.Linq;
 using GameServer;
-using Tests.P10;
-using Tests.P11;
 using Tests.P19;
+using Tests.P8;
+using Tests.P9;
 using UnityEngine;
 using Xunit;
 
 namespace Tests.P25
 {
     // 限时冲级40/60 (热门活动页 23、24): 角色等级到了 limit_time_levelup 的那一档才给, 每个角色一次
+    [Collection("P9")]
     public class TimeLimitLevelTests
     {
-        static int Count(P10Server server, int refid)
+        static int Count(P9Net net, int refid)
         {
-            lock (server.Server.Lock)
+            lock (net.Server.Lock)
             {
-                return server.Role.Bag.Where(slot => slot[1] == refid).Sum(slot => slot[2]);
+                return net.Role.Bag.Where(slot => slot[1] == refid).Sum(slot => slot[2]);
             }
         }
 
         // 进入世界时服务器发的背包格数 (领奖前客户端查背包有没有空位)
-        static P10Server Start()
+        static P9Net Start()
         {
             foreach (AsyncLevelLoader loader in UnityEngine.Object.FindObjectsOfType<AsyncLevelLoader>())
                 UnityEngine.Object.Destroy(loader.gameObject);      // 别的测试没载完的换图: 它的"正在进入场景"会盖住提示
-            P11Scene.Load("item_mgr:Item.txt", "role_mgr:Role.txt");
-            P10Server server = new P10Server();
-            DailyAwardService.EnterWorld(server.Session);
-            Assert.True(P10Server.Pump(() => MainPlayer.Instance.bagSize == 60));
-            return server;
+            P9Net net = P8Growth.Start();
+            DailyAwardService.EnterWorld(net.Session);
+            Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 60));
+            return net;
         }
 
         // 服务器的 --exp-rate: 经验丹的 100 经验算 20000 次, 1 级的角色升到 49 级; 40 级的奖励领一次, 再领被拒绝
         [Fact]
         public void AnExpPillAtTheRunsRateReachesFortyWhoseAwardIsPaidOnce()
         {
-            using (P10Server server = Start())
+            using (P9Net net = Start())
             {
                 int rate = ItemService.ExpRate;
                 ItemService.ExpRate = 20000;
                 GameObject go = new GameObject("HotTLUpLevel40UI");
                 try
                 {
+                    Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
                     int[] pill = ItemService.NewItem(0, 20004, 1);
-                    server.Role.Bag.Add(pill);
-                    ItemService.SendAdd(server.Session, 0, pill);
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20004) == 1));
+                    net.Role.Bag.Add(pill);
+                    ItemService.SendAdd(net.Session, 0, pill);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20004) == 1));
                     Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(0));
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.Level == 49));
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 49));
 
                     HotTLUpLevel40 page = go.AddComponent<HotTLUpLevel40>();
                     page.DoAward();
-                    Assert.True(P10Server.Pump(() => Count(server, 20001) == 5));
+                    Assert.True(P9Net.Pump(() => Count(net, 20001) == 5));
                     page.DoAward();
-                    Assert.True(P10Server.Pump(() => GameMessgeUI.instance_.Gameinfos.Info.text == "奖励已领取"));
-                    Assert.Equal(5, Count(server, 20001));
+                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "奖励已领取"));
+                    Assert.Equal(5, Count(net, 20001));
                 }
                 finally
                 {
@@ -69,18 +70,19 @@ namespace Tests.P25
         [Fact]
         public void BelowTheTiersLevelTheAwardIsRefused()
         {
-            using (P10Server server = Start())
+            using (P9Net net = Start())
             {
                 GameObject go = new GameObject("HotTLUpLevel");
                 try
                 {
-                    server.Role.Level = 39;
+                    net.Role.Level = 39;
                     go.AddComponent<HotTLUpLevel40>().DoAward();
-                    Assert.True(P10Server.Pump(() => GameMessgeUI.instance_.Gameinfos.Info.text == "该等级礼包不可领取"));
-                    server.Role.Level = 49;
+                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "该等级礼包不可领取"));
+                    GameMessgeUI.instance_.Gameinfos.Info.text = "";
+                    net.Role.Level = 49;
                     go.AddComponent<HotTLUpLevel60>().DoAward();
-                    P10Server.Pump(() => false, 20);
-                    Assert.Empty(server.Role.Bag);
+                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "该等级礼包不可领取"));
+                    Assert.Empty(net.Role.Bag);
                 }
                 finally
                 {
