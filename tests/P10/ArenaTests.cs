@@ -6,7 +6,7 @@ namespace Tests.P10
     // 离线竞技场：替身服务器发来名次、前面的三个对手和挑战记录，OfflineArena 窗口显示；战斗力高的一方赢，赢了名次互换
     public class ArenaTests
     {
-        static OfflineArena Reopen()
+        internal static OfflineArena Reopen()
         {
             WindowControl.CloseAll();
             OfflineArena.OnHandleOfflineArena();
@@ -14,7 +14,7 @@ namespace Tests.P10
             return OfflineArena.Instance;
         }
 
-        static void Challenge(OfflineArena ui, int index)
+        internal static void Challenge(OfflineArena ui, int index)
         {
             ui.MatchList[index].SendMessage("OnPress", false);
             GameObject.Find("CommonMsgBox").transform.Find("FirstBtn").gameObject.SendMessage("OnClick");

@@ -7,28 +7,14 @@ namespace Tests.P24
     // 离线竞技场的挑战当即得到回应: 替身服务器回竞技场信息, 开着的 OfflineArena 窗口不用再打开就显示新名次、新对手和记录
     public class ArenaFightTests
     {
-        static OfflineArena Open()
-        {
-            WindowControl.CloseAll();
-            OfflineArena.OnHandleOfflineArena();
-            P10Server.Pump(() => OfflineArena.Instance != null && OfflineArena.Instance.gameObject.activeSelf);
-            return OfflineArena.Instance;
-        }
-
-        static void Challenge(OfflineArena ui, int index)
-        {
-            ui.MatchList[index].SendMessage("OnPress", false);
-            GameObject.Find("CommonMsgBox").transform.Find("FirstBtn").gameObject.SendMessage("OnClick");
-        }
-
         [Fact]
         public void AWinShowsTheNewRankAndTheRecordInTheOpenWindow()
         {
             using (new P10Server())
             {
-                OfflineArena ui = Open();
+                OfflineArena ui = ArenaTests.Reopen();
                 Assert.Equal("6", ui.LabelRank.text);
-                Challenge(ui, 2);                                        // 小乔 (战斗力 60): 赢
+                ArenaTests.Challenge(ui, 2);                                        // 小乔 (战斗力 60): 赢
                 Assert.True(P10Server.Pump(() => ui.LabelRank.text == "5"));
                 Assert.True(ui.gameObject.activeSelf);
                 Assert.Equal("张飞", ui.MatchList[0].LabelName.text);
@@ -42,13 +28,13 @@ namespace Tests.P24
         {
             using (new P10Server())
             {
-                OfflineArena ui = Open();
-                Challenge(ui, 1);                                        // 貂蝉 (战斗力 900): 输
+                OfflineArena ui = ArenaTests.Reopen();
+                ArenaTests.Challenge(ui, 1);                                        // 貂蝉 (战斗力 900): 输
                 Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 1));
                 Assert.Equal("6", ui.LabelRank.text);
-                Challenge(ui, 1);
+                ArenaTests.Challenge(ui, 1);
                 Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 2));
-                Challenge(ui, 1);                                        // 第三次: 服务器拒绝
+                ArenaTests.Challenge(ui, 1);                                        // 第三次: 服务器拒绝
                 P10Server.Pump(() => false, 20);
                 Assert.Equal(2, ui.RecordContainer.transform.childCount);
                 Assert.Equal("6", ui.LabelRank.text);
