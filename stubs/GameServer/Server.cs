@@ -203,7 +203,8 @@ namespace GameServer
         {
             lock (Lock)
             {
-                sessions_.Remove(session);
+                if (!sessions_.Remove(session))
+                    return;
                 Console.WriteLine("GameServer: session {0} closed", session.NetId);
                 Closed?.Invoke(session);
             }

@@ -114,11 +114,12 @@ namespace GameServer
             }
         }
 
-        // 网络断开: 连接被重置 (RST), 客户端收到的是接收错误
+        // 网络断开: 连接被重置 (RST), 客户端收到的是接收错误; 服务器当即当它下线 (客户端重连后的 relogin 不撞上还没收尾的这条连接)
         public void Drop()
         {
             socket_.LingerState = new LingerOption(true, 0);
             Close();
+            server_.OnClosed(this);
         }
 
         public void Close()
