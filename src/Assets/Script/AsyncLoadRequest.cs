@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// XYSingleAssetLoader 的一次异步加载：完成后 isDone 为真，asset / text 可读，并回调 callback(context, asset)
+// XYSingleAssetLoader 的一次异步加载：完成后 isDone 为真，asset / text 可读，并回调 callback(context, asset)（预制体给回调一份实例）
 public class AsyncLoadRequest
 {
     public delegate void AsyncLoadCallBack(object context, Object res);
@@ -31,7 +31,7 @@ public class AsyncLoadRequest
         isDone = true;
         if (callback != null)
         {
-            callback(context, asset);
+            callback(context, asset is GameObject ? Object.Instantiate(asset) : asset);     // 预制体: 每个回调拿到自己的一份
         }
     }
 }

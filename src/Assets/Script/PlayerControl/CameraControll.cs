@@ -49,10 +49,9 @@ public class CameraControll : MonoBehaviour
     {
         XYSingleAssetLoader.AsyncLoad(effectPath, (context, res) =>
         {
-            GameObject prefab = res as GameObject;
-            if (!prefab)
+            GameObject effect = res as GameObject;
+            if (!effect)
                 return;
-            GameObject effect = Object.Instantiate(prefab) as GameObject;
             effect.transform.parent = transform;
             effect.transform.localPosition = Vector3.zero;
         });
