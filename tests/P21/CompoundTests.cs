@@ -34,7 +34,7 @@ namespace Tests.P21
             net.Dispose();
         }
 
-        static void Compound(int product, int times)
+        internal static void Compound(int product, int times)
         {
             using (MsgPacket.CompoundMessage cm = new MsgPacket.CompoundMessage())
             {

@@ -38,25 +38,16 @@ namespace Tests.P24
             net.Dispose();
         }
 
-        static void Compound(int product, int times)
-        {
-            using (MsgPacket.CompoundMessage cm = new MsgPacket.CompoundMessage())
-            {
-                cm.SetCompoundData(Proto.Product.ItemCompound.Type.Compound, product, times);
-                cm.Send();
-            }
-        }
-
         [Fact]
         public void TwoSwordsTakeTwoCells_OneFreeCellIsRefusedBeforeAnythingIsTaken()
         {
-            Compound(2, 2);
+            Tests.P21.CompoundTests.Compound(2, 2);
             P9Net.Pump(() => false, 100);                       // 拒绝 (背包空间不足: tests/P21/CompoundTests)
             Assert.Equal(6, net.Role.Bag.Find(it => it[1] == 20002)[2]);
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(30003));
 
             Size(4);
-            Compound(2, 2);
+            Tests.P21.CompoundTests.Compound(2, 2);
             Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(30003) == 2, 2000));
             Assert.Equal(new[] { 1, 1 }, net.Role.Bag.FindAll(it => it[1] == 30003).ConvertAll(it => it[2]));
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(20002));
