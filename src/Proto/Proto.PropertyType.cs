@@ -64,14 +64,14 @@ public partial class Proto
         PROP_RIDE_APPRID = 58,
         PROP_SKILL_POINT_APPEND = 59,
         PROP_SOUL_EQUIP_EFFECT = 60,
-        PROP_TEMP_CAMP = 61,
+        PROP_TEMP_CAMP = 68,
         PROP_TITLE = 62,
         PROP_TL_ACCUMULATE_CONSUME = 63,
         PROP_TL_ACCUMULATE_PAY = 64,
         PROP_TL_ACCUMULATE_PAY_N1 = 65,
         PROP_VIP_ABOUT_TO_EXPIRED = 66,
         PROP_VIP_VALUE = 67,
-        PROP_WING_APPRID = 68,
+        PROP_WING_APPRID = 61,              // RoleObject.OnRolePropertyChanged 的 61: 换翅膀
         PROP_TL_ACCUMULATE_PAYBACK = 76,
         PROP_TL_PAYBACK_INTEGRAL = 77,
     }

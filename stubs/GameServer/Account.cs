@@ -54,5 +54,6 @@ namespace GameServer
         public List<int[]> Deploys = new List<int[]>(); // 开了的炼阵位置: {位置 (SoulDeploy.txt DeployPos), 阶, 灵力}
         public int WingAdvance = 1;                     // 羽翼的阶 (wing_config apprConfig)
         public int WingStar;                            // 羽翼的星
+        public bool WingShown;                          // 翅膀显示着 (equip_wing)
     }
 }

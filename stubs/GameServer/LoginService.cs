@@ -302,6 +302,7 @@ namespace GameServer
             PetService.WritePlayer(role, player);
             SoulService.WritePlayer(role, player);
             GodWeaponService.WritePlayer(role, player);
+            WingService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

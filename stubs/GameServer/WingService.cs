@@ -2,8 +2,10 @@
 // window asks for its ext data (UpdateExtData subid 1: the role's wing). A star-up (star_request) spends
 // data/gameconfig/wing_config.json's starConfig money of the current star and adds a star (star_info_update); an
 // advance (advance_request) takes the advanceConfig items of the current level from the bag (advance_info_update).
-// Showing / hiding the wing (equip_wing / unequip_wing) sends the role's wing look (its advance level) and wing state.
+// Showing / hiding the wing (equip_wing / unequip_wing) sends the role's wing look (its advance level) and wing state; the
+// role keeps the state (the world entry's PlayerBase carries both), and an advance while shown sends the new look.
 using System;
+using System.Runtime.InteropServices;
 using System.Text.Json;
 
 namespace GameServer
@@ -13,7 +15,7 @@ namespace GameServer
         const int EXT_WING = 1;                  // 客户端 EMExtType.MET_WING
         const int PROP_MONEY = 5;
         const int PROP_PLAYER_WING_STATE = 56;
-        const int PROP_WING_APPRID = 68;
+        const int PROP_WING_APPRID = 61;
 
         public WingService(Server server)
         {
@@ -56,6 +58,8 @@ namespace GameServer
             Proto.C2SWing.AdvanceInfoUpdate.set_advance_level(Proto.C2SWing.get_advance_info_update(answer), role.WingAdvance);
             session.Send(ProtoID.C2SWing, answer);
             Proto.C2SWing.Free(answer);
+            if (role.WingShown)
+                ItemService.SendProps(session, PROP_WING_APPRID, role.WingAdvance);
             Console.WriteLine("GameServer: session {0}: wing advances to level {1} for item {2} x{3}", session.NetId, role.WingAdvance, item, count);
         }
 
@@ -71,9 +75,9 @@ namespace GameServer
             }
             if (Proto.C2SWing.has_equip_wing(msg) || Proto.C2SWing.has_unequip_wing(msg))
             {
-                int shown = Proto.C2SWing.has_equip_wing(msg) ? 1 : 0;
-                ItemService.SendProps(session, PROP_WING_APPRID, role.WingAdvance, PROP_PLAYER_WING_STATE, shown);
-                Console.WriteLine("GameServer: session {0}: wing {1} shown {2}", session.NetId, role.WingAdvance, shown == 1);
+                role.WingShown = Proto.C2SWing.has_equip_wing(msg);
+                ItemService.SendProps(session, PROP_WING_APPRID, role.WingAdvance, PROP_PLAYER_WING_STATE, role.WingShown ? 1 : 0);
+                Console.WriteLine("GameServer: session {0}: wing {1} shown {2}", session.NetId, role.WingAdvance, role.WingShown);
                 return;
             }
             if (!Proto.C2SWing.has_star_request(msg))
@@ -93,6 +97,22 @@ namespace GameServer
             session.Send(ProtoID.C2SWing, answer);
             Proto.C2SWing.Free(answer);
             Console.WriteLine("GameServer: session {0}: wing up to star {1}, silver left {2}", session.NetId, role.WingStar, role.Money);
+        }
+
+        // 进入世界: PlayerBase 的翅膀状态和外观 (客户端 ClientRole.ReadBase)
+        public static void WritePlayer(Role role, IntPtr player)
+        {
+            IntPtr b = Proto.DBPlayer.get_base(player);
+            Native.set_wing_equiped(b, role.WingShown ? 1 : 0);
+            Native.set_wing_apprid(b, role.WingAdvance);
+        }
+
+        static class Native
+        {
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_wing_equiped", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_wing_equiped(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_wing_apprid", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_wing_apprid(IntPtr obj, int val);
         }
     }
 }
