@@ -46,6 +46,7 @@ public class SealedBookUI : MonoBehaviour
     {
         Fill(bagGrid, MainPlayer.Instance.SkyBookStore, DragDropItemType.BagItem);
         Fill(storehouseGrid, MainPlayer.Instance.SkyBookStorehouse, DragDropItemType.StoreItem);
+        quickLevelup.RereadSkybookInfo();
     }
 
     void Fill(UIGrid grid, ClientSkyBookWithIndex[] books, DragDropItemType type)

@@ -35,6 +35,23 @@ public class SkyBookQuickLevelup : MonoBehaviour
         levelLabel.text = "Lv" + skyBook.skybook.level;
     }
 
+    // 天书移动之后: 选中的天书还在库存里就跟到它现在的格子, 不在了就不选
+    public void RereadSkybookInfo()
+    {
+        ClientSkyBook picked = skyBook_.skybook;
+        skyBook_.skybook = null;
+        selected_ = false;
+        nameLabel.text = "";
+        levelLabel.text = "";
+        foreach (ClientSkyBookWithIndex skyBook in MainPlayer.Instance.SkyBookStore)
+        {
+            if (skyBook.skybook == picked)
+            {
+                SetSkybookInfo(skyBook);
+            }
+        }
+    }
+
     void OnLevelup()
     {
         if (selected_)
