@@ -337,6 +337,7 @@ public static class GameTables
         ("FuncUI/Checkboxs14", "UICheckbox"),
         ("FuncUI/Checkboxs15", "UICheckbox"),
         ("GameMessge/GamePromptList0", "GamePromptInfo"),
+        ("RoleSelectUI/SaveRoleItem/check/eventReceiver", "@SaveRoleItem"),     // 保留角色的勾选框把 OnActivate 发给它的角色项
     };
 
     static bool s_Registered;

@@ -464,6 +464,7 @@ namespace UnityEngine.StandIn
                 {
                     GameObject go = new GameObject(t.Name);
                     AddComponent(go, t, 1);
+                    SetFieldRows(go, t.Name);
                 }
                 finally
                 {
@@ -543,47 +544,53 @@ namespace UnityEngine.StandIn
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
                 if (main != null)
                     FillBlanks(main, 1);
-                // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab);
-                // -> "=Value": that Inspector field holds the value the prefab sets (a grid's maxPerLine)
-                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
-                {
-                    if (!kv.Key.StartsWith(name + "/") || !(kv.Value.StartsWith("@") || kv.Value.StartsWith("=")))
-                        continue;
-                    string rel = kv.Key.Substring(name.Length + 1);
-                    int slash = rel.LastIndexOf('/');
-                    GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
-                    if (kv.Value.StartsWith("="))
-                    {
-                        foreach (Component c in owner.m_Components)
-                        {
-                            FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                            if (f != null)
-                                f.SetValue(c, Convert.ChangeType(kv.Value.Substring(1), f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-                        }
-                        continue;
-                    }
-                    GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
-                    foreach (Component c in owner.m_Components)
-                    {
-                        FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                        if (f == null)
-                            continue;
-                        // the blank the field had is not part of the prefab (its scripts would run)
-                        GameObject old = f.GetValue(c) is Component oc ? oc.gameObject : f.GetValue(c) as GameObject;
-                        if (old != null && old.m_Transform.m_Parent == owner.m_Transform && old != to)
-                        {
-                            owner.m_Transform.m_Children.Remove(old.m_Transform);
-                            old.m_Transform.m_Parent = null;
-                        }
-                        f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
-                    }
-                }
+                SetFieldRows(go, name);
                 return go;
             }
             finally
             {
                 s_PlaceholderMode--;
                 s_AssetMode--;
+            }
+        }
+
+        // "Prefab/Child/Field" rows of a prefab or of a scene's root script (its object named after it)
+        static void SetFieldRows(GameObject go, string name)
+        {
+            // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab);
+            // -> "=Value": that Inspector field holds the value the prefab sets (a grid's maxPerLine)
+            foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+            {
+                if (!kv.Key.StartsWith(name + "/") || !(kv.Value.StartsWith("@") || kv.Value.StartsWith("=")))
+                    continue;
+                string rel = kv.Key.Substring(name.Length + 1);
+                int slash = rel.LastIndexOf('/');
+                GameObject owner = slash < 0 ? go : MakePlaceholderPath(go.m_Transform, rel.Substring(0, slash)).gameObject;
+                if (kv.Value.StartsWith("="))
+                {
+                    foreach (Component c in owner.m_Components)
+                    {
+                        FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (f != null)
+                            f.SetValue(c, Convert.ChangeType(kv.Value.Substring(1), f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    continue;
+                }
+                GameObject to = kv.Value.Length == 1 ? go : MakePlaceholderPath(go.m_Transform, kv.Value.Substring(1)).gameObject;
+                foreach (Component c in owner.m_Components)
+                {
+                    FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    if (f == null)
+                        continue;
+                    // the blank the field had is not part of the prefab (its scripts would run)
+                    GameObject old = f.GetValue(c) is Component oc ? oc.gameObject : f.GetValue(c) as GameObject;
+                    if (old != null && old.m_Transform.m_Parent == owner.m_Transform && old != to)
+                    {
+                        owner.m_Transform.m_Children.Remove(old.m_Transform);
+                        old.m_Transform.m_Parent = null;
+                    }
+                    f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
+                }
             }
         }
 

@@ -44,7 +44,7 @@ namespace Tests.P25
         }
 
         // 登录界面 (服务器列表指向测试的替身服务器), 登录 player3, 到选角界面
-        RoleSelectUI LogIn()
+        internal RoleSelectUI LogIn()
         {
             ServerPart part = new ServerPart { Name = "本机" };
             part.ServerList.Add(new ServerItem { Name = "本机服务器", IP = "127.0.0.1", Port = server_.Port, Recommend = true });
@@ -72,7 +72,7 @@ namespace Tests.P25
             return RoleSelectUI.instance_;
         }
 
-        static void Check(RoleSelectUI ui, string item)
+        internal static void Check(RoleSelectUI ui, string item)
         {
             ui.transform.Find(item + "/check").gameObject.SendMessage("OnClick");
         }

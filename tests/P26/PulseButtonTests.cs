@@ -17,7 +17,7 @@ namespace Tests.P26
             EngineLoop.RegisterPrefabScript("SpiritualPulseUI/LevelUpMoneyLabel", "@LevelUpMoney/LevelUpMoneyLabel");
         }
 
-        static P9Net Start()
+        internal static P9Net Start()
         {
             P9Net net = P8Growth.Start();
             System.Array.Clear(MainPlayer.Instance.Bag, 0, MainPlayer.Instance.Bag.Length);     // 客户端的背包同新角色的 (空的)

@@ -720,7 +720,7 @@ class SpiritualPulseView : MonoBehaviour
 	
 	void OnHandleChangeBack()
 	{
-		if(TakeItem[CurrentSelectItemIndex] == null)
+		if(CurrentSelectItemIndex == -1 || TakeItem[CurrentSelectItemIndex] == null)
 		{
 			return ;
 		}
@@ -752,14 +752,14 @@ class SpiritualPulseView : MonoBehaviour
 	
 	void OnHandleTake()
 	{
-		if(TakeItem[CurrentSelectItemIndex] == null)
+		if(CurrentSelectItemIndex == -1 || TakeItem[CurrentSelectItemIndex] == null)
 			return ;
 		MainPlayer.Instance.SpiritualEat(TakeItem[CurrentSelectItemIndex].BagIndex_);
 	}
 	
 	void OnHandleQuickTake()
 	{
-		if(TakeItem[CurrentSelectItemIndex] == null)
+		if(CurrentSelectItemIndex == -1 || TakeItem[CurrentSelectItemIndex] == null)
 			return ;
 		MainPlayer.Instance.SpiritualQuickEat(TakeItem[CurrentSelectItemIndex].BagIndex_);
 	}

@@ -1,0 +1,32 @@
+using System.Reflection;
+using Tests.P26;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 灵脉的服药页: 还没选灵药 (CurrentSelectItemIndex 是 -1) 时按服用、一键服用、回炉, 视图自己的检查挡下, 什么都不发
+    [Collection("P9")]
+    public class PulseTakeTests
+    {
+        [Fact]
+        public void TakeButtons_WithNoMedicinePicked_SendNothing()
+        {
+            using (P9Net net = PulseButtonTests.Start())
+            {
+                GameServer.ItemService.GiveItem(net.Session, 20201, 2);
+                MainPlayer.Instance.SetGuideFlag(146, true);
+                SpiritualPulseView.OpenView();
+                Assert.True(P9Net.Pump(() => P9Net.Find<SpiritualPulseView>() != null && MainPlayer.Instance.BagGetAvailableCount(20201) == 2));
+                SpiritualPulseView view = P9Net.Find<SpiritualPulseView>();
+                view.SendMessage("OnHandleTakeView");
+                foreach (string press in new[] { "OnHandleTake", "OnHandleQuickTake", "OnHandleChangeBack" })
+                    typeof(SpiritualPulseView).GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                P9Net.Pump(() => false, 20);
+                Assert.Equal(0, MainPlayer.Instance.SpiritualCount());
+                Assert.Equal(2, net.Role.Bag.Find(it => it[1] == 20201)[2]);
+                Assert.Null(P9Net.Find<CommonMsgBoxUI>());
+            }
+        }
+    }
+}

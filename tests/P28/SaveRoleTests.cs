@@ -1,0 +1,31 @@
+using Tests.P25;
+using Tests.P9;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 合服账号的保留角色页: 勾第四个时角色项 (SaveRoleItemUI.OnActivate, 勾选框的 eventReceiver 是它) 提示最多三个并去掉这个勾
+    public class SaveRoleTests
+    {
+        static SaveRoleTests()
+        {
+            EngineLoop.RegisterPrefabScript("RoleSelectUI/SaveRoleItem/check/eventReceiver", "@SaveRoleItem");
+        }
+
+        [Fact]
+        public void AFourthTick_IsTakenBackWithThePrompt()
+        {
+            using (RoleRemoveTests roles = new RoleRemoveTests())
+            {
+                RoleSelectUI ui = roles.LogIn();
+                foreach (string item in new[] { "SaveRoleItem", "SaveRoleItem(Clone)[0]", "SaveRoleItem(Clone)[1]", "SaveRoleItem(Clone)[2]" })
+                    RoleRemoveTests.Check(ui, item);
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "最多只能创建三个角色"));
+                Assert.Equal(3, ui.GetSaveRoleCount());
+                Assert.False(ui.transform.Find("SaveRoleItem(Clone)[2]/check").GetComponent<UICheckbox>().isChecked);
+            }
+        }
+    }
+}
