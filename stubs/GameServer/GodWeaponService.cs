@@ -121,7 +121,11 @@ namespace GameServer
             {
                 if (w.Step >= MAX_STEP || left > 0)
                 {
-                    Console.WriteLine("GameServer: session {0}: god weapon quench refused (step {1}, cool-down {2} s)", session.NetId, w.Step, Math.Max(left, 0));
+                    if (left > 0)               // 冷却中: 客户端增幅页的冷却文字和时间 (GameTimer.GetTimeHourString)
+                        TeamService.Tell(session, "god weapon quench refused (step " + w.Step + ", cool-down " + left + " s)", 0, System.Linq.Enumerable.First(Server.ReadTable("res/language/ErrorCodes.txt"), r => r["ID"] == "MAGIC_WEAPON_INCREASE_LEFT")["简体中文"]
+                            + string.Format("{0:D2}:{1:D2}:{2:D2}", left / 3600, left % 3600 / 60, left % 60));
+                    else
+                        Console.WriteLine("GameServer: session {0}: god weapon quench refused (step {1}, cool-down {2} s)", session.NetId, w.Step, Math.Max(left, 0));
                     return;
                 }
                 JsonElement cd = Config().GetProperty("cd");

@@ -185,7 +185,10 @@ namespace GameServer
                 int id = Proto.Misc.AchieveInfo.get_award_achieve(Proto.Misc.get_achieveinfo(msg));
                 if (id <= 0 || !IsSet(role, id * 2 - 1) || IsSet(role, id * 2))
                 {
-                    Console.WriteLine("GameServer: session {0}: achievement {1} reward: {2}", session.NetId, id, id > 0 && IsSet(role, id * 2) ? "already taken" : "not completed");
+                    if (id > 0 && IsSet(role, id * 2))
+                        DailyAwardService.Tell(session, StrDef.REWARD_HAS_TO_RECEIVE, "achievement " + id + " reward: already taken");
+                    else
+                        Console.WriteLine("GameServer: session {0}: achievement {1} reward: not completed", session.NetId, id);
                     return;
                 }
                 Set(role, id * 2);

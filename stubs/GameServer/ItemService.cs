@@ -276,7 +276,7 @@ namespace GameServer
             Match f = it == null ? Match.Empty : Regex.Match(Items[it[1]]["ItemFunParam"], "FuncID=\"(\\d+)\" p1=\"(\\d+)\"");
             if (!f.Success || Col(it[1], "CanUse") == 0)
             {
-                Console.WriteLine("GameServer: session {0}: use item: not a usable item", session.NetId);
+                TeamService.Tell(session, "use item: not a usable item", 0, Server.ReadTable("res/language/ErrorCodes.txt").First(r => r["ID"] == "ITEM_USE_UNUSEABLE")["简体中文"]);
                 return;
             }
             int p1 = int.Parse(f.Groups[2].Value);

@@ -1,0 +1,51 @@
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 替身服务器的拒绝带上客户端的提示文字: 成就奖励再领 (StrDef REWARD_HAS_TO_RECEIVE), 用不能直接使用的物品
+    // (ErrorCodes ITEM_USE_UNUSEABLE), 冷却中淬炼神兵 (ErrorCodes MAGIC_WEAPON_INCREASE_LEFT 和剩下的时间)
+    [Collection("P9")]
+    public class RefusalTests
+    {
+        [Fact]
+        public void AnAchievementRewardTakenAgain_IsToldAlreadyTaken()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                lock (net.Server.Lock)
+                    GameServer.GrowthService.CompleteAchieve(net.Session, 1);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsAchieveCompleted(1)));
+                MainPlayer.Instance.SendAchieveReward(1);
+                Assert.True(P9Net.Pump(() => net.Role.AchievePoint == 10));
+                MainPlayer.Instance.SendAchieveReward(1);
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "奖励已领取"));
+            }
+        }
+
+        [Fact]
+        public void UsingACardThatIsNotUsedDirectly_IsToldSo()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                GameServer.ItemService.GiveItem(net.Session, 21402, 1);     // 帮会改名卡: 客户端让用 (CanUse), 服务器没有它的用法
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(21402) == 1));
+                Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(net.Role.Bag.Find(it => it[1] == 21402)[0]));
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "该物品无法直接使用"));
+                Assert.Equal(1, MainPlayer.Instance.BagGetAvailableCount(21402));
+            }
+        }
+
+        [Fact]
+        public void AQuenchInTheCoolDown_IsToldTheTimeLeft()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                MainPlayer.Instance.MagicWeaponQuench();
+                MainPlayer.Instance.MagicWeaponQuench();                // 第一次的冷却中
+                Assert.True(P9Net.Pump(() => P9Net.Toast() != null && P9Net.Toast().StartsWith("增幅冷却：00:00:0")));
+            }
+        }
+    }
+}
