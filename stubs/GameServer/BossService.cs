@@ -4,7 +4,8 @@
 // 10000); it stands again at the next load of its map. The world boss (world_boss: RoleRefId[0] on MapRefId) is one for all
 // roles on that map, with its Role.txt hp (FightService.MaxHp); each role's hits add up as its damage. Its fall ends it for the
 // run: each role on the map gets the World dungeon_result of its place by damage (Awards[place - 1], below them OtherAwards[0]:
-// exp, silver, item), paid with it, once. C2SActivity world_boss query_rank (the result window's ranking button) answers the
+// exp, silver, item), paid with it, once; a role that comes to the map after the fall gets the result with no award (its OK
+// button takes it back). C2SActivity world_boss query_rank (the result window's ranking button) answers the
 // ranking by damage (Ranklist: name, damage, place).
 using System;
 using System.Collections.Generic;
@@ -61,8 +62,15 @@ namespace GameServer
                     FightService.Add(session, FIELD_SN + i, refid, b.Item3, b.Item4, s => Drop(s, refid));
                 DungeonService.Enter(session, refid, APPR, FIELD_SN + i, FightService.Name(refid), b.Item3, b.Item4);
             }
-            if (role.Map != map_ || (boss_ != null && boss_.Hp == 0))
+            if (role.Map != map_)
                 return;
+            if (boss_ != null && boss_.Hp == 0)
+            {
+                // BOSS倒下后才来的角色: 结算 (没有名次, 没有奖励), 结算窗口的确定送它回去
+                Console.WriteLine("GameServer: session {0}: role {1} comes to map {2} after world boss {3} fell: the result, no place, no award", session.NetId, role.Sn, map_, FightService.Name(refid_));
+                DungeonService.SendResult(session, 0, 0);
+                return;
+            }
             if (boss_ == null)
                 boss_ = new FightService.Monster { Refid = refid_, Hp = FightService.MaxHp(refid_), MaxHp = FightService.MaxHp(refid_), X = role.X - 1, Y = role.Y + 1,
                     Dead = Falls, Hurt = (s, d) => damage_[s.Role] = damage_.GetValueOrDefault(s.Role) + d };

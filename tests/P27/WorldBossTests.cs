@@ -29,6 +29,13 @@ namespace Tests.P27
         // 主角从洛阳进世界BOSS的地图, 地图载入完, BOSS 出现
         static void Enter(P9Net net)
         {
+            EnterMap(net);
+            Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(BOSS)));
+        }
+
+        // 主角从洛阳进世界BOSS的地图, 地图载入完
+        internal static void EnterMap(P9Net net)
+        {
             net.Role.Map = 1;
             Tests.P16.FightTests.EmptyBag(net);
             if (MiscCross1V1Proxy.config == null)     // 进世界时的游戏配置: 结算窗口的打开方式看跨服战和世界BOSS的地图
@@ -40,7 +47,6 @@ namespace Tests.P27
             MainPlayer.Instance.EnterWorldBoss();
             ActivityMapTests.MapLoaded(351);
             World.ShowPlayer();
-            Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(BOSS)));
         }
 
         static void Run(Action<P9Net> body)
@@ -66,7 +72,7 @@ namespace Tests.P27
             }
         }
 
-        static bool ResultShown()
+        internal static bool ResultShown()
         {
             return P9Net.Pump(() => EliteDumplicateResult.Instance != null && EliteDumplicateResult.Instance.gameObject.activeSelf, 600);
         }
@@ -96,7 +102,7 @@ namespace Tests.P27
         }
 
         // 另一个连接上的角色 (小乔) 的请求, 按客户端的编码交给替身服务器
-        static void Deliver(P9Net net, Session session, int pid, IntPtr msg)
+        internal static void Deliver(P9Net net, Session session, int pid, IntPtr msg)
         {
             byte[] buf = new byte[1024];
             GCHandle h = GCHandle.Alloc(buf, GCHandleType.Pinned);
