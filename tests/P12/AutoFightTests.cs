@@ -10,7 +10,7 @@ namespace Tests.P12
     // 到替身服务器, 它回冷却; 副本怪 (Role.txt isMonsterAI, 阵营 3) 是敌人, 和主角同阵营 (0) 的流寇不是敌人, 再近也不选
     public class AutoFightTests
     {
-        static RoleObject Role(int sn, int refid, int camp, float x, float z)
+        internal static RoleObject Role(int sn, int refid, int camp, float x, float z)
         {
             ClientRole cr = sn == 0 ? MainPlayer.Instance : new ClientRole(1);
             if (sn != 0)

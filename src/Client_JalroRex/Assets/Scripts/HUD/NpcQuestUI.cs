@@ -197,9 +197,9 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
     /// </summary>
     public static bool HaveQuestInNpc(ClientRole npc)
     {
-        if (NpcQuestList.HaveCanSubmitQuest(npc.refid)
-            && NpcQuestList.HaveUnFinishQuestList(npc.refid)
-            && NpcQuestList.HaveCanAcceptQuestList(npc.refid))
+        if (!NpcQuestList.HaveCanSubmitQuest(npc.refid)
+            && !NpcQuestList.HaveUnFinishQuestList(npc.refid)
+            && !NpcQuestList.HaveCanAcceptQuestList(npc.refid))
         {
             return false;
         }
