@@ -15,11 +15,11 @@ namespace Tests.P28
             using (P9Net net = P8Growth.Start())
             {
                 lock (net.Server.Lock)
-                    GameServer.GrowthService.CompleteAchieve(net.Session, 1);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsAchieveCompleted(1)));
-                MainPlayer.Instance.SendAchieveReward(1);
-                Assert.True(P9Net.Pump(() => net.Role.AchievePoint == 10));
-                MainPlayer.Instance.SendAchieveReward(1);
+                    GameServer.GrowthService.CompleteAchieve(net.Session, 2);     // 百战百胜: 不给称号 (称号页的测试按称号 1 2 算)
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsAchieveCompleted(2)));
+                MainPlayer.Instance.SendAchieveReward(2);
+                Assert.True(P9Net.Pump(() => net.Role.AchievePoint == 20));
+                MainPlayer.Instance.SendAchieveReward(2);
                 Assert.True(P9Net.Pump(() => P9Net.Toast() == "奖励已领取"));
             }
         }
