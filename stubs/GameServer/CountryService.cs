@@ -11,7 +11,7 @@ namespace GameServer
     class CountryService
     {
         const int KING = 1;                      // MiscCountryConfig.COUNTRY_KING
-        const int PROP_OFFICIAL_POSITION = 9;
+        const int PROP_OFFICIAL_POSITION = 63;
         const int NOT_PERMISSION = 1038;         // StrDef
         const int DISABLE_CHAT_FAIL = 907;
         const int CAMP_ERROR = 1113;

@@ -16,7 +16,7 @@ namespace GameServer
     class GodWeaponService
     {
         internal const int FUNC_WEAPON = 140;           // 客户端 FuncOpenDefine.Func_Weapon
-        const int PROP_MAGIC_WEAPON_APPRID = 50;
+        const int PROP_MAGIC_WEAPON_APPRID = 69;
         const int MAX_STEP = 9;
 
         class Weapon

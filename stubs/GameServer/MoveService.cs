@@ -10,7 +10,7 @@ namespace GameServer
 {
     class MoveService
     {
-        const int PROP_WALK_SPEED = 10;          // Proto.PropertyType, 值为 速度 * 100
+        const int PROP_WALK_SPEED = 17;          // Proto.PropertyType, 值为 速度 * 100
         const int WALK_SPEED = 300;              // 角色的移动速度 (米/秒 * 100)
         const float GUARD_SPEED = 3f;            // 守城兵的速度 (米/秒, 同它出现时的 speed)
         const float FOLLOW = 4f;
