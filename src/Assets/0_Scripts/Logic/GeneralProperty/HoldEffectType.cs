@@ -12,7 +12,7 @@ public class HoldEffectType
     public const int NORMAL_DEF = (int)Proto.PropertyType.PROP_NORMAL_DEF;
     [EditorEnum(16, "命中", "命中")]
     public const int HIT_VALUE = (int)Proto.PropertyType.PROP_HIT;
-    [EditorEnum(17, "闪避", "闪避")]
+    [EditorEnum(10, "闪避", "闪避")]
     public const int DODGE_VALUE = (int)Proto.PropertyType.PROP_DODGE;
     [EditorEnum(18, "暴击", "暴击")]
     public const int CRIT_VALUE = (int)Proto.PropertyType.PROP_CRIT;
