@@ -248,6 +248,7 @@ public static class GameTables
         ("Soul/Dragmodels5/back", "@Dragmodels6"),
         ("Soul/Dragmodels6/front", "@Dragmodels5"),
         ("Soul/Dragmodels6/back", "@Dragmodels0"),
+        ("Soul/Dragmodels0/m_LocalScale", "=150,150,150"),     // 转盘正中的一格 (Dragitem.Current: 缩放 150)
         ("OfflineArena/MatchList0", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList1", "OfflineArenaMatchItem"),
         ("OfflineArena/MatchList2", "OfflineArenaMatchItem"),

@@ -4,8 +4,8 @@
 // AddSpirit, a position whose spirit reaches NextLevelSpirit goes up a level (set_deploy); a soul's level-up
 // (soul_operation Upgrade) needs a role level above the soul's and takes Soul.txt's LevelUpConsume items of its level
 // (answered with soul_levelup_result; refused: GameMessage, at a level without a LevelUpConsume row the client's
-// SOUL_MAXIMUM text); practice and evolution need 9-star souls, which Soul.txt has none of: soul_practice_result /
-// soul_evolution_result false. Obtaining a soul (Obtain) takes its ObtainNeed items and adds it (set_soul); sealing (Seal) gives
+// SOUL_MAXIMUM text); practice needs a 9-star soul (else the code SOULSTAR_IS_NINE; a 9-star one: soul_practice_result false,
+// Soul.txt has no PracticeConsume), evolution a 9-star one of practice level 7 (else SOULSTAR_IS_NINE_MAX; the stand-in's are at 1). Obtaining a soul (Obtain) takes its ObtainNeed items and adds it (set_soul); sealing (Seal) gives
 // its level's SealProduce items and takes it (set_soul of it and the souls after it, which move up); Rise makes a soul the
 // main one (exchange_soul with 0). The soul turn (TurnSoul) gives the role the main soul's look (ApprId) and state
 // STATE_SOUL for its turn_time seconds, then takes them back; its CD (ms, from the turn) is sent as the soul cool-down and a
@@ -167,8 +167,15 @@ namespace GameServer
                 }
                 if (action == Proto.Misc.SoulOperation.Action.Practice || action == Proto.Misc.SoulOperation.Action.Evolution)
                 {
-                    // 修炼要 9 星战魂, 进化要 9 星修炼满的 (StrDef SOULSTAR_IS_NINE, SOULSTAR_IS_NINE_MAX); Soul.txt 的战魂都不到 9 星: 回失败
-                    Console.WriteLine("GameServer: session {0}: soul {1} {2} refused: star {3} (9 needed)", session.NetId, role.Souls[index][0], action, row["Star"]);
+                    // 修炼要 9 星战魂 (客户端 CanSoulPractice: StrDef SOULSTAR_IS_NINE), 进化要 9 星修炼满 (7 级) 的 (EvolutionSoulBtnPress:
+                    // SOULSTAR_IS_NINE_MAX); 替身的战魂修炼都是 1 级 (WriteSoul)
+                    if (row["Star"] != "9" || action == Proto.Misc.SoulOperation.Action.Evolution)
+                    {
+                        TeamService.Tell(session, string.Format("soul {0} {1} refused: star {2}", role.Souls[index][0], action, row["Star"]), action == Proto.Misc.SoulOperation.Action.Practice ? StrDef.SOULSTAR_IS_NINE : StrDef.SOULSTAR_IS_NINE_MAX, null);
+                        return;
+                    }
+                    // 9 星的: Soul.txt 没有修炼的消耗 (PracticeConsume): 回失败
+                    Console.WriteLine("GameServer: session {0}: soul {1} Practice: no PracticeConsume in Soul.txt", session.NetId, role.Souls[index][0]);
                     SendResult(session, action == Proto.Misc.SoulOperation.Action.Practice ? Proto.Misc.soul_practice_result : Proto.Misc.soul_evolution_result, false);
                     return;
                 }

@@ -544,7 +544,7 @@ namespace UnityEngine.StandIn
                 if (main != null)
                     FillBlanks(main, 1);
                 // "Prefab/Child/Field" -> "@Path": that Inspector field of the child's scripts points at the prefab's object at Path ("@": the prefab);
-                // -> "=Value": that Inspector field holds the value the prefab sets (a grid's maxPerLine)
+                // -> "=Value": that Inspector field holds the value the prefab sets (a grid's maxPerLine, a transform's m_LocalScale "=x,y,z")
                 foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
                 {
                     if (!kv.Key.StartsWith(name + "/") || !(kv.Value.StartsWith("@") || kv.Value.StartsWith("=")))
@@ -557,7 +557,12 @@ namespace UnityEngine.StandIn
                         foreach (Component c in owner.m_Components)
                         {
                             FieldInfo f = c.GetType().GetField(rel.Substring(slash + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                            if (f != null)
+                            if (f != null && f.FieldType == typeof(Vector3))     // "=x,y,z": a transform's m_LocalScale as the prefab writes it
+                            {
+                                float[] v = Array.ConvertAll(kv.Value.Substring(1).Split(','), x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture));
+                                f.SetValue(c, new Vector3(v[0], v[1], v[2]));
+                            }
+                            else if (f != null)
                                 f.SetValue(c, Convert.ChangeType(kv.Value.Substring(1), f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                         }
                         continue;
