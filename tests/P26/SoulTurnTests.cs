@@ -18,7 +18,7 @@ namespace Tests.P26
         }
 
         // 客户端的战魂同服务器的角色 (进入世界时的主角数据)
-        static P9Net Start(params int[] souls)
+        internal static P9Net Start(params int[] souls)
         {
             P9Net net = P8Growth.Start();
             Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
