@@ -7,8 +7,8 @@ public partial class Proto
         PROP_APPRID = 1,
         PROP_LEVEL = 2,
         PROP_EXP = 3,
-        PROP_CAMP = 4,
-        PROP_MONEY = 5,
+        PROP_CAMP = 5,
+        PROP_MONEY = 4,                     // RandomPropertyUI, QualityLevelUpUI 的 4: 银两
         PROP_BINDMONEY = 6,
         PROP_HONOR = 7,
         PROP_SKILL_POINT = 8,

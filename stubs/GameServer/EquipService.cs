@@ -14,7 +14,7 @@ namespace GameServer
 {
     class EquipService
     {
-        const int PROP_MONEY = 5;
+        const int PROP_MONEY = 4;
         static readonly string[] Parts = { "Head", "Neck", "Shoulder", "Body", "Belt", "Forearm", "Ring", "Crus", "Decor", "Weapon" };
         static readonly int[] RandomTypes = { 1, 4, 5, 7, 8, 9 };     // 随机属性类型 (客户端 ClientItem.GetFightValue)
 

@@ -39,7 +39,7 @@ namespace GameServer
         const int HAS_GROUP = 1000;              // StrDef
         const int GROUP_NAME_REPEAT = 1001;
         const int LEVEL_NOT_ENOUGH = 625;
-        const int PROP_MONEY = 5;                // Proto.PropertyType
+        const int PROP_MONEY = 4;                // Proto.PropertyType
         const int IK3_GROUP_RENAME_CARD = 33;    // 客户端 ItemTipUI: IK3 为 33 的物品打开帮会改名卡界面
 
         internal class Guild

@@ -18,7 +18,7 @@ namespace GameServer
     {
         const int BAG = 0, STOREHOUSE = 2;                       // 客户端 BagType
         const int FUNC_MONEY = 1, FUNC_EXP = 2;                  // 替身的道具功能 (ItemFunParam FuncID): 加银两, 加经验
-        const int PROP_EXP = 3, PROP_MONEY = 5, PROP_FIGHT_VALUE = 11, PROP_ATK = 14, PROP_DEF = 15;   // Proto.PropertyType
+        const int PROP_EXP = 3, PROP_MONEY = 4, PROP_FIGHT_VALUE = 11, PROP_ATK = 14, PROP_DEF = 15;   // Proto.PropertyType
         const int HAS_IQE = 2;                                   // Proto.FLAG: 物品带星级、品质、随机属性
 
         public static readonly Dictionary<int, Dictionary<string, string>> Items = new Dictionary<int, Dictionary<string, string>>();

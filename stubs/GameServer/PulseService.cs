@@ -17,7 +17,7 @@ namespace GameServer
     class PulseService
     {
         const int EXT_PULSE = 2;                 // 客户端 TryGetExtData(2)
-        const int PROP_MONEY = 5;
+        const int PROP_MONEY = 4;
         const int IK3_MEDICINE = 30, SPECIAL_QUALITY = 4;       // 客户端 ItemKey3.灵药; 品质 4 起的丹药是特殊丹药 (不能回炉)
         static readonly Dictionary<Role, int[]> pulses_ = new Dictionary<Role, int[]>();   // {层, 级, 洗髓}
         static readonly Dictionary<Role, SortedDictionary<int, int>> eaten_ = new Dictionary<Role, SortedDictionary<int, int>>();   // 吃过的丹药: 物品 -> 数量

@@ -12,7 +12,7 @@ namespace GameServer
 {
     class SkyBookService
     {
-        const int PROP_MONEY = 5, CELLS = 16;   // 客户端 skybooks_store_ / skybooks_storehouse_ 的格数
+        const int PROP_MONEY = 4, CELLS = 16;   // 客户端 skybooks_store_ / skybooks_storehouse_ 的格数
         const int UPDATE = 6, EXCHANGE = 7, DATA_UPDATE = 17;   // SkyBook 的回答 (客户端 OnSkyBook)
 
         static readonly Dictionary<Role, List<int[]>[]> books_ = new Dictionary<Role, List<int[]>[]>();   // 角色 -> 类型 0-2 的天书: {格子, refid, 等级}

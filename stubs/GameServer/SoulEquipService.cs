@@ -11,7 +11,7 @@ namespace GameServer
 {
     class SoulEquipService
     {
-        const int PROP_MONEY = 5;
+        const int PROP_MONEY = 4;
         static readonly Dictionary<int[], int[][]> equips_ = new Dictionary<int[], int[][]>();   // 战魂 -> 3 个位置的物品
 
         public SoulEquipService(Server server)

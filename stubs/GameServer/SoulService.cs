@@ -20,7 +20,7 @@ namespace GameServer
     class SoulService
     {
 
-        const int PROP_MONEY = 5;
+        const int PROP_MONEY = 4;
         const int PROP_STATE = 0, PROP_APPRID = 1, STATE_SOUL = 0x0100, CD_TYPE_SOUL = 3;   // Proto.PropertyType, 客户端 StateFlag, SetCD.CDTYPE
         const int PING_SECONDS = 10;             // 客户端每 10 秒 ping 一次
         static readonly Dictionary<Role, int[]> turn_ = new Dictionary<Role, int[]>();     // 魂体: {第几次 ping 变回来, 第几次 ping 冷却完}

@@ -13,7 +13,7 @@ namespace GameServer
     class WingService
     {
         const int EXT_WING = 1;                  // 客户端 EMExtType.MET_WING
-        const int PROP_MONEY = 5;
+        const int PROP_MONEY = 4;
         const int PROP_PLAYER_WING_STATE = 56;
         const int PROP_WING_APPRID = 61;
 

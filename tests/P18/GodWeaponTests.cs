@@ -9,14 +9,20 @@ namespace Tests.P18
     [Collection("P9")]
     public class GodWeaponTests
     {
+        // 神兵表和 godweapon_config (进世界时的游戏配置)
+        internal static void LoadTables()
+        {
+            Global.godweapon_mgr.ReloadDataFromMem(P8Growth.Data("resource/GodWeapon.txt"), 1, false);
+            Global.config.godweapon_config = (GodWeaponConfig)LitJson.JsonMapper.ToObject(typeof(GodWeaponConfig),
+                File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/godweapon_config.json")));
+        }
+
         [Fact]
         public void Quench_CoolDown_FullQuench_ThenLevelUpToTheChosenWeapon()
         {
             using (P9Net net = P8Growth.Start())
             {
-                Global.godweapon_mgr.ReloadDataFromMem(P8Growth.Data("resource/GodWeapon.txt"), 1, false);
-                Global.config.godweapon_config = (GodWeaponConfig)LitJson.JsonMapper.ToObject(typeof(GodWeaponConfig),
-                    File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/godweapon_config.json")));
+                LoadTables();
                 net.Role.Ingot = 180;
                 MainPlayer player = MainPlayer.Instance;
                 player.MagicWeaponQuench();

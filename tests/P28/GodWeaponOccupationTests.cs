@@ -1,4 +1,3 @@
-using System.IO;
 using Tests.P8;
 using Tests.P9;
 using UnityEngine;
@@ -21,9 +20,7 @@ namespace Tests.P28
         {
             using (P9Net net = P8Growth.Start())
             {
-                Global.godweapon_mgr.ReloadDataFromMem(P8Growth.Data("resource/GodWeapon.txt"), 1, false);
-                Global.config.godweapon_config = (GodWeaponConfig)LitJson.JsonMapper.ToObject(typeof(GodWeaponConfig),
-                    File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/godweapon_config.json")));
+                Tests.P18.GodWeaponTests.LoadTables();
                 MainPlayer player = MainPlayer.Instance;
                 int occupation = player.Occupation;
                 player.Occupation = net.Role.Occupation = 2;
