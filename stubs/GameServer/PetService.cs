@@ -1,6 +1,7 @@
 // Stand-in for the game server: the role's pets (ProtoID.C2SToy). After world entry the role's pets go out as ext data
 // (UpdateExtData toy); toy_select sends a pet out (or back, when it is out already); remove_toy releases a pet that is
-// not out (the one out is refused) and gives back data/gameconfig/toy_config.json's item by the pet's quality and level;
+// not out (the one out is refused) and gives back data/gameconfig/toy_config.json's item by the pet's quality and level
+// (no room in the bag for it: refused, PACKSPACE_NOT_ENOUGH);
 // feeding (feed_toy_request) eats the bag's materials (toy_config metralConfig exp each) until the pet reaches its last
 // level of Toy.txt LevelConfig (NeedExp of a level: the exp to the next) and answers feed_toy_result; feeding by amount
 // (feed_toy_by_amount_request) raises it a level for the level's AmountLevelUpCost yuanbao. A pet knows toy_config's
@@ -172,12 +173,17 @@ namespace GameServer
             else
             {
                 int[] pet = role.Toys[index];
-                role.Toys[index] = null;
-                Answer(session, REMOVE_TOY, index);
-                Console.WriteLine("GameServer: session {0}: pet {1} released", session.NetId, index);
                 JsonElement config = DailyAwardService.Config("toy_config");
                 JsonElement back = config.GetProperty("removeBackConfig")[qualities_[pet[0]]].GetProperty("levelBack");
                 int count = pet[1] < back.GetArrayLength() ? back[pet[1]].GetInt32() : 0;
+                if (count > 0 && !ItemService.HasRoom(role, new List<int[]> { new[] { config.GetProperty("toyRemoveItemId").GetInt32(), count } }))
+                {
+                    DailyAwardService.Tell(session, StrDef.PACKSPACE_NOT_ENOUGH, "release pet " + index + " refused");     // 返还的放不下: 宠物还在
+                    return;
+                }
+                role.Toys[index] = null;
+                Answer(session, REMOVE_TOY, index);
+                Console.WriteLine("GameServer: session {0}: pet {1} released", session.NetId, index);
                 if (count > 0)
                     ItemService.GiveItem(session, config.GetProperty("toyRemoveItemId").GetInt32(), count);
             }

@@ -1,6 +1,7 @@
 // Stand-in for the game server: soul equipment (ProtoID.C2SItem soul_item_equip / soul_item_unequip) by
 // data/gameconfig/soul_equip_config.json: the item's IK3 gives its place (EquipIK3), an exclusive item (ExclusiveItemIds)
 // fits only its soul (ExclusiveSoulIds). A new role's 青龙 and 白虎 wear 青龙兵书 and 白虎兵书 (in the souls of its role data).
+// A piece taken off with no free bag cell is refused (PACKSPACE_NOT_ENOUGH).
 // A worn piece's stars (ProtoID.Equip soul_equip_stars_request) go up for LevelUpCost's item and silver at its stars, up to
 // the item's MaxStar and the soul's level; a recast (soul_equip_recast_request) takes the piece and gives RecastBack's.
 using System;
@@ -78,7 +79,10 @@ namespace GameServer
             }
             if (soul == null || pos < 0 || pos > 2 || slot < 0 || (equip ? item == null || item[3] > soul[1] : Equips(soul)[pos] == null))
             {
-                Console.WriteLine("GameServer: session {0}: soul {1} equip refused (item {2})", session.NetId, si, index);
+                if (!equip && slot < 0 && soul != null)         // 卸下的放不下: 背包满了
+                    DailyAwardService.Tell(session, StrDef.PACKSPACE_NOT_ENOUGH, "soul " + soul[0] + " takes off place " + index + " refused");
+                else
+                    Console.WriteLine("GameServer: session {0}: soul {1} equip refused (item {2})", session.NetId, si, index);
                 return;
             }
             int[] old = Equips(soul)[pos];
