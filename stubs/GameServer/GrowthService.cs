@@ -1,5 +1,5 @@
 // Stand-in for the game server: the role's growth data and the Misc requests about it. The role's titles and
-// achievements go into its DBPlayer ext data; after it, its skill points, worn title and achievement points (Property).
+// achievements go into its DBPlayer ext data; after it, its skill points, worn title, achievement points, hp and max hp (Property).
 // Wearing a title (equip_title) needs a title the role owns; an achievement completes (achieve_complete, the client
 // pops its tip) when the role does what it asks (Achieve.txt 1: the first skill upgrade); its reward (achieveinfo) is
 // taken once: the achievement's points.
@@ -13,7 +13,7 @@ namespace GameServer
         const int PROP_SKILL_POINT = 8;          // Proto.PropertyType
         const int PROP_ACHIEVE_POINT = 32;
         const int PROP_TITLE = 62;
-        const int PROP_MAXHP = 13;
+        const int PROP_HP = 12, PROP_MAXHP = 13;
         const int BASE_HP = 100;                 // 生命上限的基础 (MiscService 复活时回满到 MaxHp)
 
         static readonly Dictionary<int, int> titleHp_ = new Dictionary<int, int>();        // Title.txt: id -> 生命加成
@@ -62,6 +62,7 @@ namespace GameServer
             SendProperty(session, PROP_TITLE, session.Role.Title);
             SendProperty(session, PROP_ACHIEVE_POINT, session.Role.AchievePoint);
             SendProperty(session, PROP_MAXHP, MaxHp(session.Role));
+            SendProperty(session, PROP_HP, session.Role.Hp);        // 主角当前的生命 (客户端不读 PlayerBase 的 hp)
         }
 
         // 生命上限: 基础加佩戴称号的加成
