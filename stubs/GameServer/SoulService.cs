@@ -10,7 +10,8 @@
 // main one (exchange_soul with 0). The soul turn (TurnSoul) gives the role the main soul's look (ApprId) and state
 // STATE_SOUL for its turn_time seconds, then takes them back; its CD (ms, from the turn) is sent as the soul cool-down and a
 // turn inside it is refused. The stand-in counts that time in the client's pings (one every 10 s of the client's time):
-// the form ends at the first ping after turn_time has surely passed, the cool-down at the last ping before CD.
+// the form ends at the first ping after turn_time has surely passed, the cool-down at the last ping before CD (after a relogin
+// the pings not yet counted on the dropped connection are counted on the new one).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +25,7 @@ namespace GameServer
         const int PROP_STATE = 0, PROP_APPRID = 1, STATE_SOUL = 0x0100, CD_TYPE_SOUL = 3;   // Proto.PropertyType, 客户端 StateFlag, SetCD.CDTYPE
         const int PING_SECONDS = 10;             // 客户端每 10 秒 ping 一次
         static readonly Dictionary<Role, int[]> turn_ = new Dictionary<Role, int[]>();     // 魂体: {第几次 ping 变回来, 第几次 ping 冷却完}
+        static readonly Dictionary<Role, Session> turnSession_ = new Dictionary<Role, Session>();   // 数这些 ping 的连接
         static readonly Dictionary<string, int[]> deployRows_ = new Dictionary<string, int[]>();   // SoulDeploy.txt: "位置,等级" -> {CostMoney, AddSpirit, NextLevelSpirit}
 
         public SoulService(Server server)
@@ -100,7 +102,7 @@ namespace GameServer
                 return;
             int index;
             int[] turn;
-            if (Proto.Misc.has_ping(msg) && (role.State & STATE_SOUL) != 0 && turn_.TryGetValue(role, out turn) && session.Pings >= turn[0])
+            if (Proto.Misc.has_ping(msg) && (role.State & STATE_SOUL) != 0 && (turn = TurnOf(session)) != null && session.Pings >= turn[0])
             {
                 role.State &= ~STATE_SOUL;
                 ItemService.SendProps(session, PROP_APPRID, 10001 + role.Occupation, PROP_STATE, role.State);     // 同 LoginService 的角色外观
@@ -261,17 +263,34 @@ namespace GameServer
             Console.WriteLine("GameServer: session {0}: soul {1} {2} sealed", session.NetId, soul[0], row["Name"]);
         }
 
+        // 角色的魂体 ping 数; 重新登录后, 旧连接上还没数完的 ping 接着在新连接上数 (新连接的 ping 从 0 数起)
+        static int[] TurnOf(Session session)
+        {
+            int[] turn;
+            if (!turn_.TryGetValue(session.Role, out turn))
+                return null;
+            Session old = turnSession_[session.Role];
+            if (old != session)
+            {
+                for (int i = 0; i < turn.Length; i++)
+                    turn[i] += session.Pings - old.Pings;
+                turnSession_[session.Role] = session;
+            }
+            return turn;
+        }
+
         // 魂体: 主战魂的外观和 STATE_SOUL, turn_time 秒后回来; CD 从变身起算
         static void Turn(Session session, Dictionary<string, string> row)
         {
             Role role = session.Role;
             int cd = int.Parse(row["CD"]), seconds = int.Parse(row["turn_time"]);
-            if ((role.State & STATE_SOUL) != 0 || turn_.ContainsKey(role) && session.Pings < turn_[role][1])
+            if ((role.State & STATE_SOUL) != 0 || TurnOf(session) != null && session.Pings < turn_[role][1])
             {
                 Console.WriteLine("GameServer: session {0}: soul turn refused: cool-down (ping {1})", session.NetId, session.Pings);
                 return;
             }
             turn_[role] = new[] { session.Pings + 1 + (seconds + PING_SECONDS - 1) / PING_SECONDS, session.Pings + cd / 1000 / PING_SECONDS };
+            turnSession_[role] = session;
             role.State |= STATE_SOUL;
             ItemService.SendProps(session, PROP_APPRID, int.Parse(row["ApprId"]), PROP_STATE, role.State);
             IntPtr misc = Proto.Misc.Create();

@@ -33,7 +33,7 @@ namespace Tests.P26
             return net;
         }
 
-        static void Ping(P9Net net)
+        internal static void Ping(P9Net net)
         {
             int pings = net.Session.Pings;
             NetworkManager.last_send_ping = Time.time - 10f;
