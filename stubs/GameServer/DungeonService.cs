@@ -219,6 +219,8 @@ namespace GameServer
             ServerProto.RoleAppear.set_apprid(appear, apprid);
             if (sn >= MONSTER_SN)
                 ServerProto.RoleAppear.set_camp(appear, MONSTER_CAMP);
+            else
+                ServerProto.RoleAppear.set_camp(appear, session.Role.Camp);     // NPC 是主角国家的: 别国的 NPC 不能对话 (ClientRole.IsNpcCanTalk)
             FightService.Monster m;
             ServerProto.RoleAppear.set_level(appear, FightService.Level(refid));
             ServerProto.RoleAppear.set_maxhp(appear, FightService.MaxHp(refid));

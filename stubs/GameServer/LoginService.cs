@@ -91,7 +91,11 @@ namespace GameServer
             {
                 session.Account = account;
                 foreach (string[] stored in account.Stored)
-                    account.Roles.Add(new Role { Sn = server_.NextRoleSn++, Name = stored[0], Occupation = int.Parse(stored[1]), Camp = SmallestCamp(), Map = server_.StartMap, BagSize = server_.BagSize });
+                {
+                    Role role = new Role { Sn = server_.NextRoleSn++, Name = stored[0], Occupation = int.Parse(stored[1]), Camp = SmallestCamp(), Map = server_.StartMap, BagSize = server_.BagSize };
+                    Starting(role);                                     // 存档里的角色也有新角色的技能、背包、开放的功能
+                    account.Roles.Add(role);
+                }
                 account.Stored.Clear();
                 SendRoleList(session);
             }
@@ -143,21 +147,7 @@ namespace GameServer
                     Map = server_.StartMap,
                     BagSize = server_.BagSize,
                 };
-                // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
-                ItemService.StartingGoods(role);
-                role.Skills.Add(1001);
-                role.Skills.Add(1002);
-                role.ShortCuts.Add(1002);
-                role.Skills.Add(1003);
-                role.Titles.Add(1);
-                role.Titles.Add(2);
-                role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
-                role.Toys.Add(new[] { 2, 1, 0 });
-                role.Souls.Add(new[] { 1, 1, -1 });                     // 战魂 青龙、白虎 (Soul.txt), 炼阵位置 0
-                role.Souls.Add(new[] { 2, 1, -1 });
-                role.Deploys.Add(new[] { 0, 1, 0 });
-                GuideService.OpenFunctions(role);                       // 不由任务开放的功能
-                SoulEquipService.Give(role);
+                Starting(role);
                 session.Account.Roles.Add(role);
             }
             Console.WriteLine("GameServer: session {0}: create role {1} occupation {2}: {3}", session.NetId, name, occupation, result);
@@ -165,6 +155,25 @@ namespace GameServer
             SendResult(session, Proto.Login.create_result, (int)result, role != null ? role.Sn : 0);
             if (role != null)
                 SendRoleList(session);
+        }
+
+        // 新角色的初始背包与技能 (data/res/resource 的 Item.txt、Skill.txt 里有的)
+        static void Starting(Role role)
+        {
+            ItemService.StartingGoods(role);
+            role.Skills.Add(1001);
+            role.Skills.Add(1002);
+            role.ShortCuts.Add(1002);
+            role.Skills.Add(1003);
+            role.Titles.Add(1);
+            role.Titles.Add(2);
+            role.Toys.Add(new[] { 1, 1, 0 });                       // 宠物 小白龙、火麒麟 (Toy.txt)
+            role.Toys.Add(new[] { 2, 1, 0 });
+            role.Souls.Add(new[] { 1, 1, -1 });                     // 战魂 青龙、白虎 (Soul.txt), 炼阵位置 0
+            role.Souls.Add(new[] { 2, 1, -1 });
+            role.Deploys.Add(new[] { 0, 1, 0 });
+            GuideService.OpenFunctions(role);                       // 不由任务开放的功能
+            SoulEquipService.Give(role);
         }
 
         // 新角色进人数最少的阵营
@@ -353,6 +362,7 @@ namespace GameServer
             ServerProto.RoleAppear.set_refid(appear, GUARD);
             ServerProto.RoleAppear.set_sn(appear, GuardSn(role));
             ServerProto.RoleAppear.set_name(appear, "守城兵");
+            ServerProto.RoleAppear.set_camp(appear, role.Camp);                // 主角国家的守城兵 (任务 NPC, 能对话)
             ServerProto.RoleAppear.set_apprid(appear, 20001);
             ServerProto.RoleAppear.set_level(appear, 10);
             ServerProto.RoleAppear.set_maxhp(appear, 100);
