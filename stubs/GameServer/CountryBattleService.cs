@@ -121,7 +121,7 @@ namespace GameServer
             else if (war_.ContainsKey(role) && role.Map == WarMap && Waring)
             {
                 foreach (JsonElement m in War.GetProperty("Monsters").EnumerateArray())
-                    foes.Add(new[] { m.GetProperty("ID").GetInt32(), WAR_SN + foes.Count });
+                    foes.Add(new[] { Foe(session, m.GetProperty("ID").GetInt32()), WAR_SN + foes.Count });
             }
             for (int i = 0; i < foes.Count; i++)
             {
@@ -145,13 +145,19 @@ namespace GameServer
                 SendMelee(session);
                 return;
             }
-            JsonElement m = War.GetProperty("Monsters").EnumerateArray().First(e => e.GetProperty("ID").GetInt32() == refid);
+            JsonElement m = War.GetProperty("Monsters").EnumerateArray().First(e => Foe(session, e.GetProperty("ID").GetInt32()) == refid);
             war_[role] += m.GetProperty("PlayerScore").GetInt32();
             campScore_[role.Camp] += m.GetProperty("CountryScore").GetInt32();
             Console.WriteLine("GameServer: session {0}: war: role {1} strikes down {2}: score {3}, camp {4} score {5}", session.NetId, role.Sn, names_[refid], war_[role], role.Camp, campScore_[role.Camp]);
             SendWar(session);
-            if (War.GetProperty("DefenceSN").EnumerateArray().Any(d => d.GetInt32() == refid))
+            if (War.GetProperty("DefenceSN").EnumerateArray().Any(d => Foe(session, d.GetInt32()) == refid))
                 EndWar(session);
+        }
+
+        // 国战的敌人是敌方阵营的: country_war 的 Monsters、DefenceSN 是魏国 (阵营 1) 的, 别的阵营的是 Role.txt 的 ID - 1 + 阵营
+        int Foe(Session session, int id)
+        {
+            return id - 1 + (camp1_ == session.Role.Camp ? camp2_ : camp1_);
         }
 
         void EndWar(Session session)
@@ -286,15 +292,15 @@ namespace GameServer
             Proto.C2SCountry.CountryWar.set_subid(sub, Proto.C2SCountry.WarSubID.defence);
             IntPtr defences = Proto.C2SCountry.CountryWar.get_defence_resp(sub);
             List<string> told = new List<string>();
-            foreach (JsonElement d in War.GetProperty("DefenceSN").EnumerateArray())
+            foreach (int d in War.GetProperty("DefenceSN").EnumerateArray().Select(e => Foe(session, e.GetInt32())))
             {
-                FightService.Monster m = FightService.Of(session).Values.FirstOrDefault(v => v.Refid == d.GetInt32());
+                FightService.Monster m = FightService.Of(session).Values.FirstOrDefault(v => v.Refid == d);
                 IntPtr info = Proto.C2SCountry.DefenceInfoList.add_info(defences);
-                Proto.C2SCountry.DefenceInfo.set_name(info, names_[d.GetInt32()]);
+                Proto.C2SCountry.DefenceInfo.set_name(info, names_[d]);
                 Proto.C2SCountry.DefenceInfo.set_camp(info, camp1_ == session.Role.Camp ? camp2_ : camp1_);
                 Proto.C2SCountry.DefenceInfo.set_cur_hp(info, m != null ? m.Hp : 0);
-                Proto.C2SCountry.DefenceInfo.set_total_hp(info, FightService.MaxHp(d.GetInt32()));
-                told.Add(string.Format("{0} {1}/{2}", names_[d.GetInt32()], m != null ? m.Hp : 0, FightService.MaxHp(d.GetInt32())));
+                Proto.C2SCountry.DefenceInfo.set_total_hp(info, FightService.MaxHp(d));
+                told.Add(string.Format("{0} {1}/{2}", names_[d], m != null ? m.Hp : 0, FightService.MaxHp(d)));
             }
             Send(session, answer);
             Console.WriteLine("GameServer: session {0}: war rank: {1}; defences: {2}", session.NetId, string.Join(", ", ranked.Select(r => r.Name + " " + war_[r])), string.Join(", ", told));

@@ -9,6 +9,7 @@ namespace Tests.P28
         [Fact]
         public void AStoredRoleEntersTheWorldWithItsNormalAttack()
         {
+            int camp = MainPlayer.Instance.Camp;
             using (RoleRemoveTests roles = new RoleRemoveTests())
             {
                 RoleSelectUI ui = roles.LogIn();
@@ -22,6 +23,7 @@ namespace Tests.P28
                 Assert.Equal(1, MainPlayer.Instance.Camp);
                 Assert.Equal(1001, MainPlayer.Instance.NormalAttack.refid);
             }
+            MainPlayer.Instance.Camp = camp;
         }
     }
 }

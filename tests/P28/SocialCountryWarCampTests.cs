@@ -1,0 +1,44 @@
+using System.Linq;
+using Tests.P23;
+using Tests.P7;
+using Tests.P8;
+using Tests.P9;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 魏国 (阵营 1) 的国战: 同下一个阵营吴国开战, 国战地图上的城门 (和士兵) 是吴国的
+    [Collection("P9")]
+    public class SocialCountryWarCampTests
+    {
+        [Fact]
+        public void WeisWar_TheGateIsWus()
+        {
+            P23CountryScene.Load();
+            AwardTests.Config("country_war");
+            GameManager.isInGame = true;
+            int camp = MainPlayer.Instance.Camp;
+            ActivityIconTests.OnMap(0, () =>
+            {
+                using (P9Net net = P8Growth.Start())
+                {
+                    net.Server.WarAtPing = 0;
+                    net.Role.Camp = MainPlayer.Instance.Camp = 1;
+                    net.Role.Map = 1;
+                    MainPlayer.Instance.RequestWarSummary();
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
+                    MainPlayer.Instance.RequestEnterWar();
+                    Assert.True(P9Net.Pump(() => net.Role.Map == 371));
+                    P23CountryScene.MapLoaded(371);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().Any(d => d.camp == 2)));     // 之前的国战留下的城防不算
+                    Assert.Equal("吴国城门", MainPlayer.Instance.GetCountryWarDefenceEnumerator().Single().name);
+                    P23CountryScene.Forget();
+                }
+            });
+            MainPlayer.Instance.Camp = camp;
+            new MiscCountryWarConfig().ClearConfig();
+            GameManager.isInGame = false;
+        }
+    }
+}
