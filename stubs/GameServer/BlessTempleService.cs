@@ -1,7 +1,8 @@
 // Stand-in for the game server: the bless temple (C2SActivity bless_temple), numbers from data/gameconfig/bless_temple.json.
 // obtain_req N draws once from button N (N+10: ten times): a single draw is free while the role has free draws of the
 // button left (FreeCount a day), else it spends CostAmount yuanbao; ten draws spend TenEvenPumpCost. Each item is drawn from
-// the button's Pool ({refid, weight}) and goes into the bag; the answer is new_obatin_resp {button, the items}.
+// the button's Pool ({refid, weight}) and goes into the bag; the answer is new_obatin_resp {button, the items}. A draw
+// needs a free bag slot for each item (else refused before anything is spent: IB_NOT_ENOUGH_BAGPOS, ten: RESERVED_TEN_BAG_SIZE).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,6 +38,11 @@ namespace GameServer
                 used_[session.Role] = used = new int[buttons.GetArrayLength()];
             bool free = times == 1 && used[button] < btn.GetProperty("FreeCount").GetInt32();
             int cost = free ? 0 : btn.GetProperty(times == 1 ? "CostAmount" : "TenEvenPumpCost").GetInt32();
+            if (session.Role.BagSize - session.Role.Bag.Count < times)
+            {
+                DailyAwardService.Tell(session, times == 10 ? StrDef.RESERVED_TEN_BAG_SIZE : StrDef.IB_NOT_ENOUGH_BAGPOS, "bless temple draw x" + times + " (bag full)");
+                return;
+            }
             if (!MiniGameService.Spend(session, cost))
             {
                 DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "bless temple draw x" + times + " (yuanbao " + session.Role.Ingot + " < " + cost + ")");

@@ -303,6 +303,7 @@ namespace GameServer
             SoulService.WritePlayer(role, player);
             GodWeaponService.WritePlayer(role, player);
             WingService.WritePlayer(role, player);
+            MazeService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

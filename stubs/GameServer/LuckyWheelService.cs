@@ -2,7 +2,7 @@
 // data/gameconfig/lucky_wheel_config.json. Enter answers the role's score and the top 10 of all roles by score (rank_data);
 // a draw spends amount_cast yuanbao, draws a prize by the weights (rate) of draw_award, adds one to the score and answers
 // its index (award_index); get_award puts the drawn prize into the bag (a draw while a prize waits gives that one first).
-// A draw without the yuanbao is refused.
+// A draw without the yuanbao, or whose prize the bag can't hold, is refused.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,15 +37,20 @@ namespace GameServer
                 if (wheel[1] >= 0)
                     GiveAward(session, wheel, awards);      // 上一次抽中的还没领: 先给它, 不被这一次盖掉
                 int cost = config.GetProperty("amount_cast").GetInt32();
+                int total = awards.EnumerateArray().Sum(a => a.GetProperty("rate")[0].GetInt32());
+                int roll = random_.Next(total), index = 0;
+                while ((roll -= awards[index].GetProperty("rate")[0].GetInt32()) >= 0)
+                    index++;
+                if (!ItemService.HasRoom(session.Role, new List<int[]> { new[] { awards[index].GetProperty("id").GetInt32(), awards[index].GetProperty("count").GetInt32() } }))
+                {
+                    DailyAwardService.Tell(session, StrDef.IB_NOT_ENOUGH_BAGPOS, "lucky wheel draw (bag full)");
+                    return;
+                }
                 if (!MiniGameService.Spend(session, cost))
                 {
                     DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "lucky wheel draw (yuanbao " + session.Role.Ingot + " < " + cost + ")");
                     return;
                 }
-                int total = awards.EnumerateArray().Sum(a => a.GetProperty("rate")[0].GetInt32());
-                int roll = random_.Next(total), index = 0;
-                while ((roll -= awards[index].GetProperty("rate")[0].GetInt32()) >= 0)
-                    index++;
                 wheel[0]++;
                 wheel[1] = index;
                 IntPtr answer = Proto.C2SActivity.Create();
