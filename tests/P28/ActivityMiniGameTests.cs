@@ -1,0 +1,60 @@
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 小游戏换了输入: 背包格子不够时十连祈福被拒 (请预留10个背包空格), 元宝没花、物品没丢;
+    // 迷宫寻宝掷过骰后断线重连, 进入世界的主角数据带着棋子的格子, 客户端的棋盘接着走
+    [Collection("P9")]
+    public class ActivityMiniGameTests
+    {
+        [Fact]
+        public void ATenBlessDrawWithoutTenFreeSlots_IsRefusedAndNothingSpent()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                int ingot = net.Role.Ingot, items = net.Role.Bag.Count;
+                net.Role.BagSize = items + 5;
+                try
+                {
+                    MainPlayer.Instance.ExtractBless(10);
+                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "请预留10个背包空格"));
+                    Assert.Equal(ingot, net.Role.Ingot);
+                    Assert.Equal(items, net.Role.Bag.Count);
+                }
+                finally
+                {
+                    net.Role.BagSize = 60;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMazePieceIsWhereItWasAfterARelogin()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                int from = MainPlayer.Instance.MazePosIndex;
+                using (var msgpk = new MsgPacket.MazeFindGemMsgPack())
+                {
+                    msgpk.takeGriddle();
+                    msgpk.Send();
+                }
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.MazePosIndex != from));
+                int at = MainPlayer.Instance.MazePosIndex;
+                try
+                {
+                    MainPlayer.Instance.MazePosIndex = -1;
+                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.MazePosIndex == at, 3000));
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                    MainPlayer.Instance.MazePosIndex = 0;
+                }
+            }
+        }
+    }
+}
