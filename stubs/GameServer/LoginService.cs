@@ -298,6 +298,13 @@ namespace GameServer
                 ServerProto.ExtData.add_shortcut(ext, refid);
             foreach (int flags in role.GuideFlags)
                 ServerProto.ExtData.add_guide_flag(ext, flags);
+            foreach (KeyValuePair<int, int> act in role.ActEnterCount)        // 活动的已进入次数 (活动类 1): 重新登录后客户端的次数接着算
+            {
+                IntPtr ec = ServerProto.ExtData.add_enter_count(ext);
+                Proto.EnterCount.set_type(ec, 1);
+                Proto.EnterCount.set_id(ec, act.Key);
+                Proto.EnterCount.set_count(ec, act.Value);
+            }
             GrowthService.WritePlayer(role, player);
             PetService.WritePlayer(role, player);
             SoulService.WritePlayer(role, player);

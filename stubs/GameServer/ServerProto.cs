@@ -89,6 +89,8 @@ namespace GameServer
             public static extern void add_shortcut(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_ExtData_add_guide_flag", CallingConvention = CallingConvention.Cdecl)]
             public static extern void add_guide_flag(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_ExtData_add_enter_count", CallingConvention = CallingConvention.Cdecl)]
+            public static extern IntPtr add_enter_count(IntPtr obj);
         }
         public static class QuestData
         {

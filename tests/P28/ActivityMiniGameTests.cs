@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests.P28
 {
     // 小游戏换了输入: 背包格子不够时十连祈福被拒 (请预留10个背包空格), 元宝没花、物品没丢;
-    // 迷宫寻宝掷过骰后断线重连, 进入世界的主角数据带着棋子的格子, 客户端的棋盘接着走
+    // 迷宫寻宝掷过骰后断线重连, 进入世界的主角数据带着棋子的格子, 客户端的棋盘接着走; 活动的已进入次数也跟着 (ExtData enter_count)
     [Collection("P9")]
     public class ActivityMiniGameTests
     {
@@ -53,6 +53,27 @@ namespace Tests.P28
                 {
                     GameManager.isInGame = false;
                     MainPlayer.Instance.MazePosIndex = 0;
+                }
+            }
+        }
+
+        [Fact]
+        public void ActivityEntriesUsedAreStillUsedAfterARelogin()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                lock (net.Server.Lock)
+                    net.Role.ActEnterCount[12] = 1;           // 草船借箭进过一次
+                try
+                {
+                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(12) == 1, 3000));
+                    int total;
+                    Assert.Equal(0, Global.activity_mgr.GetCanEnterCount(Global.activity_mgr.GetReference(12), out total));
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
                 }
             }
         }
