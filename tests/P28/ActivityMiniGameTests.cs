@@ -1,3 +1,4 @@
+using System;
 using Tests.P8;
 using Tests.P9;
 using Xunit;
@@ -9,6 +10,16 @@ namespace Tests.P28
     [Collection("P9")]
     public class ActivityMiniGameTests
     {
+        // 别的测试的主角没进过这个活动 (重新登录带来的次数清回 0)
+        static void Unused(int act)
+        {
+            IntPtr ec = Proto.EnterCount.Create();
+            Proto.EnterCount.set_type(ec, 1);
+            Proto.EnterCount.set_id(ec, act);
+            MainPlayer.Instance.OnSetEnter(ec);
+            Proto.EnterCount.Free(ec);
+        }
+
         [Fact]
         public void ATenBlessDrawWithoutTenFreeSlots_IsRefusedAndNothingSpent()
         {
@@ -53,6 +64,7 @@ namespace Tests.P28
                 {
                     GameManager.isInGame = false;
                     MainPlayer.Instance.MazePosIndex = 0;
+                    Unused(8);
                 }
             }
         }
@@ -74,6 +86,7 @@ namespace Tests.P28
                 finally
                 {
                     GameManager.isInGame = false;
+                    Unused(12);
                 }
             }
         }
