@@ -91,7 +91,7 @@ namespace GameServer
             {
                 session.Account = account;
                 foreach (string[] stored in account.Stored)
-                    account.Roles.Add(new Role { Sn = server_.NextRoleSn++, Name = stored[0], Occupation = int.Parse(stored[1]), Camp = SmallestCamp(), Map = server_.StartMap, BagSize = server_.BagSize });
+                    account.Roles.Add(new Role { Sn = server_.NextRoleSn++, Name = stored[0], Occupation = int.Parse(stored[1]), Camp = SmallestCamp(), Map = server_.StartMap, BagSize = server_.BagSize, Skills = { 1001, 1002, 1003 }, ShortCuts = { 1002 } });     // 存档的角色也有新角色的技能 (Skill.txt)
                 account.Stored.Clear();
                 SendRoleList(session);
             }
