@@ -33,6 +33,10 @@ namespace Tests.P28
                     P23CountryScene.MapLoaded(371);
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().Any(d => d.camp == 2)));     // 之前的国战留下的城防不算
                     Assert.Equal("吴国城门", MainPlayer.Instance.GetCountryWarDefenceEnumerator().Single().name);
+                    ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];
+                    for (int i = 0; i < 4; i++)
+                        MainPlayer.Instance.UseSkillOnTarget(skill, 730001);         // 城门倒下, 国战结束 (别的测试不在国战里)
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
                     P23CountryScene.Forget();
                 }
             });
