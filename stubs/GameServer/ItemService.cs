@@ -1,7 +1,8 @@
 // Stand-in for the game server: the role's bag, equipment and warehouse (ProtoID.C2SItem, ProtoID.StoreHouse) by the item
 // table data/res/resource/Item.txt: use an item (its ItemFunParam: FuncID 1 silver, 2 exp), equip / unequip (the role's
 // attack, defence and fight value follow its equipment's HoldEffect), quick sell (SellPrice), arrange, store / fetch,
-// buy bag or warehouse cells with yuanbao (prices in data/gameconfig/quick_buygrids_config.json, the game config sent to the client).
+// buy bag or warehouse cells with yuanbao (prices in data/gameconfig/quick_buygrids_config.json, the game config sent to the client;
+// short: DUNGONE_AMOUNT_NOT_ENOUGH, the client's ask-recharge box); a fetch with no free bag cell: PACKSPACE_NOT_ENOUGH (a store: STORESPACE_NOT_ENOUGH).
 // Compound / decompound (ProtoID.Product) by data/res/resource/Product.txt; a product the bag has no room for is refused
 // before anything is taken (PACKSPACE_NOT_ENOUGH). A new role's starting goods and money come from here too.
 using System;
@@ -411,7 +412,7 @@ namespace GameServer
             int cost = count * Conf("quick_buygrids_config", kind + "BuyPrice");
             if (count <= 0 || role.Ingot < cost)
             {
-                Console.WriteLine("GameServer: session {0}: buy {1} cells for {2} yuanbao refused: yuanbao {3}", session.NetId, count, cost, role.Ingot);
+                DailyAwardService.Tell(session, count > 0 ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : bagType == STOREHOUSE ? StrDef.MAX_STORE_CELL_ACHIEVED : StrDef.MAX_BAG_CELL_ACHIEVED, string.Format("buy {0} cells for {1} yuanbao refused: yuanbao {2}", count, cost, role.Ingot));
                 return;
             }
             role.Ingot -= cost;
@@ -449,7 +450,10 @@ namespace GameServer
             int slot = FreeSlot(to, store ? role.StoreSize : role.BagSize);
             if (it == null || slot < 0)
             {
-                Console.WriteLine("GameServer: session {0}: {1} {2}: refused", session.NetId, store ? "store" : "fetch", index);
+                if (it == null)
+                    Console.WriteLine("GameServer: session {0}: {1} {2}: refused", session.NetId, store ? "store" : "fetch", index);
+                else
+                    DailyAwardService.Tell(session, store ? StrDef.STORESPACE_NOT_ENOUGH : StrDef.PACKSPACE_NOT_ENOUGH, (store ? "store " : "fetch ") + index + " refused");
                 return;
             }
             from.Remove(it);

@@ -1,0 +1,28 @@
+using GameServer;
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 背包满了: 仓库格子的双击 (取回) 被替身服务器拒绝, 告诉客户端背包空间不足 (PACKSPACE_NOT_ENOUGH); 物品还在仓库
+    [Collection("P9")]
+    public class TradeWarehouseFetchTests
+    {
+        [Fact]
+        public void FetchingIntoAFullBag_IsToldTheBagIsFull()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                int[] stored = ItemService.NewItem(0, 20001, 10);
+                net.Role.Store.Add(stored);
+                net.Role.BagSize = 0;
+                if (GameMessgeUI.instance_ != null)
+                    GameMessgeUI.instance_.Gameinfos.Info.text = "";          // 前一个测试的提示
+                MainPlayer.Instance.FetchItem(0);          // 仓库格子的双击: StoreHouseUI.OnBagItemDoubleClick
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                Assert.Contains(stored, net.Role.Store);
+            }
+        }
+    }
+}
