@@ -352,7 +352,7 @@ public class Soul : IComparable<Soul>{
             {
                 continue;
             }
-            if(!MainPlayer.Instance.CheckItemEnough(config.ItemId, config.ItemCount))
+            if(!MainPlayer.Instance.CheckItemEnoughNormal(config.ItemId, config.ItemCount))
             {
                 continue;
             }
