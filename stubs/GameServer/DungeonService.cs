@@ -1,5 +1,5 @@
 // Stand-in for the game server: the story dungeons (Dungeon, World), by the game config data/gameconfig/story_dungeon.json (sent
-// with the others at world entry). At the first map load of a connection it sends the role's military orders (property) and
+// with the others at world entry). At the first map load of a connection it sends the role's military orders (property), its dungeon entries of the day (Misc set_enter) and
 // its story progress (Misc story_dungeon_data); a relogin inside a dungeon goes back into it (its monsters left enter again with
 // their hp, a cleared one is told finished and gets its result again); where MapObjectConfig.txt places the story-dungeon NPC (Role.txt 30002: the city) it stands by the player. Entering a dungeon of data/res/resource/Map.txt checks its
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
@@ -182,6 +182,8 @@ namespace GameServer
                 st.Sent = session;
                 ItemService.SendProps(session, PROP_MILITARY_ORDERS, st.Orders);
                 SendStory(session, st);
+                foreach (KeyValuePair<int, int> e in st.Entered)          // 副本的已进入次数: 重新登录后客户端的次数接着算
+                    SendEntered(session, e.Key, e.Value);
             }
             QuestService.OnMapChange(session, true);
             if (st.Map == 0)

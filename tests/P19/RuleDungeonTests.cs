@@ -31,7 +31,7 @@ namespace Tests.P19
         }
 
         // 主角从城里 (地图 1) 进剧情副本 201, 地图载入完 (GameManager 发 show_player), 副本的两只怪出现
-        static P10Server EnterDungeon()
+        internal static P10Server EnterDungeon()
         {
             P10Server.LoadMaps();
             P10Server server = new P10Server();
@@ -48,7 +48,7 @@ namespace Tests.P19
         }
 
         // 下一次 ping 时替身服务器断开, 客户端重连、重新登录, 回到副本: 主场景再载入完
-        static void Relogin(P10Server server)
+        internal static void Relogin(P10Server server)
         {
             int loads = 0;
             Action<string> loaded = name => loads += name == "Main" ? 1 : 0;
