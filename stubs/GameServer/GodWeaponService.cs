@@ -9,6 +9,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Text.Json;
 
 namespace GameServer
@@ -80,11 +81,16 @@ namespace GameServer
             Proto.GodWeapon.set_cd(gw, Math.Max(0, (int)Math.Ceiling((w.CdEnd - DateTime.Now).TotalSeconds)));
         }
 
-        // 主角数据 (ExtData.god_weapon)
+        // 主角数据 (ExtData.god_weapon; 佩戴着的神兵是 PlayerBase 的 godweapon_apprid: 重新登录后信息页按钮仍是卸下)
         public static void WritePlayer(Role role, IntPtr player)
         {
             Write(role, Proto.ExtData.get_god_weapon(Proto.DBPlayer.get_ext(player)));
+            if (Of(role).Worn)
+                set_godweapon_apprid(Proto.DBPlayer.get_base(player), Of(role).RefId);
         }
+
+        [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_godweapon_apprid", CallingConvention = CallingConvention.Cdecl)]
+        static extern void set_godweapon_apprid(IntPtr obj, int val);
 
         static void Send(Session session, int subid)
         {

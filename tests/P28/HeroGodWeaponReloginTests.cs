@@ -1,0 +1,36 @@
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 佩戴着的神兵: 断线重连后进入世界的 PlayerBase 带着它 (godweapon_apprid), 信息页的按钮仍是卸下; 不带时客户端当它没佩戴,
+    // 再按一次 (佩戴) 服务器却把它卸下了
+    [Collection("P9")]
+    public class HeroGodWeaponReloginTests
+    {
+        [Fact]
+        public void AWornGodWeaponIsStillWornAfterARelogin()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                MainPlayer player = MainPlayer.Instance;
+                try
+                {
+                    Tests.P18.GodWeaponTests.LoadTables();
+                    player.MagicWeaponPutOnOff();
+                    Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3));       // 新角色 (职业 0) 的一阶神兵 龙胆枪
+                    player.MagicWeaponAppridID = 0;
+
+                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3, 3000));
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                    player.MagicWeaponAppridID = 0;
+                }
+            }
+        }
+    }
+}
