@@ -77,6 +77,10 @@ public class ToyUI : MonoBehaviour
         infoView.gameObject.SetActive(false);
         levelUpView.gameObject.SetActive(false);
         composeView.SetActive(view == 2);
+        if (CurrentToy == null)
+        {
+            curretnPage_ = 0;           // 放生了最后一页的宠物: 回到第一页
+        }
         if (view == 0)
         {
             infoView.setInfo(curretnPage_);
@@ -87,13 +91,24 @@ public class ToyUI : MonoBehaviour
         }
     }
 
+    // 宠物变了 (放生、出战、改名): 开着的信息页跟着变
+    void OnToyChanged()
+    {
+        if (infoView.gameObject.activeInHierarchy)
+        {
+            ShowView(0);
+        }
+    }
+
     void Awake()
     {
         Instance_ = this;
+        MainPlayer.Instance.ToyChanged += OnToyChanged;
     }
 
     void OnDestroy()
     {
         Instance_ = null;
+        MainPlayer.Instance.ToyChanged -= OnToyChanged;
     }
 }

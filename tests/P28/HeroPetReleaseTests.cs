@@ -1,0 +1,46 @@
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 放生最后一页的宠物: 开着的信息页翻回第一页 (原来停在放生了的宠物上, 翻页按钮都藏了, 出战按钮空引用)
+    [Collection("P9")]
+    public class HeroPetReleaseTests
+    {
+        [Fact]
+        public void ReleasingTheLastPagesPet_TheInfoPageGoesBackToTheFirst()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                try
+                {
+                    net.Role.Toys.Add(new[] { 1, 1, 0 });           // 小白龙、火麒麟
+                    net.Role.Toys.Add(new[] { 2, 1, 0 });
+                    lock (net.Server.Lock)
+                        net.Server.OnEnteredWorld(net.Session);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
+                    Tests.P10.P10Server.StartUp();                   // 宠物模型的配置
+                    ToyUI.OpenInfoView();
+                    Assert.True(P9Net.Pump(() => ToyUI.Instance_ != null));
+                    ToyInfoView info = ToyUI.Instance_.infoView;
+                    info.SendMessage("OnHandleRight");
+                    Assert.Equal("2/2", info.PageLabel.text);
+
+                    MainPlayer.Instance.ToyDestroy(ToyUI.Instance_.CurrentToy.index);
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 1));
+                    Assert.Equal("1/1", info.PageLabel.text);
+                    Assert.Equal("小白龙", info.NameInput.text);
+                    info.SendMessage("OnHandleOperate");                 // 出战, 再召回
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy != null));
+                    info.SendMessage("OnHandleOperate");
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy == null));
+                }
+                finally
+                {
+                    WindowControl.CloseAll();
+                }
+            }
+        }
+    }
+}
