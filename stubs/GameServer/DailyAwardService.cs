@@ -8,6 +8,7 @@
 // Daily activity points (gameconfig active): the sign-in is daily option 0, a used gift code option 1; each done option
 // goes out as Misc active_data_update. A chest claim (Misc request_active_reward) takes the lowest chest of activeReward
 // whose points are reached and not yet taken (active_value_update: points used); none reached: INVALID_PARAMETER.
+// The month sign-in (days, signed today) and the daily points go into the DBPlayer ext data (a relogin's icons go on).
 // The lucky bag (C2SActivity lucklybag, activity 39, one a role) gives the items of data/res/resource/LuckyBag.txt;
 // a second one is refused (REWARD_HAS_TO_RECEIVE). The money tree (C2SActivity money_tree, activity 28): each shake of
 // the day (FreeEnterCount of Activity.txt) costs gameconfig money_tree AmountMoney[shakes done].CostAmount ingots and gives
@@ -221,6 +222,23 @@ namespace GameServer
             return true;
         }
 
+        // 写进主角数据 (DBPlayer ext) 的月签到 (天数, 今天签了没有) 和每日活跃 (各项次数, 领宝箱用掉的点): 重新登录后图标接着显示
+        public static void WritePlayer(Role role, IntPtr player)
+        {
+            IntPtr ext = Proto.DBPlayer.get_ext(player);
+            SignState sign;
+            if (signs_.TryGetValue(role, out sign))
+            {
+                Native.ExtData_set_month_sign(ext, sign.Days);
+                Native.ExtData_set_month_sign_rewarded(ext, sign.Last == DateTime.Today ? 1 : 0);
+            }
+            Points p = PointsOf(role);
+            IntPtr active = Proto.ExtData.get_active_data(ext);
+            Proto.ActiveData.set_used_active_value(active, p.Used);
+            foreach (int done in p.Done)
+                Proto.ActiveData.add_active_options(active, done);
+        }
+
         static Points PointsOf(Role role)
         {
             Points p;
@@ -390,6 +408,10 @@ namespace GameServer
 
         static class Native
         {
+            [DllImport("libproto", EntryPoint = "Proto_ExtData_set_month_sign", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void ExtData_set_month_sign(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_ExtData_set_month_sign_rewarded", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void ExtData_set_month_sign_rewarded(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_Misc_MonthSignResult_set_rewarded", CallingConvention = CallingConvention.Cdecl)]
             public static extern void MonthSignResult_set_rewarded(IntPtr obj, int val);
         }

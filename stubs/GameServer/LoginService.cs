@@ -320,6 +320,7 @@ namespace GameServer
             GodWeaponService.WritePlayer(role, player);
             WingService.WritePlayer(role, player);
             MazeService.WritePlayer(role, player);
+            DailyAwardService.WritePlayer(role, player);
             session.Send(ProtoID.DBPlayer, player);
             Proto.DBPlayer.Free(player);
             ItemService.OnEnterWorld(session);

@@ -37,10 +37,12 @@ public class LevelFundUI : MonoBehaviour
     }
 
     /// <summary>
-    /// 购买按钮: 买选中的档位
+    /// 购买按钮: 买选中的档位 (没选档位时不理)
     /// </summary>
     void OnBuy()
     {
+        if (FundItem.SelectedItem == null)
+            return;
         using (var msg = new MsgPacket.LevelFundMsg())
         {
             msg.Buy(FundItem.SelectedItem.levelFundInfo.type);

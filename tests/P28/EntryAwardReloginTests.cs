@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Reflection;
+using Tests.P9;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 每日奖励经过重新登录: 月签到 (天数, 今天签了) 和每日活跃的点数记在角色上, 断线重连后的主角数据 (ExtData) 带回它们;
+    // 等级基金窗口没选档位时购买按钮不理
+    [Collection("P9")]
+    public class EntryAwardReloginTests
+    {
+        [Fact]
+        public void AfterARelogin_TheMonthSignStaysTakenWithItsActivePoints()
+        {
+            using (P9Net net = new P9Net())
+            {
+                try
+                {
+                    MainPlayer.Instance.SendMonthSignRequestMsg();          // 月签到界面的签到按钮
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign_reward && MainPlayer.Instance.day_has_active_value == 20));
+                    MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
+                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
+                    Assert.Equal(1, MainPlayer.Instance.month_sign);
+                    Assert.True(MainPlayer.Instance.month_sign_reward);     // 月签到图标不发光
+                    Assert.Equal(20, MainPlayer.Instance.day_has_active_value);
+                    Assert.Equal(1, MainPlayer.Instance.GetDegreeAwardNumber());
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFundBuyButton_WithNoTierChosen_DoesNothing()
+        {
+            WindowControl.CloseAll();
+            LevelFundUI.OpenUI();
+            EngineLoop.Step();
+            LevelFundUI ui = P9Net.Find<LevelFundUI>();
+            Assert.Null(FundItem.SelectedItem);
+            typeof(LevelFundUI).GetMethod("OnBuy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, null);
+            WindowControl.CloseAll();
+        }
+    }
+}
