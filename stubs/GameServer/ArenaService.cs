@@ -1,7 +1,7 @@
 // Stand-in for the game server: the offline arena (C2SActivity offline_arena). The arena ranks are the order of roles.txt,
 // the run's roles after them. Info: the role's rank, the three roles ranked just above it as opponents, its fight records,
 // and its pending day reward (property 49). A challenge uses one of the day's free entries of data/res/resource/Activity.txt
-// (none left: GameMessage ENTER_COUNT_LIMIT); the higher fight value wins, and a win swaps the two ranks; the fight is answered
+// (none left: GameMessage ENTER_COUNT_LIMIT; the info sends the entries used as Misc set_enter); the higher fight value wins, and a win swaps the two ranks; the fight is answered
 // with the info (the new rank, opponents and records). Claiming the reward
 // puts the day award of the rank into the bag. Top rank: the first ten. The battlefield match (online arena) finds the kept
 // role whose fight value is nearest the player's.
@@ -69,6 +69,7 @@ namespace GameServer
         void Info(Session session, State st)
         {
             int rank = RankOf(session.Role);
+            DungeonService.SendEntered(session, ACT_OFFLINE_ARENA, st.Used, 1);     // 今天已挑战的次数: 窗口的剩余次数
             Send(session, Proto.C2SActivity.OfflineArenaMsg.info, st, ranks_.Skip(Math.Max(0, rank - 4)).Take(Math.Min(3, rank - 1)));
             ItemService.SendProps(session, PROP_ARENA_REWARD, st.Reward);
         }
@@ -117,6 +118,7 @@ namespace GameServer
                 return;
             }
             st.Used++;
+            session.Role.ActEnterCount[ACT_OFFLINE_ARENA] = st.Used;             // 活动列表的剩余次数 (重新登录时在主角数据里)
             bool win = session.Role.Fight > target.Fight;
             int other = RankOf(target);
             if (win)

@@ -22,7 +22,7 @@ namespace Tests.P24
             }
         }
 
-        // 输了: 名次不变, 记录当即出现; 次数用完被拒的挑战不加记录
+        // 输了: 名次不变, 记录当即出现; 次数用完的挑战不加记录
         [Fact]
         public void ALossAndARefusedFightKeepTheRank_OnlyTheFoughtOnesAreRecorded()
         {
@@ -34,8 +34,8 @@ namespace Tests.P24
                 Assert.Equal("6", ui.LabelRank.text);
                 ArenaTests.Challenge(ui, 1);
                 Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 2));
-                ArenaTests.Challenge(ui, 1);                                        // 第三次: 服务器拒绝
-                P10Server.Pump(() => false, 20);
+                ui.MatchList[1].SendMessage("OnPress", false);                      // 第三次: 次数用完, 客户端提示
+                Assert.True(P10Server.Pump(() => Tests.P9.P9Net.Toast() == "今日挑战次数已用完"));
                 Assert.Equal(2, ui.RecordContainer.transform.childCount);
                 Assert.Equal("6", ui.LabelRank.text);
             }

@@ -55,6 +55,7 @@ public class OfflineArena : MonoBehaviour, IUIEntry
         // 窗口开着时 (挑战的回应) 不再走 OnEnable: 名次、对手和记录就地刷新
         if (instance_ != null && instance_.gameObject.activeInHierarchy)
         {
+            instance_.enterCount = MainPlayer.Instance.GetActEnterCount((int)ActivityFunID.OfflineArena);
             instance_.SetSelfInfo();
             instance_.SetMatchInfo();
             instance_.UpdateRecords();
