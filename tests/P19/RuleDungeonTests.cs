@@ -58,11 +58,13 @@ namespace Tests.P19
             EngineLoop.SceneLoaded -= loaded;
         }
 
-        // 测试后: 出现过的 NPC 和怪 (场景换掉后它们的物体已销毁) 不留给别的测试; 主角回到 1 级, 不在游戏里
+        // 测试后: 出现过的 NPC、怪和地图物件 (宝箱; 场景换掉后它们的物体已销毁) 不留给别的测试; 主角回到 1 级, 不在游戏里
         internal static void Forget()
         {
             foreach (ClientRole role in ClientRole.All(r => r != MainPlayer.Instance))
                 ClientRole.Destroy(role);
+            for (MapObject mo; (mo = MapObject.Find(m => true)) != null; )
+                MapObject.onDestroy(mo.sn);
             GameManager.isInGame = false;
             LevelTests.Reset();
         }

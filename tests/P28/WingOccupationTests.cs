@@ -65,6 +65,8 @@ namespace Tests.P28
                 }
                 finally
                 {
+                    if (P9Net.Find<WingUI>() != null)     // 开着的翅膀窗口: 它的 UpdateModels 会销毁后面测试的主角物体
+                        UnityEngine.Object.DestroyImmediate(P9Net.Find<WingUI>().gameObject);
                     RoleObject.ResetMainPlayer();
                     MainPlayer.Instance.Apprid = apprid;
                     Restore();

@@ -34,6 +34,8 @@ namespace Tests.P9
 
         public P9Net()
         {
+            // 别的测试载入到一半的地图先载入完: 载入完的主场景会销毁这个测试建的物体
+            Pump(() => EngineLoop.LoadedSceneName != "AsyncLevelLoader", 2000);
             Server.Start();
             DataHandler.Init();
             MainPlayer player = MainPlayer.Instance;
