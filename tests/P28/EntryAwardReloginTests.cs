@@ -39,6 +39,7 @@ namespace Tests.P28
         [Fact]
         public void TheFundBuyButton_WithNoTierChosen_DoesNothing()
         {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Tests.P7.AwardTests).TypeHandle);   // 窗口的返还行 (宿主的那几行)
             WindowControl.CloseAll();
             LevelFundUI.OpenUI();
             EngineLoop.Step();
