@@ -359,7 +359,8 @@ namespace GameServer
             claimed_[role][kind] = flag;
             foreach (int[] item in award)
                 ItemService.GiveItem(session, item[0], item[1]);
-            // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1)
+            // 到达的档都领了: 活动的可领次数用完 (Misc set_enter: 活动类 1, 活动ID, 已用 1; 重新登录时在主角数据里)
+            role.ActEnterCount[ids_[kind]] = 1;
             DungeonService.SendEntered(session, ids_[kind], 1, 1);
             SendTiers(session, kind, result, flag);
             Console.WriteLine("GameServer: session {0}: {1} award of role {2}: claimed tiers 0x{3:x}, {4} items into the bag", session.NetId, kind, role.Sn, flag, award.Count);

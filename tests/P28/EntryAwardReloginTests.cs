@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.P28
 {
-    // 每日奖励经过重新登录: 月签到 (天数, 今天签了) 和每日活跃的点数记在角色上, 断线重连后的主角数据 (ExtData) 带回它们;
+    // 每日奖励经过重新登录: 月签到 (天数, 今天签了)、每日活跃的点数和领过的热门活动记在角色上, 断线重连后的主角数据 (ExtData) 带回它们;
     // 等级基金窗口没选档位时购买按钮不理
     [Collection("P9")]
     public class EntryAwardReloginTests
@@ -32,6 +32,37 @@ namespace Tests.P28
                 finally
                 {
                     GameManager.isInGame = false;
+                }
+            }
+        }
+
+        // 限时升级领了到达的档: 活动的可领次数用完记在角色上, 重连后热门活动图标不再算它可领
+        [Fact]
+        public void AfterARelogin_AClaimedLevelUpPageStaysUsedUp()
+        {
+            using (P9Net net = new P9Net())
+            {
+                try
+                {
+                    using (MsgPacket.TLLvUpAwardMsg msg = new MsgPacket.TLLvUpAwardMsg())      // 限时升级页的领奖按钮
+                    {
+                        msg.Send();
+                    }
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(50) == 1));
+                    MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
+                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
+                    Assert.Equal(1, MainPlayer.Instance.GetActEnterCount(50));
+                }
+                finally
+                {
+                    GameManager.isInGame = false;
+                    System.IntPtr msg = Proto.C2SActivity.Create();         // 客户端的已领标记回到没领 (别的测试从没领开始)
+                    Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_new_levelup(msg)), 0);
+                    ActivityData.Instance.OnActivity(msg);
+                    Proto.C2SActivity.Free(msg);
+                    Tests.P21.EntryTests.ForgetEntries(50);
                 }
             }
         }
