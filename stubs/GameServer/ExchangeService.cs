@@ -1,9 +1,10 @@
 // Stand-in for the game server: the time-limited item exchange (C2SActivity time_limit_item_exchange, activity 62).
 // The request names the item wanted (result_item_id); the row of gameconfig time_limit_item_exchange whose dest_item_id
-// it is says what it costs: source_item_count of source_item_id are taken from the bag, dest_item_count of the item go
-// in, and the answer (exchange_result) names the item. Missing materials: ITEM_NOTENOUGH; no bag room: AWARD_BAG_NOT_ENOUGH.
+// it is says what it costs: source_item_count of source_item_id are taken from the bag (from each cell holding it), dest_item_count
+// of the item go in, and the answer (exchange_result) names the item. Missing materials: ITEM_NOTENOUGH; no bag room: AWARD_BAG_NOT_ENOUGH.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json;
 
 namespace GameServer
@@ -26,11 +27,16 @@ namespace GameServer
                 if (row.GetProperty("dest_item_id").GetInt32() != dest)
                     continue;
                 int source = row.GetProperty("source_item_id").GetInt32(), need = row.GetProperty("source_item_count").GetInt32(), count = row.GetProperty("dest_item_count").GetInt32();
-                int[] have = session.Role.Bag.Find(s => s[1] == source && s[2] >= need);
-                code = have == null ? StrDef.ITEM_NOTENOUGH : !ItemService.HasRoom(session.Role, new List<int[]> { new[] { dest, count } }) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+                List<int[]> have = session.Role.Bag.FindAll(s => s[1] == source);       // 材料可能分在几格 (仓库取回的另占一格)
+                code = have.Sum(s => s[2]) < need ? StrDef.ITEM_NOTENOUGH : !ItemService.HasRoom(session.Role, new List<int[]> { new[] { dest, count } }) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
                 if (code != 0)
                     break;
-                ItemService.Take(session, have, need);
+                for (int i = 0, n = need; n > 0; i++)
+                {
+                    int k = Math.Min(n, have[i][2]);
+                    ItemService.Take(session, have[i], k);
+                    n -= k;
+                }
                 ItemService.GiveItem(session, dest, count);
                 IntPtr answer = Proto.C2SActivity.Create();
                 IntPtr result = Proto.C2SActivity.TimeLimitItemExchange.get_exchange_result(Proto.C2SActivity.get_time_limit_item_exchange(answer));

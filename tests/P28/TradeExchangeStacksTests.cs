@@ -1,0 +1,33 @@
+using GameServer;
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 限时兑换的材料分在两格 (强化石 1 + 4, 仓库取回的另占一格): 5 个够换号令竹简, 两格都扣掉
+    [Collection("P9")]
+    public class TradeExchangeStacksTests
+    {
+        [Fact]
+        public void MaterialsInTwoCells_AreEnoughForTheExchange()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                Tests.P16.FightTests.EmptyBag(net);
+                foreach (int[] it in new[] { ItemService.NewItem(0, 20001, 1), ItemService.NewItem(1, 20001, 4) })
+                {
+                    net.Role.Bag.Add(it);
+                    ItemService.SendAdd(net.Session, 0, it);
+                }
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 5));
+
+                LimitTimeExchangeItem.OpenLimitTimeExchangeItem();
+                UnityEngine.Object.FindObjectOfType<LimitTimeExchangeItem>().SendMessage("OnExchange", 20005);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20005) == 1));
+                Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(20001));
+                WindowControl.CloseAll();
+            }
+        }
+    }
+}
