@@ -1,5 +1,5 @@
 // Stand-in for the game server: inspecting another role (Misc query_player_info by sn). The answer (Misc player_info)
-// carries what the server keeps of that role: name, level, occupation, camp, hp, worn title and achievements.
+// carries what the server keeps of that role: name, level, occupation, camp, hp, worn title, guild and achievements.
 using System;
 using System.Runtime.InteropServices;
 
@@ -38,6 +38,7 @@ namespace GameServer
             Native.set_hp(info, role.Hp);
             Native.set_maxhp(info, BASE_HP);
             Native.set_title(info, role.Title);
+            Native.set_group_name(info, role.Group);        // 没有帮会时是空的 (客户端的 QueryPlayer 只在有这一项时换掉上一个人的帮会)
             IntPtr achieve = Proto.PlayerInfo.get_achieve_data(info);
             Proto.AchieveData.set_achievepoint(achieve, role.AchievePoint);
             IntPtr flags = Proto.AchieveData.get_info(achieve);
@@ -72,6 +73,8 @@ namespace GameServer
             public static extern void set_maxhp(IntPtr obj, int val);
             [DllImport("libproto", EntryPoint = "Proto_PlayerInfo_set_title", CallingConvention = CallingConvention.Cdecl)]
             public static extern void set_title(IntPtr obj, int val);
+            [DllImport("libproto", EntryPoint = "Proto_PlayerInfo_set_group_name", CallingConvention = CallingConvention.Cdecl)]
+            public static extern void set_group_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
         }
     }
 }

@@ -1,0 +1,26 @@
+using Tests.P8;
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 查看其他玩家: 回答带着他的帮会 (没有帮会是空的), 查看属性页显示它; 看过有帮会的人再看没有帮会的, 不留着前一个人的帮会
+    [Collection("P9")]
+    public class TeamInspectGuildTests
+    {
+        [Fact]
+        public void TheInspectPageShowsTheGuildOfTheRoleInspected()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                QueryPlayer.SendQuery(50002);                                   // 吕布: 虎牢关的帮主 (online.txt)
+                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
+                LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();
+                Assert.Equal("帮会：虎牢关", page.MPGroupName.text);
+                QueryPlayer.SendQuery(50003);                                   // 小乔: 没有帮会
+                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "小乔"));
+                Assert.Equal("帮会：无", P9Net.Find<LookPlayerProperty>().MPGroupName.text);
+            }
+        }
+    }
+}
