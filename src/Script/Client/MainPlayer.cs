@@ -544,7 +544,7 @@ partial class MainPlayer : ClientRole
                 amount - amount_), GameMessgeUI.EnumGamePromptType.EnumGamePromptType_Amount, 1f);
             Chat.AddChatSystemMsg(string.Format(ErrorCodes.GetText(ErrorCodes.COMMON_AMOUNT_GET) + "{0}", amount - amount_));
         } 
-        else
+        else if (amount < amount_)
         {
             Chat.AddChatSystemMsg(string.Format(ErrorCodes.GetText(ErrorCodes.COMMON_AMOUNT_SPEND) + "{0}", amount_ - amount));
         }
