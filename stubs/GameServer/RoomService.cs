@@ -1,6 +1,6 @@
 // Stand-in for the game server: the team rooms of the elite dungeons (TeamDungeon, DungeonRoomList). Each elite dungeon of
 // Map.txt (MaxPlayer) has the teams the stand-in keeps: 关羽 with 张飞 and 貂蝉, and 吕布 alone (roles.txt). The list
-// request answers the teams; joining a full team or joining twice is refused (GameMessage); a joined or created team's
+// request answers the teams (and the members of the role's own: a map load made the client forget it); joining a full team or joining twice is refused (GameMessage); a joined or created team's
 // members go to the player (room_member); at the player's next ping a kept role without a team (小乔 when free) joins a team
 // the player leads; the leader kicks a member (member_exit), a member who is not the leader may not; the leader starts the
 // dungeon (DungeonService enters its map).
@@ -66,6 +66,8 @@ namespace GameServer
                 Proto.DungeonRoomList.Free(list);
                 Console.WriteLine("GameServer: session {0}: rooms of dungeon {1}: {2}", session.NetId, map,
                     string.Join(", ", teams.Select((t, i) => i + " " + t[0].Name + " " + t.Count + "/" + max_[map])));
+                if (mine != null)
+                    Members(session, map, mine);        // 所在的队伍 (换地图、重新登录后客户端已忘了它)
                 return;
             }
             if (type == Proto.TeamDungeon.ClientMessageType.Join || type == Proto.TeamDungeon.ClientMessageType.Create)
