@@ -5,8 +5,8 @@
 // level, the story order, the day's free entries and the military orders (refused: GameMessage), spends the orders and moves
 // the role to the dungeon's map, where the monsters of its Monster column enter (named and levelled by their Role.txt row); the player's attacks strike them down
 // (FightService); with the last one the dungeon is finished and its result sent (its ExpAward, MoneyAward given to the role); each flipped card gives an
-// item of the map's DropItem drawn by its rate, the first free, each further card costs its AmountTurnCard yuanbao. A raid (wipe) of a cleared dungeon spends
-// the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
+// item of the map's DropItem drawn by its rate, the first free, each further card costs its AmountTurnCard yuanbao (one the bag can't hold:
+// IB_NOT_ENOUGH_BAGPOS, nothing spent). A raid (wipe) of a cleared dungeon (its drops fitting in the bag) spends the orders, gives the drops and starts the wipe cool-down; finishing it now costs end_wipe_cost yuanbao per 30 s left.
 // Leaving (World exit_dungeon) goes back to the city. A cleared elite dungeon is told to the client; the one-key sweep
 // (C2SActivity elite_dungeon) sweeps the day's entries left of the cleared elite dungeons for their yuanbao price.
 using System;
@@ -145,15 +145,15 @@ namespace GameServer
             {
                 // 第一张牌免费, 之后每张 AmountTurnCard 元宝
                 int price = st.Card == 0 ? 0 : Col(st.Map, "AmountTurnCard");
-                if (session.Role.Ingot < price)
-                {
-                    DailyAwardService.Tell(session, StrDef.DUNGONE_AMOUNT_NOT_ENOUGH, "dungeon card refused");
-                    return;
-                }
-                session.Role.Ingot -= price;
                 List<int[]> drops = Drops(st.Map);          // 按掉落的 rate 抽一件
                 int roll = Random.Shared.Next(drops.Sum(d => d[2])), at = 0;
                 int[] drop = drops.First(d => (at += d[2]) > roll);
+                if (session.Role.Ingot < price || !ItemService.HasRoom(session.Role, new List<int[]> { drop }))     // 背包放不下: 不扣元宝
+                {
+                    DailyAwardService.Tell(session, session.Role.Ingot < price ? StrDef.DUNGONE_AMOUNT_NOT_ENOUGH : StrDef.IB_NOT_ENOUGH_BAGPOS, "dungeon card refused");
+                    return;
+                }
+                session.Role.Ingot -= price;
                 st.Card++;
                 IntPtr w = Proto.World.Create();
                 Proto.World.set_subid(w, 10);
@@ -352,6 +352,8 @@ namespace GameServer
                 code = StrDef.SOME_DUNGEON_ALREADY_IN_WIPING;
             else if (st.Orders < cost)
                 code = StrDef.MILITRARY_NOT_ENOUGH;
+            else if (op == Proto.Dungeon.OpType.TimeWipe && !ItemService.HasRoom(session.Role, Drops(map)))     // 掉落放不下: 不扣军令
+                code = StrDef.IB_NOT_ENOUGH_BAGPOS;
             if (code != 0)
             {
                 DailyAwardService.Tell(session, code, string.Format("dungeon {0} {1} refused", map, op));

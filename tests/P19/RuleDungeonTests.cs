@@ -19,7 +19,7 @@ namespace Tests.P19
         }
 
         // 主角的第一个技能 (横扫 1 级, 25) 打 sn 的怪 n 下
-        static void Strike(int sn, int n)
+        internal static void Strike(int sn, int n)
         {
             for (int i = 0; i < n; i++)
                 using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
@@ -58,9 +58,16 @@ namespace Tests.P19
             EngineLoop.SceneLoaded -= loaded;
         }
 
-        // 测试后: 出现过的 NPC 和怪 (场景换掉后它们的物体已销毁) 不留给别的测试; 主角回到 1 级, 不在游戏里
+        // 测试后: 出现过的 NPC 和怪 (场景换掉后它们的物体已销毁) 不留给别的测试; 主角回到 1 级, 不在游戏里, 没进过副本
         internal static void Forget()
         {
+            foreach (int map in new[] { 201, 202 })
+            {
+                IntPtr ec = Proto.EnterCount.Create();
+                Proto.EnterCount.set_id(ec, map);
+                MainPlayer.Instance.OnSetEnter(ec);
+                Proto.EnterCount.Free(ec);
+            }
             foreach (ClientRole role in ClientRole.All(r => r != MainPlayer.Instance))
                 ClientRole.Destroy(role);
             GameManager.isInGame = false;
