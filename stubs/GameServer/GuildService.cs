@@ -17,7 +17,7 @@
 // (groupConfig's LevelupMoney of its level; the top level GROUP_IS_MAX_LEVEL, short GROUP_QUEST_FAIL_MONEY), kicks a lower
 // post; the leader appoints a post or hands on the lead (Leader), sets the notice (empty: INVALID_PARAMETER). Silver
 // contributed (GroupContributionCount a day) goes to the funds and MoneyContributionRate/10000 of it to the member's
-// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED). The territory tab and
+// contribution. The welfare, the guild level's Weal items, is taken once a day (GROUP_WEAl_FAILED; items the bag can't hold: IB_NOT_ENOUGH_BAGPOS). The territory tab and
 // battle: TerritoryService.
 // A guild activity of Activity.txt with InitOpen 0 is opened by the leader (or a vice leader: open_act; a member:
 // GROUP_NOT_PERMISSION); the guild keeps it opened and its members get the flag (GroupSync flag_event, GroupInfo act_flag);
@@ -296,12 +296,15 @@ namespace GameServer
             else if (Proto.Group.has_group_weal(msg))
             {
                 what = "guild welfare of level " + mine.Level;
-                code = weal_.Contains(me) ? StrDef.GROUP_WEAl_FAILED : 0;
+                List<int[]> weal = new List<int[]>();
+                foreach (JsonElement item in Effect(mine.Level).Value.GetProperty("Weal").EnumerateArray())
+                    weal.Add(new[] { item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32() });
+                code = weal_.Contains(me) ? StrDef.GROUP_WEAl_FAILED : !ItemService.HasRoom(me, weal) ? StrDef.IB_NOT_ENOUGH_BAGPOS : 0;     // 背包放不下: 今天还能领
                 if (code == 0)
                 {
                     weal_.Add(me);
-                    foreach (JsonElement item in Effect(mine.Level).Value.GetProperty("Weal").EnumerateArray())
-                        ItemService.GiveItem(session, item.GetProperty("id").GetInt32(), item.GetProperty("count").GetInt32());
+                    foreach (int[] item in weal)
+                        ItemService.GiveItem(session, item[0], item[1]);
                     Send(session, 17, m => Proto.Group.GroupWeal.set_is_weal(Proto.Group.get_group_weal(m), false));
                     Console.WriteLine("GameServer: session {0}: {1} taken", session.NetId, what);
                     return;

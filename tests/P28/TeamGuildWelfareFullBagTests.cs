@@ -1,0 +1,28 @@
+using Tests.P9;
+using Xunit;
+
+namespace Tests.P28
+{
+    // 帮会福利的物品背包放不下: 替身服务器拒绝 (StrDef IB_NOT_ENOUGH_BAGPOS), 今天还能领; 有了空格再领, 物品进背包
+    [Collection("P9")]
+    public class TeamGuildWelfareFullBagTests
+    {
+        [Fact]
+        public void AWelfareTheBagCannotHold_IsRefusedAndStaysToTake()
+        {
+            using (P9Net net = new P9Net())
+            {
+                MainPlayer.Instance.CreateGroup("龙骧营", "");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupName == "龙骧营"));
+                net.Role.BagSize = 0;                                   // 背包没有空格
+                MainPlayer.Instance.ReceiveGroupWalfare();
+                Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                Assert.True(MainPlayer.Instance.IsReceiveGroupWalfare);
+                net.Role.BagSize = 60;
+                MainPlayer.Instance.ReceiveGroupWalfare();
+                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsReceiveGroupWalfare));
+                Assert.Contains(net.Role.Bag, it => it[1] == 20001);
+            }
+        }
+    }
+}
