@@ -9,7 +9,6 @@ namespace Tests.P28
     // 副本里重新登录: 新连接的角色数据清空客户端的副本进入次数 (MainPlayer.EnterCountReadAll), 替身服务器在地图载入完后
     // 再发今天各副本的次数 (Misc set_enter): 副本窗口的剩余次数、精英副本一键扫荡的价钱照旧按进过的次数算;
     // 进世界时同步的元宝数没变, 聊天框不说 "消耗元宝0"
-    [Collection("P9")]
     public class TeamDungeonEntriesReloginTests
     {
         [Fact]
@@ -22,6 +21,9 @@ namespace Tests.P28
                 try
                 {
                     Assert.Equal(1, MainPlayer.Instance.GetDungeonEnterCount(201));
+                    lock (server.Server.Lock)
+                        GameServer.ItemService.SendIngot(server.Session);      // 客户端的元宝数先同服务器的 (别的测试留下的不算)
+                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.amount == server.Role.Ingot));
                     Chat.OnChatMsgforMianface += onChat;
                     RuleDungeonTests.Relogin(server);
                     Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetDungeonEnterCount(201) == 1, 2000));

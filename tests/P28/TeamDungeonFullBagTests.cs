@@ -7,7 +7,6 @@ namespace Tests.P28
 {
     // 背包放不下: 剧情副本结算的翻牌 (抽到的掉落) 和扫荡 (副本的掉落) 被拒绝 (StrDef IB_NOT_ENOUGH_BAGPOS), 元宝、军令都不扣,
     // 牌没翻掉; 有了空格再翻, 物品进背包
-    [Collection("P9")]
     public class TeamDungeonFullBagTests
     {
         [Fact]
