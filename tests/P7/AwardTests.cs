@@ -175,6 +175,7 @@ namespace Tests.P7
             XYSingleAssetLoader.Init();
             DateTime now = XYTime.Now;
             ActivityIconTests.Schedule(11, now.AddHours(1), now.AddHours(2), false);
+            Misc(Proto.Misc.set_enter, msg => { Proto.EnterCount.set_type(Proto.Misc.get_set_enter(msg), 1); Proto.EnterCount.set_id(Proto.Misc.get_set_enter(msg), 7); });   // 别的测试进过的世界BOSS不算
             WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.ACTIVITYS_UI);
             EngineLoop.Step();
 
