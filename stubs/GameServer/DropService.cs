@@ -5,7 +5,8 @@
 // refused (not success: the client's BAG_NOSPACE_TO_PICKUP); a box the role has not on its map is answered empty. The map
 // objects that MapObjectConfig.txt places (isRole 0: a MapObject.txt row, the chest) appear on their map when it is loaded
 // (World show_player; Sync SEVT_ENTER_OBJ); opening one (Misc open_map_box: its sn) where the role's move ends, within
-// REACH, gives its Data items (all fitting, else IB_NOT_ENOUGH_BAGPOS) and it leaves; once for each role.
+// REACH, gives its Data items (all fitting, else IB_NOT_ENOUGH_BAGPOS) and it leaves; once for each role. Those still there
+// leave when the role changes maps (as the old map's NPCs and monsters do).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -33,6 +34,7 @@ namespace GameServer
         readonly List<Dictionary<string, string>> placed_ = new List<Dictionary<string, string>>();   // MapObjectConfig.txt 的物件 (isRole 0)
         readonly Dictionary<Role, Dictionary<int, Box>> boxes_ = new Dictionary<Role, Dictionary<int, Box>>();   // 地上的掉落箱: 序号 -> 箱子
         readonly Dictionary<Role, HashSet<int>> opened_ = new Dictionary<Role, HashSet<int>>();   // 开过的地图物件 (sn)
+        static readonly Dictionary<Session, List<int>> shown_ = new Dictionary<Session, List<int>>();   // 发给会话的地图物件 (sn): 换地图时离开
         int lastBox_;
 
         public DropService(Server server)
@@ -159,8 +161,21 @@ namespace GameServer
                 MapObjectAppear.set_y(appear, float.Parse(pos[2]));
                 session.Send(ProtoID.Sync, sync);
                 Proto.Sync.Free(sync);
+                if (!shown_.ContainsKey(session))
+                    shown_[session] = new List<int>();
+                shown_[session].Add(sn);
                 Console.WriteLine("GameServer: session {0}: map object {1} ({2}) appears at ({3}, {4}) on map {5}", session.NetId, sn, row["refid"], pos[0], pos[2], role.Map);
             }
+        }
+
+        // 换地图: 旧地图上发过的物件离开 (开过的客户端已销毁)
+        internal static void LeaveMap(Session session)
+        {
+            List<int> shown;
+            if (shown_.TryGetValue(session, out shown))
+                foreach (int sn in shown)
+                    DungeonService.Leave(session, sn);
+            shown_.Remove(session);
         }
 
         // 打开地图物件: 它在主角的地图上、主角这次移动停在它旁边, 背包放得下它的 Data 物品

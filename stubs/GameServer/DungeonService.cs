@@ -257,6 +257,7 @@ namespace GameServer
         internal static void MoveTo(Session session, int map, float x, float y)
         {
             NpcService.LeaveMap(session);
+            DropService.LeaveMap(session);
             Role role = session.Role;
             if (NpcService.Places(role.Map, LoginService.GUARD))     // 守城兵、城里的剧情副本 NPC 留在旧地图上
                 Leave(session, LoginService.GuardSn(role));

@@ -102,6 +102,7 @@ namespace Tests.P19
                     Assert.Equal("100", result.LabelExp.text);
                     result.SendMessage("OnClose");
                     Assert.True(P10Server.Pump(() => World.currentMapRefid == 1, 2000));
+                    Assert.Null(MapObject.FindBySN(650005));            // 副本的宝箱随旧地图离开
                     Assert.Equal(50, server.Role.Money);                // 结算的银两只给了一次
                 }
                 finally
