@@ -4,7 +4,6 @@
 // of the item go in, and the answer (exchange_result) names the item. Missing materials: ITEM_NOTENOUGH; no bag room: AWARD_BAG_NOT_ENOUGH.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.Json;
 
 namespace GameServer
@@ -27,16 +26,10 @@ namespace GameServer
                 if (row.GetProperty("dest_item_id").GetInt32() != dest)
                     continue;
                 int source = row.GetProperty("source_item_id").GetInt32(), need = row.GetProperty("source_item_count").GetInt32(), count = row.GetProperty("dest_item_count").GetInt32();
-                List<int[]> have = session.Role.Bag.FindAll(s => s[1] == source);       // 材料可能分在几格 (仓库取回的另占一格)
-                code = have.Sum(s => s[2]) < need ? StrDef.ITEM_NOTENOUGH : !ItemService.HasRoom(session.Role, new List<int[]> { new[] { dest, count } }) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
+                code = ItemService.Count(session.Role, source) < need ? StrDef.ITEM_NOTENOUGH : !ItemService.HasRoom(session.Role, new List<int[]> { new[] { dest, count } }) ? StrDef.AWARD_BAG_NOT_ENOUGH : 0;
                 if (code != 0)
                     break;
-                for (int i = 0, n = need; n > 0; i++)
-                {
-                    int k = Math.Min(n, have[i][2]);
-                    ItemService.Take(session, have[i], k);
-                    n -= k;
-                }
+                ItemService.TakeAll(session, source, need);       // 材料可能分在几格 (仓库取回的另占一格)
                 ItemService.GiveItem(session, dest, count);
                 IntPtr answer = Proto.C2SActivity.Create();
                 IntPtr result = Proto.C2SActivity.TimeLimitItemExchange.get_exchange_result(Proto.C2SActivity.get_time_limit_item_exchange(answer));

@@ -234,6 +234,18 @@ namespace GameServer
             SendCount(session, BAG, it[0], Math.Max(it[2], 0));
         }
 
+        // 从背包里取走 n 个 refid: 一格不够时接着取下一格 (调用者已数过够)
+        public static void TakeAll(Session session, int refid, int n)
+        {
+            while (n > 0)
+            {
+                int[] it = session.Role.Bag.Find(x => x[1] == refid);
+                int k = Math.Min(n, it[2]);
+                Take(session, it, k);
+                n -= k;
+            }
+        }
+
         void OnItem(Session session, IntPtr msg)
         {
             Role role = session.Role;
@@ -495,13 +507,7 @@ namespace GameServer
                 return;
             }
             foreach (int[] t in take)
-                for (int n = t[1] * times; n > 0;)
-                {
-                    int[] it = role.Bag.Find(x => x[1] == t[0]);
-                    int k = Math.Min(n, it[2]);
-                    Take(session, it, k);
-                    n -= k;
-                }
+                TakeAll(session, t[0], t[1] * times);
             foreach (int[] g in give)
                 GiveItem(session, g[0], g[1] * times);
             Console.WriteLine("GameServer: session {0}: {1} {2} x{3}: {4} -> {5}", session.NetId, compound ? "compound" : "decompound", id, times,
@@ -516,7 +522,7 @@ namespace GameServer
             return l;
         }
 
-        static int Count(Role role, int refid)
+        public static int Count(Role role, int refid)
         {
             int n = 0;
             foreach (int[] it in role.Bag)

@@ -36,9 +36,6 @@ namespace Tests.P27
         // 主角从洛阳进世界BOSS的地图, 地图载入完
         internal static void EnterMap(P9Net net)
         {
-            // 别的测试载入到一半的地图先载入完: 它的载入 (AsyncLevelLoader 的 DataLoader) 会和这里的换图交错, 主场景就不来了
-            P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName != "AsyncLevelLoader", 2000);
-            NetworkManager.SetHolding(false);
             net.Role.Map = 1;
             Tests.P16.FightTests.EmptyBag(net);
             if (MiscCross1V1Proxy.config == null)     // 进世界时的游戏配置: 结算窗口的打开方式看跨服战和世界BOSS的地图

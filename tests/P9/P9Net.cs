@@ -34,7 +34,7 @@ namespace Tests.P9
 
         public P9Net()
         {
-            // 别的测试载入到一半的地图先载入完: 载入完的主场景会销毁这个测试建的物体
+            // 别的测试载入到一半的地图先载入完: 载入完的主场景会销毁这个测试建的物体, 它的载入也会和这个测试的换图交错
             Pump(() => EngineLoop.LoadedSceneName != "AsyncLevelLoader", 2000);
             Server.Start();
             DataHandler.Init();
