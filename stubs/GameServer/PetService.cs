@@ -1,7 +1,7 @@
 // Stand-in for the game server: the role's pets (ProtoID.C2SToy). After world entry the role's pets go out as ext data
 // (UpdateExtData toy); toy_select sends a pet out (or back, when it is out already); remove_toy releases a pet that is
-// not out (the one out is refused) and gives back data/gameconfig/toy_config.json's item by the pet's quality and level
-// (no room in the bag for it: refused, PACKSPACE_NOT_ENOUGH);
+// not out (the one out is refused, so is the role's last one: HAS_ONLY_ONE_TOY) and gives back
+// data/gameconfig/toy_config.json's item by the pet's quality and level (no room in the bag for it: refused, PACKSPACE_NOT_ENOUGH);
 // feeding (feed_toy_request) eats the bag's materials (toy_config metralConfig exp each) until the pet reaches its last
 // level of Toy.txt LevelConfig (NeedExp of a level: the exp to the next) and answers feed_toy_result; feeding by amount
 // (feed_toy_by_amount_request) raises it a level for the level's AmountLevelUpCost yuanbao. A pet knows toy_config's
@@ -170,6 +170,8 @@ namespace GameServer
             }
             else if (role.ToySelect == index)
                 Console.WriteLine("GameServer: session {0}: release pet {1}: it is out", session.NetId, index);
+            else if (role.Toys.FindAll(t => t != null).Count == 1)
+                DailyAwardService.Tell(session, StrDef.HAS_ONLY_ONE_TOY, "release pet " + index + " refused");     // 只剩这一只
             else
             {
                 int[] pet = role.Toys[index];

@@ -4,7 +4,8 @@ using Xunit;
 
 namespace Tests.P28
 {
-    // 放生最后一页的宠物: 开着的信息页翻回第一页 (原来停在放生了的宠物上, 翻页按钮都藏了, 出战按钮空引用)
+    // 放生最后一页的宠物: 开着的信息页翻回第一页 (原来停在放生了的宠物上, 翻页按钮都藏了, 出战按钮空引用);
+    // 剩下的一只不能放生 (HAS_ONLY_ONE_TOY): 替身服务器拒绝, 宠物还在
     [Collection("P9")]
     public class HeroPetReleaseTests
     {
@@ -35,6 +36,10 @@ namespace Tests.P28
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy != null));
                     info.SendMessage("OnHandleOperate");
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy == null));
+                    MainPlayer.Instance.ToyDestroy(ToyUI.Instance_.CurrentToy.index);
+                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "宠物仅有1只时不可放生"));
+                    Assert.NotNull(net.Role.Toys[0]);
+                    Assert.Equal(1, MainPlayer.Instance.DisplayToysCount);
                 }
                 finally
                 {
