@@ -343,6 +343,7 @@ public static class GameTables
         ("FuncUI/Checkboxs15", "UICheckbox"),
         ("GameMessge/GamePromptList0", "GamePromptInfo"),
         ("RoleSelectUI/SaveRoleItem/check/eventReceiver", "@SaveRoleItem"),     // 保留角色的勾选框把 OnActivate 发给它的角色项
+        ("RoleSelectUI/SureSaveRoleFace", "-"),     // 确认保留角色的页先藏着 (勾满三个保存时才显示)
     };
 
     static bool s_Registered;

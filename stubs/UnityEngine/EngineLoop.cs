@@ -463,6 +463,7 @@ namespace UnityEngine.StandIn
                 try
                 {
                     GameObject go = new GameObject(t.Name);
+                    SetChildRows(go, t.Name);       // before the script, whose Inspector fields take the children
                     AddComponent(go, t, 1);
                     SetFieldRows(go, t.Name);
                 }
@@ -529,16 +530,8 @@ namespace UnityEngine.StandIn
             try
             {
                 GameObject go = new GameObject(name);
-                // children of the prefab registered with their scripts ("Prefab/Child/..." -> script; "-script": the child starts hidden),
                 // before the prefab's own script so that its List fields find them
-                foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
-                {
-                    Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
-                    if (ct != null && CanAdd(ct))
-                        AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
-                    if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
-                        MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
-                }
+                SetChildRows(go, name);
                 Type t = FindType(PrefabScriptName(name));
                 Component main = t != null && CanAdd(t) ? AddComponent(go, t, 1) : null;
                 // an empty array field takes the registered children named field0, field1, ... ("Prefab/field0" rows)
@@ -551,6 +544,20 @@ namespace UnityEngine.StandIn
             {
                 s_PlaceholderMode--;
                 s_AssetMode--;
+            }
+        }
+
+        // children of a prefab or of a scene's root script registered with their scripts ("Prefab/Child/..." -> script;
+        // "-script": the child starts hidden)
+        static void SetChildRows(GameObject go, string name)
+        {
+            foreach (KeyValuePair<string, string> kv in s_PrefabScripts)
+            {
+                Type ct = kv.Key.StartsWith(name + "/") ? FindType(kv.Value.TrimStart('-')) : null;
+                if (ct != null && CanAdd(ct))
+                    AddComponent(MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject, ct, 1);
+                if (kv.Key.StartsWith(name + "/") && kv.Value.StartsWith("-"))
+                    MakePlaceholderPath(go.m_Transform, kv.Key.Substring(name.Length + 1)).gameObject.SetActive(false);
             }
         }
 
