@@ -5,7 +5,8 @@
 // the bag and gives the chosen (deviation) or first weapon of the next level, step 0; a recast takes the weapon's
 // RecastCost for another weapon of its level; put on/off shows the weapon on the role (PROP_MAGIC_WEAPON_APPRID, then
 // the role's stats).
-// Each answer is the weapon (subid godweapon); a failed level-up (below baseper) is levelupfail.
+// Each answer is the weapon (subid godweapon; a quench's and a full quench's carry no refid: the client reads a refid
+// without a level gain as a recast, 重置成功); a failed level-up (below baseper) is levelupfail.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -73,10 +74,11 @@ namespace GameServer
             return w;
         }
 
-        static void Write(Role role, IntPtr gw)
+        static void Write(Role role, IntPtr gw, bool refid = true)
         {
             Weapon w = Of(role);
-            Proto.GodWeapon.set_refid(gw, w.RefId);
+            if (refid)
+                Proto.GodWeapon.set_refid(gw, w.RefId);
             Proto.GodWeapon.set_step(gw, w.Step);
             Proto.GodWeapon.set_cd(gw, Math.Max(0, (int)Math.Ceiling((w.CdEnd - DateTime.Now).TotalSeconds)));
         }
@@ -92,12 +94,12 @@ namespace GameServer
         [DllImport("libproto", EntryPoint = "Proto_PlayerBase_set_godweapon_apprid", CallingConvention = CallingConvention.Cdecl)]
         static extern void set_godweapon_apprid(IntPtr obj, int val);
 
-        static void Send(Session session, int subid)
+        static void Send(Session session, int subid, bool refid = true)
         {
             IntPtr msg = Proto.C2SGodWeapon.Create();
             Proto.C2SGodWeapon.set_subid(msg, subid);
             if (subid == Proto.C2SGodWeapon.godweapon)
-                Write(session.Role, Proto.C2SGodWeapon.get_godweapon(msg));
+                Write(session.Role, Proto.C2SGodWeapon.get_godweapon(msg), refid);
             else
                 Proto.C2SGodWeapon.get_levelupfail(msg);
             session.Send(ProtoID.C2SGodWeapon, msg);
@@ -138,7 +140,7 @@ namespace GameServer
                 int seconds = cd[Math.Min(level, cd.GetArrayLength()) - 1].GetInt32();
                 w.Step++;
                 w.CdEnd = DateTime.Now.AddSeconds(seconds);
-                Send(session, Proto.C2SGodWeapon.godweapon);
+                Send(session, Proto.C2SGodWeapon.godweapon, false);
                 Console.WriteLine("GameServer: session {0}: god weapon {1} quenched: step {2}, cool-down {3} s", session.NetId, w.RefId, w.Step, seconds);
             }
             else if (Proto.C2SGodWeapon.has_quench_completed(msg))
@@ -153,7 +155,7 @@ namespace GameServer
                     return;
                 }
                 w.CdEnd = DateTime.Now;
-                Send(session, Proto.C2SGodWeapon.godweapon);
+                Send(session, Proto.C2SGodWeapon.godweapon, false);
                 Console.WriteLine("GameServer: session {0}: god weapon full quench: -{1} yuanbao, {2} left, cool-down ended", session.NetId, cost, role.Ingot);
             }
             else if (Proto.C2SGodWeapon.has_levelup(msg))

@@ -25,6 +25,7 @@ namespace Tests.P28
                 int occupation = player.Occupation;
                 player.Occupation = net.Role.Occupation = 2;
                 net.Role.Ingot = 160;
+                Tests.P18.GodWeaponTests.EnterWorld(net);
                 try
                 {
                     player.MagicWeaponQuench();

@@ -20,6 +20,7 @@ namespace Tests.P9
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             EngineLoop.RegisterPrefabScript("GameMessge", "GameMessgeUI");
+            EngineLoop.RegisterPrefabScript("GameMessge/GamePromptList0", "GamePromptInfo");     // 宿主的一行: 提示条
             EngineLoop.RegisterPrefabScript("Chat", "ChatUI");
             EngineLoop.RegisterPrefabScript("MainfaceChat", "MianFaceChatUI");
             EngineLoop.RegisterPrefabScript("InterActive/FriendSubwndMgr", "FriendSubwndMgr");
