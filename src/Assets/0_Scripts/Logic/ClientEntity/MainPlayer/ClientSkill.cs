@@ -135,7 +135,7 @@ public class ClientSkill
 
     public bool IsMaxLevel()
     {
-        return this.level >= this.reference.level_effect.Length -1 ;
+        return this.level >= this.reference.level_effect.Length;
     }
     /// <summary>
     /// 获得升级金钱消耗
