@@ -15,6 +15,8 @@ namespace BrisaNia
 
         private readonly object m_kStateLock = new object();
 
+        private readonly object m_kSendLock = new object();
+
         private int id;
 
         // 一次异步调用相关
@@ -242,9 +244,12 @@ namespace BrisaNia
 
             m_kSendBuf.Write(kBuf, iOffset, iSize);
 
-            if (!m_bSending)
+            lock (m_kSendLock)
             {
-                PostSend();
+                if (!m_bSending)
+                {
+                    PostSend();
+                }
             }
             ++m_iSendCount;
 
@@ -276,25 +281,36 @@ namespace BrisaNia
 
         private void PostSend()
         {
-            int avalidSize = m_kSendBuf.ReadAvailable();
-            if (avalidSize > 0)
+            lock (m_kSendLock)
             {
-                avalidSize = (avalidSize <= m_kSendCache.Length) ? avalidSize : m_kSendCache.Length;
-                if (m_kSendBuf.TryRead(m_kSendCache, 0, avalidSize))
+                int avalidSize = m_kSendBuf.ReadAvailable();
+                if (avalidSize > 0)
                 {
-                    try
+                    avalidSize = (avalidSize <= m_kSendCache.Length) ? avalidSize : m_kSendCache.Length;
+                    if (m_kSendBuf.TryRead(m_kSendCache, 0, avalidSize))
                     {
-                        m_bSending = true;
-                        m_kARSend = m_kSocket.BeginSend(m_kSendCache, 0, avalidSize, SocketFlags.None, SendCallback, m_kSocket);
-                        return;
-                    }
-                    catch (SocketException)
-                    {
-                        OnDisconnect(ENetworkState.E_NWS_DISCONNECT_SEND_1);
+                        try
+                        {
+                            m_bSending = true;
+                            m_kARSend = m_kSocket.BeginSend(m_kSendCache, 0, avalidSize, SocketFlags.None, SendCallback, m_kSocket);
+                            return;
+                        }
+                        catch (SocketException)
+                        {
+                            OnDisconnect(ENetworkState.E_NWS_DISCONNECT_SEND_1);
+                        }
+                        catch (ObjectDisposedException)
+                        {
+                            // 连接已被关掉: 不再发
+                        }
+                        catch (NullReferenceException)
+                        {
+                            // 同上: Close 已把 m_kSocket 置空
+                        }
                     }
                 }
+                m_bSending = false;
             }
-            m_bSending = false;
         }
 
         // ~ 内部接口
