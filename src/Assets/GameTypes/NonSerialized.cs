@@ -168,11 +168,11 @@ public class CountryWarLogInfo
   				{
   					if (record == 0)//4
   					{
-  						text = ErrorCodes.GetTextFormat(ErrorCodes.COUNTRY_WAR_LOG_DES_WIN1, n1, n2, camp1_first);
+  						text = ErrorCodes.GetTextFormat(ErrorCodes.COUNTRY_WAR_LOG_DES_WIN1, n2, n1, camp2_first);
   					}
   					else if (record > 0)//5
   					{
-  						text = ErrorCodes.GetTextFormat(ErrorCodes.COUNTRY_WAR_LOG_DES_WIN, n1, n2, record, camp1_first);
+  						text = ErrorCodes.GetTextFormat(ErrorCodes.COUNTRY_WAR_LOG_DES_WIN, n2, n1, record, camp2_first);
   					}
   					else if (record < 0)//6
   					{
