@@ -9,6 +9,7 @@ public class TeamHeadUI : MonoBehaviour {
     public UISprite BloodSprite;
     private float bloodLength;
     private int memberSN;
+    private ClientRole memberRole;
 
     void Awake()
     {
@@ -20,6 +21,15 @@ public class TeamHeadUI : MonoBehaviour {
         MainPlayer.TeamMemberDataChanged += OnTeamMemberDataChanged;
         RoleObject.OnAddRole += OnAddRole;
         RoleObject.OnRemoveRole += OnRemoveROle;
+        if (memberRole != null)
+        {
+            memberRole.RegBasePropertyHandler(BasePropertyChanged, new int[]
+             {
+                (int)RoleAttribute.RA_LEVEL,
+                (int)RoleAttribute.RA_MAX_HP,
+                (int)RoleAttribute.RA_HP
+             });
+        }
 
     }
 
@@ -28,6 +38,15 @@ public class TeamHeadUI : MonoBehaviour {
         MainPlayer.TeamMemberDataChanged -= OnTeamMemberDataChanged;
         RoleObject.OnAddRole -= OnAddRole;
         RoleObject.OnRemoveRole -= OnRemoveROle;
+        if (memberRole != null)
+        {
+            memberRole.UnregBasePropertyHandler(BasePropertyChanged, new int[]
+             {
+                (int)RoleAttribute.RA_LEVEL,
+                (int)RoleAttribute.RA_MAX_HP,
+                (int)RoleAttribute.RA_HP
+             });
+        }
     }
 
     public void OnAddRole(RoleObject aRole)
@@ -40,6 +59,7 @@ public class TeamHeadUI : MonoBehaviour {
         ClientRole cr = aRole.cr;
         if (cr.Sn == memberSN)
         {
+            memberRole = cr;
             cr.RegBasePropertyHandler(BasePropertyChanged, new int[]
              {
                 (int)RoleAttribute.RA_LEVEL,
@@ -59,6 +79,8 @@ public class TeamHeadUI : MonoBehaviour {
         ClientRole cr = aRole.cr;
         if (cr.Sn == memberSN)
         {
+            if (memberRole == cr)
+                memberRole = null;
             cr.UnregBasePropertyHandler(BasePropertyChanged, new int[]
              {
                 (int)RoleAttribute.RA_LEVEL,
