@@ -7,6 +7,7 @@ public class SignInIcon : RewardType, IUIEntry
 
     void Awake()
     {
+        MainPlayer.SignInChangedEvent += SignInChanged;
         Hide();
     }
 
