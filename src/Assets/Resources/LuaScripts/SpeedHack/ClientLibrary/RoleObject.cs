@@ -363,6 +363,11 @@ public class RoleObject : WorldObject
 
     public override void init()
     {
+        if (cr == null)
+        {
+            return;
+        }
+
         LoadAsset();
    
         if (!UI_) //非ui显示角色
@@ -445,7 +450,7 @@ public class RoleObject : WorldObject
         #endregion
           
 
-        if (indexnum >= weapon.ModelInfo.Effects.Length)     //越界，直接返回
+        if (indexnum >= weapon.ModelInfo.Effects.Length || weapon.ModelInfo.Effects[indexnum] == null)     //越界，直接返回
         {
               return;
         }
