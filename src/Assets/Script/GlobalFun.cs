@@ -105,7 +105,7 @@ public static class GlobalFun
     /// </summary>
     public static Vector3 GetInputPos()
     {
-        if (Input.touchCount > 0)
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
         {
             return Input.GetTouch(0).position;
         }
