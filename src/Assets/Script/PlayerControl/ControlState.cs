@@ -699,7 +699,7 @@ internal static class ControlState
             }
 
             float d = ControlState.remaindistance;
-            if (d <= 1)
+            if (!ControlState.control.nav.pathPending && d <= 1)
             {
                 // arrive
                 RoleObject role = RoleObject.Getrole(cr);
