@@ -49,7 +49,7 @@ public static class ResourceManager
 
         public int GetHashCode(string obj)
         {
-            return obj.GetHashCode();
+            return WithOutExtension(obj).GetHashCode();
         }
 
         public static string WithOutExtension(string filename)
