@@ -72,6 +72,10 @@ public static class XYSingleAssetLoader
                 {
                     ResourceManager.Add(req.path, asset, ab, false);
                 }
+                else
+                {
+                    ab.Unload(false);
+                }
             }
         }
         www.Dispose();
