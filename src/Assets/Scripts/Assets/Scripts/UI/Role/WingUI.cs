@@ -299,7 +299,7 @@ public class WingUI : MonoBehaviour
         {
             UpdateWingUpDate();
         }
-        else
+        else if (Wing_state == WingMenu.WingAdvance)
         {
             UpdateAdvanceData();
         }
