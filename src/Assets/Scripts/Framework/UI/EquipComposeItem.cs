@@ -69,6 +69,7 @@ class EquipComposeItem : MonoBehaviour
 		{
 			return;
 		}
+		composeEquipIcon.atlas = UIManager.GetUIAtlas(UIManager.Getatlaname(composeEquipRef.IconFile));
 		composeEquipIcon.spriteName = UIManager.GetUISprintname(composeEquipRef.IconFile);
 		composeEquipName.text = composeEquipRef.Name;
 
