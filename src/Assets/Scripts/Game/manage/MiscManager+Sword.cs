@@ -28,7 +28,7 @@ public class MiscSwordPoolProxy : MiscProxyT<SwordPoolConfig>
         int num3 = 0;
         for (int i = 0; i < config.time_score.Length; i++)
         {
-            if ((time < config.time_score[i].max_value) && (config.time_score[i].max_value <= num3))
+            if ((time < config.time_score[i].max_value) && ((num3 == 0) || (config.time_score[i].max_value <= num3)))
             {
                 num3 = config.time_score[i].max_value;
                 index = i;
@@ -40,7 +40,7 @@ public class MiscSwordPoolProxy : MiscProxyT<SwordPoolConfig>
         num3 = 0;
         for (int j = 0; j < config.hp_bottle_score.Length; j++)
         {
-            if ((hpBottleUseCount < config.hp_bottle_score[j].max_value) && (config.hp_bottle_score[j].max_value <= num3))
+            if ((hpBottleUseCount < config.hp_bottle_score[j].max_value) && ((num3 == 0) || (config.hp_bottle_score[j].max_value <= num3)))
             {
                 num3 = config.hp_bottle_score[j].max_value;
                 index = j;
