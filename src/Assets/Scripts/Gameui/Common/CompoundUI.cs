@@ -266,9 +266,8 @@ public class CompoundUI : MonoBehaviour {
                     if (ci.clientItem_ != null)
                     if (ci.clientItem_.reference.ID == mainItemConfigNext.p1) {
                         item = ci.clientItem_;
-                        material2Count = item.count;
+                        material2Count += item.count;
                         compd_item[1].itemNumber_.text = (material2Count >= nowItemUnit1) ? material2Count.ToString() : string.Format("[ff0000]{0}[-]", material2Count);
-                        break;
                     }
                 }
             }
