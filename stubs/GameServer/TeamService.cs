@@ -1,6 +1,6 @@
 // Stand-in for the game server: teams (ProtoID.Team). An invite names an online role: a role the stand-in keeps online
 // accepts when it is in no team; the inviter's team (made on the first invite, him as captain) then holds it, and the
-// answer team_info carries the team id, the captain and the members that joined (the client adds them), followed by
+// answer team_info carries the team id, the captain and all its members (the whole team: the client lists them anew), followed by
 // update_member_info (level, hp). Refused with a GameMessage (StrDef code): a full team (3), a role in a team, a
 // non-captain's invite, kick or captain change. kicked_off and leave answer leave_result; the last one out ends the team.
 using System;
@@ -64,14 +64,10 @@ namespace GameServer
                     Tell(session, "invite " + name + " refused", code, null);
                     return;
                 }
-                List<Role> joined = new List<Role> { other };
                 if (team == null)
-                {
                     teams_.Add(team = new Team { Id = teams_.Count + 1, Captain = me.Sn, Members = { me } });
-                    joined.Insert(0, me);
-                }
                 team.Members.Add(other);
-                SendTeamInfo(session, team, joined);
+                SendTeamInfo(session, team);
                 Console.WriteLine("GameServer: session {0}: team {1}: {2} accepts the invite of {3}", session.NetId, team.Id, other.Name, me.Name);
                 return;
             }
@@ -130,14 +126,14 @@ namespace GameServer
             Proto.Team.Leave.set_type(leave, type);
         }
 
-        static void SendTeamInfo(Session session, Team team, List<Role> joined)
+        static void SendTeamInfo(Session session, Team team)
         {
             IntPtr msg = Proto.Team.Create();
             Proto.Team.set_subid(msg, 2);
             IntPtr info = Proto.Team.get_team_info(msg);
             Proto.Team.TeamInfo.set_teamid(info, team.Id);
             Proto.Team.TeamInfo.set_captain_sn(info, team.Captain);
-            foreach (Role r in joined)
+            foreach (Role r in team.Members)
             {
                 IntPtr m = Proto.Team.TeamInfo.add_online_member(info);
                 Proto.Team.MemberInfo.set_sn(m, r.Sn);

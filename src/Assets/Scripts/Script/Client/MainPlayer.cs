@@ -267,6 +267,7 @@ partial class MainPlayer : ClientRole
 
     int onlineSize = Proto.Team.TeamInfo.online_member_size(ptr);
     int offlineSize = Proto.Team.TeamInfo.offline_member_size(ptr);
+    teamMembers_.Clear();
 
     for (int i = 0; i < onlineSize; i++)
     {
