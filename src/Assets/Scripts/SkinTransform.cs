@@ -29,12 +29,14 @@ public class SkinTransform : MonoBehaviour {
 	
 	void Start () {
 		if(Global.IsSoutheastAsia){
-			if(enabled_localPosition)
-				this.transform.localPosition = sea_localPosition;
-			if(enabled_localRotation)
-				this.transform.localRotation = sea_localRotation;
-			if(enabled_localScale)
-				this.transform.localScale = sea_localScale;
+			if(SEAsia){
+				if(enabled_localPosition)
+					this.transform.localPosition = sea_localPosition;
+				if(enabled_localRotation)
+					this.transform.localRotation = sea_localRotation;
+				if(enabled_localScale)
+					this.transform.localScale = sea_localScale;
+			}
 		}else{
 			switch(Global.edition_type){
 			case Common.NETWORKEDITION.TYPE_HANGUO:	if(korea){
