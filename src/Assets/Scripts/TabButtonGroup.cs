@@ -8,6 +8,15 @@ public class TabButtonGroup : MonoBehaviour {
 	{
 		get
 		{
+			UITabCheckbox[] tabCheckBoxes = this.gameObject.GetComponentsInChildren<UITabCheckbox>(true);
+			for(int i = 0,max = tabCheckBoxes.Length;i<max;++i)
+			{
+				if(tabCheckBoxes[i].isChecked)
+				{
+					_selectedTab = tabCheckBoxes[i];
+					break;
+				}
+			}
 			if(null == _selectedTab)
 				return string.Empty;
 			return _selectedTab.tabName;
