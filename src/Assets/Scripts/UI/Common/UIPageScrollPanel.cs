@@ -116,7 +116,7 @@ public class UIPageScrollPanel : MonoBehaviour
 		}
 		else
 		{
-			posAdd.y -= PageHeight * pageIndex;
+			posAdd.y += PageHeight * pageIndex;
 			gameObject.transform.localPosition = posAdd;
 		}
 	}
