@@ -317,6 +317,10 @@ public class HotActivityLogic : MonoBehaviour
         for (int i = 0; i < subCaptionLength; i++)
         {
             subGroupConfig = subGroupConfigList[i];
+            if (null == subGroupConfig.subGroupAwardTpl)
+            {
+                continue;
+            }
             if (subGroupConfig.subEndDateTime < XYTime.Now)
             {
                 caption = subGroupConfig.caption + ErrorCodes.GetText(ErrorCodes.HOT_SOUL_LEVELUP_OVERDUE_AWARD);
