@@ -112,7 +112,7 @@ public class EquipTipUI : MonoBehaviour
     public void UpdateEquipInfo(ClientItem itemInfo, int index, string useType="UseInBag")
     {
         showTypes_ = SetUseType(useType);
-        FuncBtns.SetActive(!itemInfo.reference.isSoulEquip);
+        FuncBtns.SetActive(FuncBtns.activeSelf && !itemInfo.reference.isSoulEquip);
         clientItem_ = itemInfo;
         CurItemIndex_ = index;
         CurItemInfo_ = itemInfo;
