@@ -626,7 +626,7 @@ public class HotTLUpLevel40 : HotActivityLogic, IUIEntry
     {
         int lv40 = 40;
         LimitTimeLevelUpConfig lv_cfg = Global.config.limit_time_levelup;
-        if (lv_cfg != null)
+        if (lv_cfg != null && lv_cfg.LevelItems != null && lv_cfg.LevelItems.Length > 0)
         {
             lv40 = lv_cfg.LevelItems[0].Level;
         }
@@ -785,7 +785,7 @@ public class HotTLUpLevel60 : HotActivityLogic, IUIEntry
     {
         int lv60 = 60;
         LimitTimeLevelUpConfig lv_cfg = Global.config.limit_time_levelup;
-        if (lv_cfg != null)
+        if (lv_cfg != null && lv_cfg.LevelItems != null && lv_cfg.LevelItems.Length > 1)
         {
             lv60 = lv_cfg.LevelItems[1].Level;
         }
