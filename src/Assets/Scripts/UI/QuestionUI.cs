@@ -324,7 +324,7 @@ public class QuestionUI : MonoBehaviour, IUIEntry
                 return;
             }
             
-            if (MainPlayer.Instance.QuestionAnswerId == 100)
+            if (MainPlayer.Instance.QuestionAnswerId == 100 || IsSelectedAnswer)
             {
                 return;
             }
@@ -334,7 +334,7 @@ public class QuestionUI : MonoBehaviour, IUIEntry
                 MainPlayer.Instance.CostAmountReconfirm( amountAnswerLabel.text, MiscQuestionConfProxy.GetAmount(),
                     (CommonMsgBoxUI.CommonMsg om) =>
                     {
-                        if (om.ct_ == CommonMsgBoxUI.ClickType.First)
+                        if (om.ct_ == CommonMsgBoxUI.ClickType.First && !IsSelectedAnswer)
                         {
                             StartCoroutine("CoroutAmount");
                             MainPlayer.Instance.QuestionAnswerId = 100;
@@ -680,7 +680,10 @@ public class QuestionUI : MonoBehaviour, IUIEntry
         if(vec.y >100)
         {
             string newMsg = prompt_Label_.text;
-            newMsg = newMsg.Substring(100);
+            if (newMsg.Length > 100)
+            {
+                newMsg = newMsg.Substring(100);
+            }
             prompt_Label_.text = newMsg;
         }
     }
