@@ -12,6 +12,7 @@ public class TaskMianFaceUI : MonoBehaviour, IKeyAFunc
     public UILabel questdes;
     public Transform questdesbk;
     private QuestReference quest_;
+    private QuestReference cancelQuest_;
     private List<NpcAwardItemUI> awarditem_list = new List<NpcAwardItemUI>();
     private List<PlayerQuestItemUI> playquestitem_list = new List<PlayerQuestItemUI>();
     private List<UILabel> questtargetinfo_list = new List<UILabel>();
@@ -488,6 +489,7 @@ public class TaskMianFaceUI : MonoBehaviour, IKeyAFunc
     {
         if (quest_ == null)
             return;
+        cancelQuest_ = quest_;
         CommonMsgBoxUI.CreateCommonMsgBox(new CommonMsgBoxUI.AsyncLoadCallBack(DoCancelQuestClick), ErrorCodes.GetText(ErrorCodes.TASK_TASK_FONT),
             string.Format(ErrorCodes.GetText(ErrorCodes.TASK_IS_CANCEL_TASK), Quest.QuestGroupToString.Execute(quest_), quest_.Name),
             ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL),0,UIWidget.Pivot.Center);
@@ -497,7 +499,7 @@ public class TaskMianFaceUI : MonoBehaviour, IKeyAFunc
     {
         if (om.ct_ == CommonMsgBoxUI.ClickType.First)
         {
-            MainPlayer.Instance.RequestQuestCancel(quest_.ID);
+            MainPlayer.Instance.RequestQuestCancel(cancelQuest_.ID);
         }
     }
     public void HandleKeyAPress()
