@@ -62,6 +62,7 @@ class QuestReferenceManager : ReferenceManager<QuestReference>
 
         questList_Holiday_.Clear();
         questList_Group_.Clear();
+        publishQuestList_.Clear();
 
         var mutexDict = new Dictionary<int, List<short>>();
         Global.quest_mgr.ForEach(qr =>
@@ -304,6 +305,11 @@ class QuestReferenceManager : ReferenceManager<QuestReference>
     public class PublishQuestList
     {
         private readonly Dictionary<int, List<QuestReference>> dict_ = new Dictionary<int, List<QuestReference>>();
+
+        internal void Clear()
+        {
+            dict_.Clear();
+        }
 
         public void AddQuest(QuestReference qr)
         {
