@@ -58,7 +58,7 @@ partial class MainPlayer : ClientRole
                     int num = Instance.BagGetAvailableCount(refid);
 
                     if (count > num)
-                        return -1;
+                        break;
                 }
                 if (j == (list.Count))
                     return i;
