@@ -11,6 +11,7 @@ public class CrossBattleModelItem : MonoBehaviour {
 
 	private RoleObject ro_;
 	private CrossBattleRankInfo info_;
+	private List<CrossBattleRankInfo.Equip> equip_;
 
 	public void Init( CrossBattleRankInfo info ) {
 		if(info == null) {
@@ -36,7 +37,7 @@ public class CrossBattleModelItem : MonoBehaviour {
     private void CreateSoulRoleboject( int ApprId, List<CrossBattleRankInfo.Equip> equip)
 	{
 
-		if (!ro_ || !ro_.IsLoadOver || (ro_.cr != null && ro_.cr.Apprid != ApprId))
+		if (!ro_ || !ro_.IsLoadOver || equip_ != equip || (ro_.cr != null && ro_.cr.Apprid != ApprId))
         {
             if (ro_)
             {
@@ -49,6 +50,7 @@ public class CrossBattleModelItem : MonoBehaviour {
 				cr.Equip[ equip[i].index ] = ClientItem.CreateEquip( equip[i].refid, (short)equip[i].quality, 0 );
 			}
 			cr.Apprid = ApprId;
+			equip_ = equip;
 			
 			ro_ = RoleObject.CreateGameObject(cr);
 			ro_.Setlayer(11);
