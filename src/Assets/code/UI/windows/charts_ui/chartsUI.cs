@@ -206,6 +206,9 @@ public class chartsUI : MonoBehaviour {
 		}		
 		wrap.rank_list = rank_arr;
 		wrap.self_rank = self_rank;
+		if( type != chartstype ) {
+			return;
+		}
 
 		chart.text = self_rank!=-1 ? (self_rank+1).ToString() : ErrorCodes.GetText(ErrorCodes.CHARTS_NO_PASTE_TO_BOARD);
 
@@ -222,7 +225,7 @@ public class chartsUI : MonoBehaviour {
 	}
     void UpdatechartsType()
 	{
-		UppageBtn.isEnabled = (page+1)*Maxcharts < rank_list.Count + Speciarank_list.Count;
+		UppageBtn.isEnabled = page*Maxcharts < rank_list.Count;
 		DownpageBtn.isEnabled = page > 0;
 		if(page == 0)
 		{
@@ -342,7 +345,7 @@ public class chartsUI : MonoBehaviour {
 	}
     void UpdateGroupchartsType()
 	{
-		UppageBtn.isEnabled = (page+1)*Maxcharts < Grouprank_list.Count + GroupSpeciarank_list.Count;
+		UppageBtn.isEnabled = page*Maxcharts < Grouprank_list.Count;
 		DownpageBtn.isEnabled = page > 0;
 		if(page == 0)
 		{
