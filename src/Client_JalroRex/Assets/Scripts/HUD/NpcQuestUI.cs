@@ -343,7 +343,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
         PlayerCurrentQuest pcq = MainPlayer.Instance.GetCurrentQuest(quest_.QuestId);
         if (null == pcq)
         {
-            talkpage = 1;
+            talkpage = 0;
             if (quest_.GetStartNpcTalkCount() <= 1)//只有一个NPC对话选项
             {
                 bt = ButtomType.TaskUnAccept;//未接任务按钮(显示下一页对话或接此任务)
@@ -357,7 +357,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
         }
         else if (pcq.WasCompleted)
         {
-            talkpage = 1;
+            talkpage = 0;
             if (quest_.GetGetEndNpcTalkCount() <= 1)//只有一个触发任务NPC对话选项
             {
                 bt = ButtomType.TaskComCompleted;//已完成任务按钮(提交任务到NPC或关闭)
@@ -581,7 +581,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
                 {
                     talkpage++;
                 }
-                else
+                if (talkpage >= npccount - 1)
                 {
                     bt = ButtomType.TaskUnAccept;
                 }
@@ -594,7 +594,7 @@ public class NpcQuestUI : MonoBehaviour , IKeyAFunc
                 {
                     talkpage++;
                 }
-                else
+                if (talkpage >= npccount - 1)
                 {
                     bt = ButtomType.TaskComCompleted;
                 }
