@@ -59,7 +59,6 @@ public class HotTextFeedbackTpl:MonoBehaviour
                         + awardContentArea.height
                         + awardSpecialArea.height 
                         + awardGetWayArea.height
-                        + awardGetWayArea.height 
                         + awardGiveWayArea.height
                         + commentArea.height;
             return height;
