@@ -204,7 +204,7 @@ public class StoryDumplicate :MonoBehaviour,IKeyAFunc
 
 
 
-        if (refer.NeedLevelMin > MainPlayer.Instance.Level)
+        if (null != refer && refer.NeedLevelMin > MainPlayer.Instance.Level)
         {
             MiscStoryProxy.GetPrevDungeon(nextmapid, out selectSection, out index);
         }
@@ -219,9 +219,9 @@ public class StoryDumplicate :MonoBehaviour,IKeyAFunc
 		{
 			ChapterStartIndex = 0;
 		}
-		else if(ChapterCount > ChapterItems.Count - 1 && ChapterStartIndex > MaxSetion - (ChapterItems.Count - 1))
+		else if(ChapterStartIndex > MaxSetion - (ChapterCount - 1))
 		{
-			ChapterStartIndex = MaxSetion - (ChapterItems.Count - 1);
+			ChapterStartIndex = MaxSetion - (ChapterCount - 1);
 		}
 		UIPageScrollPanel chapterContainer = ChapterContainer.GetComponent<UIPageScrollPanel>();
 		chapterContainer.PageCount = MaxSetion + 1;
