@@ -541,7 +541,7 @@ partial class MainPlayer : ClientRole
         {
             if (skill.CastOnSelf)//必须对自己放
             {
-                if (target.Sn != MainPlayer.Instance.Sn)
+                if (target != null && target.Sn != MainPlayer.Instance.Sn)
                 {
                     return ErrorCodes.SKILL_SELF_CAST_ONLY;
                 }
