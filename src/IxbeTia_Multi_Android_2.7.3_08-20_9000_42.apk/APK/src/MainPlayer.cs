@@ -805,9 +805,13 @@ partial class MainPlayer : ClientRole
             if (curAr.rewardItemID == ar.rewardItemID)
             {
                 bAdd = true;
-                curAr.rewardExp += ar.rewardExp;
-                curAr.rewardMoney += ar.rewardMoney;
-                curAr.rewardItemCount += ar.rewardItemCount;
+                curAr = new ActiveReward();
+                curAr.needActiveValue = arList[i].needActiveValue;
+                curAr.rewardItemID = arList[i].rewardItemID;
+                curAr.rewardExp = arList[i].rewardExp + ar.rewardExp;
+                curAr.rewardMoney = arList[i].rewardMoney + ar.rewardMoney;
+                curAr.rewardItemCount = arList[i].rewardItemCount + ar.rewardItemCount;
+                arList[i] = curAr;
                 break;
             }
         }
