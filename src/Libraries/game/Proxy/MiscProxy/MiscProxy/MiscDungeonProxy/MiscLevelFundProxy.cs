@@ -26,6 +26,10 @@ public class MiscLevelFundProxy : MiscProxyT<LevelFundConfig>
         {
             LevelFundInfo info = null;
             LevelFundInfo[] levelfundinfo = MiscLevelFundProxy.levelfundinfo;
+            if (levelfundinfo == null)
+            {
+                return null;
+            }
             for (int i = 0; i < levelfundinfo.Length; ++i)
             {
                 if (levelfundinfo[i].type == MainPlayer.Instance.levelFundType)
