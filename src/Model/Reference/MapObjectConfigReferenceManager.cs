@@ -19,6 +19,7 @@ class MapObjectConfigReferenceManager : ReferenceManager<MapObjectConfigReferenc
             }
         }
         LOG.Debug("{0} loaded, total:{1} ", typeof(MapObjectConfigReference).Name, Count);
+        ResetRolePositionTable();
     }
 
     public void ReloadDataFromMem(string data, Int32 editionType, bool crypto)
