@@ -76,13 +76,13 @@ class ProductReferenceManager : ReferenceManager<ProductReference>
         {
             foreach(MaterialListConfig config in r.MaterialList)
             {
-               product_dict_.Add((int)config.p1, key);
+               product_dict_[(int)config.p1] = key;
             }
         }
 
         if (r != null)
         {
-            de_product_dict_.Add(r.itemID, r.ID);
+            de_product_dict_[r.itemID] = r.ID;
         }
 
         return true;
