@@ -342,7 +342,7 @@ public class GameLoginUI : MonoBehaviour
 
         var localLoginInfo = GameLogin.Loginlist_.Items[GameLogin.Loginlist_.lastIndex_];
 
-        if (localLoginInfo == null || localLoginInfo.RegionIndex >= ServerList_.parts.Count) return;
+        if (localLoginInfo == null || ServerList_ == null || localLoginInfo.RegionIndex >= ServerList_.parts.Count) return;
 
         account.text = localLoginInfo.Account;
         password.text = localLoginInfo.Password;
