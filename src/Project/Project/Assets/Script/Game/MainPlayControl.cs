@@ -511,7 +511,7 @@ public class MainPlayControl : MonoBehaviour, IRoleController
 		{
 			HandleJoyStick(axisX, axisY);
 		}
-		else
+		else if(MianFaceUI.instance_)
 		{
 			HandleJoyStick(MianFaceUI.instance_.joyCtrl2.JoystickAxis.x, MianFaceUI.instance_.joyCtrl2.JoystickAxis.y);
 		}
