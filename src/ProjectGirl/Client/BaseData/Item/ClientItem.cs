@@ -879,7 +879,13 @@ public class ClientItem : IClientItemUILockable, IEquip
 		if (this.reference.EndTime > 0)
 		{
 			uint itemGetTime = (uint)(this.sn >> 32);
-			return itemGetTime + (uint)this.reference.EndTime - XYTime.ServerTick;
+			uint endTick = itemGetTime + (uint)this.reference.EndTime;
+			uint nowTick = XYTime.ServerTick;
+			if (nowTick >= endTick)
+			{
+				return 0;
+			}
+			return endTick - nowTick;
 		}
 		return uint.MaxValue;
 	}
