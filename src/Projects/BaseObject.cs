@@ -756,7 +756,7 @@ public class BaseObject : IDisposable
 
     public void PlayAni(string aniname)
     {
-        if (Animation[aniname] != null)
+        if (Animation && Animation[aniname] != null)
         {
             Animation.wrapMode = WrapMode.Loop;
             Animation.CrossFade(aniname);
