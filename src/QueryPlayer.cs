@@ -153,6 +153,10 @@ public class QueryPlayer
         {
             groupName_ = Proto.PlayerInfo.get_group_name(obj);
         }
+        else
+        {
+            groupName_ = null;
+        }
         camp_ = Proto.PlayerInfo.get_camp(obj);
         vipLevel_ = Proto.PlayerInfo.get_vip_level(obj);
         maxHp_ = Proto.PlayerInfo.get_maxhp(obj);
@@ -179,6 +183,15 @@ public class QueryPlayer
         if (Proto.PlayerInfo.has_godweapon(obj))
         {
             ReadMagicWeapon(Proto.PlayerInfo.get_godweapon(obj));
+        }
+        else
+        {
+            magicWeaponId = 0;
+            magicWeaponProgress = 0;
+            for (int i = 0; i < magicWeaponStone.Length; ++i)
+            {
+                magicWeaponStone[i] = null;
+            }
         }
         
         // Equip
@@ -208,9 +221,17 @@ public class QueryPlayer
         {
             crossBattle1V1 = CrossBattleInfo.CreateFromProto(PlayerInfo.get_cross1v1(obj));
         }
+        else
+        {
+            crossBattle1V1 = null;
+        }
         if (PlayerInfo.has_cross3v3(obj))
         {
             crossBattle3V3 = CrossBattleInfo.CreateFromProto(PlayerInfo.get_cross3v3(obj));
+        }
+        else
+        {
+            crossBattle3V3 = null;
         }
 
         IntPtr achieveData = Proto.PlayerInfo.get_achieve_data(obj);
