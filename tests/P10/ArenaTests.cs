@@ -62,7 +62,7 @@ namespace Tests.P10
                 Assert.False(ActivityData.Instance.mOfflineArenaRecords[0].success);
             }
         }
-        // 沙场点将：打开即匹配，替身服务器给战斗力最接近的保存角色，窗口显示它
+        // 沙场点将：打开时不匹配，搜索按钮才匹配，替身服务器给战斗力最接近的保存角色，窗口显示它
         [Fact]
         public void BattlefieldMatchShowsTheNearestFightValue()
         {
@@ -70,7 +70,10 @@ namespace Tests.P10
             {
                 WindowControl.CloseAll();
                 ActivityUIOpener.Open((int)ACTIVITY_IDS.BATTLE_FIELD);
-                Assert.True(P10Server.Pump(() => Battlefield.Instance != null && Battlefield.Instance.targetName.text == "小乔"));
+                P10Server.Pump(() => false, 20);
+                Assert.Equal("???", Battlefield.Instance.targetName.text);
+                Battlefield.Instance.SendMessage("startAnimation");
+                Assert.True(P10Server.Pump(() => Battlefield.Instance.targetName.text == "小乔"));
                 Assert.Equal("lv12", Battlefield.Instance.targetLevel.text);
             }
         }

@@ -57,8 +57,6 @@ public class Battlefield : MonoBehaviour, IUIEntry
     #region events
     private static GameObject OpenBattleField()
     {
-        MainPlayer.Instance.StartBattleFieldMatch();
-
         return WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.BATTLEFIELD);
     }
 
