@@ -175,7 +175,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
     {
         for (int i = 0; i < itemList.Count; i++)
         {
-            if (itemList[i].bagIndex == bagIndex)
+            if (itemList[i].bagType == (int)BagType.BAG && itemList[i].bagIndex == bagIndex)
             {
                 Select(itemList[i]);
                 return;
