@@ -80,7 +80,12 @@ public class MianFaceChatUI : MonoBehaviour
         chatCount++;
         if (chatCount > 10)
         {
-            chatText_.text = chatText_.text.Substring(chatText_.text.Length / 2);
+            int cut = chatText_.text.IndexOf('\n', chatText_.text.Length / 2);
+            if (cut < 0)
+            {
+                cut = chatText_.text.LastIndexOf('\n');
+            }
+            chatText_.text = chatText_.text.Substring(cut + 1);
             chatCount = chatCount / 2;
         }
         chat_startTime = Time.time;         //每一次接收到消息更新开始时间
