@@ -106,7 +106,7 @@ public class DegreeIcon : RewardType, IUIEntry
     public override int GetCount()
     {
         if (this.Target.activeSelf)
-            return Count_;
+            return MainPlayer.Instance.GetDegreeAwardNumber();
         return 0;
     }
     #endregion
