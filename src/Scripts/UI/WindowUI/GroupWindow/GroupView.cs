@@ -565,7 +565,10 @@ class GroupView : MonoBehaviour , IUIEntry
         }
         else
         {
-            NGUITools.Destroy(GroupItemContanier.transform.GetChild(GroupItemContanier.transform.childCount - 1).gameObject);
+            while (GroupItemContanier.transform.childCount > MainPlayer.Instance.CurrentGroupListPageIndex * GROUP_LIST_PAGE_SIZE)
+            {
+                NGUITools.Destroy(GroupItemContanier.transform.GetChild(GroupItemContanier.transform.childCount - 1).gameObject);
+            }
         }
 
         for (int i = MainPlayer.Instance.CurrentGroupListPageIndex * GROUP_LIST_PAGE_SIZE; i <= MainPlayer.Instance.groupsInfo.Count; i++)
