@@ -183,8 +183,7 @@ static class ResourceLoader {
     public static bool AsyncLoad(string resName, LoadCallback callback, object state) {
         resName = ValidateResName(resName);
         if (resName != null) {
-            Thread t = new Thread(LoadThreadFunc);
-            t.Start(new ThreadParam(resName, callback, state));
+            LoadThreadFunc(new ThreadParam(resName, callback, state));
             return true;
         }
         return false;
@@ -382,6 +381,8 @@ static class ResourceLoader {
             }
 
             WWW www = new WWW(fixedName);
+            while (!www.isDone)
+                Thread.Sleep(1);
             return www.bytes;
         }
         public override ICollection<string> EnumFiles(string dir, string extName, bool includeSubDir)
