@@ -1301,6 +1301,7 @@ public class ClientRole {
     }
 
     public void SyncGroupInfo(IntPtr obj) {
+        string oldGroupName = GroupName;
         GroupSn = Proto.GroupAppear.get_group_sn(obj);
         if (Proto.GroupAppear.has_group_name(obj)) {
             GroupName = Proto.GroupAppear.get_group_name(obj);
@@ -1313,7 +1314,7 @@ public class ClientRole {
             OnEventGroup();
 
 
-        if( GroupRenameCardView.instance!=null ) {
+        if( GroupRenameCardView.instance!=null && IsMainPlayer() && GroupName != oldGroupName ) {
             GroupRenameCardView.instance.ChangedNameSuccess(ErrorCodes.GROUP_RENAME_SUCCESS);
             GroupRenameCardView.instance.OnClose();
         }
