@@ -27,7 +27,7 @@ namespace MsgPacket
             }
             if (p3 != 0)
             {
-                Proto.Log.ClientAction.set_param1(subPtr_, p3);
+                Proto.Log.ClientAction.set_param3(subPtr_, p3);
             }
         }
     }
