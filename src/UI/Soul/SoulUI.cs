@@ -497,7 +497,11 @@ public class SoulUI : SoulBaseUI
     }
     void OnEffectLoad(object context, UnityEngine.Object res)
     {
-        if (!instance_) return;
+        if (!instance_ || !ro_)
+        {
+            if (res) GameObject.Destroy(res);
+            return;
+        }
         if (colorEffect)
         {
             GameObject.Destroy(colorEffect);
