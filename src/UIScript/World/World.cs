@@ -226,6 +226,7 @@ public static class World
         }
 
         isFinished_ = Proto.World.AddDone.get_finished(ptr);
+        isFailed_ = false;
 
         player.move = false;
 		LOG.Debug("On World Add Done{2}, player coord:({0},{1}), load game Level", player.X, player.Z, currentMap.FileName);
