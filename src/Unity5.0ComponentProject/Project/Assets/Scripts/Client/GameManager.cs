@@ -187,9 +187,10 @@ public class UpdatingLoader : AsyncDataLoader
                     }
                 }
 
-                // 删除源 zip 文件
-                File.Delete(fi.locate_path + "/" + fi.name);
             }
+
+            // 删除源 zip 文件
+            File.Delete(fi.locate_path + "/" + fi.name);
         }
         else
         {
@@ -873,7 +874,16 @@ public class EventObjectManager : MonoBehaviour
     void SetAllEventObject()
     {
         GameObject[] objs = GameObject.FindGameObjectsWithTag("EventObject");
-        gates = new GameObject[objs.Length];
+        int max_index = -1;
+        foreach (GameObject item in objs)
+        {
+            int parsed;
+            if (int.TryParse(item.name, out parsed) && parsed > max_index)
+            {
+                max_index = parsed;
+            }
+        }
+        gates = new GameObject[max_index + 1];
 
         foreach (GameObject item in objs)
         {
