@@ -59,6 +59,16 @@ public class TransmitDoorController: MonoBehaviour
             eo = null;
             TransmitDoorDic.Remove(sn);
         }
+        else
+        {
+            foreach (TransmitDoorController c in Object.FindObjectsOfType<TransmitDoorController>())
+            {
+                if (c.Sn_ == sn)
+                {
+                    GameObject.Destroy(c.gameObject);
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -66,6 +76,13 @@ public class TransmitDoorController: MonoBehaviour
     /// </summary>
     public static void ClearEffectObject()
     {
+        foreach (GameObject eo in TransmitDoorDic.Values)
+        {
+            if (eo != null)
+            {
+                GameObject.Destroy(eo.transform.parent.gameObject);
+            }
+        }
         TransmitDoorDic.Clear();
     }
 
