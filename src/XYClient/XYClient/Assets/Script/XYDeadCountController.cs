@@ -21,6 +21,7 @@ public class XYDeadCountController : MonoBehaviour
             Instantiate(obj);
         }
         Instance_.m_timeCount = timecount * 1000;
+        Instance_.m_startTime = GameTimer.mtime;
         Instance_.setSeconds(timecount);
     }
 
