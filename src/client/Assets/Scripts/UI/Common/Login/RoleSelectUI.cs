@@ -391,13 +391,15 @@ public class RoleSelectUI : MonoBehaviour {
 	
     private IEnumerator StartAction(string name)
     {
-        if (ro_)
+        RoleObject ro = ro_;
+        if (ro)
         {
-            while (!ro_.IsLoadOver)
+            while (ro == ro_ && !ro.IsLoadOver)
             {
                 yield return null;
             }
-            ro_.StartAction(name);
+            if (ro == ro_)
+                ro.StartAction(name);
         }
         yield return null;
     }
