@@ -149,7 +149,7 @@ public class ExpProgress : MonoBehaviour
             }
             else
             {
-                increase = (_maxExp / speedIncrease);
+                increase = Math.Max(1, _maxExp / speedIncrease);
 
                 if (exp > _progress)
                 {
