@@ -491,7 +491,8 @@ public class ItemReference : PropDefine
         string p = GetParam(Ref, v2);
         if (p != string.Empty)
         {
-            string res = Tips.FormatValue(int.Parse(p), v3);
+            int n;
+            string res = int.TryParse(p, out n) ? Tips.FormatValue(n, v3) : p;
             text = text.Replace(v1, res);
         }
 
