@@ -711,8 +711,11 @@ partial class MainPlayer : ClientRole
         else if (subID == C2SActivity.CrossActiveSubType.ROOM_DATA)
         {
             if(battletype == 56)
-                CrossBattle1V1Data.SyncFromPtoto(Proto.C2SActivity.CrossArena.get_cross_arena_ext_data(ptr));
-            else
+            {
+                if (CrossBattle1V1Data != null)
+                    CrossBattle1V1Data.SyncFromPtoto(Proto.C2SActivity.CrossArena.get_cross_arena_ext_data(ptr));
+            }
+            else if (CrossBattle3V3Data != null)
                 CrossBattle3V3Data.SyncFromPtoto(Proto.C2SActivity.CrossArena.get_cross_arena_ext_data(ptr));
         }
     }
