@@ -54,6 +54,7 @@ public class SlideBottleOper : MonoBehaviour
         CrackIndex = 0;
         DropItem_Index = 0;
         DropItem_Count = 0;
+        isSelectGuid_ = false;
         DropItemCache_.Clear();
     }
 
