@@ -1236,7 +1236,7 @@ partial class MainPlayer : ClientRole
         {
             if ( vote_begin_time != 0 && vote_begin_time <= XYTime.ServerTick && vote_end_time >= XYTime.ServerTick )
                 return true;
-            return true;
+            return false;
         }
     }
     #endregion
