@@ -85,6 +85,12 @@ public class Dragitem : MonoBehaviour
     {
         if (Disposed)
             return;
+        if (SoulBaseUI_ == null)
+        {
+            if (res)
+                Destroy(res);
+            return;
+        }
         if (MainSouleffect)
         {
             Destroy(MainSouleffect);
@@ -223,9 +229,9 @@ public class Dragitem : MonoBehaviour
 
     void Finished()
     {
+        isFinished = true;
         if (!HaveSoul)
             return;
-        isFinished = true;
         Scale = Mathf.RoundToInt(transform.localScale.x);
         if (Scale == 150)
         {
