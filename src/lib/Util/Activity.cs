@@ -529,7 +529,7 @@ public class ActivityReference : PropDefine
         {
             IsOpen = false;
         }
-        else if (begin_tick == 0 || end_tick == 0)
+        else if (begin_tick == 0 && end_tick == 0)
         {
             IsOpen = true;
         }
