@@ -141,6 +141,8 @@ internal static class AutoKillMonster {
                             minDis = dis;
                             monster = null;
                         }
+                    } else {
+                        fallItem = null;
                     }
                 }
                 ++frame;
@@ -411,6 +413,10 @@ internal static class AutoKillMonster {
 
         public override ControlState.CStateBase Update() {
             if (finished) {
+                if (staytime == 0) staytime = GameTimer.time;
+                if (GameTimer.time >= (staytime + 1.5f)) {
+                    return new IdleState(-1f);
+                }
                 if (map_obj_sn != -1) {
                     var m = MapObject.FindBySN(map_obj_sn);
                     if (m == null) {
