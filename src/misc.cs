@@ -650,7 +650,7 @@ public class MiscWarlords : MiscProxyT<WarlordsConfig>
         }
         for (int i = config.LvMap.Length - 1; i >= 0; --i)
         {
-            for (int j = 0; j < config.LvMap[i].MapID.Length;++j)
+            for (int j = 0; config.LvMap[i].MapID != null && j < config.LvMap[i].MapID.Length;++j)
             {
                 if(mapid==config.LvMap[i].MapID[j])
                 {
@@ -1138,7 +1138,7 @@ public class MiscVipConfProxy : MiscProxyT<VipConfig>
         {
             str += ErrorCodes.GetText(ErrorCodes.COMMON_EXP) + " " + exp + "\n";
         }
-        for (int i = 0; i < items.Length; ++i)
+        for (int i = 0; items != null && i < items.Length; ++i)
         {
             OneVipDayItemReward item = items[i];
             ItemReference r = Global.item_mgr.GetReference(item.id);
