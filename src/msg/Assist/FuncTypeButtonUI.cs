@@ -60,7 +60,7 @@ public class FuncTypeButtonUI : MonoBehaviour {
 
     public void SetIsSelect(bool isSelect)
     {
-        gameObject.GetComponent<UICheckbox>().isChecked = true;
+        gameObject.GetComponent<UICheckbox>().isChecked = isSelect;
     }
     public void OnClick()
     {
