@@ -19,6 +19,7 @@ public class ItemTipUI : MonoBehaviour
     public UISprite FrameIcon;
     private int CurItemIndex_ = -1;
     private ClientItem clientItem_;
+    private bool canUse_ = true;
 
     public GameObject FuncBtns;
     public GameObject UseBtn;
@@ -42,6 +43,7 @@ public class ItemTipUI : MonoBehaviour
     {
 
         Name.text = itemRef.Name;
+        canUse_ = itemRef.CanUse;
         Bind.text = string.Empty;
         Type.text = ItemKindDisplay.GetItemKind3Name(itemRef.IK3); ;
         NeedLevel.text = string.Empty;
@@ -94,6 +96,7 @@ public class ItemTipUI : MonoBehaviour
     {
         CurItemIndex_ = index;
         clientItem_ = itemInfo;
+        canUse_ = itemInfo.reference.CanUse;
         Name.text = itemInfo.reference.Name;
         Bind.text = itemInfo.IsBinded() ? ErrorCodes.GetText(ErrorCodes.EQUIP_BINDED) : ErrorCodes.GetText(ErrorCodes.EQUIP_NOT_BIND);
 
@@ -198,7 +201,7 @@ public class ItemTipUI : MonoBehaviour
             CompoundBtn.SetActive(false);
         }
 
-        UseBtn.SetActive(true);
+        UseBtn.SetActive(canUse_);
         BagComoundBtn.SetActive(false);
         BagExchangeBtn.SetActive(false);
         if (type == "UseInBag")
