@@ -10,21 +10,42 @@ namespace Tests.P18
     [Collection("P9")]
     public class WingAdvanceTests
     {
+        static WingUI OpenWingUI()
+        {
+            string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
+            Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
+            MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
+            WingUI.OpenWingUI();
+            Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
+            return P9Net.Find<WingUI>();
+        }
+
         [Fact]
         public void AdvanceTab_ShowsTheNextLevelsGainAndItsMaterial()
         {
             using (P9Net net = P8Growth.Start())
             {
-                string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
-                Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
-                MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
-                WingUI.OpenWingUI();
-                Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
-
-                WingUI ui = P9Net.Find<WingUI>();
+                WingUI ui = OpenWingUI();
                 ui.SendMessage("WingAdvanceClick", true);
                 Assert.Equal("↑100", ui.Hp_up_.text);
                 Assert.StartsWith("强化石x5(", ui.Needmat.text);
+            }
+        }
+
+        [Fact]
+        public void BaseTab_KeepsItsTotalsWhenAnEquipmentEntersTheBag()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                WingUI ui = OpenWingUI();
+                ui.SendMessage("WingBaseClick", true);
+                bool got = false;
+                System.Action<ClientItem, int, int> onGot = (item, count, log) => got = true;
+                MainPlayer.OnObtainNewItemAction += onGot;
+                GameServer.ItemService.GiveItem(net.Session, 30001, 1);        // 青铜剑: 不是材料
+                Assert.True(P9Net.Pump(() => got));
+                MainPlayer.OnObtainNewItemAction -= onGot;
+                Assert.False(ui.NextPropertyParent_.activeSelf);
             }
         }
     }
