@@ -640,7 +640,7 @@ public class HotTLUpLevel40 : HotActivityLogic, IUIEntry
     {
         LimitTimeLevelUpConfig lv_cfg = Global.config.limit_time_levelup;
         if (lv_cfg == null
-            || lv_cfg.LevelItems == null)
+            || lv_cfg.LevelItems == null || lv_cfg.LevelItems.Length <= 0)
         {
             return;
         }
