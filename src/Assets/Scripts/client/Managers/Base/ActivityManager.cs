@@ -148,7 +148,7 @@ class ActivityManager : ReferenceManager<ActivityReference>
             totalCount = 1;
             int lquiveLevel = 40;
             var config = Global.config.limit_time_levelup;
-            if (config != null)
+            if (config != null && config.LevelItems != null && config.LevelItems.Length > 0)
             {
                lquiveLevel =  config.LevelItems[0].Level;
             }
@@ -167,7 +167,7 @@ class ActivityManager : ReferenceManager<ActivityReference>
             totalCount = 1;
             int lquiveLevel = 60;
             var config = Global.config.limit_time_levelup;
-            if (config != null)
+            if (config != null && config.LevelItems != null && config.LevelItems.Length > 1)
             {
                 lquiveLevel = config.LevelItems[1].Level;
             }
