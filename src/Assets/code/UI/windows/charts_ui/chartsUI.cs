@@ -330,6 +330,9 @@ public class chartsUI : MonoBehaviour {
 		}		
 		group_rank.rank_list = group_arr;
 		group_rank.self_rank = self_rank;
+		if( chartstype != RankInfo.Type.Group ) {
+			return;
+		}
 		chart.text = self_rank != -1 ? (self_rank+1).ToString() : ErrorCodes.GetText(ErrorCodes.CHARTS_NO_PASTE_TO_BOARD);
 		
 		Grouprank_list.Clear();
