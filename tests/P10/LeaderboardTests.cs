@@ -34,6 +34,20 @@ namespace Tests.P10
             }
         }
 
+        // 六名: 第一页只放前三名的卡片, 后三名在第二页, 下一页按钮要能点
+        [Fact]
+        public void SixRanksKeepTheNextPageButtonEnabledOnTheFirstPage()
+        {
+            using (P10Server server = new P10Server())
+            {
+                chartsUI ui = Open();
+                ui.SendMessage("MoneyClick", true);
+                ui.SendMessage("LevelClick", true);
+                Assert.True(P10Server.Pump(() => ui.chart.text == "6"));
+                Assert.True(ui.UppageBtn.isEnabled);
+            }
+        }
+
         // 银两榜按银两重排；帮派榜按成员战斗力之和，主角没有帮派，显示“未上榜”
         [Fact]
         public void MoneyAndGuildTabsRankByTheirOwnValue()
