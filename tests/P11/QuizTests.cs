@@ -45,6 +45,36 @@ namespace Tests.P11
             Assert.Equal(87, MainPlayer.Instance.QuestionCumMoney);
         }
 
+        // 选了答案 (还没出结果) 再按元宝答题: 这题已答, 不再花元宝答一次
+        [Fact]
+        public void GoldAnswerAfterAPickedAnswerIsNotSent()
+        {
+            QuestionUI ui = Open();
+            P11Scene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
+            int amount = MainPlayer.Instance.amount;
+            SyncAmount(1000);
+            try
+            {
+                System.Array.Find(ui.AnswerOption_, o => o.AnswerId == 2).SendMessage("OnClick");
+                ui.SendMessage("OnAnserByAmount");
+                Assert.Equal(2, MainPlayer.Instance.QuestionAnswerId);
+            }
+            finally
+            {
+                SyncAmount(amount);
+                MainPlayer.Instance.QuestionAnswerId = -1;
+            }
+        }
+
+        static void SyncAmount(int amount)
+        {
+            System.IntPtr msg = Proto.Store.Create();
+            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), amount);
+            typeof(MainPlayer).GetMethod("OnStore", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainPlayer.Instance, new object[] { msg });
+            Proto.Store.Free(msg);
+        }
+
         [Fact]
         public void GoldAnswerWithoutEnoughYuanbaoAsksToRecharge()
         {
