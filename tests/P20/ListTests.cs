@@ -1,6 +1,9 @@
 using System.Linq;
+using Tests.P16;
 using Tests.P8;
+using Tests.P9;
 using UnityEngine;
+using UnityEngine.StandIn;
 using Xunit;
 
 namespace Tests.P20
@@ -59,6 +62,33 @@ namespace Tests.P20
                 panel.SendMessage("CancelQuestClick");
                 BagWorld.Frames(() => false, 5);
                 Assert.Equal("确定要放弃【帮会】帮会剿匪吗？", UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>().Content.text);
+            }
+        }
+
+        // 放弃的确认框开着时又接了任务 (面板回到第一个任务): 确定放弃的是框里问的那个
+        [Fact]
+        public void GiveUpBox_GivesUpTheQuestItAsked()
+        {
+            EngineLoop.RegisterPrefabScript("taskmianface", "TaskMianFaceUI");
+            EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
+            using (P9Net net = P8Growth.Start())
+            {
+                Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+                int guard = GameServer.LoginService.GuardSn(net.Role);
+                QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 3);
+                QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 10);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(3) != null && MainPlayer.Instance.GetCurrentQuest(10) != null));
+                TaskMianFaceUI panel = TaskMianFaceUI.OpenTaskMianFace().GetComponent<TaskMianFaceUI>();
+                P9Net.Pump(() => false, 5);
+                panel.setQuest(1);
+                Assert.Contains("初试锻造", panel.questname.text);
+                panel.SendMessage("CancelQuestClick");
+
+                QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 22);
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(22) != null));
+                UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>().SendMessage("OnFirstClick");
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(10) == null));
+                Assert.NotNull(MainPlayer.Instance.GetCurrentQuest(3));
             }
         }
     }
