@@ -33,6 +33,30 @@ namespace Tests.P9
             }
         }
 
+        // 主界面聊天框超过十条时砍掉前一半: 从整行砍起, 不留半行和半个颜色标记
+        [Fact]
+        public void MainFaceChatBox_CutsAtWholeLines()
+        {
+            using (new P9Net())
+            {
+                ChatUI.RecvName = string.Empty;
+                MianFaceChatUI.CreateMianFaceChat();
+                MianFaceChatUI face = P9Net.Find<MianFaceChatUI>();
+                ChatUI chat = OpenChat();
+                face.CloseChatbox();
+                for (int i = 0; i < 4; i++)
+                {
+                    chat.chatText_.text = string.Empty;
+                    Say(chat, "大家好");
+                    Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                }
+                foreach (string line in face.chatText_.text.Split('\n'))
+                {
+                    Assert.Matches(@"^\[FFFF00\][^\[]*\[-\]$", line);
+                }
+            }
+        }
+
         [Fact]
         public void EmptyLine_NotSent_BlacklistedSender_Skipped_UnknownReceiver_SystemLine()
         {
