@@ -115,6 +115,10 @@ public class RandomPropertyUI : MonoBehaviour
             tempItem = EquipEnchanceMainUI.instance_.GetItem(i);
             break;
         }
+        if (tempItem == null)
+        {
+            return;
+        }
         EquipEnchanceMainUI.instance_.SelectItem(tempItem.clientItem, (bagitem) =>
         {
             NoviceGuideUI.SetGuideUI_static(EquipEnchanceMainUI.instance_.uiCamera.camera, bagitem.NoviceBk, "OnNoviceClick", this.gameObject, NoviceGuideUI.ArrowDir.UP, false, ErrorCodes.GetText(ErrorCodes.SelectEquipStr));
