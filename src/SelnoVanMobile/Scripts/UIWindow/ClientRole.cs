@@ -1325,7 +1325,7 @@ public class ClientRole {
         if (OnEventPlayerName != null)
             OnEventPlayerName();
 
-        if (PlayerRenameCardView.instance != null) {
+        if (PlayerRenameCardView.instance != null && IsMainPlayer()) {
             PlayerRenameCardView.instance.ChangedNameSuccess(ErrorCodes.PLAYER_RENAME_SUCCESS);
             PlayerRenameCardView.instance.OnClose();
         }
