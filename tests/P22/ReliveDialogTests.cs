@@ -89,5 +89,18 @@ namespace Tests.P22
                 }
             }
         }
+
+        // 倒计时窗口还在 (无尽的死亡倒计时) 时再要 1 秒的倒计时 (竞技场开赛): 从这时算起, 不是一下就完
+        [Fact]
+        public void ACountdownAskedAgainCountsFromThen()
+        {
+            UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("DeadUI", "XYDeadCountController");
+            XYDeadCountController.CreateDeadCountCntroller(XYDeadCountController.MAX_TIME);
+            P9Net.Pump(() => false, 60);                   // 2 秒
+            XYDeadCountController.CreateDeadCountCntroller(1);
+            P9Net.Pump(() => false, 15);                   // 半秒
+            Assert.True(P9Net.Find<XYDeadCountController>());
+            Assert.True(P9Net.Pump(() => !P9Net.Find<XYDeadCountController>(), 30));
+        }
     }
 }
