@@ -154,6 +154,43 @@ namespace Tests.P7
             });
         }
 
+        // 活跃度铃铛的可领宝箱数也算进奖励折叠按钮的数目
+        [Fact]
+        public void FoldOutCountsTheActivityChests()
+        {
+            LoadActivities();
+            AwardTests.Config("active");
+            MainPlayer.Instance.StepDegree();
+            foreach (int subid in new[] { Proto.Misc.active_value_clear, Proto.Misc.active_data_update })      // 今天的清零, 一项完成一次
+            {
+                IntPtr msg = Proto.Misc.Create();
+                Proto.Misc.set_subid(msg, subid);
+                if (subid == Proto.Misc.active_value_clear)
+                    Proto.Misc.ActiveValueClear.set_active_degree_type(Proto.Misc.get_active_value_clear(msg), 0);
+                else
+                {
+                    IntPtr o = Proto.Misc.ActiveDataUpdate.add_active_options(Proto.Misc.get_active_data_update(msg));
+                    Proto.Misc.ActiveOption.set_type_id(o, 0);
+                    Proto.Misc.ActiveOption.set_value(o, 1);
+                }
+                MiscProcessor.OnMisc(msg);
+                Proto.Misc.Free(msg);
+            }
+            int chests = MainPlayer.Instance.GetDegreeAwardNumber();
+            Assert.True(chests > 0);
+            InCity(() =>
+            {
+                DegreeIcon degree = Icon<DegreeIcon>();
+                TotalClientReWardIcon fold = Icon<TotalClientReWardIcon>();
+                fold.Rewards = new RewardType[] { degree };
+                EngineLoop.Step();
+                EngineLoop.Step();
+
+                Assert.Equal(chests.ToString(), degree.countLabel.text);
+                Assert.Equal(chests.ToString(), fold.Countlabel.text);
+            });
+        }
+
         // 两分钟后开始的活动 (有推送图标): 推送图标显示它并倒计时
         [Fact]
         public void PushIconCountsDownToAnActivityAboutToStart()
