@@ -56,6 +56,23 @@ namespace Tests.P14
             }
         }
 
+        // 帮会改名界面开着时身边出现的别的角色 (带着他的帮会)：不算改名成功，界面不关
+        [Fact]
+        public void AnotherRolesGuildLeavesTheGuildRenameOpen()
+        {
+            using (new BagWorld())
+            {
+                GroupRenameCardView.OpenGroupRenameCardView();
+                ClientRole other = new ClientRole { Sn = MainPlayer.Instance.Sn + 1 };
+                System.IntPtr appear = Proto.GroupAppear.Create();
+                Proto.GroupAppear.set_group_sn(appear, 7);
+                Proto.GroupAppear.set_group_name(appear, "凤仪阁");
+                other.SyncGroupInfo(appear);
+                Proto.GroupAppear.Free(appear);
+                Assert.True(GroupRenameCardView.instance.gameObject.activeSelf);
+            }
+        }
+
         // 神装图纸 (Item.txt 21403, IK3 71)：物品提示的合成按钮打开装备合成界面
         [Fact]
         public void TheBlueprintsTipOpensTheEquipmentCompose()
