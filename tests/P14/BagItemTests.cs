@@ -89,6 +89,22 @@ namespace Tests.P14
             }
         }
 
+        // 号令绢帛 (Item.txt 20006, CanUse 0)：物品提示没有“使用”按钮
+        [Fact]
+        public void AnUnusableItemsTipHasNoUseButton()
+        {
+            using (new BagWorld())
+            {
+                UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("ItemTip", "ItemTipUI");
+                MainPlayer.Instance.BuyStoreItem(2);
+                Assert.True(BagWorld.Frames(() => MainPlayer.Instance.BagGetAvailableCount(20006) == 1));
+                BagWorld.Cell(MainPlayerUI.OpenBagUI(), "ItemIcons", 8).SendMessage("OnClick");
+                ItemTipUI tip = UnityEngine.Object.FindObjectOfType<ItemTipUI>();
+                Assert.Equal("号令绢帛", tip.Name.text);
+                Assert.False(tip.UseBtn.activeSelf);
+            }
+        }
+
         [Fact]
         public void ANameTheStandInKeepsOnlineCannotBeGivenToANewRole()
         {
