@@ -191,6 +191,25 @@ namespace Tests.P7
             });
         }
 
+        // 00:00 开始的时段 (开始刻度 0) 只在时段里开: 12:00 时 00:00-06:00 的关着, 00:00-18:00 的开着
+        [Fact]
+        public void AWindowFromMidnightIsOpenOnlyInsideIt()
+        {
+            LoadActivities();
+            XYTime.OnServerNotifyTime((uint)new DateTimeOffset(DateTime.Today.AddHours(12)).ToUnixTimeSeconds());
+            try
+            {
+                Schedule(11, DateTime.Today, DateTime.Today.AddHours(6), false);
+                Assert.False(Global.activity_mgr.GetReference(11).CheckOpen());
+                Schedule(11, DateTime.Today, DateTime.Today.AddHours(18), false);
+                Assert.True(Global.activity_mgr.GetReference(11).CheckOpen());
+            }
+            finally
+            {
+                XYTime.OnServerNotifyTime((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            }
+        }
+
         // 两分钟后开始的活动 (有推送图标): 推送图标显示它并倒计时
         [Fact]
         public void PushIconCountsDownToAnActivityAboutToStart()
