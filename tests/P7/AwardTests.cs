@@ -226,5 +226,22 @@ namespace Tests.P7
             Assert.True(MainPlayer.Instance.signIn_.isToday_);
             Assert.Equal(1, MainPlayer.Instance.signIn_.signCount & 1);
         }
+
+        // 签到图标：没签到时亮着提醒，服务器回今天已签就熄灭
+        [Fact]
+        public void SignInIcon_MarkGoesOutOnceSigned()
+        {
+            MainPlayer.Instance.signIn_.reset();
+            SignInIcon icon = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("SignInIcon"))).GetComponent<SignInIcon>();
+            EngineLoop.Step();
+            Assert.True(icon.nimbusMark.activeSelf);
+            Misc(Proto.Misc.sign, msg =>
+            {
+                Proto.Misc.Sign.set_count(Proto.Misc.get_sign(msg), 1);
+                Proto.Misc.Sign.set_is_today(Proto.Misc.get_sign(msg), true);
+            });
+            Assert.False(icon.nimbusMark.activeSelf);
+            UnityEngine.Object.Destroy(icon.gameObject);
+        }
     }
 }
