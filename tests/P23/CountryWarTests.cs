@@ -74,5 +74,14 @@ namespace Tests.P23
                 Assert.Equal(1, net.Role.Map);
             }
         }
+
+        // 国战记录: 第二个国家胜时它是胜方, 率先攻破城门的是它的玩家
+        [Fact]
+        public void WarLog_TheSecondCampWon_NamesItAndItsFirstPlayer()
+        {
+            LanguageManager.OnErrorCodesFile(System.IO.File.ReadAllText(Application.streamingAssetsPath + "/res/language/ErrorCodes.txt"));
+            CountryWarLogInfo log = new CountryWarLogInfo { camp1 = 0, camp2 = 1, fight_result = 2, camp1_first = "刘备", camp2_first = "曹操" };
+            Assert.Equal(GlobalFun.GetCampColorName(1) + "战胜" + GlobalFun.GetCampColorName(0) + "，曹操率先攻破城门", log.log);
+        }
     }
 }
