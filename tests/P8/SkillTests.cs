@@ -24,6 +24,27 @@ namespace Tests.P8
             }
         }
 
+        // 倒数第二级的技能能升到最后一级 (旋风斩 3 级要角色 5 级)
+        [Fact]
+        public void LevelUp_FromTheNextToLastLevel_ReachesTheLastLevel()
+        {
+            using (P9Net net = P8Growth.Start())
+            {
+                net.Role.Level = 5;
+                net.Role.SkillLevels[1002] = 2;
+                MainPlayer.Instance.SkillGetByRefid(1002).level = 2;
+                GameServer.GrowthService.SendProperty(net.Session, (int)Proto.PropertyType.PROP_LEVEL, 5);
+                SkillUI.OpenSkillMianFace();
+                RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
+                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 5 && w.nameLabel_.text == "旋风斩"));
+                w.SendMessage("OnLevelUp");
+                bool reached = P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 3);
+                UIManager.DestroyAllWnd();                              // 下一个测试重开技能窗口
+                Assert.True(reached);
+                Assert.Equal(3, net.Role.SkillLevels[1002]);
+            }
+        }
+
         [Fact]
         public void Server_RefusesLevelAboveStudyLevel_Repoint_NeedsItsItem()
         {
