@@ -4,7 +4,7 @@ using System.Collections.Generic;
 // 全局数据：版本、配置表管理器、服务器列表等（各部分的调用者所读写的静态成员）
 public class Global
 {
-    // ---- P1 start: edition, versions, urls, server list ----
+    // ---- start: edition, versions, urls, server list ----
     public static int edition_type = 0;
     public enum EDITION
     {
@@ -35,11 +35,11 @@ public class Global
     public static List<string> Female = new List<string>();
     public static ChatBadWord chatBadWord_ = new ChatBadWord();
 
-    // ---- P3 network and login ----
+    // ---- network and login ----
     public static bool IsCrossing = false;                 // 正在跨服
     public static CrossLoginInfo cross = new CrossLoginInfo();
 
-    // ---- P4 tables and managers ----
+    // ---- tables and managers ----
     public static GameConfig config = new GameConfig();
     internal static RoleReferenceManager role_mgr = new RoleReferenceManager();
     // 当前服务器时间戳（秒）
@@ -73,12 +73,12 @@ public class Global
     internal static ActivityManager activity_mgr = new ActivityManager();
     internal static ScheudleManager schedule_mgr = new ScheudleManager();
 
-    // ---- P5 UI ----
+    // ---- UI ----
     public static bool InCrossServer { get { return IsCrossing; } }   // 在跨服中（界面据此禁止跨服时不能用的功能）
 
-    // ---- P6 player and world ----
+    // ---- player and world ----
     // 杂项表中的 VIP 表编号（MiscConfig.VIP：每个 VIP 等级一行，p2 成长值、p3 竞技场次数……p10 商城元宝打折）
     public enum VipConst { LVIndex = 6 }
 
-    // ---- P7-P10 windows ----
+    // ---- windows ----
 }
