@@ -4,7 +4,7 @@ using static Proto;
 
 public class ClientItem : IClientItemUILockable, IEquip
 {
-	// P6: item classes by the table's IK1 (0 equipment, 1 props/materials; the values are a guess from IK1 comparisons in the code)
+	// Item classes by the table's IK1 (0 equipment, 1 props/materials; the values are a guess from IK1 comparisons in the code)
 	public enum EClassify { Equip = 0, Material = 1 }
 	public int cost;
 	public int count;

@@ -12,7 +12,7 @@ public static class Tips
         return value.ToString();
     }
 
-    // BUFF 的提示：名字与各项持续效果（效果名 数值），state 为 1 增益、0 减益（P6）
+    // BUFF 的提示：名字与各项持续效果（效果名 数值），state 为 1 增益、0 减益
     public static string GetBuff(BuffReference br, int level, bool withName, out int state)
     {
         state = br.IsBuff ? 1 : 0;
