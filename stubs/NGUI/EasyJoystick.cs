@@ -1,4 +1,4 @@
-// Stands in for EasyTouch's EasyJoystick (the ezTouch plugin's on-screen joystick used on the HUD beside NGUI):
+// Stands in for EasyTouch's EasyJoystick (the plugin's on-screen joystick used on the HUD beside NGUI):
 // it only keeps the stick's axis; the host may set it to move the player. Nothing is drawn.
 using UnityEngine;
 
