@@ -23,7 +23,7 @@ public class PlayerTitleUI : MonoBehaviour
         int select = defaultSelectTitle != 0 ? defaultSelectTitle : MainPlayer.Instance.title;
         foreach (TitleReference title in Global.title_mgr.ToArray())
         {
-            GameObject go = (GameObject)Instantiate(item.gameObject);
+            GameObject go = Instantiate(item.gameObject);
             go.name = "title" + title.ID;
             go.transform.parent = item.transform.parent;
             go.SetActive(true);

@@ -82,7 +82,7 @@ public class FriendsUI : MonoBehaviour
             }
             else
             {
-                GameObject obj = Instantiate(itemTemplate) as GameObject;
+                GameObject obj = Instantiate(itemTemplate);
                 obj.name = index.ToString();
                 obj.transform.parent = grid.transform;
                 obj.transform.localScale = Vector3.one;

@@ -115,7 +115,7 @@ public class EquipEnchanceMainUI : MonoBehaviour
         }
         else
         {
-            GameObject obj = Instantiate(itemTpl.gameObject) as GameObject;
+            GameObject obj = Instantiate(itemTpl.gameObject);
             obj.transform.parent = grid.transform;
             obj.transform.localScale = Vector3.one;
             ui = obj.GetComponent<EnchanceItem>();
