@@ -118,7 +118,7 @@ public class NoviceGuideUI : MonoBehaviour
     public static void SetGuideUI_static(Camera camera, GameObject target, string funcName, GameObject receiver,
         ArrowDir dir, bool isUICamera, string text, bool showText, bool unused)
     {
-        SetGuideUI_static(camera, target, funcName, receiver, dir, isUICamera, text, showText, (GameObject)null);
+        SetGuideUI_static(camera, target, funcName, receiver, dir, isUICamera, text, showText, null);
     }
 
     void SetGuide(GameObject target, string funcName, GameObject receiver, ArrowDir dir, string text, bool showText, GameObject param)

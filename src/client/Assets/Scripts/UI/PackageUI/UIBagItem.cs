@@ -51,7 +51,7 @@ public class UIBagItem : MonoBehaviour
     public void SetItemInfo(ItemReference item, int count, int bagIndex, bool showCount, bool enable)
     {
         BagIndex_ = bagIndex;
-        CurItemInfo_ = item != null ? ClientItem.Create((int)item.ID, count) : null;
+        CurItemInfo_ = item != null ? ClientItem.Create(item.ID, count) : null;
         if (lock_ != null)
         {
             lock_.SetActive(!enable);
