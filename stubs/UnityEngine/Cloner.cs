@@ -50,7 +50,7 @@ namespace UnityEngine.StandIn
             }
             EngineLoop.RegisterTree(root);
             EngineLoop.AwakeTree(root);
-            return srcComp == null ? (Object)root : map[srcComp];
+            return srcComp == null ? root : map[srcComp];
         }
 
         static object CloneShallow(object o)

@@ -601,7 +601,7 @@ namespace UnityEngine.StandIn
                         owner.m_Transform.m_Children.Remove(old.m_Transform);
                         old.m_Transform.m_Parent = null;
                     }
-                    f.SetValue(c, f.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(f.FieldType));
+                    f.SetValue(c, f.FieldType == typeof(GameObject) ? to : to.GetComponent(f.FieldType));
                 }
             }
         }
@@ -658,7 +658,7 @@ namespace UnityEngine.StandIn
                         System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
                         Type et = ft.GetGenericArguments()[0];
                         for (Transform ch; IsBlankable(et) && (ch = c.transform.FindExisting(f.Name + list.Count)) != null; )
-                            list.Add(et == typeof(GameObject) ? ch.gameObject : (object)ch.gameObject.FindComponent(et));
+                            list.Add(et == typeof(GameObject) ? ch.gameObject : ch.gameObject.FindComponent(et));
                         f.SetValue(c, list);
                     }
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsBlankable(ft.GetGenericArguments()[0]))
@@ -695,7 +695,7 @@ namespace UnityEngine.StandIn
             // a child that the host's table placed with this script before ("Prefab/Child" rows) stands for the field (the field's
             // component is added to it when it has another: a button with its UIButtonMessage)
             Transform placed = owner.transform.FindExisting(name);
-            object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : (object)placed.gameObject.FindComponent(type);
+            object found = placed == null ? null : type == typeof(GameObject) ? placed.gameObject : placed.gameObject.FindComponent(type);
             if (found != null)
                 return found;
             GameObject go = placed != null ? placed.gameObject : MakeBlank(owner.transform, name);
