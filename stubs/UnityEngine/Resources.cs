@@ -85,7 +85,7 @@ namespace UnityEngine
             string file = FindFile(path, out ext);
             if (file != null)
             {
-                Object o = null;
+                Object o;
                 if (Array.IndexOf(s_TextExt, ext) >= 0)
                     o = new TextAsset(File.ReadAllBytes(file));
                 else if (Array.IndexOf(s_TextureExt, ext) >= 0)
