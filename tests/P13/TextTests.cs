@@ -62,7 +62,7 @@ namespace Tests.P13
         public void EveryMemberTheCodeReads_HasAText()
         {
             string[] read = Directory.GetFiles(Path.Combine(Root, "src"), "*.cs", SearchOption.AllDirectories)
-                .Where(f => Path.GetFileName(f) != "internal_errors.cs")
+                .Where(f => Path.GetFileName(f) != "ErrorCodes.cs")
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"ErrorCodes\.(\w+)").Select(m => m.Groups[1].Value))
                 .Distinct().ToArray();
             string[] bare = read.Select(n => typeof(ErrorCodes).GetField(n))

@@ -676,7 +676,7 @@ enum ShortCutIndex
     MAX
 }
 
-#if false // 重复：PVPInfo 由 TorraVel/Global/Script/ClientRelation.cs 定义（data/MainPlayer.cs 读其 sn/name/timeOut）
+#if false // 重复：PVPInfo 由 Global/Script/ClientRelation.cs 定义（data/MainPlayer.cs 读其 sn/name/timeOut）
 public class PVPInfo
 {
     public int session;
