@@ -25,6 +25,7 @@ namespace Tests.P26
             string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/spiritual_pulse.json"));
             Global.config.spiritual_pulse = (SpiritualPulseConfig)LitJson.JsonMapper.ToObject(typeof(SpiritualPulseConfig), json);
             bool got = false;
+            MainPlayer.Instance.HasUpdatePlayerExtData.Remove(2);      // 灵脉数据向这个服务器要 (别的测试升过的等级不算)
             MainPlayer.Instance.TryGetExtData(2, () => got = true);
             Assert.True(P9Net.Pump(() => got && MainPlayer.Instance.spiritual_level == 1));
             return net;
