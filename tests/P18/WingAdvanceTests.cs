@@ -1,4 +1,5 @@
 using System.IO;
+using Tests.P5;
 using Tests.P8;
 using Tests.P9;
 using UnityEngine;
@@ -15,6 +16,8 @@ namespace Tests.P18
             string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
             Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
             MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
+            MainPlayer.Instance.HasUpdatePlayerExtData.Remove((int)EMExtType.MET_WING);     // 羽翼数据向这个服务器要 (别的测试升过的阶不算)
+            P5Scene.ForgetWindow(GameUIDefine.WING_UI);
             WingUI.OpenWingUI();
             Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
             return P9Net.Find<WingUI>();

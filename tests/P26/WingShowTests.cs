@@ -1,4 +1,5 @@
 using System.IO;
+using Tests.P5;
 using Tests.P8;
 using Tests.P9;
 using Xunit;
@@ -19,6 +20,7 @@ namespace Tests.P26
                 MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
                 MainPlayer.Instance.IsWingState = false;
                 net.Role.WingAdvance = 2;
+                P5Scene.ForgetWindow(GameUIDefine.WING_UI);
                 WingUI.OpenWingUI();
                 Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
                 WingUI ui = P9Net.Find<WingUI>();

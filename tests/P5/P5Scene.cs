@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine.StandIn;
 
@@ -24,6 +25,14 @@ namespace Tests.P5
             EngineLoop.RegisterScene("P5Empty");
             EngineLoop.LoadScene("P5Empty");
             WindowControl.CloseAll();
+        }
+
+        // 窗口销毁, UIManager 也不再留着它: 下次打开时新建 (别的测试留在窗口里的东西不算)
+        internal static void ForgetWindow(int window)
+        {
+            object windows = typeof(UIManager).GetField("UIprefab_", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            windows.GetType().GetMethod("RemoveItem").Invoke(windows, new object[] { GameUIDefine.GetUIName(window) });
+            EngineLoop.Step();      // Destroy 在帧末
         }
     }
 }
