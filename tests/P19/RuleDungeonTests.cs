@@ -72,6 +72,7 @@ namespace Tests.P19
                 ClientRole.Destroy(role);
             for (MapObject mo; (mo = MapObject.Find(m => true)) != null; )
                 MapObject.onDestroy(mo.sn);
+            RoleObject.ResetMainPlayer();       // 主角的物体也不留 (场景换掉后已销毁, 它还在听主角的事件)
             GameManager.isInGame = false;
             LevelTests.Reset();
         }
