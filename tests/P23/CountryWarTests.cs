@@ -16,6 +16,7 @@ namespace Tests.P23
         {
             P23CountryScene.Load();
             AwardTests.Config("country_war");
+            new MiscCountryWarConfig().SetConfig(Global.config.country_war);    // 别的测试清掉过代理的配置的话再交给它 (MiscHelper 不再交同样的配置)
             GameManager.isInGame = true;
             ActivityIconTests.OnMap(0, () =>
             {
