@@ -13,6 +13,7 @@ namespace Tests.P28
         {
             using (P9Net net = P8Growth.Start())
             {
+                QueryPlayer.GetInstance().name_ = null;                         // 别的测试查看过的人不算
                 QueryPlayer.SendQuery(50002);                                   // 吕布: 虎牢关的帮主 (online.txt)
                 Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
                 LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();
