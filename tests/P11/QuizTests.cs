@@ -79,11 +79,14 @@ namespace Tests.P11
         public void GoldAnswerWithoutEnoughYuanbaoAsksToRecharge()
         {
             QuestionUI ui = Open();
+            int amount = MainPlayer.Instance.amount;
+            SyncAmount(0);                                      // 别的测试的主角留下的元宝不算
             Assert.False(MainPlayer.Instance.AmountIsEnough(MiscQuestionConfProxy.GetAmount()));
             ui.SendMessage("OnAnserByAmount");
             EngineLoop.Step();
             Assert.True(WindowControl.CheckWindowShow(GameUIDefine.COMMON_MSG_BOX));
             Assert.NotEqual(100, MainPlayer.Instance.QuestionAnswerId);
+            SyncAmount(amount);
         }
     }
 }
