@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Tests.P8;
 using Tests.P9;
 using UnityEngine;
@@ -30,6 +31,9 @@ namespace Tests.P12
         [Fact]
         public void AutoFight_PicksTheNearestEnemy_NotTheFriendlyQuestMonster()
         {
+            foreach (RoleObject ro in RoleObject.GetAll().ToList())     // 别的测试留下的角色: 场景载入已销毁它们的物体
+                if (ro.GameObject == null)
+                    RoleObject.DestroyByClientRole(ro.cr);
             Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
             G9ZModel.Role model = ScriptableObject.CreateInstance<G9ZModel.Role>();
             model.ApprId = 9005;
