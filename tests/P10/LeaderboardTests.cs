@@ -1,3 +1,4 @@
+using Tests.P5;
 using UnityEngine;
 using Xunit;
 
@@ -55,6 +56,8 @@ namespace Tests.P10
             using (P10Server server = new P10Server())
             {
                 server.Role.Money = 2000;
+                MainPlayer.Instance.GroupSn = -1;                   // 别的测试入过的帮会不算
+                P5Scene.ForgetWindow(GameUIDefine.CHARTS);
                 chartsUI ui = Open();
                 ui.SendMessage("MoneyClick", true);
                 Assert.True(P10Server.Pump(() => ui.modelitems[0].name_.text == "张飞"));
