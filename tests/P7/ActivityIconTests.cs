@@ -215,6 +215,7 @@ namespace Tests.P7
         public void PushIconCountsDownToAnActivityAboutToStart()
         {
             LoadActivities();
+            SetEnter(11, 0);                                    // 别的测试进过的血战到底不算
             // 服务器时间定在今天 12:00 (测试后换回), 活动 12:02 开始
             XYTime.OnServerNotifyTime((uint)new DateTimeOffset(DateTime.Today.AddHours(12)).ToUnixTimeSeconds());
             DateTime begin = DateTime.Today.AddHours(12).AddMinutes(2);
