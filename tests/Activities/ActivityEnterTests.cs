@@ -1,7 +1,7 @@
-using Tests.P10;
+using Tests.Dungeons;
 using Xunit;
 
-namespace Tests.P15
+namespace Tests.Activities
 {
     // 进活动地图：世界BOSS (7)、帮会副本 (31)、血战到底 (11) 的进入请求由替身服务器按规则回答：进活动配置的地图，或拒绝
     public class ActivityEnterTests

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P7
+namespace Tests.Activities
 {
     // 主界面活动图标: 服务器的活动时间 (FixScheduled) 经 DataHandler 进活动表, 主界面每分钟的检查
     // (ActivityManager.CheckCurrentActivity) 让图标显示、计数、倒计时

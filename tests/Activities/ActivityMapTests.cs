@@ -1,11 +1,11 @@
 using System;
 using GameServer;
-using Tests.P10;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P27
+namespace Tests.Activities
 {
     // 活动地图的怪: 帮会副本 (31, 地图 352) 和血战到底 (11, 地图 353) 的两只怪 (Map.txt Monster) 倒下时同剧情副本结算
     // (Map.txt ExpAward, MoneyAward); 野外BOSS 站在 boss_select 放它的地方, 倒下时它的掉落 (Role.txt drop_item) 进背包
@@ -73,7 +73,7 @@ namespace Tests.P27
             P10Server.LoadMaps();
             using (P9Net net = P8Growth.Start())
             {
-                Tests.P16.FightTests.EmptyBag(net);
+                Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Map = 1;
                 World.ShowPlayer();
                 Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
@@ -83,7 +83,7 @@ namespace Tests.P27
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 3));
                 World.ShowPlayer();
                 Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
-                Tests.P16.FightTests.EmptyBag(net);
+                Tests.Gameplay.FightTests.EmptyBag(net);
             }
         }
     }

@@ -1,13 +1,13 @@
 using System;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Activities
 {
     // 小游戏换了输入: 背包格子不够时十连祈福被拒 (请预留10个背包空格), 元宝没花、物品没丢;
     // 迷宫寻宝掷过骰后断线重连, 进入世界的主角数据带着棋子的格子, 客户端的棋盘接着走; 活动的已进入次数也跟着 (ExtData enter_count)
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class ActivityMiniGameTests
     {
         // 别的测试的主角没进过这个活动 (重新登录带来的次数清回 0)
@@ -57,7 +57,7 @@ namespace Tests.P28
                 try
                 {
                     MainPlayer.Instance.MazePosIndex = -1;
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.MazePosIndex == at, 3000));
                 }
                 finally
@@ -78,7 +78,7 @@ namespace Tests.P28
                     net.Role.ActEnterCount[12] = 1;           // 草船借箭进过一次
                 try
                 {
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(12) == 1, 3000));
                     int total;
                     Assert.Equal(0, Global.activity_mgr.GetCanEnterCount(Global.activity_mgr.GetReference(12), out total));

@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Tests.P11;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P15
+namespace Tests.Activities
 {
     // 小助手与每日活动列表的前往：小助手的分类和条目来自杂项表 LITTLE_ASSISTANT，条目的前往按钮执行登记的动作；
     // 活动列表的一项按活动表的 AssType 执行同一组动作

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P7
+namespace Tests.Activities
 {
     // 每日奖励：替身服务器发来的配置节与回答经游戏自己的处理（FixGameConfig、Misc）进入主角数据和奖励界面
     public class AwardTests

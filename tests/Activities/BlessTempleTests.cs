@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 祈福神殿：服务器抽出的物品 (一件或十件) 在结果弹窗里显示
     public class BlessTempleTests

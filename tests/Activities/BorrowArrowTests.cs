@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 草船借箭：服务器的 begin_resp 让草船 (BorrowArrows) 开始游戏，发射器按配置射箭，落在船上的箭计分，时间到游戏结束
     public class BorrowArrowTests

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 野外BOSS选择：服务器配置 boss_select 填满窗口的 BOSS 项；“出发”寻路并关掉窗口
     public class BossSelectTests

@@ -1,14 +1,14 @@
 using System.Linq;
 using System.Reflection;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Activities
 {
     // 每日奖励经过重新登录: 月签到 (天数, 今天签了)、每日活跃的点数和领过的热门活动记在角色上, 断线重连后的主角数据 (ExtData) 带回它们;
     // 等级基金窗口没选档位时购买按钮不理
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class EntryAwardReloginTests
     {
         [Fact]
@@ -21,7 +21,7 @@ namespace Tests.P28
                     MainPlayer.Instance.SendMonthSignRequestMsg();          // 月签到界面的签到按钮
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign_reward && MainPlayer.Instance.day_has_active_value == 20));
                     MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
                     Assert.Equal(1, MainPlayer.Instance.month_sign);
@@ -50,7 +50,7 @@ namespace Tests.P28
                     }
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(50) == 1));
                     MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
                     Assert.Equal(1, MainPlayer.Instance.GetActEnterCount(50));
@@ -62,7 +62,7 @@ namespace Tests.P28
                     Proto.IntArray.add_value(Proto.C2SActivity.LimitTimeCommon.get_result(Proto.C2SActivity.get_new_levelup(msg)), 0);
                     ActivityData.Instance.OnActivity(msg);
                     Proto.C2SActivity.Free(msg);
-                    Tests.P21.EntryTests.ForgetEntries(50);
+                    EntryTests.ForgetEntries(50);
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace Tests.P28
         [Fact]
         public void TheFundBuyButton_WithNoTierChosen_DoesNothing()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Tests.P7.AwardTests).TypeHandle);   // 窗口的返还行 (宿主的那几行)
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Tests.Activities.AwardTests).TypeHandle);   // 窗口的返还行 (宿主的那几行)
             WindowControl.CloseAll();
             LevelFundUI.OpenUI();
             EngineLoop.Step();

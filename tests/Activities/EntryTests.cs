@@ -1,8 +1,8 @@
 using System.Linq;
-using Tests.P10;
+using Tests.Dungeons;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Activities
 {
     // 活动地图的进入: 皇宫夺宝按 Activity.txt 的 FreeEnterCount 记次数; 活动地图在替身服务器发的开放时间之外不进
     public class EntryTests

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P7
+namespace Tests.Activities
 {
     // 福运红包: 服务器的回答 (C2SActivity luck_redenvelope) 经 ActivityData 进主角数据和红包窗口
     public class EnvelopeTests

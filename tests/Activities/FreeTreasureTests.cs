@@ -1,6 +1,6 @@
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 自由夺宝：服务器的积分数据更新主界面的积分面板，排行进 ActivityData
     public class FreeTreasureTests

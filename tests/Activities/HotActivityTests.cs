@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-namespace Tests.WIN
+namespace Tests.Activities
 {
     // Activity pages and rankings: what the windows show comes from the first commit's own parsing of the
     // activity comment (DescriptionTag, used by HotTextInfoTpl) and of the server's rank list (ClientData.cs).

@@ -1,14 +1,13 @@
 using System.Linq;
 using GameServer;
-using Tests.P10;
-using Tests.P11;
+using Tests.Dungeons;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P15
+namespace Tests.Activities
 {
     // 热门活动页的领奖：替身服务器按页面的配置 (tl_common_config、limit_time_gift、排行奖励) 和角色的状态回答
-    public class HotPageTests
+    public class HotPageClaimTests
     {
         static int Count(P10Server server, int refid)
         {

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P7
+namespace Tests.Activities
 {
     // 热门活动窗口: 菜单列出开着的热门活动, 档位页按服务器的限时配置 (tl_common_config) 排出各档, 服务器回的已领标记
     // (C2SActivity LimitTimeCommon) 经 ActivityData 刷新各档的状态

@@ -1,8 +1,8 @@
 using System.Linq;
-using Tests.P10;
+using Tests.Dungeons;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Activities
 {
     // 热门活动: 限时装备按每件装备自己的品质 (身上和背包里); 排行页的名次摘要来自领奖用的那份排行
     public class HotRankTests

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 幸运大转盘：服务器的积分和排行打开转盘窗口 (奖品、前十名)；抽中的奖品序号让指针停在它上面
     public class LuckyWheelTests

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 迷宫寻宝：服务器掷出的点数让棋子前进，落点格子的奖励显示出来；免费掷骰的冷却由服务器的 set_cd 开始，冷却中客户端不发请求
     public class MazeTests

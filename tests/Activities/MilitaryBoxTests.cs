@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
 using GameServer;
-using Tests.P10;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P25
+namespace Tests.Activities
 {
     // 剧情副本的军令框 (军令不够时进副本打开它): 没有军令卡时卡的“使用”按钮灰, 点了客户端提示 (物品不存在), 不发请求; 购买军令框 (boxType 1)
     // 要 VIP, 没有 VIP 的角色按钮灰 (host/GameTables.cs 的两行)

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine.StandIn;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     internal static class P11Scene
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 皇宫夺宝：引导、滑动阶段划碎花瓶掉出物品 (皇宫地图的掉落表)，抢宝阶段才能捡，倒计时完显示捡到的东西
     public class PalaceTreasureTests

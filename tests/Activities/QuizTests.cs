@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 答题：服务器出的题 (refid) 按题库显示，答案的判定、累计经验铜钱；元宝不够时元宝答题被客户端拒绝
     public class QuizTests

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P7
+namespace Tests.Activities
 {
     // 充值与返利：累计消费、累计充值来自服务器的属性，返利界面按档显示能领、已领；没付过钱的累计充值奖励不能领
     public class RechargeTests

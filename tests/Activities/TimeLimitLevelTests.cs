@@ -1,15 +1,15 @@
 using System.Linq;
 using GameServer;
-using Tests.P19;
-using Tests.P8;
-using Tests.P9;
+using Tests.Gameplay;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P25
+namespace Tests.Activities
 {
     // 限时冲级40/60 (热门活动页 23、24): 角色等级到了 limit_time_levelup 的那一档才给, 每个角色一次
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TimeLimitLevelTests
     {
         static int Count(P9Net net, int refid)

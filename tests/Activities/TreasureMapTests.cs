@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P11
+namespace Tests.Activities
 {
     // 藏宝图：服务器给的宝藏地点 (物品的位置限制) 让罗盘指向它；服务器确认的位置进入半径时图标闪光，可以挖
     public class TreasureMapTests

@@ -1,13 +1,12 @@
 using System;
 using System.Net.Sockets;
 using GameServer;
-using Tests.P10;
-using Tests.P27;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Activities
 {
     // 世界BOSS倒下后才进地图 351 的角色: 服务器发结算 (没有名次, 没有奖励), 结算窗口的世界BOSS页打开, 确定送它回洛阳
     public class WorldBossLateTests

@@ -2,12 +2,12 @@ using System;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using GameServer;
-using Tests.P10;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P27
+namespace Tests.Activities
 {
     // 世界BOSS (活动 7): 进地图 351, 华雄 (world_boss RoleRefId, Role.txt 20102, 200 血) 站在那里, 倒在角色们的攻击下; 结算按
     // 各角色的伤害排名次, 结算窗口的世界BOSS页显示名次的奖励 (world_boss Awards), 奖励只付一次
@@ -37,7 +37,7 @@ namespace Tests.P27
         internal static void EnterMap(P9Net net)
         {
             net.Role.Map = 1;
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             if (MiscCross1V1Proxy.config == null)     // 进世界时的游戏配置: 结算窗口的打开方式看跨服战和世界BOSS的地图
             {
                 new MiscCross1V1Proxy().SetConfig(new Cross1V1Config());
@@ -63,7 +63,7 @@ namespace Tests.P27
                     body(net);
                     EliteDumplicateResult.Instance.OnButtonRightClick();    // 确定: 离开, 回到洛阳
                     ActivityMapTests.MapLoaded(1);
-                    Tests.P16.FightTests.EmptyBag(net);
+                    Tests.Gameplay.FightTests.EmptyBag(net);
                 }
                 finally
                 {

@@ -1,14 +1,14 @@
 using System;
-using Tests.P7;
-using Tests.P8;
-using Tests.P9;
+using Tests.Activities;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P23
+namespace Tests.Country
 {
     // 三国争霸 (国家混战, 活动 68): 活动的前往进混战地图 (一天一次), 击倒别国的人得积分, 积分和名次回到客户端;
     // ping 时剩下的敌人击倒主角, 原地复活花地图的 ReliveCost 元宝, 不够不复活
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class CountryMeleeTests
     {
         // 混战地图上 (Map.txt 类型 8), 主角是蜀国 (0) 的, 活动表和地图表在; 之后客户端的进入次数回到 0, 主角活着

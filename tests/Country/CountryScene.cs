@@ -1,20 +1,20 @@
 using System.Linq;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P23
+namespace Tests.Country
 {
     // 混战、国战的测试共用: 地图表、角色表, 守城兵和敌人 (流寇的) 的模型, 活动表 (全天开着的 68 算开着)
     internal static class P23CountryScene
     {
         internal static void Load()
         {
-            Tests.P7.ActivityIconTests.LoadActivities();
+            Tests.Activities.ActivityIconTests.LoadActivities();
             Global.activity_mgr.CheckCurrentActivity();
-            Tests.P10.P10Server.LoadMaps();
+            Tests.Dungeons.P10Server.LoadMaps();
             Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
-            Tests.P16.FightTests.Model(20001);
-            Tests.P16.FightTests.Model(20002);
+            Tests.Gameplay.FightTests.Model(20001);
+            Tests.Gameplay.FightTests.Model(20002);
             World.Clear();
         }
 

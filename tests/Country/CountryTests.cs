@@ -1,10 +1,11 @@
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Country
 {
     // 国家: 国家界面从替身服务器的官职列表显示国王; 国王特权页的礼包请求得到服务器的回答;
     // 不是国王被拒, 禁言要名字, 只能禁言本国的人
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class CountryTests
     {
         static SpecialUI Open()

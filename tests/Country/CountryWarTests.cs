@@ -1,14 +1,14 @@
-using Tests.P7;
-using Tests.P8;
-using Tests.P9;
+using Tests.Activities;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P23
+namespace Tests.Country
 {
     // 国战: 国战图标等国战配置 (country_war) 和服务器的概况; 开战后它进国战地图, 击倒敌人的积分和城防回到客户端,
     // 城防倒下国战结束, 图标隐藏; 没开战或不参战的国家进不去, 一场只进一次
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class CountryWarTests
     {
         [Fact]

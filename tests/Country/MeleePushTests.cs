@@ -1,14 +1,13 @@
-using Tests.P23;
-using Tests.P7;
-using Tests.P9;
+using Tests.Activities;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Country
 {
     // 三国争霸 (活动 68) 从 HUD 的推送图标进: 进世界时服务器发它的时段 (Activity.txt StartIn 0, Minutes 30), 推送图标显示它,
     // 点图标 (PushActivityUI.OnClick) 进混战地图; 服务器的 --close 11 让血战到底今天不开, 图标不被它先占
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class MeleePushTests
     {
         [Fact]

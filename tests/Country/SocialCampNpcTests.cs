@@ -1,8 +1,8 @@
-using Tests.P21;
-using Tests.P9;
+using Tests.Gameplay;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Country
 {
     // 别国 (魏, 阵营 1) 的角色: 城里的守城兵和功能 NPC 是它国家的, 能对话 (ClientRole.IsNpcCanTalk: 别国的 NPC 不能)
     public class SocialCampNpcTests

@@ -1,15 +1,14 @@
 using System.Linq;
-using Tests.P23;
-using Tests.P7;
-using Tests.P8;
-using Tests.P9;
+using Tests.Activities;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Country
 {
     // 魏国 (阵营 1) 的国战: 同下一个阵营吴国开战, 国战地图上的城门 (和士兵) 是吴国的
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SocialCountryWarCampTests
     {
         [Fact]

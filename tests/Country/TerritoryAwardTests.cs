@@ -1,9 +1,9 @@
-using Tests.P10;
-using Tests.P9;
-using Tests.P8;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Country
 {
     // 领地战的结算窗口显示付的数: 奖励按战斗结束时的等级算, 离开领地地图时才给; 奖励的经验让主角升级也不改窗口的数
     public class TerritoryAwardTests

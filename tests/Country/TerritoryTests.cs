@@ -1,9 +1,9 @@
-using Tests.P10;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P23
+namespace Tests.Country
 {
     // 帮会领地战 (活动 33): 帮会窗口的领地页进领地, 守卫和帅旗倒在主角的攻击下, 帅旗倒下时结算窗口 TerritoryResult (82) 打开,
     // 领地归主角的帮会, 它的奖励领一次; 进入要有帮会、活动开着
@@ -21,7 +21,7 @@ namespace Tests.P23
                 {
                     net.Server.OpenActivity = 33;       // 领地争夺战进世界时就开着 (--open 33)
                     net.Role.Map = 1;
-                    Tests.P16.FightTests.EmptyBag(net);     // 别的测试留在客户端背包里的物品
+                    Tests.Gameplay.FightTests.EmptyBag(net);     // 别的测试留在客户端背包里的物品
                     if (MiscCross1V1Proxy.config == null)     // 进世界时的游戏配置 (LoginService): 跨服战那两节, 结算窗口的打开方式看它们的地图
                     {
                         new MiscCross1V1Proxy().SetConfig(new Cross1V1Config());
@@ -79,7 +79,7 @@ namespace Tests.P23
                     P9Net.Pump(() => false, 20);
                     Assert.Equal(800, net.Role.Money);
                     Assert.Equal(1, MainPlayer.Instance.BagGetAvailableCount(20005));
-                    Tests.P16.FightTests.EmptyBag(net);     // 奖励的物品不留给别的测试
+                    Tests.Gameplay.FightTests.EmptyBag(net);     // 奖励的物品不留给别的测试
                 }
                 finally
                 {

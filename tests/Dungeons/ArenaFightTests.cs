@@ -1,8 +1,7 @@
-using Tests.P10;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Dungeons
 {
     // 离线竞技场的挑战当即得到回应: 替身服务器回竞技场信息, 开着的 OfflineArena 窗口不用再打开就显示新名次、新对手和记录
     public class ArenaFightTests
@@ -35,7 +34,7 @@ namespace Tests.P24
                 ArenaTests.Challenge(ui, 1);
                 Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 2));
                 ui.MatchList[1].SendMessage("OnPress", false);                      // 第三次: 次数用完, 客户端提示
-                Assert.True(P10Server.Pump(() => Tests.P9.P9Net.Toast() == "今日挑战次数已用完"));
+                Assert.True(P10Server.Pump(() => Tests.Social.P9Net.Toast() == "今日挑战次数已用完"));
                 Assert.Equal(2, ui.RecordContainer.transform.childCount);
                 Assert.Equal("6", ui.LabelRank.text);
             }

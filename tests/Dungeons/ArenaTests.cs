@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P10
+namespace Tests.Dungeons
 {
     // 离线竞技场：替身服务器发来名次、前面的三个对手和挑战记录，OfflineArena 窗口显示；战斗力高的一方赢，赢了名次互换
     public class ArenaTests

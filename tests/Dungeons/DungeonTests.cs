@@ -1,7 +1,7 @@
 using GameServer;
 using Xunit;
 
-namespace Tests.P10
+namespace Tests.Dungeons
 {
     // 剧情副本：地图载入完后替身服务器发来副本配置、军令和剧情进度，剧情副本窗口的章节页按它们显示每个节点的状态
     public class DungeonTests

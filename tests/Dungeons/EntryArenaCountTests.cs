@@ -1,7 +1,6 @@
-using Tests.P10;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Dungeons
 {
     // 离线竞技场的挑战用掉当天的一次免费次数: 竞技场信息带上今天已挑战的次数 (Misc set_enter), 开着的窗口显示剩下的次数;
     // 两次用完, 再按对手客户端自己提示次数已用完

@@ -1,6 +1,6 @@
 using Xunit;
 
-namespace Tests.P10
+namespace Tests.Dungeons
 {
     // 精英副本组队房间：替身服务器保存的队伍显示在组队窗口的房间行里，加入一个队伍后窗口显示它的队员
     public class RoomTests

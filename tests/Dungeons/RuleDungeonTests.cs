@@ -1,12 +1,12 @@
 using System;
 using System.Linq;
-using Tests.P10;
-using Tests.P12;
-using Tests.P9;
+using Tests.Gameplay;
+using Tests.Login;
+using Tests.Social;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P19
+namespace Tests.Dungeons
 {
     // 剧情副本里重新登录: 剩下的怪带着它们的血量再出现, 打完的副本再收到结算 (结算窗口的关闭离开副本);
     // 副本的怪按 Role.txt 的一行起名、定等级; 自由夺宝的宝箱银箱在先

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Tests.P10;
-using Tests.P19;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Dungeons
 {
     // 副本里重新登录: 新连接的角色数据清空客户端的副本进入次数 (MainPlayer.EnterCountReadAll), 替身服务器在地图载入完后
     // 再发今天各副本的次数 (Misc set_enter): 副本窗口的剩余次数、精英副本一键扫荡的价钱照旧按进过的次数算;

@@ -1,9 +1,7 @@
-using Tests.P10;
-using Tests.P19;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Dungeons
 {
     // 背包放不下: 剧情副本结算的翻牌 (抽到的掉落) 和扫荡 (副本的掉落) 被拒绝 (StrDef IB_NOT_ENOUGH_BAGPOS), 元宝、军令都不扣,
     // 牌没翻掉; 有了空格再翻, 物品进背包

@@ -1,12 +1,10 @@
-using Tests.P10;
-using Tests.P19;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Dungeons
 {
     // 精英副本的组队房间: 地图载入完 (World add_done) 客户端忘了所在的房间 (EliteDungeonData.clearData), 替身服务器还留着它;
     // 重新登录后再打开组队窗口, 房间列表的回答带上所在房间的队员: 窗口知道主角是队长, 关闭按钮离开房间
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TeamRoomReloginTests
     {
         [Fact]

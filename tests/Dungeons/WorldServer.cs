@@ -4,7 +4,7 @@ using System.Reflection;
 using GameServer;
 using UnityEngine.StandIn;
 
-namespace Tests.P10
+namespace Tests.Dungeons
 {
     // 同进程的替身服务器：客户端经 NetworkManager 连上它，主角是服务器上账号 test 的角色 赵云 (sn 10001)；
     // Pump 让网络和引擎跑几帧，直到条件满足

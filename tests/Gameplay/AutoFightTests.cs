@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P12
+namespace Tests.Gameplay
 {
     // 自动战斗 (AutoKillMonster.Action): 空闲时按普攻选最近的敌人 (NearRoleList.GetCastTarget) 追上去用技能栏打, 技能请求
     // 到替身服务器, 它回冷却; 副本怪 (Role.txt isMonsterAI, 阵营 3) 是敌人, 和主角同阵营 (0) 的流寇不是敌人, 再近也不选
@@ -51,7 +51,7 @@ namespace Tests.P12
                     Assert.Same(roles[3], target);
                     Assert.Equal(1.44f, dis, 2);
 
-                    Tests.P6.CoolDownTests.Advance(9f);
+                    CoolDownTests.Advance(9f);
                     Assert.Equal(0, MainPlayer.Instance.CDGetSkill(1001).remain + MainPlayer.Instance.CDGetSkill(1002).remain);
                     ControlState.Reset();
                     ControlState.cs = new AutoKillMonster.Action(-1);

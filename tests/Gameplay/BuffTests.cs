@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // BUFF：服务器的 Proto.Buff 建成 ClientBuff（Buff 表配置、剩余时间按游戏时钟），到时即过期
     public class BuffTests

@@ -2,7 +2,7 @@ using System;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 冷却：CDObject 按游戏时钟（帧推进的 Time.time）倒计时；CoolDownManager / CDScheduleManager 按键保存
     public class CoolDownTests

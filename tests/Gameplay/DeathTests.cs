@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 死亡与复活：服务器同步的状态位 STATE_DEAD 让主角进入死亡（通知 OnEvent_MainPlayerDeadStateChanged），清除后复活
     public class DeathTests

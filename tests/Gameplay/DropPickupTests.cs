@@ -1,9 +1,8 @@
-using Tests.P16;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P27
+namespace Tests.Gameplay
 {
     // 掉落: 副本 201 (Map.txt DropItem: 精铁 x2、505 x1, rate 100) 里主角打倒的怪掉一个箱子在地上 (DropItem drop_item_list,
     // 客户端 FallItemContainer); 拾取 (FallItemContainer.onPickUp: DropItem pickup_item) 把它的物品放进背包, 箱子没了;

@@ -1,11 +1,11 @@
-using Tests.P25;
-using Tests.P9;
+using Tests.Login;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Gameplay
 {
     // 合服账号存档里的角色 (孙权, 月灵, 阵营 1) 进游戏也有新角色的技能: 攻击按钮的普攻、技能窗口的旋风斩
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class FightStoredRoleSkillTests
     {
         [Fact]

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P16
+namespace Tests.Gameplay
 {
     // 战斗: HUD 的攻击按钮 (MainFaceFuncBt) 打最近的敌人, 技能请求到替身服务器, 它按 Skill.txt 和主角攻击算伤害, 血量变化回到
     // 客户端 (ClientRole.Hp), 血量到 0 怪倒下, 任务的击杀进度跟着走
@@ -14,7 +14,7 @@ namespace Tests.P16
         // 在副本地图 (Map.txt 类型 2) 上跑
         internal static void InDungeon(Action body)
         {
-            Tests.P7.ActivityIconTests.OnMap(2, body);
+            Tests.Activities.ActivityIconTests.OnMap(2, body);
         }
 
         // 角色模型 (res/role/N.role)
@@ -83,7 +83,7 @@ namespace Tests.P16
                     ClientRole monster = AcceptQuestOne(net);
                     RoleObject.CreateGameObject(MainPlayer.Instance).Transform.position = RoleObject.Getrole(monster).Transform.position + new Vector3(0.5f, 0f, 0f);
                     Assert.Equal(100, monster.MaxHp);
-                    Tests.P6.CoolDownTests.Advance(9f);
+                    CoolDownTests.Advance(9f);
                     ControlState.Reset();
                     GameData.curSelected = null;            // 没选目标: 按钮打最近的敌人
                     GameObject button = new GameObject("MainFaceFuncBt");
@@ -93,7 +93,7 @@ namespace Tests.P16
                     Assert.Equal(75, monster.Hp);
                     for (int i = 0; i < 3; i++)
                     {
-                        Tests.P6.CoolDownTests.Advance(3f);
+                        CoolDownTests.Advance(3f);
                         button.SendMessage("OnClick");
                         P9Net.Pump(() => monster.Hp <= 50 - 25 * i, 300);
                     }

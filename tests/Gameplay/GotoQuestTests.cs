@@ -1,8 +1,8 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P27
+namespace Tests.Gameplay
 {
     // 去某地的任务: 任务 40 (巡视城门, 守城兵) 的条件是走到城里 (8, 8) 半径 3 (Quest.txt GotoArea); 客户端移动中走进半径时发
     // CheckGoto, 替身服务器看角色在那张地图、这次移动停在那里, 回 GotoCompleted; 然后在守城兵那里交, 奖励经验和银两

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
-using Tests.P10;
+using Tests.Dungeons;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P12
+namespace Tests.Gameplay
 {
     // 新手引导步骤 5 (第一次进副本): 剧情副本窗口显示节点信息时, 没设引导标记 5 就打开引导窗口, 点引导处即点进入;
     // 步骤结束, 标记 5 发给替身服务器记在角色上, 进入副本; 标记设了以后不再引导

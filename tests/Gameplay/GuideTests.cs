@@ -1,7 +1,8 @@
-using Tests.P9;
+using Tests.Login;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P12
+namespace Tests.Gameplay
 {
     // 新手引导标记: MainPlayer.SetGuideFlag 发 Misc guide_set, 替身服务器记在角色上; 再次登录 (断线重连) 时
     // 服务器在 ExtData.guide_flag 里发回, MainPlayer.ReadAll 清空后读进来: 设过的在, 重置过的不在

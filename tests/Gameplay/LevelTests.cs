@@ -1,12 +1,12 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P19
+namespace Tests.Gameplay
 {
     // 升级: Role.txt 有各职业 1-60 级的行, 经验够了升级 (每级一个技能点), 到最后一行为止; 进入世界带着保存的经验
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class LevelTests
     {
         // 服务器的主角 (测试自己的状态) 和客户端同到 level 级、exp 经验, 背包第 0 格放 count 个经验丹

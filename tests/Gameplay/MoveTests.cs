@@ -1,10 +1,10 @@
 using System;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P12
+namespace Tests.Gameplay
 {
     // 移动: 主角的移动请求到替身服务器 (MoveService 记下位置), 主角停在离守城兵远处时服务器让守城兵走过来 (SyncEvent pos Move),
     // 客户端的其他角色由 XYRoleController 走到目的地

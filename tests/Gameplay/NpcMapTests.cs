@@ -1,7 +1,7 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Gameplay
 {
     // 守城兵、说书先生只在 MapObjectConfig.txt 放它们的地图上 (城里, 地图 1)
     public class NpcMapTests
@@ -10,8 +10,8 @@ namespace Tests.P21
         internal static P9Net OnMap(int map)
         {
             Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
-            Tests.P16.FightTests.Model(20001);
-            Tests.P10.P10Server.LoadMaps();
+            FightTests.Model(20001);
+            Tests.Dungeons.P10Server.LoadMaps();
             XYCoroutineEngine.Load();
             P9Net net = new P9Net();
             MoveTo(net, map);

@@ -1,11 +1,9 @@
-using Tests.P12;
-using Tests.P16;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Gameplay
 {
     // NPC 对话面板: 守城兵同时有要交的、接了没完成的和能接的任务, 面板开着, 按钮交任务; 功能 NPC (没有任务) 的面板也开着,
     // 显示它 Role.txt 的 chat_text

@@ -1,9 +1,9 @@
-using Tests.P8;
+using Tests.Growth;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P14
+namespace Tests.Gameplay
 {
     // NPC 的对话项：点选替身服务器放在城里的 NPC，主角走过去，对话面板的对话项打开它的界面；客户端不处理的对话项由 NPC 答话
     public class NpcTests

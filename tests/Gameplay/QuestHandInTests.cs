@@ -1,8 +1,8 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P16
+namespace Tests.Gameplay
 {
     // 交任务: 杀够了在守城兵那里交, 奖励 (Quest.txt AwardExp 升级、AwardMoney、AwardItem) 到主角; 没完成、不在 NPC 那里、
     // 等级不够的接交被拒绝

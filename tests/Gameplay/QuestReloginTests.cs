@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
-using Tests.P12;
-using Tests.P9;
+using Tests.Login;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Gameplay
 {
     // 断线重连后的任务: 进入世界时替身服务器发回已接的任务和击杀数、交过的任务 (客户端的完成次数); 交过的主线、支线
     // 不能再接 (这个任务已经完成过了), 日常任务一天一次

@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 任务：服务器的 C2SQuest（接受、杀怪进度）经 MainPlayer.ProtoProcessor_Quest 进入当前任务列表，条件计数到完成
     public class QuestTests

@@ -1,12 +1,12 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Gameplay
 {
     // 替身服务器的拒绝带上客户端的提示文字: 成就奖励再领 (StrDef REWARD_HAS_TO_RECEIVE), 用不能直接使用的物品
     // (ErrorCodes ITEM_USE_UNUSEABLE), 冷却中淬炼神兵 (ErrorCodes MAGIC_WEAPON_INCREASE_LEFT 和剩下的时间)
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class RefusalTests
     {
         [Fact]

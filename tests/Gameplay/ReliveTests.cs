@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 复活：主角选择回城复活时，经 NetworkManager 发出 Misc 包（item_relive 的序号为 E_Relive_OnTown）
     // 本机的监听端口当作服务器，读出客户端发来的帧

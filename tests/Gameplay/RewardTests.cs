@@ -1,8 +1,8 @@
-using Tests.P10;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P16
+namespace Tests.Gameplay
 {
     // 客户端显示的奖励到主角: 答题每题的经验、银两, 副本结算的 ExpAward、MoneyAward (Map.txt)
     public class RewardTests

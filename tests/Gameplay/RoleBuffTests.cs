@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 角色身上的 BUFF：服务器的 SyncEvent（buff add=true 带 Proto.Buff / add=false 带 ref_id）经 ClientRole.Sync 加上、去掉
     public class RoleBuffTests

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 地图上的角色：进入地图的 ClientRole 登记后按 SN、名字可找到，离开后移除并通知
     public class RoleTests

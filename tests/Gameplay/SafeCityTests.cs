@@ -1,8 +1,7 @@
-using Tests.P21;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Gameplay
 {
     // 城里的守城兵是任务 NPC, 不打人: ping 时主角活着, 它还站在那里; 死只死在野外地图和副本的怪手里 (tests/P22/ReliveDialogTests)
     public class SafeCityTests

@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Gameplay
 {
     // 技能冷却：服务器在技能释放后发来 Misc set_cd（类型 CD_TYPE_SKILL、技能编号、毫秒），
     // 经 MiscProcessor 进入主角的技能冷却表，技能的剩余冷却随游戏时钟减少到 0

@@ -1,11 +1,11 @@
 using System.Linq;
-using Tests.P10;
-using Tests.P12;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Growth;
+using Tests.Login;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P16
+namespace Tests.Gameplay
 {
     // 替身服务器的规则: 冷却按技能的等级, 复活到主角的生命上限, 转盘奖品没领时再转先给它
     public class StandInRuleTests
@@ -16,7 +16,7 @@ namespace Tests.P16
             using (P9Net net = P8Growth.Start())
             {
                 net.Role.SkillLevels[1002] = 2;
-                Tests.P6.CoolDownTests.Advance(9f);
+                CoolDownTests.Advance(9f);
                 MainPlayer.Instance.UseAroundSkill(MainPlayer.Instance.GetSkillArray()[1]);
                 Assert.True(P9Net.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0));
                 Assert.Equal(7000, MainPlayer.Instance.CDGetSkill(1002).total);     // Skill.txt 1002 2 级 cd

@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 成就奖励: 没完成的不给, 完成的给一次 (成就点, 成就的称号), 再领不给
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class AchieveTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 背包：替身服务器的背包进背包界面，双击用掉银两袋 (服务器加银两)，装备提示的按钮穿上青铜剑 (服务器算战斗力)；客户端自己拒绝的穿戴
     public class BagTests

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 一个新的替身服务器 (端口 0)，登录、创建角色、进入主场景：背包、装备、仓库的测试从新角色的初始物品开始
     public sealed class BagWorld : IDisposable

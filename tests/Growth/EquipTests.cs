@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 装备成长：强化界面的强化按钮给青铜剑 +1 (替身服务器按锻造表扣强化石和银两)，1 级角色不能再强化；合成、分解按产物表换材料
     public class EquipTests

@@ -1,13 +1,12 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 神兵提阶窗口按职业列出下一阶的神兵 (GodWeapon.txt): 天机 (职业 2) 第九步, 提阶窗口的第一把提到它
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GodWeaponOccupationTests
     {
         static GodWeaponOccupationTests()
@@ -20,12 +19,12 @@ namespace Tests.P28
         {
             using (P9Net net = P8Growth.Start())
             {
-                Tests.P18.GodWeaponTests.LoadTables();
+                GodWeaponTests.LoadTables();
                 MainPlayer player = MainPlayer.Instance;
                 int occupation = player.Occupation;
                 player.Occupation = net.Role.Occupation = 2;
                 net.Role.Ingot = 160;
-                Tests.P18.GodWeaponTests.EnterWorld(net);
+                GodWeaponTests.EnterWorld(net);
                 try
                 {
                     player.MagicWeaponQuench();

@@ -1,14 +1,13 @@
 using System.IO;
 using System.Linq;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Growth
 {
     // 神兵: 淬炼一步并冷却, 冷却中不淬, 一键淬炼花元宝结束冷却 (都不提示重置成功); 第九步提阶拿走本阶的物品换成选中的下一阶;
     // 佩戴给出外观; 重铸换成同阶的另一把, 提示重置成功
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GodWeaponTests
     {
         // 神兵表和 godweapon_config (进世界时的游戏配置)

@@ -1,12 +1,11 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 背包满了: 放生宠物 (返还的宠物精魄放不下) 和卸下战魂装备 (没有空格) 被拒绝, 提示背包空间不足 (PACKSPACE_NOT_ENOUGH),
     // 宠物和装备都还在
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GrowthFullBagTests
     {
         [Fact]
@@ -14,7 +13,7 @@ namespace Tests.P28
         {
             using (P9Net net = P8Growth.Start())
             {
-                Tests.P16.FightTests.EmptyBag(net);
+                Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Toys.Add(new[] { 1, 1, 0 });
                 net.Role.Toys.Add(new[] { 2, 1, 0 });
                 lock (net.Server.Lock)
@@ -41,7 +40,7 @@ namespace Tests.P28
             using (P9Net net = P8Growth.Start())
             {
                 Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.P11.P11Scene.GameConfig("soul_equip_config");
+                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 GameServer.SoulEquipService.Give(net.Role);

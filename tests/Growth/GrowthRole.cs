@@ -2,10 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine.StandIn;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 成长窗口的测试: 进程内替身服务器 (P9Net); 与宿主程序 (host/GameTables.cs) 相同的预制体行
     internal static class P8Growth

@@ -1,11 +1,10 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 进入地图时服务器发主角当前的生命 (Property PROP_HP; 客户端不读 PlayerBase 的 hp): 人物属性页的生命 (ClientRole.Hp) 不是 0
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GrowthSheetTests
     {
         [Fact]

@@ -1,12 +1,11 @@
 using System.Linq;
-using Tests.P26;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 附体的冷却按客户端的 ping 计: 断线重连后新连接的 ping 从 0 数起, 旧连接上数过的不再算一遍 (冷却完了就能再附体)
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GrowthSoulReloginTests
     {
         [Fact]
@@ -22,7 +21,7 @@ namespace Tests.P28
                     SoulTurnTests.Ping(net);
                     SoulTurnTests.Ping(net);
                     Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsSoulMode()));
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     net.Session.Pings = 12;                             // 冷却数完了, 下一个 ping 断线
                     net.Server.DropAtPing = 13;
                     Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));

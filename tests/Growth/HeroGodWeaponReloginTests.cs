@@ -1,12 +1,11 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 佩戴着的神兵: 断线重连后进入世界的 PlayerBase 带着它 (godweapon_apprid), 信息页的按钮仍是卸下; 不带时客户端当它没佩戴,
     // 再按一次 (佩戴) 服务器却把它卸下了
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class HeroGodWeaponReloginTests
     {
         [Fact]
@@ -17,12 +16,12 @@ namespace Tests.P28
                 MainPlayer player = MainPlayer.Instance;
                 try
                 {
-                    Tests.P18.GodWeaponTests.LoadTables();
+                    GodWeaponTests.LoadTables();
                     player.MagicWeaponPutOnOff();
                     Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3));       // 新角色 (职业 0) 的一阶神兵 龙胆枪
                     player.MagicWeaponAppridID = 0;
 
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3, 3000));
                 }
                 finally

@@ -1,12 +1,11 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 放生最后一页的宠物: 开着的信息页翻回第一页 (原来停在放生了的宠物上, 翻页按钮都藏了, 出战按钮空引用);
     // 剩下的一只不能放生 (HAS_ONLY_ONE_TOY): 替身服务器拒绝, 宠物还在
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class HeroPetReleaseTests
     {
         [Fact]
@@ -21,7 +20,7 @@ namespace Tests.P28
                     lock (net.Server.Lock)
                         net.Server.OnEnteredWorld(net.Session);
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
-                    Tests.P10.P10Server.StartUp();                   // 宠物模型的配置
+                    Tests.Dungeons.P10Server.StartUp();                   // 宠物模型的配置
                     ToyUI.OpenInfoView();
                     Assert.True(P9Net.Pump(() => ToyUI.Instance_ != null));
                     ToyInfoView info = ToyUI.Instance_.infoView;

@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 查看其他玩家: 服务器回 player_info (MiscProcessor 交给 QueryPlayer), 查看属性页按它显示; 没有的 sn 不回答
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class InspectTests
     {
         [Fact]

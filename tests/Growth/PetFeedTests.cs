@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 宠物的元宝升级 (Toy.txt AmountLevelUpCost)、技能培养 (精魄或元宝, Skill.txt level_effect 的 cost, 到宠物等级为止) 和改名
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class PetFeedTests : System.IDisposable
     {
         readonly P9Net net = P8Growth.Start();
@@ -15,7 +14,7 @@ namespace Tests.P26
         // 小白龙、火麒麟 1 级, 技能 龙息、麒麟火 1 级 (toy_config skillConfig); 300 元宝; 背包第 0 格精魄 x5
         public PetFeedTests()
         {
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Role.Toys.Add(new[] { 1, 1, 0 });
             net.Role.Toys.Add(new[] { 2, 1, 0 });
             net.Role.Ingot = 300;
@@ -31,7 +30,7 @@ namespace Tests.P26
 
         public void Dispose()
         {
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Dispose();
         }
 

@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 宠物: 进入地图后服务器发来宠物 (UpdateExtData toy); 出战、召回; 出战中的不能放生, 别的放生返还宠物精魄; 喂精魄升级
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class PetTests
     {
         [Fact]

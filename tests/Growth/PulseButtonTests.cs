@@ -1,14 +1,13 @@
 using System.IO;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 灵脉窗口的按钮 (data/gameconfig/spiritual_pulse.json): 服药 (一颗、一键整堆) 到本层的丹药上限并加丹药的效果, 归元、回炉按品质的回炉表
     // 返还物品和银两; 洗髓花本品质的元宝升一档品质; 一键炼丹炼到物品或银两不够
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class PulseButtonTests
     {
         static PulseButtonTests()

@@ -1,12 +1,11 @@
 using System.Reflection;
-using Tests.P26;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 灵脉的服药页: 还没选灵药 (CurrentSelectItemIndex 是 -1) 时按服用、一键服用、回炉, 视图自己的检查挡下, 什么都不发
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class PulseTakeTests
     {
         [Fact]

@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 灵脉: 窗口要的灵脉数据 (UpdateExtData 2) 来自服务器; 升级用本级的 CostItem, 不够不升; 炼丹用丹方的物品和银两, 得丹方的丹药
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class PulseTests
     {
         [Fact]

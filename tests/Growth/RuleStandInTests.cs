@@ -1,15 +1,14 @@
 using System.Linq;
-using Tests.P10;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Social;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P19
+namespace Tests.Growth
 {
     // 替身服务器的规则: 一键淬炼元宝不够回元宝不足 (客户端问要不要充值), 冷却和元宝不变; 战魂升级回升级结果 (客户端的提示),
     // 没有下一级消耗的等级是最高等级, 回 SOUL_MAXIMUM 的文字
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class RuleStandInTests
     {
         [Fact]

@@ -1,11 +1,11 @@
 using UnityEngine;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 技能窗口: 升级用掉技能点 (服务器回 skill_info), 第一次升级完成成就 1 并弹出提示; 重置要技能重置符
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SkillTests
     {
         [Fact]

@@ -1,13 +1,12 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 天书一键升级页选中的天书: 天书移动之后页上和按钮都跟着它, 它离开库存就不选
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SkyBookPickTests
     {
         static SkyBookPickTests()

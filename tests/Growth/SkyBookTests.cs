@@ -1,15 +1,14 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 天书窗口: 库存和储备仓库的天书列成天书格子; 存入、取出; 一键升级按 SkyBook.txt LevelConf 的 needmoney;
     // 热门活动 天书大比拼 (58) 按天书的等级领一次
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SkyBookTests : System.IDisposable
     {
         readonly P9Net net = P8Growth.Start();
@@ -23,7 +22,7 @@ namespace Tests.P26
         public SkyBookTests()
         {
             Global.skybook_mgr.ReloadDataFromMem(P8Growth.Data("resource/SkyBook.txt"), 1, false);
-            Tests.P11.P11Scene.GameConfig("tl_common_config");
+            Tests.Activities.P11Scene.GameConfig("tl_common_config");
             MainPlayer.skybookDataLoaded = false;
             ItemService.SendProps(net.Session, (int)Proto.PropertyType.PROP_MONEY, net.Role.Money = 3000);
             Assert.True(P9Net.Pump(() => MainPlayer.Instance.Money == 3000));
@@ -32,7 +31,7 @@ namespace Tests.P26
         public void Dispose()
         {
             WindowControl.CloseAll();
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Dispose();
         }
 

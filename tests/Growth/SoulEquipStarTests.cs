@@ -1,13 +1,12 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 魂器升星和重铸 (战魂窗口装备分页的升星、分解按钮): soul_equip_config 的 LevelUpCost[星] 物品和银两, 星不过战魂等级;
     // 重铸拿走魂器, 给 RecastBack[星]
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SoulEquipStarTests : System.IDisposable
     {
         readonly P9Net net = P8Growth.Start();
@@ -16,9 +15,9 @@ namespace Tests.P26
         public SoulEquipStarTests()
         {
             Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-            Tests.P11.P11Scene.GameConfig("fight_value_config");
-            Tests.P11.P11Scene.GameConfig("soul_equip_config");
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Activities.P11Scene.GameConfig("fight_value_config");
+            Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Role.Souls.Add(new[] { 1, 2, -1 });
             net.Role.Souls.Add(new[] { 2, 1, -1 });
             net.Role.Deploys.Add(new[] { 0, 1, 0 });
@@ -35,7 +34,7 @@ namespace Tests.P26
 
         public void Dispose()
         {
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Dispose();
         }
 

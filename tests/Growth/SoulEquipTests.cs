@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 战魂装备: 卸下进背包的空格, 戴上换回; 专属装备 (ExclusiveItemIds) 只给它的战魂
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SoulEquipTests
     {
         [Fact]
@@ -13,8 +13,8 @@ namespace Tests.P8
             using (P9Net net = P8Growth.Start())
             {
                 Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.P11.P11Scene.GameConfig("fight_value_config");
-                Tests.P11.P11Scene.GameConfig("soul_equip_config");
+                Tests.Activities.P11Scene.GameConfig("fight_value_config");
+                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Souls.Add(new[] { 2, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });

@@ -1,14 +1,13 @@
-using Tests.P26;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 战魂窗口: 出战 (SetMainSoul) 取转盘正中的一格 (Dragitem.Current: 缩放 150), 转盘转一格换一个战魂, 服务器同 0 号交换;
     // 修炼要 9 星战魂, 进化要 9 星修炼满的: 服务器回客户端有字的 StrDef 码
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SoulMainTests
     {
         static SoulMainTests()
@@ -26,7 +25,7 @@ namespace Tests.P28
         [Fact]
         public void SetMainSoul_TakesTheCarouselsCentre_ATurnBringsTheNextSoul()
         {
-            Tests.P10.P10Server.StartUp();                         // 战魂模型的配置
+            Tests.Dungeons.P10Server.StartUp();                         // 战魂模型的配置
             using (P9Net net = SoulTurnTests.Start(1, 2))
             {
                 try

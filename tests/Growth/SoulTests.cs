@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 战魂: 布阵只进开了的位置 (服务器回 set_soul, 主角的战魂记下绑定); 培养要角色等级高过战魂等级
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SoulTests
     {
         [Fact]
@@ -13,7 +13,7 @@ namespace Tests.P8
             using (P9Net net = P8Growth.Start())
             {
                 Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.P11.P11Scene.GameConfig("fight_value_config");
+                Tests.Activities.P11Scene.GameConfig("fight_value_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Souls.Add(new[] { 2, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });

@@ -1,15 +1,14 @@
 using System;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 战魂: 主界面的战魂按钮 (SoulControlUI) 附体: 主战魂的外观和魂体状态, Soul.txt 的 turn_time 过后 (替身按客户端的 ping 计) 变回;
     // 冷却中再按客户端提示; 获得要 ObtainNeed 的物品, 设为主战魂同 0 号交换, 封灵给 SealProduce, 穿着装备的不能封灵
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class SoulTurnTests
     {
         static SoulTurnTests()

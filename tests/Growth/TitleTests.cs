@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 称号页: 称号表每个一条, 没有的灰显; 选中有的称号就佩戴 (服务器回 PROP_TITLE 和加了称号生命的上限), 没有的不发
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TitleTests
     {
         [Fact]

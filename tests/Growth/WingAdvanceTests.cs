@@ -1,14 +1,13 @@
 using System.IO;
-using Tests.P5;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
+using Tests.Ui;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Growth
 {
     // 羽翼进阶分页: 各阶属性来自杂项表 18 行 (WING_ADVANCE_PROPERTY), 材料来自 wing_config 的本阶
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class WingAdvanceTests
     {
         static WingUI OpenWingUI()

@@ -1,15 +1,14 @@
 using System.IO;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Growth
 {
     // 月灵、天机的翅膀: 预制体是 wing_N_ + yl/tj (RoleObject.ChangeWing); 显示着时进阶, 服务器发新的翅膀外观, 主角换上新翅膀;
     // 角色记着翅膀状态, 断线重连后进入世界的 PlayerBase 带着它
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class WingOccupationTests
     {
         static P9Net Start(int occupation)
@@ -46,7 +45,7 @@ namespace Tests.P28
                 int apprid = MainPlayer.Instance.Apprid;
                 try
                 {
-                    Tests.P10.P10Server.StartUp();       // 主角模型的配置 (res/role/10003.role)
+                    Tests.Dungeons.P10Server.StartUp();       // 主角模型的配置 (res/role/10003.role)
                     MainPlayer.Instance.Apprid = MainPlayer.Instance.GetDefaultAppid();
                     RoleObject ro = RoleObject.CreateGameObject(MainPlayer.Instance);
                     Assert.True(P9Net.Pump(() => ro.IsLoadOver, 3000));
@@ -87,7 +86,7 @@ namespace Tests.P28
                     MainPlayer.Instance.IsWingState = false;
                     MainPlayer.Instance.wing_apprid = 0;
 
-                    Tests.P12.ReconnectTests.DropAtNextPing(net, false);
+                    Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsWingState, 3000));
                     Assert.Equal(2, MainPlayer.Instance.wing_apprid);
                 }

@@ -1,13 +1,12 @@
 using System.IO;
-using Tests.P5;
-using Tests.P8;
-using Tests.P9;
+using Tests.Social;
+using Tests.Ui;
 using Xunit;
 
-namespace Tests.P26
+namespace Tests.Growth
 {
     // 羽翼分页的显示翅膀按钮 (WingRest): 服务器发角色的翅膀外观 (进阶的阶) 和翅膀状态, 按钮文字随之变; 再按隐藏
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class WingShowTests
     {
         [Fact]

@@ -1,10 +1,10 @@
-using Tests.P9;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Growth
 {
     // 羽翼: 窗口要的羽翼数据 (UpdateExtData 1) 来自服务器; 升星花本星的银两, 银两不够服务器不升; 进阶用本阶的物品
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class WingTests
     {
         [Fact]

@@ -1,12 +1,12 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P25
+namespace Tests.Items
 {
     // 背包的锁定格 (服务器 --bag-size 52): 确认框的“确定”买 quick_buygrids_config 的 4 格, 花角色自己的元宝; 不够时客户端拒绝, 不发请求
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class BagCellTests
     {
         // 背包 52 格 (4 格锁定), 角色 250 元宝, 客户端知道了

@@ -1,7 +1,7 @@
-using Tests.P8;
+using Tests.Growth;
 using Xunit;
 
-namespace Tests.P14
+namespace Tests.Items
 {
     // 背包里用来开界面的物品：改名卡 (Item.txt 21401, IK3 32) 双击打开改名界面，已有的名字 (账号上的、一直在线的) 被拒绝，
     // 卡留着，没人用的名字改名、用掉卡 (建角色同样不能用一直在线的角色的名字)；帮会改名卡 (IK3 33)；神装图纸 (IK3 71)

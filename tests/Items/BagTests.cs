@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.P6
+namespace Tests.Items
 {
     // 背包：服务器的 C2SItem（加物品、数量变化）经 MainPlayer 登记的 ITEM_MAIN 处理进入背包；叠加、移除与背包满
     public class BagTests

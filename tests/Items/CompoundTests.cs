@@ -1,9 +1,9 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Items
 {
     // 背包满时的合成：产物放不下 (要一个空格) 服务器先拒绝并提示，材料一个不扣；叠得上的产物照样合成
     public class CompoundTests : System.IDisposable
@@ -14,7 +14,7 @@ namespace Tests.P21
         // 背包 3 格全满：强化石 x10、精铁 x6、青铜剑
         public CompoundTests()
         {
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Role.BagSize = 3;
             foreach (int[] it in new[] { ItemService.NewItem(0, 20001, 10), ItemService.NewItem(1, 20002, 6), ItemService.NewItem(2, 30001, 1) })
             {
@@ -30,7 +30,7 @@ namespace Tests.P21
         {
             net.Role.BagSize = bagSize;
             DailyAwardService.EnterWorld(net.Session);
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Dispose();
         }
 

@@ -1,12 +1,12 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Items
 {
     // 限时兑换的材料分在两格 (强化石 1 + 4, 仓库取回的另占一格): 5 个够换号令竹简, 两格都扣掉
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TradeExchangeStacksTests
     {
         [Fact]
@@ -14,7 +14,7 @@ namespace Tests.P28
         {
             using (P9Net net = P8Growth.Start())
             {
-                Tests.P16.FightTests.EmptyBag(net);
+                Tests.Gameplay.FightTests.EmptyBag(net);
                 foreach (int[] it in new[] { ItemService.NewItem(0, 20001, 1), ItemService.NewItem(1, 20001, 4) })
                 {
                     net.Role.Bag.Add(it);

@@ -1,12 +1,12 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Items
 {
     // 变强图标的战魂装备升星一项 (PushStrongerIcon.PushSoulLevelUp, 每有物品进背包就查一次): 背包里没有升星的材料时
     // 只是不显示, 不打开快速购买窗口
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TradeStrongerSoulTests
     {
         [Fact]
@@ -15,8 +15,8 @@ namespace Tests.P28
             using (P9Net net = P8Growth.Start())
             {
                 Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.P11.P11Scene.GameConfig("soul_equip_config");
-                Tests.P16.FightTests.EmptyBag(net);
+                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+                Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 GameServer.SoulEquipService.Give(net.Role);

@@ -1,12 +1,12 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Items
 {
     // 背包满了: 仓库格子的双击 (取回) 被替身服务器拒绝, 告诉客户端背包空间不足 (PACKSPACE_NOT_ENOUGH); 物品还在仓库
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TradeWarehouseFetchTests
     {
         [Fact]

@@ -1,20 +1,20 @@
 using GameServer;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Items
 {
     // 不可叠的产物 (Item.txt Count 1) 一件占一格: 精铁 x6 合成 2 把精钢剑要两个空格, 只有一个时拒绝, 什么都不扣
-    public class CompoundTests : System.IDisposable
+    public class UnstackableCompoundTests : System.IDisposable
     {
         readonly P9Net net = P8Growth.Start();
         readonly int bagSize = MainPlayer.Instance.bagSize;
 
         // 背包 3 格: 精铁 x6、强化石 x10, 一个空格
-        public CompoundTests()
+        public UnstackableCompoundTests()
         {
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             foreach (int[] it in new[] { ItemService.NewItem(0, 20002, 6), ItemService.NewItem(1, 20001, 10) })
             {
                 net.Role.Bag.Add(it);
@@ -34,20 +34,20 @@ namespace Tests.P24
         {
             net.Role.BagSize = bagSize;
             DailyAwardService.EnterWorld(net.Session);
-            Tests.P16.FightTests.EmptyBag(net);
+            Tests.Gameplay.FightTests.EmptyBag(net);
             net.Dispose();
         }
 
         [Fact]
         public void TwoSwordsTakeTwoCells_OneFreeCellIsRefusedBeforeAnythingIsTaken()
         {
-            Tests.P21.CompoundTests.Compound(2, 2);
+            CompoundTests.Compound(2, 2);
             P9Net.Pump(() => false, 100);                       // 拒绝 (背包空间不足: tests/P21/CompoundTests)
             Assert.Equal(6, net.Role.Bag.Find(it => it[1] == 20002)[2]);
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(30003));
 
             Size(4);
-            Tests.P21.CompoundTests.Compound(2, 2);
+            CompoundTests.Compound(2, 2);
             Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(30003) == 2, 2000));
             Assert.Equal(new[] { 1, 1 }, net.Role.Bag.FindAll(it => it[1] == 30003).ConvertAll(it => it[2]));
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(20002));

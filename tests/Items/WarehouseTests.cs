@@ -1,7 +1,8 @@
+using Tests.Growth;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P8
+namespace Tests.Items
 {
     // 仓库：双击背包物品存入、双击仓库物品取回 (替身服务器搬动)；元宝不够买仓库格子时客户端拒绝，不发请求
     public class WarehouseTests

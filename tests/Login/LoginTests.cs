@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P3
+namespace Tests.Login
 {
     // 登录: 客户端自己的拒绝 (空账号、空密码), 服务器回的登录错误显示给玩家, 以及对替身服务器的整个登录到进入世界
     public class LoginTests : IDisposable

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
-namespace Tests.P3
+namespace Tests.Login
 {
     // NetworkManager: 收包拆包 (FzNet + FzStreamBuffer) 与按协议号分发, 对端是测试里的一个套接字
     public class NetworkManagerTests : IDisposable

@@ -1,9 +1,9 @@
 using System.Linq;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P12
+namespace Tests.Login
 {
     // 断线重连: 游戏里 (主场景) 连接被重置时 NetworkManager.CheckState 发起重连, 连上后 GameLogin 发断线重连登录接回原来的角色;
     // 服务器不再回来时重试 10 次后 OnConnectFail 弹出连接失败的提示框

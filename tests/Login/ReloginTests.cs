@@ -1,12 +1,12 @@
 using System.IO;
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Login
 {
     // 再次登录 (密码错后重登、断线重连): 服务器再发一遍游戏配置; 成就窗口的进度来自角色的状态
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class ReloginTests
     {
         // 同 DataHandler.OnFixGameConfig: 配置的一节由 JSON 读出, 交给它的代理

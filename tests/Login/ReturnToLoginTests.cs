@@ -1,7 +1,7 @@
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P3
+namespace Tests.Login
 {
     // 回到登录界面 (登录错误提示框的"确定"、选角界面的"返回"): 载入界面重读部分配置表, 读完才进入登录场景
     public class ReturnToLoginTests
@@ -13,12 +13,12 @@ namespace Tests.P3
             XYCoroutineEngine.Load();
             XYSingleAssetLoader.Init();
             GameManager.CreateBaseComponets();
-            Tests.P1.StartTests.RegisterHostScenes();
+            Tests.Start.StartTests.RegisterHostScenes();
             GameLoginUI old = GameLoginUI.instance_;
 
             UIManager.ReturnToLogin(new CommonMsgBoxUI.CommonMsg());
 
-            Tests.P1.StartTests.Run(() => EngineLoop.LoadedSceneName == "Login" && GameLoginUI.instance_ != null && GameLoginUI.instance_ != old, 3000);
+            Tests.Start.StartTests.Run(() => EngineLoop.LoadedSceneName == "Login" && GameLoginUI.instance_ != null && GameLoginUI.instance_ != old, 3000);
             Assert.Equal("Login", EngineLoop.LoadedSceneName);
             Assert.NotSame(old, GameLoginUI.instance_);
         }

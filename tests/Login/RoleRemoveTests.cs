@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P25
+namespace Tests.Login
 {
     // 合服后多于 3 个角色的账号 (accounts 文件里存档的角色): 选角界面先选留下的 3 个, 没选的删掉 (Login remove_list), 列表剩 3 个
     public class RoleRemoveTests : IDisposable

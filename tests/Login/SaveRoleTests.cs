@@ -1,10 +1,9 @@
-using Tests.P25;
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Login
 {
     // 合服账号的保留角色页: 勾第四个时角色项 (SaveRoleItemUI.OnActivate, 勾选框的 eventReceiver 是它) 提示最多三个并去掉这个勾
     public class SaveRoleTests

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-namespace Tests.P2
+namespace Tests.Protocol
 {
     // libproto 自身的规则: 重复字段、嵌套消息、非 ASCII 字符串、清空与复制、截断与缓冲区不足
     public class LibprotoTests

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Xunit;
 
-namespace Tests.P2
+namespace Tests.Protocol
 {
     // 每类请求包: 经它的构建类(MsgPacket.*)填好, 序列化后再解析成新消息, 用绑定读回
     public class PacketTests

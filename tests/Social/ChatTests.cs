@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xunit;
 
-namespace Tests.GAPS
+namespace Tests.Social
 {
     // 服务器的聊天包(PlayerChat)经 Chat 交给主界面聊天框; 别人的私聊记进最近私聊的玩家
     public class ChatTests
@@ -18,7 +18,7 @@ namespace Tests.GAPS
             Proto.PlayerChat.Chating.set_name(chating, "貂蝉");
             Proto.PlayerChat.Chating.set_sender_sn(chating, 20002);
             Proto.PlayerChat.Chating.set_receiver_sn(chating, 10001);
-            IntPtr received = Tests.P2.PacketTests.Parse(ProtoID.PlayerChat, Tests.P2.PacketTests.Bytes(ProtoID.PlayerChat, msg));
+            IntPtr received = Tests.Protocol.PacketTests.Parse(ProtoID.PlayerChat, Tests.Protocol.PacketTests.Bytes(ProtoID.PlayerChat, msg));
 
             List<MaintainChat> shown = new List<MaintainChat>();
             Action<MaintainChat, int> onChat = (chat, type) => shown.Add(chat);

@@ -1,9 +1,9 @@
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 聊天面板: 发言经替身服务器回到面板和主界面聊天框; 空的不发, 黑名单里的人说的话不显示, 私聊不在的人得到系统消息
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class ChatWindowTests
     {
         static ChatUI OpenChat()

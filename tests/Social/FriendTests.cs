@@ -1,9 +1,9 @@
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 社交面板的好友页: 按名字加好友 (先查找, 再加), 替身服务器的回答进好友列表和列表行; 查无此人, 拉黑把好友移进黑名单, 删除
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class FriendTests
     {
         static FriendsUI Open()

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 
-namespace Tests.WIN
+namespace Tests.Social
 {
     // The guild window's member list: GroupView's default order (the first commit's CompareByDefault) puts the
     // leader (post 2) first, then higher posts, then higher level, then higher fight value.

@@ -1,12 +1,11 @@
-using Tests.P9;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P17
+namespace Tests.Social
 {
     // 帮会窗口的其他按钮: 加入列表里的帮会 (一直在线的帮主收下), 退出 (回到列表), 帮主的升级、福利、公告、捐献、任命、踢人;
     // 替身服务器保存帮会的状态
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GuildActionTests
     {
         static GuildActionTests()

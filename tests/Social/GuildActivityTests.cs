@@ -1,11 +1,11 @@
 using System.Linq;
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 帮会活动页与帮会任务的立即完成: 进世界时替身服务器发活动时间和游戏配置, 建了帮会 (等级 1) 后帮会窗口的格子
     // 按活动表的 IsGroup 行显示开放时间或锁定原因; 任务页的立即完成花元宝
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GuildActivityTests
     {
         internal static void EnterWithGuild(P9Net net)

@@ -1,12 +1,11 @@
-using Tests.P16;
-using Tests.P9;
+using Tests.Gameplay;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P19
+namespace Tests.Social
 {
     // 帮会任务 (Quest.txt 21, TaskType 4): 帮会成员在帮会窗口 (npc -1) 接, 一天交一次; 没有帮会在 NPC 那里接、交都被拒绝
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GuildQuestTests
     {
         [Fact]

@@ -1,8 +1,8 @@
-using Tests.P10;
+using Tests.Dungeons;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Social
 {
     // 排行榜的帮派页: 替身服务器的帮会 (GuildService) 按成员战斗力之和; 主角的帮会按帮会 sn 找到名次; 一直在线的角色的帮会各处一样
     public class GuildRankTests
@@ -10,9 +10,9 @@ namespace Tests.P21
         // 前三名的卡片放各自职业的模型 (Role.txt, res/role/N.role), 帮会卡片载入图标 (协程)
         static chartsUI Open()
         {
-            Global.role_mgr.ReloadDataFromMem(P9.P9Net.Table("Role.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
             for (int occupation = 0; occupation < 3; occupation++)
-                Tests.P16.FightTests.Model(10001 + occupation);
+                Tests.Gameplay.FightTests.Model(10001 + occupation);
             XYCoroutineEngine.Load();
             chartsUI.OpenchartsUI();
             return GameObject.Find("chartsUI").GetComponent<chartsUI>();

@@ -1,10 +1,10 @@
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 帮会: 创建帮会窗口的确定发到替身服务器, 主角成为新帮会的帮主; 没有帮会的在线角色申请加入, 帮主同意后成了成员;
     // 同名帮会被拒, 等级不够时创建窗口只显示缺的条件
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GuildTests
     {
         internal static CreateGroupView OpenCreate(P9Net net)

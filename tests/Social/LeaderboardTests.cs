@@ -1,8 +1,9 @@
-using Tests.P5;
+using Tests.Dungeons;
+using Tests.Ui;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P10
+namespace Tests.Social
 {
     // 排行榜：页签向替身服务器查询，它把保存的角色 (本局的 赵云 和 roles.txt 里的其他玩家) 排好发来，chartsUI 显示前三名卡片和其后的行
     public class LeaderboardTests

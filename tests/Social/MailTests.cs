@@ -1,10 +1,10 @@
 using System;
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 邮件: 替身服务器给角色放的邮件进邮件列表; 打开一封, 领取附件进背包; 背包满时拒绝, 没有附件时一键领取失败, 带附件的邮件删除前先问
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class MailTests
     {
         static MailBox Open()

@@ -1,7 +1,6 @@
-using Tests.P9;
 using Xunit;
 
-namespace Tests.P21
+namespace Tests.Social
 {
     // 社交的规则：不在线时加的好友显示离线 (替身服务器发来他的在线状态)；帮会的入会申请只有帮主、副帮主能看、能批
     public class SocialTests

@@ -1,10 +1,9 @@
-using Tests.P9;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Social
 {
     // 帮会福利的物品背包放不下: 替身服务器拒绝 (StrDef IB_NOT_ENOUGH_BAGPOS), 今天还能领; 有了空格再领, 物品进背包
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TeamGuildWelfareFullBagTests
     {
         [Fact]

@@ -1,11 +1,10 @@
-using Tests.P8;
-using Tests.P9;
+using Tests.Growth;
 using Xunit;
 
-namespace Tests.P28
+namespace Tests.Social
 {
     // 查看其他玩家: 回答带着他的帮会 (没有帮会是空的), 查看属性页显示它; 看过有帮会的人再看没有帮会的, 不留着前一个人的帮会
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TeamInspectGuildTests
     {
         [Fact]

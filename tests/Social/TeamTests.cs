@@ -2,11 +2,11 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using Xunit;
 
-namespace Tests.P9
+namespace Tests.Social
 {
     // 组队: 主界面的邀请发到替身服务器, 一直在线的角色同意, 队友头像显示名字、等级、血量;
     // 队伍满了拒绝, 不是队长不能踢人, 离开后没有队友
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class TeamTests
     {
         static MianFaceTeamUI Open()

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Xunit;
 
-namespace Tests.P1
+namespace Tests.Start
 {
     // Which assets need an update: those the server lists with a higher revision than the local table
     // (package, or a newer cached download), and those the local table does not hold.

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P1
+namespace Tests.Start
 {
     // LevelSelect reads res/TXT/EditionType.txt: edition_type as a number or as a field name of EditionType;
     // a missing or empty file is logged and the start goes on with the edition it has.

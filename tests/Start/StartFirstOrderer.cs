@@ -3,16 +3,16 @@ using System.Linq;
 using Xunit;
 using Xunit.Abstractions;
 
-[assembly: TestCollectionOrderer("Tests.P3.StartFirstOrderer", "Tests")]
+[assembly: TestCollectionOrderer("Tests.Start.StartFirstOrderer", "Tests")]
 
-namespace Tests.P3
+namespace Tests.Start
 {
     // 载入链只能在一个进程里跑一次: 先跑 P1 的启动测试, 其余按名字
     public class StartFirstOrderer : ITestCollectionOrderer
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
         {
-            return collections.OrderBy(c => c.DisplayName.Contains("Tests.P1.StartTests") ? 0 : 1).ThenBy(c => c.DisplayName);
+            return collections.OrderBy(c => c.DisplayName.Contains("Tests.Start.StartTests") ? 0 : 1).ThenBy(c => c.DisplayName);
         }
     }
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P1
+namespace Tests.Start
 {
     // The start: LevelSelect → AsyncLevelLoader.BeginGameInitialization → the loader chain → the "Login" scene.
     public class StartTests

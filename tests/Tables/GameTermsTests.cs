@@ -1,11 +1,11 @@
-using Tests.P9;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Tables
 {
     // 登录界面的条约按钮: 游戏条约界面显示 res/TXT/GameTerms.txt 的正文; 同意之后登录前不再先显示
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class GameTermsTests
     {
         [Fact]

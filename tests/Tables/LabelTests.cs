@@ -1,9 +1,9 @@
-using Tests.P8;
+using Tests.Growth;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P20
+namespace Tests.Tables
 {
     // 文字和提示：ErrorCodes 的行说它的调用处显示的 (没有官职: 无; 没有帮会的帮会活动: 要的帮会等级)；
     // 登录读装备时记下套装属性的序号, 第一次强化只提示强化成功；物品提示的分类名、装备部位名、套装的穿着标记和数值

@@ -1,12 +1,12 @@
 using System.Linq;
-using Tests.P16;
-using Tests.P8;
-using Tests.P9;
+using Tests.Gameplay;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P20
+namespace Tests.Tables
 {
     // 活动表的开始/结束时间、奖励、图标 (每日活动列表、帮会活动页)；任务表的任务组 (任务面板、放弃的确认框)
     public class ListTests
@@ -33,7 +33,7 @@ namespace Tests.P20
         {
             using (new BagWorld())
             {
-                CreateGroupView create = Tests.P9.GuildTests.OpenCreate(null);
+                CreateGroupView create = Tests.Social.GuildTests.OpenCreate(null);
                 create.GroupName.text = "龙骧营";
                 create.SendMessage("OnConfirm");
                 Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1 && MainPlayer.Instance.GroupLevel == 1));
@@ -49,7 +49,7 @@ namespace Tests.P20
         {
             using (new BagWorld())
             {
-                CreateGroupView create = Tests.P9.GuildTests.OpenCreate(null);     // 帮会任务只给帮会成员
+                CreateGroupView create = Tests.Social.GuildTests.OpenCreate(null);     // 帮会任务只给帮会成员
                 create.GroupName.text = "龙骧营";
                 create.SendMessage("OnConfirm");
                 Assert.True(BagWorld.Frames(() => MainPlayer.Instance.GroupSn != -1));

@@ -1,13 +1,13 @@
-using Tests.P23;
-using Tests.P8;
-using Tests.P9;
+using Tests.Country;
+using Tests.Growth;
+using Tests.Social;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Tables
 {
     // 替身服务器的规则按表: 混战的士兵在 ping 时按 Role.txt 等级打主角 (5 x 等级, 同野外的怪);
     // 国战只在用 --war-at-ping 起的服务器上开战
-    [Collection("P9")]
+    [Collection("GameServer")]
     public class RuleTableTests
     {
         [Fact]

@@ -1,11 +1,11 @@
 using System.IO;
-using Tests.P10;
-using Tests.P7;
-using Tests.P8;
+using Tests.Activities;
+using Tests.Dungeons;
+using Tests.Growth;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Tables
 {
     // 文字: 装备提示里物品的职业 100 读作通用; 排行榜等级页的前三名卡片写玩家的等级; 限时装备页各档写客户端叫的品质
     public class ShownTextTests

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Text;
 using Xunit;
 
-namespace Tests.P4
+namespace Tests.Tables
 {
     // The config tables: res/resource/<Name>.txt read by ResourceUtilReader into the row classes, kept by the managers
     // that ResourceManager.PreloadAllReference hands each file to (ReloadDataFromMem), and the enum captions.

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P13
+namespace Tests.Tables
 {
     // 语言包: ErrorCodes.txt 经游戏自己的读入 (LanguageManager.OnErrorCodesFile) 给代码读到的每个错误码、任务组与属性类型文字
     public class TextTests

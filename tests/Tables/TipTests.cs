@@ -1,9 +1,9 @@
-using Tests.P8;
+using Tests.Growth;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Tables
 {
     // 提示窗口: 技能图标 (IconItem) 点开技能提示; 背包里和身上同部位的装备点开装备对比提示
     public class TipTests

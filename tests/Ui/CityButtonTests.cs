@@ -1,8 +1,8 @@
-using Tests.P10;
+using Tests.Dungeons;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P25
+namespace Tests.Ui
 {
     // HUD 的攻击按钮 (MainFaceFuncBt): 主城里打开战斗力界面 (3) (副本里打怪: dungeon-steps.txt); 跨服 1v1 图标打开跨服战界面 (156) 的 1v1
     public class CityButtonTests

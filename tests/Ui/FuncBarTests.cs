@@ -1,8 +1,8 @@
-using Tests.P8;
+using Tests.Growth;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P24
+namespace Tests.Ui
 {
     // 新角色开着 FuncOpenDefine 里不由任务开放的功能 (DefineFuncOpen 的任务 -1, open_system 也没给任务): 功能栏的
     // 坐骑、帮会、国家、天书、占星、宠物按钮出现; 由任务开放的 (装备: 任务 10) 还关着

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 服务器GameMessage：玩家/地图类的提示显示为浮动提示，719号提示询问充值，系统消息进跑马灯
     public class GameMessageTests

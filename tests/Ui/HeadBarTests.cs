@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 头顶UI：怪物血条随血量属性同步缩放；伤害飘字随血量变化显示
     public class HeadBarTests

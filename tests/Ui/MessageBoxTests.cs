@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 通用对话框：按钮点击（宿主发 OnClick）关闭对话框并把点的按钮回调给调用者
     public class MessageBoxTests

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 新手引导：物品推送第一次出现时引导点击使用；点引导处把消息交给推送窗口，步骤结束记下引导标记，以后不再引导
     public class NoviceGuideTests

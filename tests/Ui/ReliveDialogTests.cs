@@ -1,11 +1,11 @@
-using Tests.P10;
-using Tests.P16;
-using Tests.P8;
-using Tests.P9;
+using Tests.Dungeons;
+using Tests.Gameplay;
+using Tests.Growth;
+using Tests.Social;
 using UnityEngine;
 using Xunit;
 
-namespace Tests.P22
+namespace Tests.Ui
 {
     // 复活对话框: Map.txt 有 ReliveCost 的野外地图 (黄巾之乱 101) 上被怪打倒时打开它; 原地复活花角色自己的元宝, 不够时客户端拒绝,
     // 复活点复活 (倒计时完) 回城

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 主界面技能按钮：快捷栏放上技能后显示图标；服务器设置冷却后，冷却遮罩按剩余比例缩小、显示剩余秒数，冷却结束清空
     public class SkillButtonTests

@@ -1,9 +1,9 @@
-using Tests.P8;
+using Tests.Growth;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P18
+namespace Tests.Ui
 {
     // 主界面的变强图标: 列表的格子每行几个 (预制体的 maxPerLine) 由宿主的行给出; 新角色能淬炼神兵, 这一项打开神兵的强化页
     public class StrongerIconTests

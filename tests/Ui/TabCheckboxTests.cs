@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 选项卡：TabButtonGroup按名字选中一个UITabCheckbox，同组其他选项卡取消，关联的页面跟着显示/隐藏；选中前的回调可以取消
     public class TabCheckboxTests

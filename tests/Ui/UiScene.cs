@@ -2,7 +2,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine.StandIn;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     internal static class P5Scene
     {

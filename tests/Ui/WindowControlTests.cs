@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
-namespace Tests.P5
+namespace Tests.Ui
 {
     // 窗口：按GameUIDefine编号打开预制体（占位物体），共存规则，全屏窗口栈
     public class WindowControlTests
