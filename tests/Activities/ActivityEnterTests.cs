@@ -8,21 +8,21 @@ namespace Tests.Activities
     {
         static void Wait()
         {
-            P10Server.Pump(() => false, 20);
+            WorldServer.Pump(() => false, 20);
         }
 
         [Fact]
         public void WorldBossEntersItsMapOnceADay_LeavingGoesBack()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Map = 1;
                 MainPlayer.Instance.EnterWorldBoss();
-                Assert.True(P10Server.Pump(() => server.Role.Map == 351));
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetActEnterCount(7) == 1));
+                Assert.True(WorldServer.Pump(() => server.Role.Map == 351));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetActEnterCount(7) == 1));
 
                 MainPlayer.Instance.ExitDungeon();
-                Assert.True(P10Server.Pump(() => server.Role.Map == 1));
+                Assert.True(WorldServer.Pump(() => server.Role.Map == 1));
                 MainPlayer.Instance.EnterWorldBoss();
                 Wait();
                 Assert.Equal(1, server.Role.Map);
@@ -41,7 +41,7 @@ namespace Tests.Activities
         [Fact]
         public void GuildDungeonNeedsAGuild_BloodyBattleTakesTheMapOfTheLevel()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Map = 1;
                 MainPlayer.Instance.EnterGroupDungeon();
@@ -50,9 +50,9 @@ namespace Tests.Activities
 
                 server.Role.Group = "龙骧营";
                 MainPlayer.Instance.EnterGroupDungeon();
-                Assert.True(P10Server.Pump(() => server.Role.Map == 352));
+                Assert.True(WorldServer.Pump(() => server.Role.Map == 352));
                 ActivityUIOpener.GotoBloodyBattle();
-                Assert.True(P10Server.Pump(() => server.Role.Map == 353));
+                Assert.True(WorldServer.Pump(() => server.Role.Map == 353));
             }
         }
     }

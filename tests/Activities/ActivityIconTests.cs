@@ -22,8 +22,8 @@ namespace Tests.Activities
         // 活动表 (data/) 与服务器发的游戏配置 (精英副本一节, 算可进次数要它), 从一个空场景开始
         internal static void LoadActivities()
         {
-            EngineLoop.RegisterScene("P7Empty");
-            EngineLoop.LoadScene("P7Empty");
+            EngineLoop.RegisterScene("EmptyScene");
+            EngineLoop.LoadScene("EmptyScene");
             EngineLoop.Step();
             WindowControl.CloseAll();
             Global.activity_mgr.ReloadDataFromMem(File.ReadAllText(AwardTests.DataFile("res/resource/Activity.txt")), 1, false);

@@ -25,19 +25,19 @@ namespace Tests.Activities
         // 客户端换到地图 map: 地图的载入 (载入场景, 主场景) 走完再放开网络 (测试进程里走不到载入的收尾); 载入完的主场景关掉之前开的窗口
         internal static void MapLoaded(int map)
         {
-            Assert.True(P9Net.Pump(() => World.currentMapRefid == map));
-            P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
-            Assert.True(P9Net.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000));
+            Assert.True(ServerLink.Pump(() => World.currentMapRefid == map));
+            ServerLink.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "AsyncLevelLoader", 200);
+            Assert.True(ServerLink.Pump(() => UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main", 2000));
             NetworkManager.SetHolding(false);
         }
 
         // 地图载入完, 地图上的怪出现
-        static void Loaded(P9Net net, int map, int monsters)
+        static void Loaded(ServerLink net, int map, int monsters)
         {
-            Assert.True(P9Net.Pump(() => net.Role.Map == map));
+            Assert.True(ServerLink.Pump(() => net.Role.Map == map));
             MapLoaded(map);
             World.ShowPlayer();
-            Assert.True(P9Net.Pump(() => FightService.Of(net.Session).Count == monsters));
+            Assert.True(ServerLink.Pump(() => FightService.Of(net.Session).Count == monsters));
         }
 
         [Theory]
@@ -45,8 +45,8 @@ namespace Tests.Activities
         [InlineData(11, 353, 120, 60)]
         public void TheMapsTwoMonstersFall_ItEndsInTheResultOfItsMap(int activity, int map, int exp, int money)
         {
-            P10Server.LoadMaps();
-            using (P9Net net = P8Growth.Start())
+            WorldServer.LoadMaps();
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Map = 1;
                 net.Role.Group = "龙骧营";
@@ -58,7 +58,7 @@ namespace Tests.Activities
                 int silver = net.Role.Money;
                 Hit(710000, 4);
                 Hit(710001, 4);
-                Assert.True(P9Net.Pump(() => World.IsDungeonFinished && ActivityData.Instance.mDungeonExp == exp && ActivityData.Instance.mDungeonMoney == money));
+                Assert.True(ServerLink.Pump(() => World.IsDungeonFinished && ActivityData.Instance.mDungeonExp == exp && ActivityData.Instance.mDungeonMoney == money));
                 Assert.Equal(silver + money, net.Role.Money);
                 Assert.True(DungeonService.Cleared(net.Role));
                 MainPlayer.Instance.ExitDungeon();
@@ -70,19 +70,19 @@ namespace Tests.Activities
         [Fact]
         public void TheFieldBossStandsWhereTheConfigPlacesIt_ItsFallPaysItsDrop()
         {
-            P10Server.LoadMaps();
-            using (P9Net net = P8Growth.Start())
+            WorldServer.LoadMaps();
+            using (ServerLink net = GrowthRole.Start())
             {
                 Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Map = 1;
                 World.ShowPlayer();
-                Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
+                Assert.True(ServerLink.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
                 FightService.Monster boss = FightService.Of(net.Session)[730000];
                 Assert.Equal(new[] { 20100f, 20f, 25f, 120f }, new[] { boss.Refid, boss.X, boss.Y, boss.Hp });
                 Hit(730000, 5);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 3));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 3));
                 World.ShowPlayer();
-                Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
+                Assert.True(ServerLink.Pump(() => FightService.Of(net.Session).ContainsKey(730000)));
                 Tests.Gameplay.FightTests.EmptyBag(net);
             }
         }

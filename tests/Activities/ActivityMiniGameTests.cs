@@ -23,14 +23,14 @@ namespace Tests.Activities
         [Fact]
         public void ATenBlessDrawWithoutTenFreeSlots_IsRefusedAndNothingSpent()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 int ingot = net.Role.Ingot, items = net.Role.Bag.Count;
                 net.Role.BagSize = items + 5;
                 try
                 {
                     MainPlayer.Instance.ExtractBless(10);
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "请预留10个背包空格"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "请预留10个背包空格"));
                     Assert.Equal(ingot, net.Role.Ingot);
                     Assert.Equal(items, net.Role.Bag.Count);
                 }
@@ -44,7 +44,7 @@ namespace Tests.Activities
         [Fact]
         public void TheMazePieceIsWhereItWasAfterARelogin()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 int from = MainPlayer.Instance.MazePosIndex;
                 using (var msgpk = new MsgPacket.MazeFindGemMsgPack())
@@ -52,13 +52,13 @@ namespace Tests.Activities
                     msgpk.takeGriddle();
                     msgpk.Send();
                 }
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.MazePosIndex != from));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.MazePosIndex != from));
                 int at = MainPlayer.Instance.MazePosIndex;
                 try
                 {
                     MainPlayer.Instance.MazePosIndex = -1;
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.MazePosIndex == at, 3000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.MazePosIndex == at, 3000));
                 }
                 finally
                 {
@@ -72,14 +72,14 @@ namespace Tests.Activities
         [Fact]
         public void ActivityEntriesUsedAreStillUsedAfterARelogin()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 lock (net.Server.Lock)
                     net.Role.ActEnterCount[12] = 1;           // 草船借箭进过一次
                 try
                 {
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(12) == 1, 3000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetActEnterCount(12) == 1, 3000));
                     int total;
                     Assert.Equal(0, Global.activity_mgr.GetCanEnterCount(Global.activity_mgr.GetReference(12), out total));
                 }

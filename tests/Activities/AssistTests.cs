@@ -30,14 +30,14 @@ namespace Tests.Activities
         [Fact]
         public void AssistantListsTheMiscItemsByCategory_AnItemsGoRunsItsAction()
         {
-            P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
-            P11Scene.Table(null, "Misc.txt");
-            P11Scene.GameConfig("elite_dungeon");
-            P11Scene.GameConfig("limit_time_levelup");      // 活动的进入次数 (ActivityManager.GetCanEnterCount) 读的配置
+            MiniGameScene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
+            MiniGameScene.Table(null, "Misc.txt");
+            MiniGameScene.GameConfig("elite_dungeon");
+            MiniGameScene.GameConfig("limit_time_levelup");      // 活动的进入次数 (ActivityManager.GetCanEnterCount) 读的配置
             Global.activity_mgr.CheckCurrentActivity();
             MainPlayer.Instance.Level = 1;
             MianFaceUI.OpenAssistant();
-            P11Scene.Frames(1);
+            MiniGameScene.Frames(1);
 
             LittleAssistantItem[] items = Items();
             Assert.Equal(new[] { "强化装备", "剧情副本", "技能升级", "翅膀培养", "灵脉修炼" }, items.Select(i => i.lblTaskDesc.text));
@@ -49,7 +49,7 @@ namespace Tests.Activities
             daily.OnActivate(true);
             LittleAssistantItem elite = Array.Find(Items(), i => i.lblTaskDesc.text == "精英副本");
             elite.Clicked();
-            P11Scene.Frames(1);
+            MiniGameScene.Frames(1);
             Assert.True(WindowControl.CheckWindowShow(10));
         }
 
@@ -57,13 +57,13 @@ namespace Tests.Activities
         [Fact]
         public void ActivityListEntryGoesThroughItsAssType()
         {
-            P11Scene.Load("activity_mgr:Activity.txt");
-            P11Scene.GameConfig("boss_select");
-            P11Scene.GameConfig("elite_dungeon");
-            P11Scene.GameConfig("limit_time_levelup");
+            MiniGameScene.Load("activity_mgr:Activity.txt");
+            MiniGameScene.GameConfig("boss_select");
+            MiniGameScene.GameConfig("elite_dungeon");
+            MiniGameScene.GameConfig("limit_time_levelup");
             Global.activity_mgr.CheckCurrentActivity();
             ActivitysUI.OpenActivityView(13);
-            P11Scene.Frames(1);
+            MiniGameScene.Frames(1);
             Assert.NotNull(UnityEngine.Object.FindObjectOfType<BossSelectUI>());
         }
     }

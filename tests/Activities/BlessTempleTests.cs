@@ -9,7 +9,7 @@ namespace Tests.Activities
     {
         static void Obtained(params int[] refids)
         {
-            P11Scene.Activity(m =>
+            MiniGameScene.Activity(m =>
             {
                 System.IntPtr info = Proto.C2SActivity.BlessTemple.get_new_obatin_resp(Proto.C2SActivity.get_bless_temple(m));
                 Proto.C2SActivity.BlessTemple.NewObtainInfo.set_index(info, 0);
@@ -22,10 +22,10 @@ namespace Tests.Activities
         [Fact]
         public void SingleAndTenDrawsShowTheirItemsInTheResultPopup()
         {
-            P11Scene.Load("item_mgr:Item.txt");
-            P11Scene.GameConfig("bless_temple");
+            MiniGameScene.Load("item_mgr:Item.txt");
+            MiniGameScene.GameConfig("bless_temple");
             BlessFactoryUI.OpenBlessFactoryUI();
-            P11Scene.Frames(2);
+            MiniGameScene.Frames(2);
             BlessFactoryEffectUI effect = UnityEngine.Object.FindObjectOfType<BlessFactoryUIItem>().Effect_;
 
             Obtained(20001);

@@ -9,19 +9,19 @@ namespace Tests.Activities
         [Fact]
         public void BeginFromTheServerLaunchesArrowsThatScoreUntilTheTimeLimit()
         {
-            P11Scene.Load();
-            P11Scene.GameConfig("boat_arrow");
+            MiniGameScene.Load();
+            MiniGameScene.GameConfig("boat_arrow");
             GameObject boat = new GameObject("Boat");
             boat.AddComponent<BorrowArrows>();
-            P11Scene.Frames(1);
+            MiniGameScene.Frames(1);
             bool finished = false;
             BorrowArrowManager.Instance.OnFinishGame += () => finished = true;
-            P11Scene.Activity(m => Proto.C2SActivity.BoatArrow.get_begin_resp(Proto.C2SActivity.get_boat_arrow(m)));
+            MiniGameScene.Activity(m => Proto.C2SActivity.BoatArrow.get_begin_resp(Proto.C2SActivity.get_boat_arrow(m)));
             Assert.NotEqual(0, BorrowArrowManager.Instance.StartTime);
 
-            P11Scene.Frames(100);
+            MiniGameScene.Frames(100);
             Assert.True(BorrowArrowManager.Instance.ArrowContainter.transform.childCount > 0);
-            P11Scene.Frames(80);
+            MiniGameScene.Frames(80);
             Assert.True(finished);
             Assert.True(BorrowArrowManager.Instance.Integration > 0);
             UnityEngine.Object.Destroy(boat);

@@ -11,7 +11,7 @@ namespace Tests.Activities
         public void BossPickerShowsTheServerConfigAndClosesOnLetsGo()
         {
             XYCoroutineEngine.Load();
-            P11Scene.GameConfig("boss_select");
+            MiniGameScene.GameConfig("boss_select");
             GameObject go = BossSelectUI.OpenBossSelectWnd();
             EngineLoop.Step();
             BossSelectItem[] items = go.GetComponent<BossSelectUI>().select_item;

@@ -14,16 +14,16 @@ namespace Tests.Activities
         [Fact]
         public void AfterARelogin_TheMonthSignStaysTakenWithItsActivePoints()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
                     MainPlayer.Instance.SendMonthSignRequestMsg();          // 月签到界面的签到按钮
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign_reward && MainPlayer.Instance.day_has_active_value == 20));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.month_sign_reward && MainPlayer.Instance.day_has_active_value == 20));
                     MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
                     Assert.Equal(1, MainPlayer.Instance.month_sign);
                     Assert.True(MainPlayer.Instance.month_sign_reward);     // 月签到图标不发光
                     Assert.Equal(20, MainPlayer.Instance.day_has_active_value);
@@ -40,7 +40,7 @@ namespace Tests.Activities
         [Fact]
         public void AfterARelogin_AClaimedLevelUpPageStaysUsedUp()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
@@ -48,11 +48,11 @@ namespace Tests.Activities
                     {
                         msg.Send();
                     }
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetActEnterCount(50) == 1));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetActEnterCount(50) == 1));
                     MainPlayer.Instance.month_sign = -1;                    // 重连后的主角数据读到时换掉
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.month_sign != -1, 2000));
                     Assert.Equal(1, MainPlayer.Instance.GetActEnterCount(50));
                 }
                 finally
@@ -74,7 +74,7 @@ namespace Tests.Activities
             WindowControl.CloseAll();
             LevelFundUI.OpenUI();
             EngineLoop.Step();
-            LevelFundUI ui = P9Net.Find<LevelFundUI>();
+            LevelFundUI ui = ServerLink.Find<LevelFundUI>();
             Assert.Null(FundItem.SelectedItem);
             typeof(LevelFundUI).GetMethod("OnBuy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, null);
             WindowControl.CloseAll();

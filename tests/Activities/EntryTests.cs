@@ -9,7 +9,7 @@ namespace Tests.Activities
     {
         static void Wait()
         {
-            P10Server.Pump(() => false, 20);
+            WorldServer.Pump(() => false, 20);
         }
 
         static void Select(int index)
@@ -22,7 +22,7 @@ namespace Tests.Activities
             Wait();
         }
 
-        static int Count(P10Server server, int refid)
+        static int Count(WorldServer server, int refid)
         {
             lock (server.Server.Lock)
                 return server.Role.Bag.Where(s => s[1] == refid).Sum(s => s[2]);
@@ -46,19 +46,19 @@ namespace Tests.Activities
         {
             try
             {
-                using (P10Server server = new P10Server())
+                using (WorldServer server = new WorldServer())
                 {
                     server.Role.Map = 1;
                     ActivityUIOpener.Open(15);
-                    Assert.True(P10Server.Pump(() => server.Role.Map == 302));
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetActEnterCount(15) == 1));
+                    Assert.True(WorldServer.Pump(() => server.Role.Map == 302));
+                    Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetActEnterCount(15) == 1));
                     Select(0);
                     Assert.Equal(2, Count(server, 20001));
                     Select(0);
                     Assert.Equal(2, Count(server, 20001));
 
                     MainPlayer.Instance.ExitDungeon();
-                    Assert.True(P10Server.Pump(() => server.Role.Map == 1));
+                    Assert.True(WorldServer.Pump(() => server.Role.Map == 1));
                     ActivityUIOpener.Open(15);
                     Wait();
                     Assert.Equal(1, server.Role.Map);
@@ -79,7 +79,7 @@ namespace Tests.Activities
         {
             try
             {
-                using (P10Server server = new P10Server())
+                using (WorldServer server = new WorldServer())
                 {
                     server.Role.Map = 1;
                     server.Role.Group = "龙骧营";
@@ -90,7 +90,7 @@ namespace Tests.Activities
                     Assert.Equal(1, server.Role.Map);
                     Assert.False(server.Role.ActEnterCount.ContainsKey(11));
                     MainPlayer.Instance.EnterGroupDungeon();
-                    Assert.True(P10Server.Pump(() => server.Role.Map == 352));
+                    Assert.True(WorldServer.Pump(() => server.Role.Map == 352));
                 }
             }
             finally

@@ -8,10 +8,10 @@ namespace Tests.Activities
         [Fact]
         public void ScoreUpdateReachesTheHudAndTheRanking()
         {
-            P11Scene.Load();
+            MiniGameScene.Load();
             ErrorCodes.SetText(ErrorCodes.FREE_TREASURE_SCORE, "积分 {0}");
             FreeTreasureScore hud = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MAIN_FACE, false).GetComponentInChildren<FreeTreasureScore>(true);
-            P11Scene.Activity(m =>
+            MiniGameScene.Activity(m =>
             {
                 System.IntPtr ft = Proto.C2SActivity.get_free_treasure(m);
                 System.IntPtr u = Proto.C2SActivity.FreeTreasure.get_update(ft);

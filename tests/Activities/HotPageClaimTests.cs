@@ -9,7 +9,7 @@ namespace Tests.Activities
     // 热门活动页的领奖：替身服务器按页面的配置 (tl_common_config、limit_time_gift、排行奖励) 和角色的状态回答
     public class HotPageClaimTests
     {
-        static int Count(P10Server server, int refid)
+        static int Count(WorldServer server, int refid)
         {
             lock (server.Server.Lock)       // 服务器的处理函数在它的线程上改背包
             {
@@ -19,19 +19,19 @@ namespace Tests.Activities
 
         static void Wait()
         {
-            P10Server.Pump(() => false, 20);
+            WorldServer.Pump(() => false, 20);
         }
 
         // 战斗力比拼: 到达的档 (战斗力 100) 领一次, 下一档 (1000) 没到
         [Fact]
         public void TierPageClaimsTheReachedTierOnce()
         {
-            P11Scene.Load("item_mgr:Item.txt");
-            using (P10Server server = new P10Server())
+            MiniGameScene.Load("item_mgr:Item.txt");
+            using (WorldServer server = new WorldServer())
             {
                 HotTLFightVal page = new GameObject("HotFightValUI").AddComponent<HotTLFightVal>();
                 page.DoAward();
-                Assert.True(P10Server.Pump(() => ActivityData.Instance.IsFightValAward(1)));
+                Assert.True(WorldServer.Pump(() => ActivityData.Instance.IsFightValAward(1)));
                 Assert.Equal(2, Count(server, 20001));
                 page.DoAward();
                 Wait();
@@ -45,7 +45,7 @@ namespace Tests.Activities
         [Fact]
         public void UnreachedTiersAndRanksGiveNothing_TheGiftOnce()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 GameObject go = new GameObject("HotPages");
                 go.AddComponent<HotTLHorseTrain>().DoAward();
@@ -55,7 +55,7 @@ namespace Tests.Activities
 
                 HotTLGift gift = go.AddComponent<HotTLGift>();
                 gift.DoAward();
-                Assert.True(P10Server.Pump(() => Count(server, 20005) == 1));
+                Assert.True(WorldServer.Pump(() => Count(server, 20005) == 1));
                 gift.DoAward();
                 Wait();
                 Assert.Equal(3, Count(server, 20001));
@@ -67,24 +67,24 @@ namespace Tests.Activities
         [Fact]
         public void RushGoodsCostTheDiscountPrice_TheLimitRefusesMore()
         {
-            P11Scene.Load("item_mgr:Item.txt");
+            MiniGameScene.Load("item_mgr:Item.txt");
             MainPlayer.Instance.ResetAllStore();
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Ingot = 300;
                 server.Server.OnEnteredWorld(server.Session);
                 ItemService.OnEnterWorld(server.Session);       // 进入地图时的元宝数 (LoginService 发)
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetStoreRef(8) != null && MainPlayer.Instance.amount == 300));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetStoreRef(8) != null && MainPlayer.Instance.amount == 300));
                 MainPlayer.Instance.BuyStoreItem(7);
                 MainPlayer.Instance.BuyStoreItem(8);
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetStoreRef(8).current_count == 1));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetStoreRef(8).current_count == 1));
                 MainPlayer.Instance.BuyStoreItem(8, 2);
                 Wait();
                 Assert.Equal(300 - 60 - 50, server.Role.Ingot);
                 Assert.Equal(1, MainPlayer.Instance.GetStoreRef(8).current_count);
                 server.Role.Ingot = 0;          // 客户端的元宝回到 0 (别的测试按没有元宝算)
                 ItemService.SendIngot(server.Session);
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.amount == 0));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.amount == 0));
             }
         }
     }

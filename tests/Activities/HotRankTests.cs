@@ -7,7 +7,7 @@ namespace Tests.Activities
     // 热门活动: 限时装备按每件装备自己的品质 (身上和背包里); 排行页的名次摘要来自领奖用的那份排行
     public class HotRankTests
     {
-        static int Count(P10Server server, int refid)
+        static int Count(WorldServer server, int refid)
         {
             lock (server.Server.Lock)
                 return server.Role.Bag.Where(s => s[1] == refid).Sum(s => s[2]);
@@ -19,14 +19,14 @@ namespace Tests.Activities
         {
             try
             {
-                using (P10Server server = new P10Server())
+                using (WorldServer server = new WorldServer())
                 {
                     server.Role.Equip.Add(new[] { 0, 30001, 1, 0, 3, 0, 0, 0 });
                     using (MsgPacket.EquipValAwardMsg msg = new MsgPacket.EquipValAwardMsg())
                     {
                         msg.Send();
                     }
-                    Assert.True(P10Server.Pump(() => ActivityData.Instance.IsEquipValAward(1) && ActivityData.Instance.IsEquipValAward(2)));
+                    Assert.True(WorldServer.Pump(() => ActivityData.Instance.IsEquipValAward(1) && ActivityData.Instance.IsEquipValAward(2)));
                     Assert.Equal(3, Count(server, 20001));
                     Assert.Equal(1, Count(server, 30001));
                 }
@@ -51,7 +51,7 @@ namespace Tests.Activities
             try
             {
                 MainPlayer.Instance.QueryRankDigest(type, 10);
-                Assert.True(P10Server.Pump(() => self != -2));
+                Assert.True(WorldServer.Pump(() => self != -2));
             }
             finally
             {
@@ -65,7 +65,7 @@ namespace Tests.Activities
         [Fact]
         public void TheRankPageGetsTheTopTenOfTheClaimsRanking()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Fight = 100;
                 string[] names;
@@ -75,7 +75,7 @@ namespace Tests.Activities
                 {
                     msg.Send();
                 }
-                Assert.True(P10Server.Pump(() => Count(server, 20001) == 4));
+                Assert.True(WorldServer.Pump(() => Count(server, 20001) == 4));
 
                 lock (server.Server.Lock)
                     server.Server.Accounts["other"] = new GameServer.Account { Name = "other", Roles = Enumerable.Range(1, 10).Select(i => new GameServer.Role { Sn = 20000 + i, Name = "兵" + i, Fight = 1000 + i }).ToList() };

@@ -9,9 +9,9 @@ namespace Tests.Activities
         [Fact]
         public void RankDataOpensTheWheelAndTheDrawnIndexStopsThePointer()
         {
-            P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
-            P11Scene.GameConfig("lucky_wheel_config");
-            P11Scene.Activity(m =>
+            MiniGameScene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
+            MiniGameScene.GameConfig("lucky_wheel_config");
+            MiniGameScene.Activity(m =>
             {
                 System.IntPtr rank = Proto.C2SActivity.LuckyWheel.get_rank_data(Proto.C2SActivity.get_lucky_wheel(m));
                 Proto.C2SActivity.LuckyWheel.RankData.set_score(rank, 2);
@@ -25,8 +25,8 @@ namespace Tests.Activities
             Assert.Equal("120", ui.MoneyLabel.text);
             Assert.Equal(new[] { "赵云", "--" }, new[] { ui.RankItems[0].NameLable.text, ui.RankItems[1].NameLable.text });
 
-            P11Scene.Activity(m => Proto.C2SActivity.LuckyWheel.set_award_index(Proto.C2SActivity.get_lucky_wheel(m), 3));
-            P11Scene.Frames(90);
+            MiniGameScene.Activity(m => Proto.C2SActivity.LuckyWheel.set_award_index(Proto.C2SActivity.get_lucky_wheel(m), 3));
+            MiniGameScene.Frames(90);
             Assert.Equal(180f, Mathf.Round(ui.TexturePoint.transform.localEulerAngles.z));
         }
     }

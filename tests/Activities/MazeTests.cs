@@ -9,11 +9,11 @@ namespace Tests.Activities
     {
         static MazeUI Open()
         {
-            P11Scene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
-            P11Scene.GameConfig("mazefindgemConfig");
-            P11Scene.GameConfig("special_system_open");
+            MiniGameScene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
+            MiniGameScene.GameConfig("mazefindgemConfig");
+            MiniGameScene.GameConfig("special_system_open");
             MazeUI ui = MazeUI.OpenMazeUI().GetComponent<MazeUI>();
-            P11Scene.Frames(2);
+            MiniGameScene.Frames(2);
             return ui;
         }
 
@@ -22,9 +22,9 @@ namespace Tests.Activities
         {
             MazeUI ui = Open();
             int from = MainPlayer.Instance.MazePosIndex;
-            P11Scene.Activity(m => Proto.C2SActivity.MazeFindGem.Info.set_step(Proto.C2SActivity.MazeFindGem.get_info(Proto.C2SActivity.get_mazefindgem(m)), 3));
+            MiniGameScene.Activity(m => Proto.C2SActivity.MazeFindGem.Info.set_step(Proto.C2SActivity.MazeFindGem.get_info(Proto.C2SActivity.get_mazefindgem(m)), 3));
             Assert.Equal((from + 3) % 14, MainPlayer.Instance.MazePosIndex);
-            P11Scene.Frames(60);
+            MiniGameScene.Frames(60);
             Assert.True(ui.mazeItems_[(from + 3) % 14].MarkDisplay);
             Assert.False(ui.mazeItems_[from].MarkDisplay);
             Assert.Contains((from + 3) % 2 == 0 ? "强化石x" : "号令竹简x", ui.rewardLabel_.text);

@@ -23,11 +23,11 @@ namespace Tests.Activities
         [Fact]
         public void WithoutAnOrderCardTheUseIsRefused_TheBuyBoxWantsVip()
         {
-            P10Server.LoadMaps();
-            using (P10Server server = new P10Server())
+            WorldServer.LoadMaps();
+            using (WorldServer server = new WorldServer())
             {
                 World.ShowPlayer();
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
                 Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
                 try
                 {
@@ -43,7 +43,7 @@ namespace Tests.Activities
                     Assert.Equal("20", buy.priceLabel.text);
 
                     card.OnButtonClick();
-                    Assert.True(P10Server.Pump(() => P9Net.Toast() == "物品不存在"));
+                    Assert.True(WorldServer.Pump(() => ServerLink.Toast() == "物品不存在"));
                     Assert.Equal("背包中数量：[FF0000]0[-]", card.numLabel.text);
                 }
                 finally

@@ -6,7 +6,7 @@ using UnityEngine.StandIn;
 
 namespace Tests.Activities
 {
-    internal static class P11Scene
+    internal static class MiniGameScene
     {
         // 与宿主程序 (host/GameTables.cs) 相同的预制体行：小游戏窗口和它们的子项
         [ModuleInitializer]

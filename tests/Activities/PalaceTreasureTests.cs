@@ -10,14 +10,14 @@ namespace Tests.Activities
         [Fact]
         public void SwipesBreakTheVaseAndTheItemsPickedInTheSelectTimeAreTheResult()
         {
-            P11Scene.Load("item_mgr:Item.txt", "mapr_mgr:Map.txt");
-            P11Scene.GameConfig("palace_treasure_config");
+            MiniGameScene.Load("item_mgr:Item.txt", "mapr_mgr:Map.txt");
+            MiniGameScene.GameConfig("palace_treasure_config");
             if (MainPlayer.Instance.Level < 1)
                 MainPlayer.Instance.Level = 1;
             SlideBottleUI.OpenSlideBottleUI();
             SlideBottleUI ui = UnityEngine.Object.FindObjectOfType<SlideBottleUI>();
             GameObject bottle = ui.transform.Find("Bottle").gameObject;
-            P11Scene.Frames(200);
+            MiniGameScene.Frames(200);
             for (int i = 0; i < 4; i++)
                 bottle.SendMessage("OnClick");
             Assert.Equal(3, SlideBottleOper.GetDropItemCount());
@@ -28,9 +28,9 @@ namespace Tests.Activities
             first.SendMessage("OnClick");
             Assert.Empty(ui.Reward_ItemList);
 
-            P11Scene.Frames(420);
+            MiniGameScene.Frames(420);
             first.SendMessage("OnClick");
-            P11Scene.Frames(330);
+            MiniGameScene.Frames(330);
             Assert.True(ui.ResultObj_.activeSelf);
             Assert.Contains("强化石[-] x 2", ui.result_left_Text_.text);
         }

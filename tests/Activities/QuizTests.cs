@@ -12,10 +12,10 @@ namespace Tests.Activities
             XYCoroutineEngine.Load();
             if (MainPlayer.Instance.Level < 1)
                 MainPlayer.Instance.Level = 1;
-            P11Scene.Table("question_mgr", "Question.txt");
-            P11Scene.Table("activity_mgr", "Activity.txt");
-            P11Scene.Table(null, "Misc.txt");
-            P11Scene.GameConfig("question");
+            MiniGameScene.Table("question_mgr", "Question.txt");
+            MiniGameScene.Table("activity_mgr", "Activity.txt");
+            MiniGameScene.Table(null, "Misc.txt");
+            MiniGameScene.GameConfig("question");
             GameObject go = QuestionUI.OpenQuestionUI();
             EngineLoop.Step();
             return go.GetComponent<QuestionUI>();
@@ -25,14 +25,14 @@ namespace Tests.Activities
         public void QuestionFromTheServerIsShownAndTheAnswerScored()
         {
             QuestionUI ui = Open();
-            P11Scene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
+            MiniGameScene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
             Assert.Equal("  桃园结义有几人？", ui.questionContent_.text);
             Assert.Contains(ui.AnswerOption_, o => o.answerLabel_.text.EndsWith("三人") && o.AnswerId == 2);
 
             // 选了 A (两人), 服务器回正确答案 B 和本轮累计
             MainPlayer.Instance.QuestionAnswerId = 1;
             int right = MainPlayer.Instance.QuestionRightCount;
-            P11Scene.Activity(m =>
+            MiniGameScene.Activity(m =>
             {
                 System.IntPtr a = Proto.C2SActivity.Question.get_begin_question_resp(Proto.C2SActivity.get_question(m));
                 Proto.C2SActivity.Question.Answer.set_question_refid(a, 2);
@@ -50,7 +50,7 @@ namespace Tests.Activities
         public void GoldAnswerAfterAPickedAnswerIsNotSent()
         {
             QuestionUI ui = Open();
-            P11Scene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
+            MiniGameScene.Activity(m => Proto.Index.set_index(Proto.C2SActivity.Question.get_question_resp(Proto.C2SActivity.get_question(m)), 2));
             int amount = MainPlayer.Instance.amount;
             SyncAmount(1000);
             try

@@ -12,7 +12,7 @@ namespace Tests.Activities
     [Collection("GameServer")]
     public class TimeLimitLevelTests
     {
-        static int Count(P9Net net, int refid)
+        static int Count(ServerLink net, int refid)
         {
             lock (net.Server.Lock)
             {
@@ -21,13 +21,13 @@ namespace Tests.Activities
         }
 
         // 进入世界时服务器发的背包格数 (领奖前客户端查背包有没有空位)
-        static P9Net Start()
+        static ServerLink Start()
         {
             foreach (AsyncLevelLoader loader in UnityEngine.Object.FindObjectsOfType<AsyncLevelLoader>())
                 UnityEngine.Object.Destroy(loader.gameObject);      // 别的测试没载完的换图: 它的"正在进入场景"会盖住提示
-            P9Net net = P8Growth.Start();
+            ServerLink net = GrowthRole.Start();
             DailyAwardService.EnterWorld(net.Session);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 60));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.bagSize == 60));
             return net;
         }
 
@@ -35,26 +35,26 @@ namespace Tests.Activities
         [Fact]
         public void AnExpPillAtTheRunsRateReachesFortyWhoseAwardIsPaidOnce()
         {
-            using (P9Net net = Start())
+            using (ServerLink net = Start())
             {
                 int rate = ItemService.ExpRate;
                 ItemService.ExpRate = 20000;
                 GameObject go = new GameObject("HotTLUpLevel40UI");
                 try
                 {
-                    Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+                    Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
                     int[] pill = ItemService.NewItem(0, 20004, 1);
                     net.Role.Bag.Add(pill);
                     ItemService.SendAdd(net.Session, 0, pill);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20004) == 1));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20004) == 1));
                     Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(0));
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 49));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 49));
 
                     HotTLUpLevel40 page = go.AddComponent<HotTLUpLevel40>();
                     page.DoAward();
-                    Assert.True(P9Net.Pump(() => Count(net, 20001) == 5));
+                    Assert.True(ServerLink.Pump(() => Count(net, 20001) == 5));
                     page.DoAward();
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "奖励已领取"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "奖励已领取"));
                     Assert.Equal(5, Count(net, 20001));
                 }
                 finally
@@ -70,18 +70,18 @@ namespace Tests.Activities
         [Fact]
         public void BelowTheTiersLevelTheAwardIsRefused()
         {
-            using (P9Net net = Start())
+            using (ServerLink net = Start())
             {
                 GameObject go = new GameObject("HotTLUpLevel");
                 try
                 {
                     net.Role.Level = 39;
                     go.AddComponent<HotTLUpLevel40>().DoAward();
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "该等级礼包不可领取"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "该等级礼包不可领取"));
                     GameMessgeUI.instance_.Gameinfos.Info.text = "";
                     net.Role.Level = 49;
                     go.AddComponent<HotTLUpLevel60>().DoAward();
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "该等级礼包不可领取"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "该等级礼包不可领取"));
                     Assert.Empty(net.Role.Bag);
                 }
                 finally

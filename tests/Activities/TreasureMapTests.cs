@@ -22,7 +22,7 @@ namespace Tests.Activities
         [Fact]
         public void DigSpotFromTheServerGuidesTheCompassAndFlaresTheIconInRange()
         {
-            P11Scene.Load("item_mgr:Item.txt");
+            MiniGameScene.Load("item_mgr:Item.txt");
             MainPlayer player = MainPlayer.Instance;
             if (player.bagSize < 1)
                 player.bagSize = 1;
@@ -48,11 +48,11 @@ namespace Tests.Activities
             icon.SetActive(true);
             MoveDone(0, 0);
             Assert.Equal(ErrorCodes.TREASURY_EASTNORTH_NEAR, Treasury.UseTreasuryItem(map));
-            P11Scene.Frames(40);
+            MiniGameScene.Frames(40);
             Assert.False(icon.GetComponent<TreasuryIcon>().flareMark.activeSelf);
 
             MoveDone(18.6f, 23.4f);
-            P11Scene.Frames(40);
+            MiniGameScene.Frames(40);
             Assert.True(icon.GetComponent<TreasuryIcon>().flareMark.activeSelf);
             Assert.Equal(ErrorCodes.NONE, Treasury.UseTreasuryItem(map));
         }

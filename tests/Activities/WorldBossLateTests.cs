@@ -16,17 +16,17 @@ namespace Tests.Activities
         [Fact]
         public void ARoleComingAfterTheBossFell_GetsTheResultWithNoAward_AndGoesBack()
         {
-            P10Server.LoadMaps();
+            WorldServer.LoadMaps();
             UIEntity.Init(true);        // 结算窗口登记的打开方式 (EliteDumplicateResult)
             UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("EliteDungeonResult", "EliteDumplicateResult");
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             using (TcpClient other = new TcpClient("127.0.0.1", net.Server.Port))
             {
                 try
                 {
                     // 小乔先到, 八下 (普攻 25) 打倒华雄 (200 血)
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Count == 2));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Count == 2));
                     Session session = net.Server.Sessions[1];
                     session.Role = new Role { Sn = 10002, Name = "小乔", Map = 351, Skills = { 1001 } };
                     IntPtr show = Proto.World.Create();

@@ -27,14 +27,14 @@ namespace Tests.Activities
         }
 
         // 主角从洛阳进世界BOSS的地图, 地图载入完, BOSS 出现
-        static void Enter(P9Net net)
+        static void Enter(ServerLink net)
         {
             EnterMap(net);
-            Assert.True(P9Net.Pump(() => FightService.Of(net.Session).ContainsKey(BOSS)));
+            Assert.True(ServerLink.Pump(() => FightService.Of(net.Session).ContainsKey(BOSS)));
         }
 
         // 主角从洛阳进世界BOSS的地图, 地图载入完
-        internal static void EnterMap(P9Net net)
+        internal static void EnterMap(ServerLink net)
         {
             net.Role.Map = 1;
             Tests.Gameplay.FightTests.EmptyBag(net);
@@ -49,13 +49,13 @@ namespace Tests.Activities
             World.ShowPlayer();
         }
 
-        static void Run(Action<P9Net> body)
+        static void Run(Action<ServerLink> body)
         {
-            P10Server.LoadMaps();
+            WorldServer.LoadMaps();
             UIEntity.Init(true);        // 结算窗口登记的打开方式 (EliteDumplicateResult)
             UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("EliteDungeonResult", "EliteDumplicateResult");     // 宿主的那一行 (host/GameTables.cs)
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 try
                 {
@@ -74,7 +74,7 @@ namespace Tests.Activities
 
         internal static bool ResultShown()
         {
-            return P9Net.Pump(() => EliteDumplicateResult.Instance != null && EliteDumplicateResult.Instance.gameObject.activeSelf, 600);
+            return ServerLink.Pump(() => EliteDumplicateResult.Instance != null && EliteDumplicateResult.Instance.gameObject.activeSelf, 600);
         }
 
         [Fact]
@@ -91,18 +91,18 @@ namespace Tests.Activities
                 Assert.Equal("200", result.LabelMoney.text);
                 Assert.True(result.BtnLeft.activeSelf);     // 排行按钮
                 Assert.Equal(money + 200, net.Role.Money);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 5));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 5));
 
                 // 倒下的BOSS不再挨打, 不再付奖励
                 Hit(1);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(money + 200, net.Role.Money);
                 Assert.Equal(5, MainPlayer.Instance.BagGetAvailableCount(20001));
             });
         }
 
         // 另一个连接上的角色 (小乔) 的请求, 按客户端的编码交给替身服务器
-        internal static void Deliver(P9Net net, Session session, int pid, IntPtr msg)
+        internal static void Deliver(ServerLink net, Session session, int pid, IntPtr msg)
         {
             byte[] buf = new byte[1024];
             GCHandle h = GCHandle.Alloc(buf, GCHandleType.Pinned);
@@ -119,7 +119,7 @@ namespace Tests.Activities
             {
                 using (TcpClient other = new TcpClient("127.0.0.1", net.Server.Port))
                 {
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Count == 2));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Count == 2));
                     Session session = net.Server.Sessions[1];
                     Role xq = new Role { Sn = 10002, Name = "小乔", Map = 351, Skills = { 1001 } };
                     session.Role = xq;
@@ -130,7 +130,7 @@ namespace Tests.Activities
                     Assert.Same(FightService.Of(net.Session)[BOSS], FightService.Of(session)[BOSS]);
 
                     Hit(4);
-                    Assert.True(P9Net.Pump(() => FightService.Of(net.Session)[BOSS].Hp == 100));
+                    Assert.True(ServerLink.Pump(() => FightService.Of(net.Session)[BOSS].Hp == 100));
                     IntPtr skill = Proto.C2SSkill.Create();
                     Proto.C2SSkill.UseSkill.set_target_sn(Proto.C2SSkill.get_use_skill(skill), BOSS);
                     Deliver(net, session, ProtoID.C2SSkill, skill);

@@ -12,13 +12,13 @@ namespace Tests.Country
     public class CountryMeleeTests
     {
         // 混战地图上 (Map.txt 类型 8), 主角是蜀国 (0) 的, 活动表和地图表在; 之后客户端的进入次数回到 0, 主角活着
-        internal static void InMelee(Action<P9Net> body)
+        internal static void InMelee(Action<ServerLink> body)
         {
-            P23CountryScene.Load();
+            CountryScene.Load();
             GameManager.isInGame = true;
             ActivityIconTests.OnMap(8, () =>
             {
-                using (P9Net net = P8Growth.Start())
+                using (ServerLink net = GrowthRole.Start())
                 {
                     MainPlayer.Instance.Camp = 0;
                     net.Role.Map = 1;
@@ -37,9 +37,9 @@ namespace Tests.Country
                         if ((net.Role.State & 0x20) != 0)
                         {
                             MainPlayer.Instance.ReliveOnTown();
-                            P9Net.Pump(() => (net.Role.State & 0x20) == 0 && !MainPlayer.Instance.StateDead);
+                            ServerLink.Pump(() => (net.Role.State & 0x20) == 0 && !MainPlayer.Instance.StateDead);
                         }
-                        P23CountryScene.Forget();
+                        CountryScene.Forget();
                     }
                 }
             });
@@ -52,17 +52,17 @@ namespace Tests.Country
             InMelee(net =>
             {
                 ActivityUIOpener.GotoActivityByID(68);
-                P23CountryScene.MapLoaded(361);                      // 魏国、吴国的士兵出现
+                CountryScene.MapLoaded(361);                      // 魏国、吴国的士兵出现
                 Assert.Equal(1, MainPlayer.Instance.GetActEnterCount(68));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.countryMeleeMyRank.rank == 1));
-                Assert.True(P9Net.Pump(() => ClientRole.Find(720001) != null && ClientRole.Find(720002) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.countryMeleeMyRank.rank == 1));
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(720001) != null && ClientRole.Find(720002) != null));
                 ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];   // 士兵 100 血 (5 级), 一下 25: 冷却过了再打
-                Assert.True(P9Net.Pump(() => { MainPlayer.Instance.UseSkillOnTarget(skill, 720001); return MainPlayer.Instance.countryMeleeMyRank.score == 10; }, 1000));
+                Assert.True(ServerLink.Pump(() => { MainPlayer.Instance.UseSkillOnTarget(skill, 720001); return MainPlayer.Instance.countryMeleeMyRank.score == 10; }, 1000));
                 Assert.Equal("赵云", Assert.Single(MainPlayer.Instance.countryMeleeRankList.rankList).playerName);
 
                 ActivityUIOpener.GotoActivityByID(68);               // 今天的次数用完: 客户端不发
                 MainPlayer.Instance.ReqCountryMeleeEnter();          // 发了也被拒
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.ActEnterCount[68]);
                 Assert.Equal(10, MainPlayer.Instance.countryMeleeMyRank.score);
             });
@@ -74,27 +74,27 @@ namespace Tests.Country
             InMelee(net =>
             {
                 ActivityUIOpener.GotoActivityByID(68);
-                P23CountryScene.MapLoaded(361);
-                Assert.True(P9Net.Pump(() => ClientRole.Find(720002) != null));
+                CountryScene.MapLoaded(361);
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(720002) != null));
                 net.Role.Ingot = 250;
                 net.Role.Hp = 25;                                    // 士兵一下 25 (5 x 5 级)
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.StateDead));
 
                 MainPlayer.Instance.ReliveSitu();                    // 200 元宝 (Map.txt 361 ReliveCost)
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.StateDead));
                 Assert.Equal(50, net.Role.Ingot);
 
                 net.Role.Hp = 25;
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.StateDead));
                 MainPlayer.Instance.ReliveSitu();                    // 只有 50
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.True(MainPlayer.Instance.StateDead);
                 MainPlayer.Instance.ReliveOnTown();                  // 回城复活不要钱
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.StateDead));
                 Assert.Equal(50, net.Role.Ingot);
             });
         }

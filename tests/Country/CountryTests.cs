@@ -10,10 +10,10 @@ namespace Tests.Country
     {
         static SpecialUI Open()
         {
-            if (P9Net.Find<CountryUI>() != null)
-                P9Net.Find<CountryUI>().gameObject.SetActive(false);
+            if (ServerLink.Find<CountryUI>() != null)
+                ServerLink.Find<CountryUI>().gameObject.SetActive(false);
             CountryUI.OpenUI(null);
-            return P9Net.Find<SpecialUI>();
+            return ServerLink.Find<SpecialUI>();
         }
 
         static void Privilege(SpecialUI special, string click, string name, string toast)
@@ -22,17 +22,17 @@ namespace Tests.Country
             if (name != null)
                 special.panelKingSpecial.nameInput.text = name;
             special.panelKingSpecial.SendMessage("OnOK");
-            Assert.True(P9Net.Pump(() => P9Net.Toast() == toast));
+            Assert.True(ServerLink.Pump(() => ServerLink.Toast() == toast));
         }
 
         [Fact]
         public void KingNamedInCountryWindow_GiftAnswered()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.Camp = 0;
                 SpecialUI special = Open();
-                Assert.True(P9Net.Pump(() => P9Net.Find<CountryUI>().kingLabel_.text == "赵云"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Find<CountryUI>().kingLabel_.text == "赵云"));
                 Privilege(special, "SendGiftClick", null, "国王礼包已发放给本国 1 名在线玩家");
             }
         }
@@ -40,7 +40,7 @@ namespace Tests.Country
         [Fact]
         public void NonKingRefused_BanNeedsNameOfOwnCamp()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.Camp = 0;
                 GameServer.Role earlier = new GameServer.Role { Sn = net.Role.Sn - 1, Name = "刘备", Camp = 0 };

@@ -14,39 +14,39 @@ namespace Tests.Country
         [Fact]
         public void IconEntersTheWarMap_StrikesScore_TheFallenDefenceEndsTheWar()
         {
-            P23CountryScene.Load();
+            CountryScene.Load();
             AwardTests.Config("country_war");
             new MiscCountryWarConfig().SetConfig(Global.config.country_war);    // 别的测试清掉过代理的配置的话再交给它 (MiscHelper 不再交同样的配置)
             GameManager.isInGame = true;
             ActivityIconTests.OnMap(0, () =>
             {
-                using (P9Net net = P8Growth.Start())
+                using (ServerLink net = GrowthRole.Start())
                 {
                     net.Server.WarAtPing = 0;                        // 第一次请求就开战
                     MainPlayer.Instance.Camp = 0;
                     net.Role.Map = 1;
                     GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("CountryWarIcon"));   // Awake: 要国战概况
                     UnityEngine.Object.DontDestroyOnLoad(go);        // 换地图的场景载入不销毁 (HUD 的一部分)
-                    Assert.True(P9Net.Pump(() => go.activeSelf));
+                    Assert.True(ServerLink.Pump(() => go.activeSelf));
                     Assert.Equal(CountryWarLogInfo.WarState.Waring, MainPlayer.Instance.warSummary.warState);
 
                     go.SendMessage("OnClick");
                     go.SendMessage("OnClick");                       // 第二次: 这场国战已进过, 拒绝
-                    P23CountryScene.MapLoaded(371);                  // 魏国的士兵和城门
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().GetEnumerator().MoveNext()));
+                    CountryScene.MapLoaded(371);                  // 魏国的士兵和城门
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().GetEnumerator().MoveNext()));
                     ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];
                     MainPlayer.Instance.UseSkillOnTarget(skill, 730000);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.country_war_my_score == 10));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.country_war_my_score == 10));
                     for (int i = 0; i < 4; i++)
                         MainPlayer.Instance.UseSkillOnTarget(skill, 730001);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
                     Assert.Equal(60, MainPlayer.Instance.country_war_my_score);
                     foreach (CountryWarDefenceInfo d in MainPlayer.Instance.GetCountryWarDefenceEnumerator())
                         Assert.Equal(0, d.cur_hp);
                     Assert.Equal(1, MainPlayer.Instance.warSummary.fight_result);     // 蜀国 (0) 积分多: 胜
-                    Assert.True(P9Net.Pump(() => !go.activeSelf));
+                    Assert.True(ServerLink.Pump(() => !go.activeSelf));
                     UnityEngine.Object.Destroy(go);
-                    P23CountryScene.Forget();
+                    CountryScene.Forget();
                 }
             });
             new MiscCountryWarConfig().ClearConfig();
@@ -56,22 +56,22 @@ namespace Tests.Country
         [Fact]
         public void NoWarBeforeItsPing_ACountryNotAtWarIsRefused()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Map = 1;
                 MainPlayer.Instance.RequestWarSummary();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
                 MainPlayer.Instance.RequestEnterWar();
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.Map);
 
                 net.Server.WarAtPing = 0;
                 net.Role.Camp = 2;
                 MainPlayer.Instance.RequestWarSummary();                 // 吴国 (2) 和蜀国 (0) 开战
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
                 net.Role.Camp = 1;                                       // 魏国不参战
                 MainPlayer.Instance.RequestEnterWar();
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.Map);
             }
         }

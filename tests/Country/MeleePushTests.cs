@@ -18,17 +18,17 @@ namespace Tests.Country
                 net.Server.CloseActivity = 11;
                 lock (net.Server.Lock)
                     net.Server.OnEnteredWorld(net.Session);
-                Assert.True(P9Net.Pump(() => Global.activity_mgr.GetReference(68).BeginHour != -1));
+                Assert.True(ServerLink.Pump(() => Global.activity_mgr.GetReference(68).BeginHour != -1));
                 PushActivityUI push = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("PushActivityUI"))).GetComponent<PushActivityUI>();
-                P9Net.Pump(() => false, 2);
+                ServerLink.Pump(() => false, 2);
                 Global.activity_mgr.CheckCurrentActivity();
                 Assert.Equal(68, push.GetActivityID());
                 Assert.Equal("三国争霸", push.Activityname.text);
 
                 push.SendMessage("OnClick");
-                P23CountryScene.MapLoaded(361);
+                CountryScene.MapLoaded(361);
                 Assert.Equal(1, net.Role.ActEnterCount[68]);
-                Assert.True(P9Net.Pump(() => ClientRole.Find(720001) != null));
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(720001) != null));
             });
             ActivityIconTests.LoadActivities();
         }

@@ -11,15 +11,15 @@ namespace Tests.Country
         public void ForARoleOfWei_TheCitysNpcsCanTalk()
         {
             int camp = MainPlayer.Instance.Camp;
-            using (P9Net net = NpcMapTests.OnMap(1))
+            using (ServerLink net = NpcMapTests.OnMap(1))
             {
                 int guard = GameServer.LoginService.GuardSn(net.Role);
-                Assert.True(P9Net.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(630102) != null));
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(630102) != null));
                 ClientRole.Destroy(ClientRole.Find(guard));
                 ClientRole.Destroy(ClientRole.Find(630102));
                 net.Role.Camp = MainPlayer.Instance.Camp = 1;
                 World.ShowPlayer();
-                Assert.True(P9Net.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(630102) != null));
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(630102) != null));
                 Assert.True(ClientRole.Find(guard).IsNpcCanTalk);
                 Assert.True(ClientRole.Find(630102).IsNpcCanTalk);
                 ClientRole.Destroy(ClientRole.Find(guard));

@@ -14,29 +14,29 @@ namespace Tests.Country
         [Fact]
         public void WeisWar_TheGateIsWus()
         {
-            P23CountryScene.Load();
+            CountryScene.Load();
             AwardTests.Config("country_war");
             GameManager.isInGame = true;
             int camp = MainPlayer.Instance.Camp;
             ActivityIconTests.OnMap(0, () =>
             {
-                using (P9Net net = P8Growth.Start())
+                using (ServerLink net = GrowthRole.Start())
                 {
                     net.Server.WarAtPing = 0;
                     net.Role.Camp = MainPlayer.Instance.Camp = 1;
                     net.Role.Map = 1;
                     MainPlayer.Instance.RequestWarSummary();
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.Waring));
                     MainPlayer.Instance.RequestEnterWar();
-                    Assert.True(P9Net.Pump(() => net.Role.Map == 371));
-                    P23CountryScene.MapLoaded(371);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().Any(d => d.camp == 2)));     // 之前的国战留下的城防不算
+                    Assert.True(ServerLink.Pump(() => net.Role.Map == 371));
+                    CountryScene.MapLoaded(371);
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetCountryWarDefenceEnumerator().Any(d => d.camp == 2)));     // 之前的国战留下的城防不算
                     Assert.Equal("吴国城门", MainPlayer.Instance.GetCountryWarDefenceEnumerator().Single().name);
                     ClientSkill skill = MainPlayer.Instance.GetSkillArray()[0];
                     for (int i = 0; i < 4; i++)
                         MainPlayer.Instance.UseSkillOnTarget(skill, 730001);         // 城门倒下, 国战结束 (别的测试不在国战里)
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
-                    P23CountryScene.Forget();
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.WarEnd));
+                    CountryScene.Forget();
                 }
             });
             MainPlayer.Instance.Camp = camp;

@@ -11,10 +11,10 @@ namespace Tests.Country
         [Fact]
         public void TheResultShowsTheAwardsPaid_EvenWhenTheirExpLevelsTheRoleUp()
         {
-            P10Server.LoadMaps();
+            WorldServer.LoadMaps();
             UIEntity.Init(true);
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 try
                 {
@@ -26,20 +26,20 @@ namespace Tests.Country
                         new MiscCross1V1Proxy().SetConfig(new Cross1V1Config());
                         new MiscCross3V3Proxy().SetConfig(new Cross3V3Config());
                     }
-                    Global.activity_mgr.ReloadDataFromMem(P9Net.Table("Activity.txt"), 1, false);
+                    Global.activity_mgr.ReloadDataFromMem(ServerLink.Table("Activity.txt"), 1, false);
                     net.Server.OnEnteredWorld(net.Session);
                     CreateGroupView create = GuildTests.OpenCreate(net);
                     create.GroupName.text = "龙骧营";
                     create.SendMessage("OnConfirm");
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
                     Global.activity_mgr.CheckCurrentActivity();
                     MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (tests/P27/GuildActOpenTests)
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
                     MainPlayer.Instance.EnterGroupTerritory(1);
-                    Assert.True(P9Net.Pump(() => World.currentMapRefid == 501));
+                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 501));
                     NetworkManager.SetHolding(false);
                     World.ShowPlayer();
-                    Assert.True(P9Net.Pump(() => GameServer.FightService.Of(net.Session).Count == 3));
+                    Assert.True(ServerLink.Pump(() => GameServer.FightService.Of(net.Session).Count == 3));
                     foreach (int sn in new[] { 720000, 720001, 720100 })
                         for (int i = 0; i < 4; i++)
                             using (MsgPacket.UseSkill use = new MsgPacket.UseSkill())
@@ -48,14 +48,14 @@ namespace Tests.Country
                                 use.SetTargetSn(sn);
                                 use.Send();
                             }
-                    Assert.True(P9Net.Pump(() => TerritoryResult.Instance != null && TerritoryResult.Instance.gameObject.activeSelf, 600));
+                    Assert.True(ServerLink.Pump(() => TerritoryResult.Instance != null && TerritoryResult.Instance.gameObject.activeSelf, 600));
                     TerritoryResult result = TerritoryResult.Instance;
                     Assert.Equal("10", result.DungeonAwardExp.text);        // 1 级: 参与奖 10 + 第一名 40 = 付的 50
                     Assert.Equal("40", result.RankAward.ExpLabel.text);
                     Assert.Equal(1, MainPlayer.Instance.Level);
 
                     result.OnHandleConfirm();
-                    Assert.True(P9Net.Pump(() => World.currentMapRefid == 1 && MainPlayer.Instance.Level == 2));
+                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 1 && MainPlayer.Instance.Level == 2));
                     Assert.Equal(10, net.Role.Exp);                        // 60 + 50 - 100
                     Assert.Equal(500, net.Role.Money);
                 }

@@ -9,12 +9,12 @@ namespace Tests.Dungeons
         [Fact]
         public void AWinShowsTheNewRankAndTheRecordInTheOpenWindow()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 OfflineArena ui = ArenaTests.Reopen();
                 Assert.Equal("6", ui.LabelRank.text);
                 ArenaTests.Challenge(ui, 2);                                        // 小乔 (战斗力 60): 赢
-                Assert.True(P10Server.Pump(() => ui.LabelRank.text == "5"));
+                Assert.True(WorldServer.Pump(() => ui.LabelRank.text == "5"));
                 Assert.True(ui.gameObject.activeSelf);
                 Assert.Equal("张飞", ui.MatchList[0].LabelName.text);
                 Assert.Equal(1, ui.RecordContainer.transform.childCount);
@@ -25,16 +25,16 @@ namespace Tests.Dungeons
         [Fact]
         public void ALossAndARefusedFightKeepTheRank_OnlyTheFoughtOnesAreRecorded()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 OfflineArena ui = ArenaTests.Reopen();
                 ArenaTests.Challenge(ui, 1);                                        // 貂蝉 (战斗力 900): 输
-                Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 1));
+                Assert.True(WorldServer.Pump(() => ui.RecordContainer.transform.childCount == 1));
                 Assert.Equal("6", ui.LabelRank.text);
                 ArenaTests.Challenge(ui, 1);
-                Assert.True(P10Server.Pump(() => ui.RecordContainer.transform.childCount == 2));
+                Assert.True(WorldServer.Pump(() => ui.RecordContainer.transform.childCount == 2));
                 ui.MatchList[1].SendMessage("OnPress", false);                      // 第三次: 次数用完, 客户端提示
-                Assert.True(P10Server.Pump(() => Tests.Social.P9Net.Toast() == "今日挑战次数已用完"));
+                Assert.True(WorldServer.Pump(() => Tests.Social.ServerLink.Toast() == "今日挑战次数已用完"));
                 Assert.Equal(2, ui.RecordContainer.transform.childCount);
                 Assert.Equal("6", ui.LabelRank.text);
             }

@@ -10,7 +10,7 @@ namespace Tests.Dungeons
         {
             WindowControl.CloseAll();
             OfflineArena.OnHandleOfflineArena();
-            P10Server.Pump(() => OfflineArena.Instance != null && OfflineArena.Instance.gameObject.activeSelf);
+            WorldServer.Pump(() => OfflineArena.Instance != null && OfflineArena.Instance.gameObject.activeSelf);
             return OfflineArena.Instance;
         }
 
@@ -23,7 +23,7 @@ namespace Tests.Dungeons
         [Fact]
         public void AWinOverAWeakerOpponentSwapsTheRanks()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 OfflineArena ui = Reopen();
                 Assert.Equal("6", ui.LabelRank.text);
@@ -31,9 +31,9 @@ namespace Tests.Dungeons
                 Assert.Equal("小乔", ui.MatchList[2].LabelName.text);
 
                 Challenge(ui, 2);
-                P10Server.Pump(() => false, 20);
+                WorldServer.Pump(() => false, 20);
                 ui = Reopen();
-                Assert.True(P10Server.Pump(() => ui.LabelRank.text == "5"));
+                Assert.True(WorldServer.Pump(() => ui.LabelRank.text == "5"));
                 Assert.Equal("张飞", ui.MatchList[0].LabelName.text);
                 Assert.Single(ActivityData.Instance.mOfflineArenaRecords);
                 Assert.True(ActivityData.Instance.mOfflineArenaRecords[0].success);
@@ -44,20 +44,20 @@ namespace Tests.Dungeons
         [Fact]
         public void LossKeepsTheRankAndTheDayHasTwoChallenges()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 OfflineArena ui = Reopen();
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 1));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 1));
                 ui.OnHandleGetAward();
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 0));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.OfflineArenaRewardCount == 0));
 
                 OfflineArenaPlayerData diaochan = ActivityData.Instance.mOfflineArenaMatchData[1];
                 Assert.Equal("貂蝉", diaochan.Name);
                 for (int i = 0; i < 3; i++)
                     MainPlayer.Instance.StartOfflineArenaFight(diaochan.Sn, diaochan.rank);
-                P10Server.Pump(() => false, 20);
+                WorldServer.Pump(() => false, 20);
                 ui = Reopen();
-                Assert.True(P10Server.Pump(() => ActivityData.Instance.mOfflineArenaRecords.Count == 2));
+                Assert.True(WorldServer.Pump(() => ActivityData.Instance.mOfflineArenaRecords.Count == 2));
                 Assert.Equal("6", ui.LabelRank.text);
                 Assert.False(ActivityData.Instance.mOfflineArenaRecords[0].success);
             }
@@ -66,14 +66,14 @@ namespace Tests.Dungeons
         [Fact]
         public void BattlefieldMatchShowsTheNearestFightValue()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 WindowControl.CloseAll();
                 ActivityUIOpener.Open((int)ACTIVITY_IDS.BATTLE_FIELD);
-                P10Server.Pump(() => false, 20);
+                WorldServer.Pump(() => false, 20);
                 Assert.Equal("???", Battlefield.Instance.targetName.text);
                 Battlefield.Instance.SendMessage("startAnimation");
-                Assert.True(P10Server.Pump(() => Battlefield.Instance.targetName.text == "小乔"));
+                Assert.True(WorldServer.Pump(() => Battlefield.Instance.targetName.text == "小乔"));
                 Assert.Equal("lv12", Battlefield.Instance.targetLevel.text);
             }
         }

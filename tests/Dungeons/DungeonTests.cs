@@ -6,12 +6,12 @@ namespace Tests.Dungeons
     // 剧情副本：地图载入完后替身服务器发来副本配置、军令和剧情进度，剧情副本窗口的章节页按它们显示每个节点的状态
     public class DungeonTests
     {
-        static P10Server Start()
+        static WorldServer Start()
         {
-            P10Server.LoadMaps();
-            P10Server server = new P10Server();
+            WorldServer.LoadMaps();
+            WorldServer server = new WorldServer();
             World.ShowPlayer();
-            Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
+            Assert.True(WorldServer.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
             return server;
         }
 
@@ -39,7 +39,7 @@ namespace Tests.Dungeons
                 MainPlayer.Instance.EnterDungeon(202, -1);
                 MainPlayer.Instance.EnterDungeon(203, -1);
                 MainPlayer.Instance.WipeDungeon(201, 1);
-                P10Server.Pump(() => false, 20);
+                WorldServer.Pump(() => false, 20);
                 Assert.Equal(10, MainPlayer.Instance.military_orders);
                 Assert.Equal(-1, MainPlayer.Instance.FinishedStoryIndex);
             }
@@ -48,34 +48,34 @@ namespace Tests.Dungeons
         [Fact]
         public void YuanbaoFillsTheOrdersUpToTheMaximum()
         {
-            using (P10Server server = Start())
+            using (WorldServer server = Start())
             {
                 server.Role.Ingot = 300;
                 MainPlayer.Instance.SupplyMilitrayOrders();
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 100));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.military_orders == 100));
                 MainPlayer.Instance.SupplyMilitrayOrders();
-                P10Server.Pump(() => false, 20);
+                WorldServer.Pump(() => false, 20);
                 Assert.Equal(1, MainPlayer.Instance.military_orders_buy_count);
                 Assert.Equal(280, server.Role.Ingot);
                 server.Role.Ingot = 0;          // 客户端的元宝回到 0 (别的测试按没有元宝算)
                 ItemService.SendIngot(server.Session);
-                Assert.True(P10Server.Pump(() => !MainPlayer.Instance.AmountIsEnough(1)));
+                Assert.True(WorldServer.Pump(() => !MainPlayer.Instance.AmountIsEnough(1)));
             }
         }
         // 军令卡 (Item.txt 505, 道具功能 3)：背包里用掉一张，军令加 10
         [Fact]
         public void AnOrderCardAddsTenOrders()
         {
-            using (P10Server server = Start())
+            using (WorldServer server = Start())
             {
                 Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(Server.FindDataFile("res/resource/Item.txt")), 1, false);
                 DailyAwardService.EnterWorld(server.Session);      // 进入地图时的背包格数
                 int[] card = ItemService.NewItem(0, 505, 1);
                 server.Role.Bag.Add(card);
                 ItemService.SendAdd(server.Session, 0, card);
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.BagGetAvailableCount(505) == 1));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.BagGetAvailableCount(505) == 1));
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItemByRefid(505));
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 20));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.military_orders == 20));
                 Assert.Empty(server.Role.Bag);
             }
         }

@@ -9,12 +9,12 @@ namespace Tests.Dungeons
         [Fact]
         public void AChallenge_CountsDownTheFreeChallengesShown()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 OfflineArena ui = ArenaTests.Reopen();
                 Assert.Equal("2/2", ui.LabelChanllengeCount.text);
                 ArenaTests.Challenge(ui, 1);                                        // 貂蝉: 输, 名次不变
-                Assert.True(P10Server.Pump(() => ui.LabelChanllengeCount.text == "1/2"));
+                Assert.True(WorldServer.Pump(() => ui.LabelChanllengeCount.text == "1/2"));
             }
         }
     }

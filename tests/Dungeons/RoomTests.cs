@@ -7,16 +7,16 @@ namespace Tests.Dungeons
     {
         static TeamView Open()
         {
-            P10Server.LoadMaps();
+            WorldServer.LoadMaps();
             TeamView.RequestList(301);
-            Assert.True(P10Server.Pump(() => TeamView.Instance != null && TeamView.Instance.Rooms[0].teamTwo.Name.text == "吕布"));
+            Assert.True(WorldServer.Pump(() => TeamView.Instance != null && TeamView.Instance.Rooms[0].teamTwo.Name.text == "吕布"));
             return TeamView.Instance;
         }
 
         [Fact]
         public void JoiningATeamShowsItsMembers()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 TeamView ui = Open();
                 Assert.Equal("关羽", ui.Rooms[0].teamOne.Name.text);
@@ -26,11 +26,11 @@ namespace Tests.Dungeons
                 // 满员的队伍进不去；吕布队有空位，主角成为第二名队员，不是队长，没有踢人按钮
                 ui.Rooms[0].teamOne.SendMessage("OnPress", false);
                 ui.Rooms[0].teamTwo.SendMessage("OnPress", false);
-                Assert.True(P10Server.Pump(() => ui.Members[1].Name.text == "赵云"));
+                Assert.True(WorldServer.Pump(() => ui.Members[1].Name.text == "赵云"));
                 Assert.Equal("吕布", ui.Members[0].Name.text);
                 Assert.False(ui.Members[1].ButtonClose.gameObject.activeSelf);
                 ui.OnClose();
-                Assert.True(P10Server.Pump(() => !EliteDungeonData.IsSelfInTeam()));
+                Assert.True(WorldServer.Pump(() => !EliteDungeonData.IsSelfInTeam()));
             }
         }
 
@@ -38,17 +38,17 @@ namespace Tests.Dungeons
         [Fact]
         public void TheLeaderKicksTheRoleThatJoined()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 TeamView ui = Open();
                 ui.HandleCreate();
-                Assert.True(P10Server.Pump(() => EliteDungeonData.IsSelfLeader()));
+                Assert.True(WorldServer.Pump(() => EliteDungeonData.IsSelfLeader()));
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
-                Assert.True(P10Server.Pump(() => ui.Members[1].Name.text == "小乔" && ui.Members[1].InfoView.activeSelf));
+                Assert.True(WorldServer.Pump(() => ui.Members[1].Name.text == "小乔" && ui.Members[1].InfoView.activeSelf));
                 Assert.True(ui.Members[1].ButtonClose.gameObject.activeSelf);
                 ui.Members[1].onHandleKickOut();
-                Assert.True(P10Server.Pump(() => !ui.Members[1].InfoView.activeSelf));
+                Assert.True(WorldServer.Pump(() => !ui.Members[1].InfoView.activeSelf));
                 Assert.Equal(1, EliteDungeonData.GetMemberCount());
             }
         }

@@ -31,30 +31,30 @@ namespace Tests.Dungeons
         }
 
         // 主角从城里 (地图 1) 进剧情副本 201, 地图载入完 (GameManager 发 show_player), 副本的两只怪出现
-        internal static P10Server EnterDungeon()
+        internal static WorldServer EnterDungeon()
         {
-            P10Server.LoadMaps();
-            P10Server server = new P10Server();
+            WorldServer.LoadMaps();
+            WorldServer server = new WorldServer();
             server.Role.Skills.Add(1001);
             if (MiscCross1V1Proxy.config == null)     // 进世界时的游戏配置 (LoginService): 结算窗口的打开方式看跨服战的地图
             {
                 new MiscCross1V1Proxy().SetConfig(new Cross1V1Config());
                 new MiscCross3V3Proxy().SetConfig(new Cross3V3Config());
             }
-            P10Server.EnterCity(server.Session);
+            WorldServer.EnterCity(server.Session);
             MainPlayer.Instance.EnterDungeon(201, -1);
-            Assert.True(P10Server.Pump(() => GameServer.FightService.Of(server.Session).Count == 2 && ClientRole.Find(710001) != null, 2000));
+            Assert.True(WorldServer.Pump(() => GameServer.FightService.Of(server.Session).Count == 2 && ClientRole.Find(710001) != null, 2000));
             return server;
         }
 
         // 下一次 ping 时替身服务器断开, 客户端重连、重新登录, 回到副本: 主场景再载入完
-        internal static void Relogin(P10Server server)
+        internal static void Relogin(WorldServer server)
         {
             int loads = 0;
             Action<string> loaded = name => loads += name == "Main" ? 1 : 0;
             EngineLoop.SceneLoaded += loaded;
             ReconnectTests.DropAtNextPing(server.Server, server.Server.Sessions.Last(), false);
-            Assert.True(P10Server.Pump(() => loads > 0, 3000));
+            Assert.True(WorldServer.Pump(() => loads > 0, 3000));
             EngineLoop.SceneLoaded -= loaded;
         }
 
@@ -80,29 +80,29 @@ namespace Tests.Dungeons
         [Fact]
         public void ARelogInTheDungeonKeepsTheMonstersHp_InTheClearedOneItsResultComesAgainAndItsCloseLeaves()
         {
-            using (P10Server server = EnterDungeon())
+            using (WorldServer server = EnterDungeon())
             {
                 try
                 {
                     Strike(710000, 2);
-                    Assert.True(P10Server.Pump(() => ClientRole.Find(710000)?.Hp == 50));
+                    Assert.True(WorldServer.Pump(() => ClientRole.Find(710000)?.Hp == 50));
                     Relogin(server);
                     // 重新出现的怪还是 50/100; 再打一下从 50 接着掉 (没有回满)
-                    Assert.True(P10Server.Pump(() => ClientRole.Find(710000)?.Hp == 50 && ClientRole.Find(710001)?.Hp == 100));
+                    Assert.True(WorldServer.Pump(() => ClientRole.Find(710000)?.Hp == 50 && ClientRole.Find(710001)?.Hp == 100));
                     Strike(710000, 1);
-                    Assert.True(P10Server.Pump(() => ClientRole.Find(710000)?.Hp == 25));
+                    Assert.True(WorldServer.Pump(() => ClientRole.Find(710000)?.Hp == 25));
 
                     // 打完: 结算窗口; 它开着时重新登录 (换场景关掉所有窗口), 服务器再发结算, 它再打开; 关闭离开副本回城
                     Strike(710000, 1);
                     Strike(710001, 4);
-                    Assert.True(P10Server.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
+                    Assert.True(WorldServer.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
                     Relogin(server);
-                    Assert.True(P10Server.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
-                    DungeonResult result = P9Net.Find<DungeonResult>();
+                    Assert.True(WorldServer.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
+                    DungeonResult result = ServerLink.Find<DungeonResult>();
                     Assert.Equal("黄巾初起", result.LabelName.text);
                     Assert.Equal("100", result.LabelExp.text);
                     result.SendMessage("OnClose");
-                    Assert.True(P10Server.Pump(() => World.currentMapRefid == 1, 2000));
+                    Assert.True(WorldServer.Pump(() => World.currentMapRefid == 1, 2000));
                     Assert.Null(MapObject.FindBySN(650005));            // 副本的宝箱随旧地图离开
                     Assert.Equal(50, server.Role.Money);                // 结算的银两只给了一次
                 }
@@ -118,24 +118,24 @@ namespace Tests.Dungeons
         [Fact]
         public void TheNextDungeonsMonstersAreTheirRoleRows_TheHuntsThirdKillOpensASilverBox()
         {
-            using (P10Server server = EnterDungeon())
+            using (WorldServer server = EnterDungeon())
             {
                 try
                 {
                     MainPlayer.Instance.FreeTreesureReqEnter();        // 自由夺宝窗口的进入
                     Strike(710000, 4);
                     Strike(710001, 4);
-                    Assert.True(P10Server.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
-                    P9Net.Find<DungeonResult>().SendMessage("OnClose");
-                    Assert.True(P10Server.Pump(() => World.currentMapRefid == 1, 2000));
+                    Assert.True(WorldServer.Pump(() => WindowControl.CheckWindowShow(WindowID.WT_DungeonResult), 2000));
+                    ServerLink.Find<DungeonResult>().SendMessage("OnClose");
+                    Assert.True(WorldServer.Pump(() => World.currentMapRefid == 1, 2000));
                     MainPlayer.Instance.EnterDungeon(202, -1);
-                    Assert.True(P10Server.Pump(() => World.currentMapRefid == 202 && ClientRole.Find(710000)?.refid == 20006, 2000));
+                    Assert.True(WorldServer.Pump(() => World.currentMapRefid == 202 && ClientRole.Find(710000)?.refid == 20006, 2000));
                     ClientRole monster = ClientRole.Find(710000);
                     Assert.Equal("黄巾力士", monster.Name);
                     Assert.Equal(6, monster.Level);
                     Assert.Equal(120, monster.MaxHp);
                     Strike(710000, 5);
-                    Assert.True(P10Server.Pump(() => ActivityData.freeTreasureData.updateData.kill_count == 3));
+                    Assert.True(WorldServer.Pump(() => ActivityData.freeTreasureData.updateData.kill_count == 3));
                     FreeTreasureScore hud = WindowControl.ShowWindowWithCheckCoExist(GameUIDefine.MAIN_FACE, false).GetComponentInChildren<FreeTreasureScore>(true);
                     Assert.Equal("银宝箱：1", hud.lblSilver.text);
                     Assert.Equal("金宝箱：0", hud.lblGold.text);

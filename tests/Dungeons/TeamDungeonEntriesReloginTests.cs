@@ -14,17 +14,17 @@ namespace Tests.Dungeons
         {
             List<string> lines = new List<string>();
             Action<MaintainChat, int> onChat = (chat, type) => lines.Add(chat.content);
-            using (P10Server server = RuleDungeonTests.EnterDungeon())
+            using (WorldServer server = RuleDungeonTests.EnterDungeon())
             {
                 try
                 {
                     Assert.Equal(1, MainPlayer.Instance.GetDungeonEnterCount(201));
                     lock (server.Server.Lock)
                         GameServer.ItemService.SendIngot(server.Session);      // 客户端的元宝数先同服务器的 (别的测试留下的不算)
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.amount == server.Role.Ingot));
+                    Assert.True(WorldServer.Pump(() => MainPlayer.Instance.amount == server.Role.Ingot));
                     Chat.OnChatMsgforMianface += onChat;
                     RuleDungeonTests.Relogin(server);
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetDungeonEnterCount(201) == 1, 2000));
+                    Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetDungeonEnterCount(201) == 1, 2000));
                     Assert.DoesNotContain(lines, l => l.Contains("消耗元宝"));
                 }
                 finally

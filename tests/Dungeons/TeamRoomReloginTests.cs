@@ -10,21 +10,21 @@ namespace Tests.Dungeons
         [Fact]
         public void AfterARelogin_TheListShowsTheRoomTheRoleLeads_AndItsCloseLeavesIt()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 try
                 {
-                    P10Server.LoadMaps();
-                    P10Server.EnterCity(server.Session);
+                    WorldServer.LoadMaps();
+                    WorldServer.EnterCity(server.Session);
                     TeamView.RequestList(301);
-                    Assert.True(P10Server.Pump(() => TeamView.Instance != null));
+                    Assert.True(WorldServer.Pump(() => TeamView.Instance != null));
                     TeamView.Instance.HandleCreate();
-                    Assert.True(P10Server.Pump(() => EliteDungeonData.IsSelfLeader()));
+                    Assert.True(WorldServer.Pump(() => EliteDungeonData.IsSelfLeader()));
                     RuleDungeonTests.Relogin(server);
                     TeamView.RequestList(301);
-                    Assert.True(P10Server.Pump(() => EliteDungeonData.IsSelfLeader() && TeamView.Instance != null, 1000));
+                    Assert.True(WorldServer.Pump(() => EliteDungeonData.IsSelfLeader() && TeamView.Instance != null, 1000));
                     TeamView.Instance.OnClose();
-                    Assert.True(P10Server.Pump(() => !EliteDungeonData.IsSelfInTeam()));
+                    Assert.True(WorldServer.Pump(() => !EliteDungeonData.IsSelfInTeam()));
                 }
                 finally
                 {

@@ -8,14 +8,14 @@ namespace Tests.Dungeons
 {
     // 同进程的替身服务器：客户端经 NetworkManager 连上它，主角是服务器上账号 test 的角色 赵云 (sn 10001)；
     // Pump 让网络和引擎跑几帧，直到条件满足
-    internal sealed class P10Server : IDisposable
+    internal sealed class WorldServer : IDisposable
     {
         public readonly Server Server = new Server(0);
         public readonly Role Role = new Role { Sn = 10001, Name = "赵云", Level = 1 };
         public readonly Session Session;
 
         // 宿主的那几行 (host/GameTables.cs)：界面预制体的脚本和子物体
-        static P10Server()
+        static WorldServer()
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
@@ -30,14 +30,14 @@ namespace Tests.Dungeons
             }
         }
 
-        public P10Server()
+        public WorldServer()
         {
             EngineLoop.AddScriptAssembly(typeof(WindowControl).Assembly);
             DataHandler.Init();
             StartUp();
             // 从空场景开始 (其他测试留下的场景脚本先清掉)，窗口全关
-            EngineLoop.RegisterScene("P10Empty");
-            EngineLoop.LoadScene("P10Empty");
+            EngineLoop.RegisterScene("EmptyScene");
+            EngineLoop.LoadScene("EmptyScene");
             WindowControl.CloseAll();
             NetworkManager.SetHolding(false);
             // 其他测试登录过的话, 连上就会用那次的账号再登录 (GameLogin.strategy_): 这里的会话直接带上角色

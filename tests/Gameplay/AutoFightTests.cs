@@ -34,13 +34,13 @@ namespace Tests.Gameplay
             foreach (RoleObject ro in RoleObject.GetAll().ToList())     // 别的测试留下的角色: 场景载入已销毁它们的物体
                 if (ro.GameObject == null)
                     RoleObject.DestroyByClientRole(ro.cr);
-            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
             G9ZModel.Role model = ScriptableObject.CreateInstance<G9ZModel.Role>();
             model.ApprId = 9005;
             ResourceManager.Add("res/role/9005.role", model, AssetBundle.CreateFromMemoryImmediate(new byte[0]), false);
             int apprid = MainPlayer.Instance.Apprid;
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 RoleObject[] roles = new RoleObject[0];
                 try
@@ -56,7 +56,7 @@ namespace Tests.Gameplay
                     ControlState.Reset();
                     ControlState.cs = new AutoKillMonster.Action(-1);
                     Assert.True(MainPlayer.Instance.IsAutoFighting);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0 || MainPlayer.Instance.CDGetSkill(1001).remain > 0, 300));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0 || MainPlayer.Instance.CDGetSkill(1001).remain > 0, 300));
                     ControlState.Reset();
                     Assert.False(MainPlayer.Instance.IsAutoFighting);
 

@@ -31,7 +31,7 @@ namespace Tests.Gameplay
         }
 
         // 打倒副本的流寇: 它的箱子落在地上
-        static FallItemContainer KillForABox(P9Net net, int sn)
+        static FallItemContainer KillForABox(ServerLink net, int sn)
         {
             for (int i = 1; i < 100; i++)
                 FallItemContainer.Remove(i);        // 别的测试的服务器掉在地上的箱子 (序号从 1 起)
@@ -40,7 +40,7 @@ namespace Tests.Gameplay
             for (int i = 0; i < 10 && FallItemContainer.GetFallItemCount() == before; i++)      // 一下没打到就再打
             {
                 Strike(sn, 1);
-                P9Net.Pump(() => FallItemContainer.GetFallItemCount() == before + 1, 30);
+                ServerLink.Pump(() => FallItemContainer.GetFallItemCount() == before + 1, 30);
             }
             Assert.Equal(before + 1, FallItemContainer.GetFallItemCount());
             return FallItemContainer.GetNearestFallItem();
@@ -50,14 +50,14 @@ namespace Tests.Gameplay
         public void AFallenMonstersBoxIsPickedUpIntoTheBag()
         {
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 FightTests.EmptyBag(net);
                 net.Role.Map = 201;
                 FallItemContainer box = KillForABox(net, 710050);
                 int had = MainPlayer.Instance.BagGetAvailableCount(505), iron = MainPlayer.Instance.BagGetAvailableCount(20001);
                 box.onPickUp(true);
-                Assert.True(P9Net.Pump(() => FallItemContainer.Get(box.boxIndex) == null && MainPlayer.Instance.BagGetAvailableCount(505) == had + 1));
+                Assert.True(ServerLink.Pump(() => FallItemContainer.Get(box.boxIndex) == null && MainPlayer.Instance.BagGetAvailableCount(505) == had + 1));
                 Assert.Equal(iron + 2, MainPlayer.Instance.BagGetAvailableCount(20001));
                 FightTests.EmptyBag(net);
             }
@@ -69,7 +69,7 @@ namespace Tests.Gameplay
         public void WithAFullBagThePickUpIsRefused()
         {
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 FightTests.EmptyBag(net);
                 net.Role.Map = 201;
@@ -77,16 +77,16 @@ namespace Tests.Gameplay
                 int had = MainPlayer.Instance.BagGetAvailableCount(505);
                 net.Role.BagSize = 0;
                 box.onPickUp(true);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包已满，无法拾取"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包已满，无法拾取"));
                 Assert.NotNull(FallItemContainer.Get(box.boxIndex));
                 Assert.Equal(had, MainPlayer.Instance.BagGetAvailableCount(505));
                 net.Role.BagSize = 60;
                 GameMessgeUI.instance_.Gameinfos.Info.text = "";
                 box.onPickUp(true);
-                Assert.True(P9Net.Pump(() => FallItemContainer.Get(box.boxIndex) == null && MainPlayer.Instance.BagGetAvailableCount(505) == had + 1));
+                Assert.True(ServerLink.Pump(() => FallItemContainer.Get(box.boxIndex) == null && MainPlayer.Instance.BagGetAvailableCount(505) == had + 1));
                 box.onPickUp(true);
-                P9Net.Pump(() => false, 20);
-                Assert.Equal("", P9Net.Toast());
+                ServerLink.Pump(() => false, 20);
+                Assert.Equal("", ServerLink.Toast());
                 Assert.Equal(had + 1, MainPlayer.Instance.BagGetAvailableCount(505));
                 FightTests.EmptyBag(net);
             }
@@ -98,7 +98,7 @@ namespace Tests.Gameplay
         public void TheChestOpensOnceNextToIt()
         {
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 FightTests.EmptyBag(net);
                 net.Role.Map = 201;
@@ -111,7 +111,7 @@ namespace Tests.Gameplay
                         open.SetSn(650005);
                         open.Send();
                     }
-                    P9Net.Pump(() => false, 30);
+                    ServerLink.Pump(() => false, 30);
                     Assert.Equal(iron + (i == 0 ? 0 : 1), MainPlayer.Instance.BagGetAvailableCount(20001));
                 }
                 FightTests.EmptyBag(net);

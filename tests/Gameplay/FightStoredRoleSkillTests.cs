@@ -18,12 +18,12 @@ namespace Tests.Gameplay
                     RoleRemoveTests.Check(ui, item);
                 ui.SendMessage("SaveRoleBtnClick");
                 ui.SendMessage("RemoveRoleBtnClick");
-                Assert.True(P9Net.Pump(() => GameLogin.GetRoles().Length == 3));
+                Assert.True(ServerLink.Pump(() => GameLogin.GetRoles().Length == 3));
                 UnityEngine.StandIn.EngineLoop.RegisterScene("Main", "EventObjectManager");
                 ui.StartGame(1);
                 try
                 {
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance != null && MainPlayer.Instance.Name == "孙权" && MainPlayer.Instance.Occupation == 1 && UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main"));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance != null && MainPlayer.Instance.Name == "孙权" && MainPlayer.Instance.Occupation == 1 && UnityEngine.StandIn.EngineLoop.LoadedSceneName == "Main"));
                     Assert.Equal(1001, MainPlayer.Instance.NormalAttack.refid);
                     Assert.NotNull(MainPlayer.Instance.SkillGetByRefid(1002));
                 }

@@ -26,10 +26,10 @@ namespace Tests.Gameplay
         }
 
         // 任务 1 (杀 1 只流寇 20002) 接下: 它的流寇作为敌人出现在主角身边 (sn 800100 + 主角 sn % 100)
-        internal static ClientRole AcceptQuestOne(P9Net net)
+        internal static ClientRole AcceptQuestOne(ServerLink net)
         {
-            Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
-            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Global.quest_mgr.ReloadDataFromMem(ServerLink.Table("Quest.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
             Model(20002);
             using (MsgPacket.Quest msg = new MsgPacket.Quest(Proto.C2SQuest.Action.Accept))
             {
@@ -38,7 +38,7 @@ namespace Tests.Gameplay
                 msg.Send();
             }
             int sn = 800100 + net.Role.Sn % 100;
-            Assert.True(P9Net.Pump(() => ClientRole.Find(sn) != null));
+            Assert.True(ServerLink.Pump(() => ClientRole.Find(sn) != null));
             return ClientRole.Find(sn);
         }
 
@@ -55,14 +55,14 @@ namespace Tests.Gameplay
         }
 
         // 客户端背包 (别的测试留下的) 和替身服务器的一起清空: 服务器放下的东西进的格子客户端也是空的
-        internal static void EmptyBag(P9Net net)
+        internal static void EmptyBag(ServerLink net)
         {
             for (int i = 0; i < 60; i++)
                 if (MainPlayer.Instance.BagGetByIndex(i) != null && !net.Role.Bag.Exists(s => s[0] == i))
                     net.Role.Bag.Add(GameServer.ItemService.NewItem(i, MainPlayer.Instance.BagGetByIndex(i).refid, MainPlayer.Instance.BagGetByIndex(i).count));
             foreach (int[] slot in net.Role.Bag.ToArray())
                 GameServer.ItemService.Take(net.Session, slot, slot[2]);
-            Assert.True(P9Net.Pump(() => Enumerable.Range(0, 60).All(i => MainPlayer.Instance.BagGetByIndex(i) == null)));
+            Assert.True(ServerLink.Pump(() => Enumerable.Range(0, 60).All(i => MainPlayer.Instance.BagGetByIndex(i) == null)));
         }
 
         [Fact]
@@ -73,7 +73,7 @@ namespace Tests.Gameplay
             Model(9005);
             int apprid = MainPlayer.Instance.Apprid;
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 try
                 {
@@ -89,16 +89,16 @@ namespace Tests.Gameplay
                     GameObject button = new GameObject("MainFaceFuncBt");
                     button.AddComponent<MainFaceFuncBt>().SendMessage("OnClick");
                     // 普攻 横扫 1 级: 攻击 0 x 10000/10000 + 25; 再点三下 (每次等冷却过去), 它倒下
-                    Assert.True(P9Net.Pump(() => monster.Hp < 100, 600));
+                    Assert.True(ServerLink.Pump(() => monster.Hp < 100, 600));
                     Assert.Equal(75, monster.Hp);
                     for (int i = 0; i < 3; i++)
                     {
                         CoolDownTests.Advance(3f);
                         button.SendMessage("OnClick");
-                        P9Net.Pump(() => monster.Hp <= 50 - 25 * i, 300);
+                        ServerLink.Pump(() => monster.Hp <= 50 - 25 * i, 300);
                     }
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(1)));
-                    Assert.True(P9Net.Pump(() => ClientRole.Find(monster.Sn) == null));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(1)));
+                    Assert.True(ServerLink.Pump(() => ClientRole.Find(monster.Sn) == null));
                 }
                 finally
                 {
@@ -119,13 +119,13 @@ namespace Tests.Gameplay
             GameManager.isInGame = true;
             InDungeon(() =>
             {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 ClientRole monster = AcceptQuestOne(net);
                 net.Role.SkillLevels[1002] = 2;
                 MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.GetSkillArray()[0], 12345);
                 MainPlayer.Instance.UseAroundSkill(MainPlayer.Instance.GetSkillArray()[1]);
-                Assert.True(P9Net.Pump(() => monster.Hp < 100));
+                Assert.True(ServerLink.Pump(() => monster.Hp < 100));
                 Assert.Equal(50, monster.Hp);
                 Forget(monster.Sn);
             }

@@ -33,18 +33,18 @@ namespace Tests.Gameplay
         public void WalkingToThePlaceCompletesTheQuestAndTheHandInPays()
         {
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Map = 1;
                 int guard = GameServer.LoginService.GuardSn(net.Role);
                 Send(Proto.C2SQuest.Action.Accept, guard);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
                 Assert.False(MainPlayer.Instance.IsQuestCompleted(40));
                 SendMove(0f, 0f, 8f, 8f);
                 Send(Proto.C2SQuest.Action.CheckGoto, guard);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(40)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(40)));
                 Send(Proto.C2SQuest.Action.Submit, guard);
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(40) && net.Role.Money == 30 && net.Role.Exp == 80));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(40) && net.Role.Money == 30 && net.Role.Exp == 80));
             }
             GameManager.isInGame = false;
         }
@@ -54,27 +54,27 @@ namespace Tests.Gameplay
         public void ACheckAwayFromThePlaceOrOnAnotherMapDoesNotCompleteIt()
         {
             GameManager.isInGame = true;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Map = 1;
                 int guard = GameServer.LoginService.GuardSn(net.Role);
                 Send(Proto.C2SQuest.Action.Accept, guard);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
                 SendMove(0f, 0f, 4f, 4f);
                 Send(Proto.C2SQuest.Action.CheckGoto, guard);
                 Send(Proto.C2SQuest.Action.Submit, guard);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "任务尚未完成"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "任务尚未完成"));
                 Assert.Equal(0, net.Role.Quests[40][1]);
                 net.Role.Map = 101;
                 SendMove(4f, 4f, 8f, 8f);
                 Send(Proto.C2SQuest.Action.CheckGoto, guard);
-                P9Net.Pump(() => false, 50);
+                ServerLink.Pump(() => false, 50);
                 Assert.Equal(0, net.Role.Quests[40][1]);
                 net.Role.Map = 1;
                 Send(Proto.C2SQuest.Action.CheckGoto, guard);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(40)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(40)));
                 Send(Proto.C2SQuest.Action.Cancel, guard);
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(40)));
             }
             GameManager.isInGame = false;
         }

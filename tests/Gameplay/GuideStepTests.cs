@@ -18,10 +18,10 @@ namespace Tests.Gameplay
             while (!Directory.Exists(Path.Combine(dir.FullName, "data", "res")))
                 dir = dir.Parent;
             Global.mapr_mgr.ReloadDataFromMem(File.ReadAllText(Path.Combine(dir.FullName, "data", "res", "resource", "Map.txt")), 1, false);
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 World.ShowPlayer();
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.military_orders == 10 && Global.config.story_dungeon.story != null));
                 MainPlayer.Instance.SetGuideFlag(5, false);
                 StoryDumplicate.OpenStoryDumplicate(0);
                 StoryDumplicate.Instance.SetDungeonInfo(201);
@@ -32,7 +32,7 @@ namespace Tests.Gameplay
                 guide.SendMessage("OnClick");
                 Assert.Equal(NoviceGuideConst.NONE, NoviceGuideUI.CurrentAction);
                 Assert.False(guide.gameObject.activeSelf);
-                Assert.True(P10Server.Pump(() => server.Role.GuideFlags.Count > 0 && (server.Role.GuideFlags[0] & 1 << 5) != 0 && server.Role.Map == 201));
+                Assert.True(WorldServer.Pump(() => server.Role.GuideFlags.Count > 0 && (server.Role.GuideFlags[0] & 1 << 5) != 0 && server.Role.Map == 201));
 
                 StoryDumplicate.OpenStoryDumplicate(0);
                 StoryDumplicate.Instance.SetDungeonInfo(201);

@@ -13,7 +13,7 @@ namespace Tests.Gameplay
         {
             bool read = false;
             System.Action onRead = () => read = true;
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
@@ -21,11 +21,11 @@ namespace Tests.Gameplay
                     player.SetGuideFlag(300, true);
                     player.SetGuideFlag(333, true);
                     player.SetGuideFlag(333, false);
-                    Assert.True(P9Net.Pump(() => net.Role.GuideFlags.Count > 10 && net.Role.GuideFlags[9] == 1 << 12 && net.Role.GuideFlags[10] == 0));   // 333 设了又清了
+                    Assert.True(ServerLink.Pump(() => net.Role.GuideFlags.Count > 10 && net.Role.GuideFlags[9] == 1 << 12 && net.Role.GuideFlags[10] == 0));   // 333 设了又清了
 
                     MainPlayer.OnEventAllDataRead += onRead;
                     ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => read, 3000));
+                    Assert.True(ServerLink.Pump(() => read, 3000));
                     Assert.True(player.IsGuideFlagSet(300));
                     Assert.False(player.IsGuideFlagSet(333));
                 }

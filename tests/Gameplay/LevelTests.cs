@@ -10,16 +10,16 @@ namespace Tests.Gameplay
     public class LevelTests
     {
         // 服务器的主角 (测试自己的状态) 和客户端同到 level 级、exp 经验, 背包第 0 格放 count 个经验丹
-        static void AtLevel(P9Net net, int level, int exp, int count)
+        static void AtLevel(ServerLink net, int level, int exp, int count)
         {
-            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
             net.Role.Level = level;
             net.Role.Exp = exp;
             int[] pill = ItemService.NewItem(0, 20004, count);
             net.Role.Bag.Add(pill);
             ItemService.SendAdd(net.Session, 0, pill);
             ItemService.SendProps(net.Session, (int)Proto.PropertyType.PROP_LEVEL, level, (int)Proto.PropertyType.PROP_EXP, exp);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == level && MainPlayer.Instance.BagGetAvailableCount(20004) == count));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == level && MainPlayer.Instance.BagGetAvailableCount(20004) == count));
         }
 
         // 别的测试按 1 级、0 经验算
@@ -33,11 +33,11 @@ namespace Tests.Gameplay
         [Fact]
         public void AnExpPillTakesTheRolePastLevelTwoToLevelThreesRow()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 AtLevel(net, 2, 250, 1);
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(0));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 3));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 3));
                 Assert.Equal(50, MainPlayer.Instance.Exp);                       // 250 + 100 - 2 级的 300
                 Assert.Equal(3, MainPlayer.Instance.RoleRef.level);
                 Assert.Equal(600, MainPlayer.Instance.RoleRef.nextlevelexp);
@@ -50,12 +50,12 @@ namespace Tests.Gameplay
         [Fact]
         public void LevellingStopsAtTheOccupationsLastRow()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 AtLevel(net, 59, 10000000, 1);
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(0));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 60));
-                P9Net.Pump(() => false, 20);
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 60));
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(60, net.Role.Level);
                 Assert.Equal(10000100 - 177000, MainPlayer.Instance.Exp);         // 59 级的 nextlevelexp; 60 级是最后一行
                 Assert.NotNull(MainPlayer.Instance.RoleRef);
@@ -66,7 +66,7 @@ namespace Tests.Gameplay
         [Fact]
         public void TheWorldEntrySendsTheRolesKeptExp()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Level = 2;
                 net.Role.Exp = 150;
@@ -75,7 +75,7 @@ namespace Tests.Gameplay
                     select.SetRoleSn(net.Role.Sn);
                     select.Send();
                 }
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Exp == 150));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Exp == 150));
                 Reset();
             }
         }
@@ -83,17 +83,17 @@ namespace Tests.Gameplay
         [Fact]
         public void ALevelUpsSkillPointIsSpentInTheSkillWindow()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.SkillPoint = 0;
                 AtLevel(net, 1, 0, 1);
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(0));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.SkillPoint == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.SkillPoint == 1));
                 SkillUI.OpenSkillMianFace();
-                RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
-                Assert.True(P9Net.Pump(() => w.nameLabel_.text == "旋风斩"));
+                RoleSkillwindow w = ServerLink.Find<RoleSkillwindow>();
+                Assert.True(ServerLink.Pump(() => w.nameLabel_.text == "旋风斩"));
                 w.SendMessage("OnLevelUp");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && MainPlayer.Instance.SkillPoint == 0));   // 技能和技能点是两条消息
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && MainPlayer.Instance.SkillPoint == 0));   // 技能和技能点是两条消息
                 Assert.Equal(0, net.Role.SkillPoint);
                 Reset();
                 UIManager.DestroyAllWnd();          // 技能窗口和成就提示: 别的测试自己打开

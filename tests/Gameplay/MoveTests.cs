@@ -40,7 +40,7 @@ namespace Tests.Gameplay
         public void PlayerStopsFarFromGuard_ServerKeepsPosition_GuardWalksToHim()
         {
             GameManager.isInGame = true;
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 RoleObject guard = Guard(910001, 2f, 2f);
                 try
@@ -53,14 +53,14 @@ namespace Tests.Gameplay
                     // 走动中 (目的地在远处): 只记下位置; 停在离守城兵 3 米内: 它不动
                     SendMove(0f, 0f, 5f, 0f);
                     SendMove(0.5f, 0f, 0.5f, 0f);
-                    Assert.True(P9Net.Pump(() => net.Role.X == 0.5f));
+                    Assert.True(ServerLink.Pump(() => net.Role.X == 0.5f));
                     Assert.Equal(0f, guard.RoleController.MoveSpeed);
 
                     // 停在 (-1.2, -1.2): 守城兵以 3 米/秒走到离他 2 米处, 到了就停
                     SendMove(-1.2f, -1.2f, -1.2f, -1.2f);
-                    Assert.True(P9Net.Pump(() => guard.RoleController.MoveSpeed > 0f));
+                    Assert.True(ServerLink.Pump(() => guard.RoleController.MoveSpeed > 0f));
                     Assert.Equal(-1.2f, net.Role.Y);
-                    Assert.True(P9Net.Pump(() => guard.RoleController.MoveSpeed == 0f));
+                    Assert.True(ServerLink.Pump(() => guard.RoleController.MoveSpeed == 0f));
                     Vector3 stop = guard.Transform.position;
                     Assert.Equal(2f, Vector3.Distance(new Vector3(-1.2f, 0f, -1.2f), new Vector3(stop.x, 0f, stop.z)), 1);
                     Assert.Equal(net.Session.GuardX, stop.x, 1);

@@ -13,13 +13,13 @@ namespace Tests.Gameplay
         static NpcQuestUI Talk(int sn, int refid)
         {
             EngineLoop.RegisterPrefabScript("npcQuest", "NpcQuestUI");
-            Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
-            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Global.quest_mgr.ReloadDataFromMem(ServerLink.Table("Quest.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
             FightTests.Model(9005);
             RoleObject.Clear();
             AutoFightTests.Role(0, 0, 0, 0f, 0f);
             NpcQuestUI.OpenNpcQuestUI(AutoFightTests.Role(sn, refid, 0, 1f, 1f).cr);
-            P9Net.Pump(() => false, 10);
+            ServerLink.Pump(() => false, 10);
             Assert.True(NpcQuestUI.instance_.gameObject.activeSelf);
             return NpcQuestUI.instance_;
         }
@@ -29,21 +29,21 @@ namespace Tests.Gameplay
         public void TheGuardWithAQuestToHandIn_OneHeldAndOneToAccept_KeepsItsPanel_WhoseButtonHandsIn()
         {
             int apprid = MainPlayer.Instance.Apprid;
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 int guard = GameServer.LoginService.GuardSn(net.Role);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 3);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 22);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(3) && MainPlayer.Instance.IsQuestCompleted(22)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(3) && MainPlayer.Instance.IsQuestCompleted(22)));
 
                 NpcQuestUI panel = Talk(guard, GameServer.LoginService.GUARD);
                 Assert.Equal("战魂初醒", panel.taskname.text);
                 Assert.Equal(NpcQuestUI.ButtomType.TaskComCompleted, panel.bt);
                 panel.gameObject.SendMessage("Click");
-                Assert.True(P9Net.Pump(() => net.Role.QuestsDone.ContainsKey(22) && !MainPlayer.Instance.IsQuestAlreadyAccepted(22)));
+                Assert.True(ServerLink.Pump(() => net.Role.QuestsDone.ContainsKey(22) && !MainPlayer.Instance.IsQuestAlreadyAccepted(22)));
 
                 MainPlayer.Instance.RequestQuestCancel(3);
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(3)));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(3)));
                 ClientRole.Destroy(ClientRole.Find(guard));
             }
             MainPlayer.Instance.Apprid = apprid;
@@ -54,7 +54,7 @@ namespace Tests.Gameplay
         public void AFunctionNpcsPanelStaysOpenWithItsChatText()
         {
             int apprid = MainPlayer.Instance.Apprid;
-            using (P8Growth.Start())
+            using (GrowthRole.Start())
             {
                 NpcQuestUI panel = Talk(630102, 30102);
                 Assert.Equal("贵重之物可寄存在此，随时来取。", panel.questchat.text);

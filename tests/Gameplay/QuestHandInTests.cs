@@ -24,15 +24,15 @@ namespace Tests.Gameplay
             GameManager.isInGame = true;
             FightTests.InDungeon(() =>
             {
-                using (P9Net net = P8Growth.Start())
+                using (ServerLink net = GrowthRole.Start())
                 {
                     FightTests.EmptyBag(net);
                     ClientRole monster = FightTests.AcceptQuestOne(net);
                     for (int i = 0; i < 4; i++)
                         MainPlayer.Instance.UseSkillOnTarget(MainPlayer.Instance.NormalAttack, monster.Sn);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(1)));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(1)));
                     MainPlayer.Instance.RequestQuestSubmit(GameServer.LoginService.GuardSn(net.Role), 1);
-                    Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(1) && MainPlayer.Instance.BagGetAvailableCount(20002) == 2));
+                    Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(1) && MainPlayer.Instance.BagGetAvailableCount(20002) == 2));
                     Assert.Equal(2, MainPlayer.Instance.Level);         // 经验 100 = 1 级的 nextlevelexp
                     MainPlayer.Instance.Level = 1;                      // 别的测试按 1 级算
                     Assert.Equal(net.Role.Money, MainPlayer.Instance.Money);   // 0 + AwardMoney 50
@@ -49,16 +49,16 @@ namespace Tests.Gameplay
             GameManager.isInGame = true;
             FightTests.InDungeon(() =>
             {
-                using (P9Net net = P8Growth.Start())
+                using (ServerLink net = GrowthRole.Start())
                 {
                     ClientRole monster = FightTests.AcceptQuestOne(net);
                     Send(Proto.C2SQuest.Action.Submit, GameServer.LoginService.GuardSn(net.Role), 1);
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "任务尚未完成"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "任务尚未完成"));
                     Assert.True(MainPlayer.Instance.IsQuestAlreadyAccepted(1));
                     Send(Proto.C2SQuest.Action.Accept, -1, 3);
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "任务不是在这里接"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "任务不是在这里接"));
                     Send(Proto.C2SQuest.Action.Accept, GameServer.LoginService.GuardSn(net.Role), 2);     // 每日巡城: 10 级
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "玩家级别过低"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "玩家级别过低"));
                     FightTests.Forget(monster.Sn);
                 }
             });

@@ -20,7 +20,7 @@ namespace Tests.Gameplay
             }
         }
 
-        static void Relogin(P9Net net)
+        static void Relogin(ServerLink net)
         {
             bool read = false;
             Action onRead = () => read = true;
@@ -28,7 +28,7 @@ namespace Tests.Gameplay
             try
             {
                 ReconnectTests.DropAtNextPing(net, false);
-                Assert.True(P9Net.Pump(() => read, 3000));
+                Assert.True(ServerLink.Pump(() => read, 3000));
             }
             finally
             {
@@ -40,17 +40,17 @@ namespace Tests.Gameplay
         [Fact]
         public void AfterADropTheHeldQuestsComeBackWithTheirKills_AndTheHandInWorks()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
                     foreach (int quest in new[] { 3, 22, 10 })
                         Send(Proto.C2SQuest.Action.Accept, quest);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(10)));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(10)));
                     Send(Proto.C2SQuest.Action.Submit, 10);
                     lock (net.Server.Lock)
                         GameServer.QuestService.OnKill(net.Session, 0, 20002);
-                    Assert.True(P9Net.Pump(() => net.Role.QuestsDone.ContainsKey(10) && MainPlayer.Instance.GetCompleteCount(10) == 1));
+                    Assert.True(ServerLink.Pump(() => net.Role.QuestsDone.ContainsKey(10) && MainPlayer.Instance.GetCompleteCount(10) == 1));
 
                     Relogin(net);
                     Assert.Equal("流寇(1/8)", MainPlayer.Instance.GetCurrentQuest(3).GetCompleteDesc()[0].Text);
@@ -59,7 +59,7 @@ namespace Tests.Gameplay
                     Assert.Equal(1, MainPlayer.Instance.GetCompleteCount(10));
 
                     Send(Proto.C2SQuest.Action.Submit, 22);
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "完成任务" && MainPlayer.Instance.GetCompleteCount(22) == 1));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "完成任务" && MainPlayer.Instance.GetCompleteCount(22) == 1));
                     Assert.False(net.Role.Quests.ContainsKey(22));
                 }
                 finally
@@ -73,11 +73,11 @@ namespace Tests.Gameplay
         [Fact]
         public void AHandedInMainQuestIsRefusedAtASecondAccept()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.QuestsDone[10] = DateTime.Today.AddDays(-3);
                 Send(Proto.C2SQuest.Action.Accept, 10);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "这个任务已经完成过了"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "这个任务已经完成过了"));
                 Assert.False(net.Role.Quests.ContainsKey(10));
             }
         }
@@ -86,20 +86,20 @@ namespace Tests.Gameplay
         [Fact]
         public void ADailyQuestOnceADay()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.Level = 10;
                 Send(Proto.C2SQuest.Action.Accept, 2);
-                Assert.True(P9Net.Pump(() => net.Role.Quests.ContainsKey(2)));
+                Assert.True(ServerLink.Pump(() => net.Role.Quests.ContainsKey(2)));
                 Send(Proto.C2SQuest.Action.Submit, 2);
-                Assert.True(P9Net.Pump(() => net.Role.QuestsDone.ContainsKey(2)));
+                Assert.True(ServerLink.Pump(() => net.Role.QuestsDone.ContainsKey(2)));
                 Send(Proto.C2SQuest.Action.Accept, 2);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "这个任务已经完成过了"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "这个任务已经完成过了"));
                 Assert.False(net.Role.Quests.ContainsKey(2));
 
                 net.Role.QuestsDone[2] = DateTime.Today.AddDays(-1);
                 Send(Proto.C2SQuest.Action.Accept, 2);
-                Assert.True(P9Net.Pump(() => net.Role.Quests.ContainsKey(2)));
+                Assert.True(ServerLink.Pump(() => net.Role.Quests.ContainsKey(2)));
             }
         }
     }

@@ -12,27 +12,27 @@ namespace Tests.Gameplay
         [Fact]
         public void AnAchievementRewardTakenAgain_IsToldAlreadyTaken()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 lock (net.Server.Lock)
                     GameServer.GrowthService.CompleteAchieve(net.Session, 2);     // 百战百胜: 不给称号 (称号页的测试按称号 1 2 算)
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsAchieveCompleted(2)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsAchieveCompleted(2)));
                 MainPlayer.Instance.SendAchieveReward(2);
-                Assert.True(P9Net.Pump(() => net.Role.AchievePoint == 20));
+                Assert.True(ServerLink.Pump(() => net.Role.AchievePoint == 20));
                 MainPlayer.Instance.SendAchieveReward(2);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "奖励已领取"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "奖励已领取"));
             }
         }
 
         [Fact]
         public void UsingACardThatIsNotUsedDirectly_IsToldSo()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 GameServer.ItemService.GiveItem(net.Session, 21402, 1);     // 帮会改名卡: 客户端让用 (CanUse), 服务器没有它的用法
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(21402) == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(21402) == 1));
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.BagUseItem(net.Role.Bag.Find(it => it[1] == 21402)[0]));
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "该物品无法直接使用"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "该物品无法直接使用"));
                 Assert.Equal(1, MainPlayer.Instance.BagGetAvailableCount(21402));
             }
         }
@@ -40,11 +40,11 @@ namespace Tests.Gameplay
         [Fact]
         public void AQuenchInTheCoolDown_IsToldTheTimeLeft()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 MainPlayer.Instance.MagicWeaponQuench();
                 MainPlayer.Instance.MagicWeaponQuench();                // 第一次的冷却中
-                Assert.True(P9Net.Pump(() => P9Net.Toast() != null && P9Net.Toast().StartsWith("增幅冷却：00:00:0")));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() != null && ServerLink.Toast().StartsWith("增幅冷却：00:00:0")));
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Tests.Gameplay
         [Fact]
         public void AQuizAnswersExpAndMoneyReachTheRole()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.Ingot = 200;
                 using (MsgPacket.QuestionMsg ask = new MsgPacket.QuestionMsg())
@@ -37,7 +37,7 @@ namespace Tests.Gameplay
                     gold.Send();
                 }
                 // 1 级: Misc 11 的 100 经验、50 银两 x 第一题的倍率 x 答对的倍率 (question.json 都是 10000)
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Money == 50));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Money == 50));
                 Assert.Equal(0, net.Role.Exp);
                 MainPlayer.Instance.Level = 1;                  // 别的测试按 1 级算
             }
@@ -46,18 +46,18 @@ namespace Tests.Gameplay
         [Fact]
         public void TheDungeonResultsAwardsReachTheRole()
         {
-            P10Server.LoadMaps();
-            using (P10Server server = new P10Server())
+            WorldServer.LoadMaps();
+            using (WorldServer server = new WorldServer())
             {
-                P10Server.EnterCity(server.Session);
+                WorldServer.EnterCity(server.Session);
                 World.ShowPlayer();
                 server.Role.Skills.Add(1001);
                 MainPlayer.Instance.EnterDungeon(201, -1);
-                Assert.True(P10Server.Pump(() => World.currentMapRefid == 201));
+                Assert.True(WorldServer.Pump(() => World.currentMapRefid == 201));
                 World.ShowPlayer();
                 StrikeTheDungeonsMonsters();
                 // 黄巾初起: ExpAward 100 (1 级升 2 级), MoneyAward 50
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Money == 50));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.Level == 2 && MainPlayer.Instance.Money == 50));
                 MainPlayer.Instance.Level = 1;
             }
         }

@@ -9,15 +9,15 @@ namespace Tests.Gameplay
         [Fact]
         public void AtThePingsInTheCityTheGuardStaysAndKillsNoOne()
         {
-            using (P9Net net = NpcMapTests.OnMap(1))
+            using (ServerLink net = NpcMapTests.OnMap(1))
             {
                 int guard = GameServer.LoginService.GuardSn(net.Role);
-                Assert.True(P9Net.Pump(() => ClientRole.Find(guard) != null));
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(guard) != null));
                 NpcMapTests.Ping(net);
                 NpcMapTests.Ping(net);
                 Assert.Equal(0, net.Role.State);
                 Assert.Equal(guard, net.Session.GuardSn);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.False(MainPlayer.Instance.StateDead);
                 Assert.NotNull(ClientRole.Find(guard));
                 ClientRole.Destroy(ClientRole.Find(guard));

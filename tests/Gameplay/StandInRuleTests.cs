@@ -13,12 +13,12 @@ namespace Tests.Gameplay
         [Fact]
         public void CoolDownFollowsTheSkillsLevel()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.SkillLevels[1002] = 2;
                 CoolDownTests.Advance(9f);
                 MainPlayer.Instance.UseAroundSkill(MainPlayer.Instance.GetSkillArray()[1]);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.CDGetSkill(1002).remain > 0));
                 Assert.Equal(7000, MainPlayer.Instance.CDGetSkill(1002).total);     // Skill.txt 1002 2 级 cd
             }
         }
@@ -26,7 +26,7 @@ namespace Tests.Gameplay
         [Fact]
         public void ReliveRestoresTheRolesMaxHp()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Title = 2;                     // Title.txt 2: Max_hp 300
                 net.Role.Hp = 0;
@@ -36,7 +36,7 @@ namespace Tests.Gameplay
                     relive.SetItemIndex(0);
                     relive.Send();
                 }
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Hp == 400));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Hp == 400));
             }
         }
 
@@ -44,26 +44,26 @@ namespace Tests.Gameplay
         [Fact]
         public void ARelogInAClearedDungeonComesBackFinished_SkillsAtTheirLevels()
         {
-            P10Server.LoadMaps();
-            P10Server.StartUp();
-            using (P9Net net = new P9Net())
+            WorldServer.LoadMaps();
+            WorldServer.StartUp();
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
                     net.Role.Skills.Add(1001);
                     net.Role.SkillLevels[1001] = 2;
-                    P10Server.EnterCity(net.Session);
+                    WorldServer.EnterCity(net.Session);
                     World.ShowPlayer();
                     MainPlayer.Instance.EnterDungeon(201, -1);
-                    Assert.True(P9Net.Pump(() => World.currentMapRefid == 201));
+                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 201));
                     World.ShowPlayer();
                     RewardTests.StrikeTheDungeonsMonsters();
-                    Assert.True(P9Net.Pump(() => net.Role.Level == 2));     // 结算的经验到了: 副本打完
+                    Assert.True(ServerLink.Pump(() => net.Role.Level == 2));     // 结算的经验到了: 副本打完
                     ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     // 技能表在重连进世界时才到 (之前是 1 级): 等到它, 再看副本已完成
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1001, true)?.level == 2, 2000));
-                    Assert.True(P9Net.Pump(() => World.isFinished && World.currentMapRefid == 201, 2000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.SkillGetByRefid(1001, true)?.level == 2, 2000));
+                    Assert.True(ServerLink.Pump(() => World.isFinished && World.currentMapRefid == 201, 2000));
                 }
                 finally
                 {
@@ -76,7 +76,7 @@ namespace Tests.Gameplay
         [Fact]
         public void ASpinWhileAPrizeWaitsGivesThatPrizeFirst()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Ingot = 240;
                 FightTests.EmptyBag(net);
@@ -88,11 +88,11 @@ namespace Tests.Gameplay
                 using (MsgPacket.LuckyWheelAwardRequest take = new MsgPacket.LuckyWheelAwardRequest())
                     take.Send();
                 // 两次抽中, 两个奖品都进背包 (每个至少 1 件)
-                Assert.True(P9Net.Pump(() => prizes.Sum(id => MainPlayer.Instance.BagGetAvailableCount(id)) >= before + 2));
+                Assert.True(ServerLink.Pump(() => prizes.Sum(id => MainPlayer.Instance.BagGetAvailableCount(id)) >= before + 2));
                 using (MsgPacket.LuckyWheelAwardRequest take = new MsgPacket.LuckyWheelAwardRequest())
                     take.Send();
                 int after = prizes.Sum(id => MainPlayer.Instance.BagGetAvailableCount(id));
-                P9Net.Pump(() => false, 30);
+                ServerLink.Pump(() => false, 30);
                 Assert.Equal(after, prizes.Sum(id => MainPlayer.Instance.BagGetAvailableCount(id)));   // 没有待领的了
             }
         }

@@ -10,24 +10,24 @@ namespace Tests.Growth
         [Fact]
         public void Reward_OnlyForACompletedAchievement_Once()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 MainPlayer.Instance.SendAchieveReward(1);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 lock (net.Server.Lock)
                     GameServer.GrowthService.CompleteAchieve(net.Session, 1);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsAchieveCompleted(1)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsAchieveCompleted(1)));
                 Assert.Equal(0, net.Role.AchievePoint);
 
                 MainPlayerUI.OpenAchieveUI();
-                AchieveUI ui = P9Net.Find<AchieveUI>();
+                AchieveUI ui = ServerLink.Find<AchieveUI>();
                 Assert.Equal("点击领取", ui.BlanketPanelAchieveItem1.RewardBtnLabel.text);
                 ui.BlanketPanelAchieveItem1.OnRewardRequest();
-                Assert.True(P9Net.Pump(() => ui.AllAchievePointLabel.text == "成就点:10" && MainPlayer.Instance.HasTitle(3)));
+                Assert.True(ServerLink.Pump(() => ui.AllAchievePointLabel.text == "成就点:10" && MainPlayer.Instance.HasTitle(3)));
                 Assert.Equal("已领取", ui.BlanketPanelAchieveItem1.RewardBtnLabel.text);
 
                 ui.BlanketPanelAchieveItem1.OnRewardRequest();
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(10, net.Role.AchievePoint);
             }
         }

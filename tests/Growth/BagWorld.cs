@@ -15,7 +15,7 @@ namespace Tests.Growth
         public BagWorld()
         {
             if (Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR") == null)
-                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "p8-bag-" + Guid.NewGuid().ToString("N")));
+                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "bag-" + Guid.NewGuid().ToString("N")));
             foreach (var (prefab, script) in new[] { ("GameMessge", "GameMessgeUI"), ("CommonMsgBox", "CommonMsgBoxUI"), ("Mianface", "MianFaceUI"),
                 ("MainfaceChat", "MianFaceChatUI"), ("taskmianface", "TaskMianFaceUI"), ("HeadUI", "HeadUIManager"), ("EquipTip", "EquipTipUI"),
                 ("BagUI/QuickSellWnd", "-QuickSellUI"), ("BagUI/StoreHouseWnd", "-"), ("BagUI/EquipWnd", "PlayerEquip"),

@@ -11,13 +11,13 @@ namespace Tests.Growth
     {
         static GodWeaponOccupationTests()
         {
-            EngineLoop.RegisterPrefabScript("P28GodWeaponPicker", "MagicWeaponIncreaseWindow");
+            EngineLoop.RegisterPrefabScript("GodWeaponPicker", "MagicWeaponIncreaseWindow");
         }
 
         [Fact]
         public void Tianji_LevelUpWindowListsItsLevel2Weapons_TheFirstEntryLevelsUp()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 GodWeaponTests.LoadTables();
                 MainPlayer player = MainPlayer.Instance;
@@ -28,24 +28,24 @@ namespace Tests.Growth
                 try
                 {
                     player.MagicWeaponQuench();
-                    Assert.True(P9Net.Pump(() => player.MagicWeaponID == 2 && player.MagicWeaponProgress == 1));     // 丈八蛇矛
+                    Assert.True(ServerLink.Pump(() => player.MagicWeaponID == 2 && player.MagicWeaponProgress == 1));     // 丈八蛇矛
                     for (int step = 2; step <= 9; step++)
                     {
                         player.MagicWeaponFullQuench();
-                        Assert.True(P9Net.Pump(() => player.MagicWeaponLeftTime() == 0));
+                        Assert.True(ServerLink.Pump(() => player.MagicWeaponLeftTime() == 0));
                         player.MagicWeaponQuench();
-                        Assert.True(P9Net.Pump(() => player.MagicWeaponProgress == step));
+                        Assert.True(ServerLink.Pump(() => player.MagicWeaponProgress == step));
                     }
                     Assert.True(GameServer.ItemService.GiveItem(net.Session, 20002, 3));
-                    Assert.True(P9Net.Pump(() => player.BagGetAvailableCount(20002) == 3));
+                    Assert.True(ServerLink.Pump(() => player.BagGetAvailableCount(20002) == 3));
 
-                    GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("P28GodWeaponPicker"));
+                    GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("GodWeaponPicker"));
                     MagicWeaponIncreaseWindow window = go.GetComponent<MagicWeaponIncreaseWindow>();
                     window.OpenByType(MagicWeaponIncreaseWindow.TYPE_INCREASE);
                     Assert.Equal("丈八点钢矛", window.Items[0].NameLabel.text);
                     Assert.Equal("环眼蛇矛", window.Items[1].NameLabel.text);
                     window.Items[0].SendMessage("OnHandleIncrease");
-                    Assert.True(P9Net.Pump(() => player.MagicWeaponID == 8 && player.MagicWeaponProgress == 0));
+                    Assert.True(ServerLink.Pump(() => player.MagicWeaponID == 8 && player.MagicWeaponProgress == 0));
                     Assert.Equal(0, player.BagGetAvailableCount(20002));
                     UnityEngine.Object.Destroy(go);
                 }

@@ -11,19 +11,19 @@ namespace Tests.Growth
         [Fact]
         public void ReleasingAPetWithAFullBag_IsRefusedAndThePetStays()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Toys.Add(new[] { 1, 1, 0 });
                 net.Role.Toys.Add(new[] { 2, 1, 0 });
                 lock (net.Server.Lock)
                     net.Server.OnEnteredWorld(net.Session);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
                 net.Role.BagSize = 0;
                 try
                 {
                     MainPlayer.Instance.ToyDestroy(1);                  // 放生确认框的确定
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包空间不足"));
                     Assert.NotNull(net.Role.Toys[1]);
                     Assert.Equal(2, MainPlayer.Instance.DisplayToysCount);
                 }
@@ -37,20 +37,20 @@ namespace Tests.Growth
         [Fact]
         public void TakingOffASoulPieceWithAFullBag_IsToldTheBagIsFull()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+                Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
+                Tests.Activities.MiniGameScene.GameConfig("soul_equip_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 GameServer.SoulEquipService.Give(net.Role);
                 MainPlayer.Instance.SendDeploySoul(0, 0);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
                 net.Role.BagSize = 0;
                 try
                 {
                     MainPlayer.Instance.SendSoulUnEquipItem(0, 2);      // 装备分页的卸下 (SoulEquipItem.OnOperate)
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包空间不足"));
                     Assert.NotNull(MainPlayer.Instance.GetSoul(0).GetEquip(2));
                 }
                 finally

@@ -7,8 +7,8 @@ using UnityEngine.StandIn;
 
 namespace Tests.Growth
 {
-    // 成长窗口的测试: 进程内替身服务器 (P9Net); 与宿主程序 (host/GameTables.cs) 相同的预制体行
-    internal static class P8Growth
+    // 成长窗口的测试: 进程内替身服务器 (ServerLink); 与宿主程序 (host/GameTables.cs) 相同的预制体行
+    internal static class GrowthRole
     {
         [ModuleInitializer]
         internal static void RegisterPrefabs()
@@ -30,13 +30,13 @@ namespace Tests.Growth
         }
 
         // 新角色的技能 (1001 普攻, 1002, 1003)、称号 1 2、技能点 1; 客户端同服务器 (进入地图时的属性)
-        internal static P9Net Start()
+        internal static ServerLink Start()
         {
             foreach (object manager in new object[] { Global.sr_mgr, Global.title_mgr, Global.achieve_mgr, Global.item_mgr, Global.toy_mgr, new MiscReferenceManager() })
                 manager.GetType().GetMethod("ReloadDataFromMem").Invoke(manager, new object[] { Data("resource/" + manager.GetType().Name.Replace("ReferenceManager", "") + ".txt"), 1, false });
             LanguageManager.OnErrorCodesFile(Data("language/ErrorCodes.txt"));
             XYCoroutineEngine.Load();
-            P9Net net = new P9Net();
+            ServerLink net = new ServerLink();
             net.Role.Skills.AddRange(new[] { 1001, 1002, 1003 });
             net.Role.Titles.AddRange(new[] { 1, 2 });
             net.Role.Level = 1;
@@ -56,7 +56,7 @@ namespace Tests.Growth
             }
             GameServer.GrowthService.SendProperty(net.Session, (int)Proto.PropertyType.PROP_LEVEL, net.Role.Level);
             GameServer.GrowthService.SendProperties(net.Session);
-            P9Net.Pump(() => MainPlayer.Instance.Level == 1 && MainPlayer.Instance.SkillPoint == 1 && MainPlayer.Instance.MaxHp == 100);
+            ServerLink.Pump(() => MainPlayer.Instance.Level == 1 && MainPlayer.Instance.SkillPoint == 1 && MainPlayer.Instance.MaxHp == 100);
             return net;
         }
     }

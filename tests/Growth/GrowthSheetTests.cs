@@ -10,12 +10,12 @@ namespace Tests.Growth
         [Fact]
         public void TheWorldEntry_GivesTheClientTheRolesLife()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Hp = 80;
                 lock (net.Server.Lock)
                     net.Server.OnEnteredWorld(net.Session);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Hp == 80 && MainPlayer.Instance.MaxHp == 100));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Hp == 80 && MainPlayer.Instance.MaxHp == 100));
                 net.Role.Hp = 100;
             }
         }

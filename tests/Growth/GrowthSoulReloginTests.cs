@@ -11,23 +11,23 @@ namespace Tests.Growth
         [Fact]
         public void AfterARelogin_TheSoulTurnIsRefusedOnlyForTheCoolDownLeft()
         {
-            using (P9Net net = SoulTurnTests.Start(1))
+            using (ServerLink net = SoulTurnTests.Start(1))
             {
                 try
                 {
                     net.Session.Pings = 10;                             // 在地图里待了一阵
                     MainPlayer.Instance.SendTurnSoul();                 // 主界面战魂按钮: 附体 5 秒, 冷却 20 秒 (两个 ping)
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsSoulMode()));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsSoulMode()));
                     SoulTurnTests.Ping(net);
                     SoulTurnTests.Ping(net);
-                    Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsSoulMode()));
+                    Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsSoulMode()));
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
                     net.Session.Pings = 12;                             // 冷却数完了, 下一个 ping 断线
                     net.Server.DropAtPing = 13;
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
-                    Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED && MainPlayer.Instance.CDGetSoul().remain <= 0, 2000));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(ServerLink.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED && MainPlayer.Instance.CDGetSoul().remain <= 0, 2000));
                     MainPlayer.Instance.SendTurnSoul();
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsSoulMode()));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsSoulMode()));
                 }
                 finally
                 {

@@ -11,18 +11,18 @@ namespace Tests.Growth
         [Fact]
         public void AWornGodWeaponIsStillWornAfterARelogin()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 MainPlayer player = MainPlayer.Instance;
                 try
                 {
                     GodWeaponTests.LoadTables();
                     player.MagicWeaponPutOnOff();
-                    Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3));       // 新角色 (职业 0) 的一阶神兵 龙胆枪
+                    Assert.True(ServerLink.Pump(() => player.MagicWeaponAppridID == 3));       // 新角色 (职业 0) 的一阶神兵 龙胆枪
                     player.MagicWeaponAppridID = 0;
 
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => player.MagicWeaponAppridID == 3, 3000));
+                    Assert.True(ServerLink.Pump(() => player.MagicWeaponAppridID == 3, 3000));
                 }
                 finally
                 {

@@ -11,7 +11,7 @@ namespace Tests.Growth
         [Fact]
         public void ReleasingTheLastPagesPet_TheInfoPageGoesBackToTheFirst()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 try
                 {
@@ -19,24 +19,24 @@ namespace Tests.Growth
                     net.Role.Toys.Add(new[] { 2, 1, 0 });
                     lock (net.Server.Lock)
                         net.Server.OnEnteredWorld(net.Session);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
-                    Tests.Dungeons.P10Server.StartUp();                   // 宠物模型的配置
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.DisplayToysCount == 2));
+                    Tests.Dungeons.WorldServer.StartUp();                   // 宠物模型的配置
                     ToyUI.OpenInfoView();
-                    Assert.True(P9Net.Pump(() => ToyUI.Instance_ != null));
+                    Assert.True(ServerLink.Pump(() => ToyUI.Instance_ != null));
                     ToyInfoView info = ToyUI.Instance_.infoView;
                     info.SendMessage("OnHandleRight");
                     Assert.Equal("2/2", info.PageLabel.text);
 
                     MainPlayer.Instance.ToyDestroy(ToyUI.Instance_.CurrentToy.index);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 1));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.DisplayToysCount == 1));
                     Assert.Equal("1/1", info.PageLabel.text);
                     Assert.Equal("小白龙", info.NameInput.text);
                     info.SendMessage("OnHandleOperate");                 // 出战, 再召回
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy != null));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.CurrentToy != null));
                     info.SendMessage("OnHandleOperate");
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.CurrentToy == null));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.CurrentToy == null));
                     MainPlayer.Instance.ToyDestroy(ToyUI.Instance_.CurrentToy.index);
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "宠物仅有1只时不可放生"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "宠物仅有1只时不可放生"));
                     Assert.NotNull(net.Role.Toys[0]);
                     Assert.Equal(1, MainPlayer.Instance.DisplayToysCount);
                 }

@@ -10,14 +10,14 @@ namespace Tests.Growth
         [Fact]
         public void InspectingAKeptOnlineRole_FillsThePropertyPage()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 QueryPlayer.SendQuery(59999);
                 QueryPlayer.SendQuery(50002);
-                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
+                Assert.True(ServerLink.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
                 Assert.Equal(35, QueryPlayer.GetInstance().level_);
 
-                LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();     // 回答打开查看属性页
+                LookPlayerProperty page = ServerLink.Find<LookPlayerProperty>();     // 回答打开查看属性页
                 Assert.Equal("吕布", page.MPname.text);
                 Assert.Equal("等级：35", page.MPlevel.text);
             }

@@ -9,7 +9,7 @@ namespace Tests.Growth
     [Collection("GameServer")]
     public class PetFeedTests : System.IDisposable
     {
-        readonly P9Net net = P8Growth.Start();
+        readonly ServerLink net = GrowthRole.Start();
 
         // 小白龙、火麒麟 1 级, 技能 龙息、麒麟火 1 级 (toy_config skillConfig); 300 元宝; 背包第 0 格精魄 x5
         public PetFeedTests()
@@ -24,7 +24,7 @@ namespace Tests.Growth
             ItemService.SendAdd(net.Session, 0, essence);
             lock (net.Server.Lock)
                 net.Server.OnEnteredWorld(net.Session);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.DisplayToysCount == 2 && MainPlayer.Instance.GetToy(0).skils[1] != null
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.DisplayToysCount == 2 && MainPlayer.Instance.GetToy(0).skils[1] != null
                 && MainPlayer.Instance.amount == 300 && MainPlayer.Instance.BagGetAvailableCount(20102) == 5));
         }
 
@@ -39,16 +39,16 @@ namespace Tests.Growth
         public void AmountFeed_SkillFeeds_Rename()
         {
             MainPlayer.Instance.AmountFeedToy(0);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetToy(0).level == 2 && MainPlayer.Instance.amount == 100));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetToy(0).level == 2 && MainPlayer.Instance.amount == 100));
 
             MainPlayer.Instance.FeedToySkill(0, 0, new List<int> { 0 }, new List<int>());
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetToy(0).skils[0].level == 2));
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20102) == 4));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetToy(0).skils[0].level == 2));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20102) == 4));
             MainPlayer.Instance.AmountFeedToySkill(0, 1);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetToy(0).skils[1].level == 2 && MainPlayer.Instance.amount == 40));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetToy(0).skils[1].level == 2 && MainPlayer.Instance.amount == 40));
 
             MainPlayer.Instance.ChangeToyName(0, "白龙");
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetToy(0).name == "白龙"));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetToy(0).name == "白龙"));
         }
 
         // 元宝不够、到了最后一级: 不升; 技能不超过宠物的等级; 别的宠物用着的名字和空名字: 提示, 名字不变
@@ -59,9 +59,9 @@ namespace Tests.Growth
             MainPlayer.Instance.AmountFeedToy(0);
             MainPlayer.Instance.FeedToySkill(1, 0, new List<int> { 0 }, new List<int>());   // 技能 1 级 = 宠物 1 级
             MainPlayer.Instance.ChangeToyName(0, "火麒麟");
-            Assert.True(P9Net.Pump(() => P9Net.Toast() == "名字重复，改名失败"));
+            Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "名字重复，改名失败"));
             MainPlayer.Instance.ChangeToyName(0, "");
-            Assert.True(P9Net.Pump(() => P9Net.Toast() == "宠物改名失败, 名字过长或非法"));
+            Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "宠物改名失败, 名字过长或非法"));
             Assert.Equal(1, MainPlayer.Instance.GetToy(0).level);
             Assert.Equal(1, MainPlayer.Instance.GetToy(1).skils[0].level);
             Assert.Equal(5, net.Role.Bag.Find(it => it[1] == 20102)[2]);
@@ -70,7 +70,7 @@ namespace Tests.Growth
             net.Role.Toys[1][1] = 2;                            // 最后一级
             net.Role.Ingot = 300;
             MainPlayer.Instance.AmountFeedToy(1);
-            P9Net.Pump(() => false, 100);
+            ServerLink.Pump(() => false, 100);
             Assert.Equal(300, net.Role.Ingot);
         }
     }

@@ -11,20 +11,20 @@ namespace Tests.Growth
         [Fact]
         public void TakeButtons_WithNoMedicinePicked_SendNothing()
         {
-            using (P9Net net = PulseButtonTests.Start())
+            using (ServerLink net = PulseButtonTests.Start())
             {
                 GameServer.ItemService.GiveItem(net.Session, 20201, 2);
                 MainPlayer.Instance.SetGuideFlag(146, true);
                 SpiritualPulseView.OpenView();
-                Assert.True(P9Net.Pump(() => P9Net.Find<SpiritualPulseView>() != null && MainPlayer.Instance.BagGetAvailableCount(20201) == 2));
-                SpiritualPulseView view = P9Net.Find<SpiritualPulseView>();
+                Assert.True(ServerLink.Pump(() => ServerLink.Find<SpiritualPulseView>() != null && MainPlayer.Instance.BagGetAvailableCount(20201) == 2));
+                SpiritualPulseView view = ServerLink.Find<SpiritualPulseView>();
                 view.SendMessage("OnHandleTakeView");
                 foreach (string press in new[] { "OnHandleTake", "OnHandleQuickTake", "OnHandleChangeBack" })
                     typeof(SpiritualPulseView).GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(0, MainPlayer.Instance.SpiritualCount());
                 Assert.Equal(2, net.Role.Bag.Find(it => it[1] == 20201)[2]);
-                Assert.Null(P9Net.Find<CommonMsgBoxUI>());
+                Assert.Null(ServerLink.Find<CommonMsgBoxUI>());
             }
         }
     }

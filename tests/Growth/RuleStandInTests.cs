@@ -14,16 +14,16 @@ namespace Tests.Growth
         [Fact]
         public void AFullQuenchShortOfYuanbaoAsksToRecharge()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.godweapon_mgr.ReloadDataFromMem(P8Growth.Data("resource/GodWeapon.txt"), 1, false);
+                Global.godweapon_mgr.ReloadDataFromMem(GrowthRole.Data("resource/GodWeapon.txt"), 1, false);
                 Global.config.godweapon_config = (GodWeaponConfig)LitJson.JsonMapper.ToObject(typeof(GodWeaponConfig),
                     System.IO.File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/godweapon_config.json")));
                 net.Role.Ingot = 10;
                 MainPlayer.Instance.MagicWeaponQuench();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.MagicWeaponLeftTime() > 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.MagicWeaponLeftTime() > 0));
                 MainPlayer.Instance.MagicWeaponFullQuench();
-                Assert.True(P9Net.Pump(() => WindowControl.CheckWindowShow(WindowID.WindowID_CommonMsgBox)));
+                Assert.True(ServerLink.Pump(() => WindowControl.CheckWindowShow(WindowID.WindowID_CommonMsgBox)));
                 Assert.True(MainPlayer.Instance.MagicWeaponLeftTime() > 0);
                 Assert.Equal(10, net.Role.Ingot);
                 WindowControl.CloseAll();
@@ -34,13 +34,13 @@ namespace Tests.Growth
         public void ASoulLevelUpShowsItsResult_TheLastLevelIsRefusedAsTheMaximum()
         {
             EngineLoop.RegisterPrefabScript("GameMessge/GamePromptList0", "GamePromptInfo");     // 宿主的一行: 提示条
-            P10Server.LoadMaps();
-            using (P10Server server = new P10Server())
+            WorldServer.LoadMaps();
+            using (WorldServer server = new WorldServer())
             {
                 try
                 {
                     // 角色 4 级, 战魂 青龙 2 级 (Soul.txt 的消耗只到 2 级: 3 个强化石), 背包 3 个强化石; 进入世界带着它们
-                    Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
+                    Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
                     server.Role.Level = 4;
                     server.Role.Map = 1;
                     server.Role.Souls.Add(new[] { 1, 2, -1 });
@@ -50,13 +50,13 @@ namespace Tests.Growth
                         select.SetRoleSn(server.Role.Sn);
                         select.Send();
                     }
-                    Assert.True(P10Server.Pump(() => EngineLoop.LoadedSceneName == "Main" && MainPlayer.Instance.Level == 4 && MainPlayer.Instance.GetSoul(0)?.Level == 2, 2000));
+                    Assert.True(WorldServer.Pump(() => EngineLoop.LoadedSceneName == "Main" && MainPlayer.Instance.Level == 4 && MainPlayer.Instance.GetSoul(0)?.Level == 2, 2000));
                     MainPlayer.Instance.SendUpgradeSoul(0);                 // 战魂窗口的升级
-                    Assert.True(P10Server.Pump(() => MainPlayer.Instance.GetSoul(0).Level == 3));
-                    Assert.True(P10Server.Pump(() => GameMessgeUI.instance_.GamePromptList.Any(p => p.gameObject.activeSelf && p.Info.text == "升级成功")));
+                    Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GetSoul(0).Level == 3));
+                    Assert.True(WorldServer.Pump(() => GameMessgeUI.instance_.GamePromptList.Any(p => p.gameObject.activeSelf && p.Info.text == "升级成功")));
                     Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(20001));
                     MainPlayer.Instance.SendUpgradeSoul(0);
-                    Assert.True(P10Server.Pump(() => P9Net.Toast() == "战魂已达到最高等级"));
+                    Assert.True(WorldServer.Pump(() => ServerLink.Toast() == "战魂已达到最高等级"));
                     Assert.Equal(3, server.Role.Souls[0][1]);
                 }
                 finally

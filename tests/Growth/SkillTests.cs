@@ -11,13 +11,13 @@ namespace Tests.Growth
         [Fact]
         public void LevelUp_FromSkillWindow_TakesThePoint_AndPopsTheAchievement()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 SkillUI.OpenSkillMianFace();
-                RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
-                Assert.True(P9Net.Pump(() => w.nameLabel_.text == "旋风斩"));
+                RoleSkillwindow w = ServerLink.Find<RoleSkillwindow>();
+                Assert.True(ServerLink.Pump(() => w.nameLabel_.text == "旋风斩"));
                 w.SendMessage("OnLevelUp");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && AchieveCompleteTip.instance_ != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 2 && AchieveCompleteTip.instance_ != null));
                 Assert.Equal(0, MainPlayer.Instance.SkillPoint);
                 Assert.Equal(2, net.Role.SkillLevels[1002]);
                 Assert.True(MainPlayer.Instance.IsAchieveCompleted(1));
@@ -28,17 +28,17 @@ namespace Tests.Growth
         [Fact]
         public void LevelUp_FromTheNextToLastLevel_ReachesTheLastLevel()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Level = 5;
                 net.Role.SkillLevels[1002] = 2;
                 MainPlayer.Instance.SkillGetByRefid(1002).level = 2;
                 GameServer.GrowthService.SendProperty(net.Session, (int)Proto.PropertyType.PROP_LEVEL, 5);
                 SkillUI.OpenSkillMianFace();
-                RoleSkillwindow w = P9Net.Find<RoleSkillwindow>();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 5 && w.nameLabel_.text == "旋风斩"));
+                RoleSkillwindow w = ServerLink.Find<RoleSkillwindow>();
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 5 && w.nameLabel_.text == "旋风斩"));
                 w.SendMessage("OnLevelUp");
-                bool reached = P9Net.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 3);
+                bool reached = ServerLink.Pump(() => MainPlayer.Instance.SkillGetByRefid(1002).level == 3);
                 UIManager.DestroyAllWnd();                              // 下一个测试重开技能窗口
                 Assert.True(reached);
                 Assert.Equal(3, net.Role.SkillLevels[1002]);
@@ -48,13 +48,13 @@ namespace Tests.Growth
         [Fact]
         public void Server_RefusesLevelAboveStudyLevel_Repoint_NeedsItsItem()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.SkillPoint = 2;
                 net.Role.SkillLevels[1003] = 2;
                 MainPlayer.Instance.SkillUpgrade(1003, 2);          // 3 级要角色 5 级
                 MainPlayer.Instance.SkillUpgrade(1001, 1);          // 普攻只有 2 级, 这里能升
-                Assert.True(P9Net.Pump(() => net.Role.SkillLevels.ContainsKey(1001)));
+                Assert.True(ServerLink.Pump(() => net.Role.SkillLevels.ContainsKey(1001)));
                 Assert.Equal(2, net.Role.SkillLevels[1003]);
                 Assert.Equal(1, net.Role.SkillPoint);
 
@@ -66,7 +66,7 @@ namespace Tests.Growth
 
                 net.Role.Bag.Add(new[] { 5, 20101, 1 });
                 MainPlayer.Instance.SkillRepoint();
-                Assert.True(P9Net.Pump(() => net.Role.SkillLevels.Count == 0 && MainPlayer.Instance.SkillPoint == net.Role.Level));
+                Assert.True(ServerLink.Pump(() => net.Role.SkillLevels.Count == 0 && MainPlayer.Instance.SkillPoint == net.Role.Level));
                 Assert.Empty(net.Role.Bag);
             }
         }

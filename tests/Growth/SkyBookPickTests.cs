@@ -23,38 +23,38 @@ namespace Tests.Growth
         [Fact]
         public void PickedBookLeavesTheBag_ThePageDropsIt_AndLevelsNoOtherBook()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.skybook_mgr.ReloadDataFromMem(P8Growth.Data("resource/SkyBook.txt"), 1, false);
+                Global.skybook_mgr.ReloadDataFromMem(GrowthRole.Data("resource/SkyBook.txt"), 1, false);
                 MainPlayer.skybookDataLoaded = false;
                 net.Role.Money = 3000;
                 SealedBookUI.ShowUI();
-                SealedBookUI ui = P9Net.Find<SealedBookUI>();
-                Assert.True(P9Net.Pump(() => MainPlayer.skybookDataLoaded && ui.bagGrid.transform.childCount == 2));
+                SealedBookUI ui = ServerLink.Find<SealedBookUI>();
+                Assert.True(ServerLink.Pump(() => MainPlayer.skybookDataLoaded && ui.bagGrid.transform.childCount == 2));
 
                 ui.SendMessage("OnTab", "levelup");
                 Cell(ui.bagGrid, 1).SendMessage("OnClick");
                 Assert.Equal("太平要术", ui.quickLevelup.nameLabel.text);
                 ui.SendMessage("OnTab", "storehouse");
                 Cell(ui.bagGrid, 0).SendMessage("OnDoubleClick");
-                Assert.True(P9Net.Pump(() => ui.storehouseGrid.transform.childCount == 1));
+                Assert.True(ServerLink.Pump(() => ui.storehouseGrid.transform.childCount == 1));
                 Assert.Equal("太平要术", ui.quickLevelup.nameLabel.text);         // 还在库存
                 Cell(ui.bagGrid, 0).SendMessage("OnDoubleClick");
-                Assert.True(P9Net.Pump(() => ui.storehouseGrid.transform.childCount == 2));
+                Assert.True(ServerLink.Pump(() => ui.storehouseGrid.transform.childCount == 2));
                 Assert.Equal("", ui.quickLevelup.nameLabel.text);
                 Cell(ui.storehouseGrid, 1).SendMessage("OnDoubleClick");
-                Assert.True(P9Net.Pump(() => ui.storehouseGrid.transform.childCount == 1));
+                Assert.True(ServerLink.Pump(() => ui.storehouseGrid.transform.childCount == 1));
                 Cell(ui.storehouseGrid, 0).SendMessage("OnDoubleClick");
-                Assert.True(P9Net.Pump(() => ui.bagGrid.transform.childCount == 2 && MainPlayer.Instance.skybooks_store_[1] != null));
+                Assert.True(ServerLink.Pump(() => ui.bagGrid.transform.childCount == 2 && MainPlayer.Instance.skybooks_store_[1] != null));
                 Assert.Equal("孙子兵法", MainPlayer.Instance.skybooks_store_[1].Prop.Name);
 
                 ui.SendMessage("OnTab", "levelup");
                 ui.quickLevelup.SendMessage("OnLevelup");
-                P9Net.Pump(() => false, 50);
+                ServerLink.Pump(() => false, 50);
                 Assert.Equal(3000, net.Role.Money);
                 Cell(ui.bagGrid, 1).SendMessage("OnClick");
                 ui.quickLevelup.SendMessage("OnLevelup");
-                Assert.True(P9Net.Pump(() => ui.quickLevelup.levelLabel.text == "Lv2"));
+                Assert.True(ServerLink.Pump(() => ui.quickLevelup.levelLabel.text == "Lv2"));
                 Assert.Equal("孙子兵法", ui.quickLevelup.nameLabel.text);
                 Assert.Equal(2, MainPlayer.Instance.skybooks_store_[1].level);
                 Assert.Equal(2000, net.Role.Money);

@@ -11,7 +11,7 @@ namespace Tests.Growth
     [Collection("GameServer")]
     public class SkyBookTests : System.IDisposable
     {
-        readonly P9Net net = P8Growth.Start();
+        readonly ServerLink net = GrowthRole.Start();
 
         static SkyBookTests()
         {
@@ -21,11 +21,11 @@ namespace Tests.Growth
         // 新角色: 库存里孙子兵法、太平要术 1 级; 银两 3000
         public SkyBookTests()
         {
-            Global.skybook_mgr.ReloadDataFromMem(P8Growth.Data("resource/SkyBook.txt"), 1, false);
-            Tests.Activities.P11Scene.GameConfig("tl_common_config");
+            Global.skybook_mgr.ReloadDataFromMem(GrowthRole.Data("resource/SkyBook.txt"), 1, false);
+            Tests.Activities.MiniGameScene.GameConfig("tl_common_config");
             MainPlayer.skybookDataLoaded = false;
             ItemService.SendProps(net.Session, (int)Proto.PropertyType.PROP_MONEY, net.Role.Money = 3000);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.Money == 3000));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Money == 3000));
         }
 
         public void Dispose()
@@ -45,21 +45,21 @@ namespace Tests.Growth
         public void WindowListsTheBooks_StoresFetches_QuickLevelsUp()
         {
             SealedBookUI.ShowUI();
-            SealedBookUI ui = P9Net.Find<SealedBookUI>();
-            Assert.True(P9Net.Pump(() => ui.bagGrid.transform.childCount == 2));
+            SealedBookUI ui = ServerLink.Find<SealedBookUI>();
+            Assert.True(ServerLink.Pump(() => ui.bagGrid.transform.childCount == 2));
             Assert.Equal("孙子兵法", Cell(ui.bagGrid, 0).GetComponent<SealedBookItem>().nameLabel.text);
 
             ui.SendMessage("OnTab", "storehouse");
             Cell(ui.bagGrid, 0).SendMessage("OnDoubleClick");
-            Assert.True(P9Net.Pump(() => ui.storehouseGrid.transform.childCount == 1 && ui.bagGrid.transform.childCount == 1));
+            Assert.True(ServerLink.Pump(() => ui.storehouseGrid.transform.childCount == 1 && ui.bagGrid.transform.childCount == 1));
             Cell(ui.storehouseGrid, 0).SendMessage("OnDoubleClick");
-            Assert.True(P9Net.Pump(() => ui.storehouseGrid.transform.childCount == 0 && ui.bagGrid.transform.childCount == 2));
+            Assert.True(ServerLink.Pump(() => ui.storehouseGrid.transform.childCount == 0 && ui.bagGrid.transform.childCount == 2));
 
             ui.SendMessage("OnTab", "levelup");
             Cell(ui.bagGrid, 1).SendMessage("OnClick");
             ui.quickLevelup.SendMessage("OnLevelup");
-            Assert.True(P9Net.Pump(() => Cell(ui.bagGrid, 1).GetComponent<SealedBookItem>().levelLabel.text == "Lv2"));
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.Money == 2000));
+            Assert.True(ServerLink.Pump(() => Cell(ui.bagGrid, 1).GetComponent<SealedBookItem>().levelLabel.text == "Lv2"));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Money == 2000));
         }
 
         // 银两不够: 拒绝 (背包里铜钱不足); LevelConf 的最后一级为止; 天书 2 级: 第一档领一次
@@ -67,25 +67,25 @@ namespace Tests.Growth
         public void QuickLevelupRefusedWhenShortOrAtTheLastLevel_HotPageTierOnce()
         {
             MainPlayer.Instance.GetSkyBookDataFromServer();
-            Assert.True(P9Net.Pump(() => MainPlayer.skybookDataLoaded));
+            Assert.True(ServerLink.Pump(() => MainPlayer.skybookDataLoaded));
             net.Role.Money = 500;
             MainPlayer.Instance.QuickLevelupSkyBook(0);
-            Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包里铜钱不足"));
+            Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包里铜钱不足"));
             Assert.Equal(1, MainPlayer.Instance.skybooks_store_[0].level);
 
             net.Role.Money = 10000;
             for (int i = 0; i < 3; i++)
                 MainPlayer.Instance.QuickLevelupSkyBook(0);     // 1 -> 2 -> 3, LevelConf 只有 3 级
-            P9Net.Pump(() => false, 100);
+            ServerLink.Pump(() => false, 100);
             Assert.Equal(3, MainPlayer.Instance.skybooks_store_[0].level);
             Assert.Equal(7000, net.Role.Money);
 
             GameObject go = new GameObject("HotTLSkyBookValUI");
             HotTLSkyBookVal page = go.AddComponent<HotTLSkyBookVal>();
             page.DoAward();
-            Assert.True(P9Net.Pump(() => ActivityData.Instance.IsSkyBookValAward(0)));
+            Assert.True(ServerLink.Pump(() => ActivityData.Instance.IsSkyBookValAward(0)));
             page.DoAward();
-            P9Net.Pump(() => false, 100);
+            ServerLink.Pump(() => false, 100);
             Assert.Equal(2, net.Role.Bag.Find(it => it[1] == 20001)[2]);
             Assert.False(ActivityData.Instance.IsSkyBookValAward(1));
             UnityEngine.Object.Destroy(go);

@@ -9,14 +9,14 @@ namespace Tests.Growth
     [Collection("GameServer")]
     public class SoulEquipStarTests : System.IDisposable
     {
-        readonly P9Net net = P8Growth.Start();
+        readonly ServerLink net = GrowthRole.Start();
 
         // 青龙 (2 级) 戴青龙兵书, 白虎 (1 级) 戴白虎兵书; 背包强化石 x10, 银两 3000
         public SoulEquipStarTests()
         {
-            Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-            Tests.Activities.P11Scene.GameConfig("fight_value_config");
-            Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+            Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
+            Tests.Activities.MiniGameScene.GameConfig("fight_value_config");
+            Tests.Activities.MiniGameScene.GameConfig("soul_equip_config");
             Tests.Gameplay.FightTests.EmptyBag(net);
             net.Role.Souls.Add(new[] { 1, 2, -1 });
             net.Role.Souls.Add(new[] { 2, 1, -1 });
@@ -28,7 +28,7 @@ namespace Tests.Growth
             ItemService.SendProps(net.Session, (int)Proto.PropertyType.PROP_MONEY, net.Role.Money = 3000);
             MainPlayer.Instance.SendDeploySoul(0, 0);           // 服务器回 set_soul: 客户端有了战魂和它们的装备
             MainPlayer.Instance.SendDeploySoul(0, 1);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).GetEquip(2) != null
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).GetEquip(2) != null
                 && MainPlayer.Instance.BagGetAvailableCount(20001) == 10 && MainPlayer.Instance.Money == 3000));
         }
 
@@ -43,12 +43,12 @@ namespace Tests.Growth
         public void StarUpPaysTheTableCost_RecastTakesThePieceAndGivesRecastBack()
         {
             MainPlayer.Instance.SendSoulEquipStar(0, 2);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2).stars == 1));
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 4 && MainPlayer.Instance.Money == 2500));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2).stars == 1));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 4 && MainPlayer.Instance.Money == 2500));
 
             MainPlayer.Instance.SendSoulEquipRecast(0, 2);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) == null));
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 8));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) == null));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 8));
             Assert.DoesNotContain(net.Role.Bag, it => it[1] == 20301);
         }
 
@@ -57,18 +57,18 @@ namespace Tests.Growth
         public void StarUpIsRefusedWhenShortOrAtTheSoulsLevel()
         {
             MainPlayer.Instance.SendSoulEquipStar(1, 2);        // 白虎 1 级: 魂器 1 星为止
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(1).GetEquip(2).stars == 1));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(1).GetEquip(2).stars == 1));
             MainPlayer.Instance.SendSoulEquipStar(1, 2);
             net.Role.Money = 100;
             MainPlayer.Instance.SendSoulEquipStar(0, 2);        // 银两不够
-            P9Net.Pump(() => false, 100);
+            ServerLink.Pump(() => false, 100);
             Assert.Equal(1, MainPlayer.Instance.GetSoul(1).GetEquip(2).stars);
             Assert.Equal(0, MainPlayer.Instance.GetSoul(0).GetEquip(2).stars);
             Assert.Equal(4, net.Role.Bag.Find(it => it[1] == 20001)[2]);
 
             net.Role.Money = 3000;
             MainPlayer.Instance.SendSoulEquipStar(0, 2);        // 强化石只有 4
-            P9Net.Pump(() => false, 100);
+            ServerLink.Pump(() => false, 100);
             Assert.Equal(0, MainPlayer.Instance.GetSoul(0).GetEquip(2).stars);
             Assert.Equal(4, net.Role.Bag.Find(it => it[1] == 20001)[2]);
         }

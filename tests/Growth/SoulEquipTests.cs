@@ -10,24 +10,24 @@ namespace Tests.Growth
         [Fact]
         public void TakeOff_ToAFreeSlot_PutOn_ExclusiveOnlyForItsSoul()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.Activities.P11Scene.GameConfig("fight_value_config");
-                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+                Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
+                Tests.Activities.MiniGameScene.GameConfig("fight_value_config");
+                Tests.Activities.MiniGameScene.GameConfig("soul_equip_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Souls.Add(new[] { 2, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 GameServer.SoulEquipService.Give(net.Role);         // 青龙兵书、白虎兵书 (白虎专属)
                 MainPlayer.Instance.SendDeploySoul(0, 0);           // 服务器回 set_soul: 客户端有了青龙和它的装备
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
 
                 MainPlayer.Instance.SendSoulUnEquipItem(0, 2);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) == null && MainPlayer.Instance.Bag[0] != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) == null && MainPlayer.Instance.Bag[0] != null));
                 net.Role.Bag.Add(GameServer.ItemService.NewItem(5, 20302, 1));
                 MainPlayer.Instance.SendSoulEquipItem(0, 5);        // 白虎专属: 不给青龙
                 MainPlayer.Instance.SendSoulEquipItem(0, 0);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
                 Assert.Equal(20301, MainPlayer.Instance.GetSoul(0).GetEquip(2).refid);
                 Assert.Contains(net.Role.Bag, it => it[1] == 20302);
             }

@@ -25,8 +25,8 @@ namespace Tests.Growth
         [Fact]
         public void SetMainSoul_TakesTheCarouselsCentre_ATurnBringsTheNextSoul()
         {
-            Tests.Dungeons.P10Server.StartUp();                         // 战魂模型的配置
-            using (P9Net net = SoulTurnTests.Start(1, 2))
+            Tests.Dungeons.WorldServer.StartUp();                         // 战魂模型的配置
+            using (ServerLink net = SoulTurnTests.Start(1, 2))
             {
                 try
                 {
@@ -35,11 +35,11 @@ namespace Tests.Growth
                     Assert.Equal(0, Dragitem.Current.Getindex());       // 正中: 主战魂青龙
                     ui.Dragmodels[0].move(true);
                     ui.Dragmodels[1].move(true);
-                    Assert.True(P9Net.Pump(() => Dragitem.Current == ui.Dragmodels[1]));
+                    Assert.True(ServerLink.Pump(() => Dragitem.Current == ui.Dragmodels[1]));
                     Assert.Equal("白虎", ui.soulfaceName.text);
 
                     ui.SendMessage("SetMainSoul");
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.MainSoul.RefId == 2));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.MainSoul.RefId == 2));
                     Assert.Equal(2, net.Role.Souls[0][0]);
                 }
                 finally
@@ -56,13 +56,13 @@ namespace Tests.Growth
             using (SoulTurnTests.Start(1))
             {
                 MainPlayer.Instance.SendPracticegradeSoul(0);           // 青龙 1 星
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "9星战魂才能修炼"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "9星战魂才能修炼"));
                 using (MsgPacket.EvolutionSoul msg = new MsgPacket.EvolutionSoul())
                 {
                     msg.SetSoul(1, 0);
                     msg.Send();
                 }
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "9星满级战魂才能进化"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "9星满级战魂才能进化"));
             }
         }
     }

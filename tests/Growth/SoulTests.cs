@@ -10,17 +10,17 @@ namespace Tests.Growth
         [Fact]
         public void DeploySoul_BindsItToAnOpenPosition_LevelUp_NeedsAHigherRole()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.Activities.P11Scene.GameConfig("fight_value_config");
+                Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
+                Tests.Activities.MiniGameScene.GameConfig("fight_value_config");
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Souls.Add(new[] { 2, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 MainPlayer.Instance.SendDeploySoul(1, 1);           // 位置 1 没开
                 MainPlayer.Instance.SendDeploySoul(0, 1);
-                Assert.True(P9Net.Pump(() => net.Role.Souls[1][2] == 0));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).BindDeploy == 0));
+                Assert.True(ServerLink.Pump(() => net.Role.Souls[1][2] == 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).BindDeploy == 0));
 
                 uint sent = NetworkManager.GetSendCount();
                 MainPlayer.Instance.SendUpgradeSoul(1);              // 战魂已到角色等级: 客户端不发
@@ -34,7 +34,7 @@ namespace Tests.Growth
                         up.SetSoulIndex(0);
                         up.Send();
                     }
-                    P9Net.Pump(() => false, 20);
+                    ServerLink.Pump(() => false, 20);
                     Assert.Equal(level, net.Role.Souls[0][1]);
                 }
                 Assert.Empty(net.Role.Bag);

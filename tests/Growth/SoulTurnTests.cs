@@ -13,14 +13,14 @@ namespace Tests.Growth
     {
         static SoulTurnTests()
         {
-            EngineLoop.RegisterPrefabScript("P26Hud/SoulControlUI", "SoulControlUI");
+            EngineLoop.RegisterPrefabScript("SoulHud/SoulControlUI", "SoulControlUI");
         }
 
         // 客户端的战魂同服务器的角色 (进入世界时的主角数据)
-        internal static P9Net Start(params int[] souls)
+        internal static ServerLink Start(params int[] souls)
         {
-            P9Net net = P8Growth.Start();
-            Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
+            ServerLink net = GrowthRole.Start();
+            Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
             foreach (int refid in souls)
                 net.Role.Souls.Add(new[] { refid, 1, -1 });
             IntPtr player = Proto.DBPlayer.Create();
@@ -32,38 +32,38 @@ namespace Tests.Growth
             return net;
         }
 
-        internal static void Ping(P9Net net)
+        internal static void Ping(ServerLink net)
         {
             int pings = net.Session.Pings;
             NetworkManager.last_send_ping = Time.time - 10f;
-            Assert.True(P9Net.Pump(() => net.Session.Pings > pings));
+            Assert.True(ServerLink.Pump(() => net.Session.Pings > pings));
         }
 
         [Fact]
         public void SoulButton_TurnsIntoTheMainSoul_ForItsTime_APressInTheCoolDownIsRefused()
         {
-            using (P9Net net = Start(1))
+            using (ServerLink net = Start(1))
             {
                 GameObject hud = null;
                 try
                 {
                     MainPlayer.Instance.SetGuideFlag(104, true);
-                    hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("P26Hud"));
+                    hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("SoulHud"));
                     SoulControlUI button = hud.transform.Find("SoulControlUI").GetComponent<SoulControlUI>();
                     Assert.True(button.gameObject.activeSelf);
                     button.SendMessage("OnClick");
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsSoulMode() && MainPlayer.Instance.Apprid == 10002));     // 青龙的 ApprId
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsSoulMode() && MainPlayer.Instance.Apprid == 10002));     // 青龙的 ApprId
                     Assert.True(MainPlayer.Instance.CDGetSoul().remain > 0);
 
                     uint sent = NetworkManager.GetSendCount();
                     button.SendMessage("OnClick");
-                    Assert.Equal("青龙附体冷却中", P9Net.Toast());
+                    Assert.Equal("青龙附体冷却中", ServerLink.Toast());
                     Assert.Equal(sent, NetworkManager.GetSendCount());
 
                     Ping(net);                                      // turn_time 5 秒: 确定过了 5 秒的 ping (第二个) 变回
                     Assert.True(MainPlayer.Instance.IsSoulMode());
                     Ping(net);
-                    Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsSoulMode() && MainPlayer.Instance.Apprid == 10001));
+                    Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsSoulMode() && MainPlayer.Instance.Apprid == 10001));
                 }
                 finally
                 {
@@ -76,28 +76,28 @@ namespace Tests.Growth
         [Fact]
         public void Obtain_TakesTheItems_Rise_MakesItMain_Seal_GivesItsProduce_NotWithEquipment()
         {
-            using (P9Net net = Start(1))
+            using (ServerLink net = Start(1))
             {
                 MainPlayer.Instance.ObtainSoul(3);                  // 朱雀要 3 个强化石
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Single(net.Role.Souls);
                 GameServer.ItemService.GiveItem(net.Session, 20001, 3);
                 MainPlayer.Instance.ObtainSoul(3);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).RefId == 3));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(1) != null && MainPlayer.Instance.GetSoul(1).RefId == 3));
                 Assert.Empty(net.Role.Bag);
 
                 MainPlayer.Instance.SendRiseSoul(1);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.MainSoul.RefId == 3));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.MainSoul.RefId == 3));
                 Assert.Equal(1, net.Role.Souls[1][0]);
 
                 GameServer.SoulEquipService.Give(net.Role);         // 兵书穿在两个战魂身上: 服务器不封灵
                 MainPlayer.Instance.SendSealSoul(0);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(2, net.Role.Souls.Count);
                 GameServer.SoulEquipService.Equips(net.Role.Souls[0])[2] = null;
 
                 MainPlayer.Instance.SendSealSoul(0);                // 朱雀 1 级: 强化石 x1, 青龙挪到 0 号
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(1) == null && MainPlayer.Instance.MainSoul.RefId == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(1) == null && MainPlayer.Instance.MainSoul.RefId == 1));
                 Assert.Equal(1, net.Role.Bag.Find(it => it[1] == 20001)[2]);
             }
         }

@@ -10,10 +10,10 @@ namespace Tests.Growth
         [Fact]
         public void TitlePage_WearsAnOwnedTitle_GreysTheOthers()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 MainPlayerUI.OpenTitleUI();
-                PlayerTitleUI ui = P9Net.Find<PlayerTitleUI>();
+                PlayerTitleUI ui = ServerLink.Find<PlayerTitleUI>();
                 PlayerTitleItem owned = ui.transform.Find("title2").GetComponent<PlayerTitleItem>();
                 PlayerTitleItem other = ui.transform.Find("title3").GetComponent<PlayerTitleItem>();
                 Assert.NotEqual(owned.LblName.color, other.LblName.color);
@@ -22,12 +22,12 @@ namespace Tests.Growth
                 other.OnActivate(true);
                 Assert.Equal(sent, NetworkManager.GetSendCount());
                 owned.OnActivate(true);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.title == 2 && MainPlayer.Instance.MaxHp == 400));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.title == 2 && MainPlayer.Instance.MaxHp == 400));
                 Assert.Equal(2, net.Role.Title);
                 Assert.Equal(1, InfoPushSystem.GetCanPushTitle());       // 变强推荐: 有而没戴的称号
 
                 MainPlayerUI.OpenPropertyUI();
-                Assert.Equal("称号：一方豪杰", P9Net.Find<MianPlayerProperty>().MPTitle.text);
+                Assert.Equal("称号：一方豪杰", ServerLink.Find<MianPlayerProperty>().MPTitle.text);
             }
         }
     }

@@ -16,16 +16,16 @@ namespace Tests.Growth
             Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
             MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
             MainPlayer.Instance.HasUpdatePlayerExtData.Remove((int)EMExtType.MET_WING);     // 羽翼数据向这个服务器要 (别的测试升过的阶不算)
-            P5Scene.ForgetWindow(GameUIDefine.WING_UI);
+            UiScene.ForgetWindow(GameUIDefine.WING_UI);
             WingUI.OpenWingUI();
-            Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
-            return P9Net.Find<WingUI>();
+            Assert.True(ServerLink.Pump(() => ServerLink.Find<WingUI>() != null));
+            return ServerLink.Find<WingUI>();
         }
 
         [Fact]
         public void AdvanceTab_ShowsTheNextLevelsGainAndItsMaterial()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 WingUI ui = OpenWingUI();
                 ui.SendMessage("WingAdvanceClick", true);
@@ -37,7 +37,7 @@ namespace Tests.Growth
         [Fact]
         public void BaseTab_KeepsItsTotalsWhenAnEquipmentEntersTheBag()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 WingUI ui = OpenWingUI();
                 ui.SendMessage("WingBaseClick", true);
@@ -45,7 +45,7 @@ namespace Tests.Growth
                 System.Action<ClientItem, int, int> onGot = (item, count, log) => got = true;
                 MainPlayer.OnObtainNewItemAction += onGot;
                 GameServer.ItemService.GiveItem(net.Session, 30001, 1);        // 青铜剑: 不是材料
-                Assert.True(P9Net.Pump(() => got));
+                Assert.True(ServerLink.Pump(() => got));
                 MainPlayer.OnObtainNewItemAction -= onGot;
                 Assert.False(ui.NextPropertyParent_.activeSelf);
             }

@@ -11,11 +11,11 @@ namespace Tests.Growth
     [Collection("GameServer")]
     public class WingOccupationTests
     {
-        static P9Net Start(int occupation)
+        static ServerLink Start(int occupation)
         {
             EngineLoop.RegisterPrefabScript("wing_1_tj", "SkinnedMeshRenderer");   // 同 host/GameTables.cs: 翅膀模型根上的蒙皮
             EngineLoop.RegisterPrefabScript("wing_2_tj", "SkinnedMeshRenderer");
-            P9Net net = P8Growth.Start();
+            ServerLink net = GrowthRole.Start();
             string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
             Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
             MainPlayer.Instance.IsWingState = false;
@@ -40,32 +40,32 @@ namespace Tests.Growth
         [Fact]
         public void ATianjiShowsItsWing_AnAdvanceWhileShownPutsOnTheNext()
         {
-            using (P9Net net = Start(2))
+            using (ServerLink net = Start(2))
             {
                 int apprid = MainPlayer.Instance.Apprid;
                 try
                 {
-                    Tests.Dungeons.P10Server.StartUp();       // 主角模型的配置 (res/role/10003.role)
+                    Tests.Dungeons.WorldServer.StartUp();       // 主角模型的配置 (res/role/10003.role)
                     MainPlayer.Instance.Apprid = MainPlayer.Instance.GetDefaultAppid();
                     RoleObject ro = RoleObject.CreateGameObject(MainPlayer.Instance);
-                    Assert.True(P9Net.Pump(() => ro.IsLoadOver, 3000));
+                    Assert.True(ServerLink.Pump(() => ro.IsLoadOver, 3000));
                     MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
                     WingUI.OpenWingUI();
-                    Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
-                    WingUI ui = P9Net.Find<WingUI>();
+                    Assert.True(ServerLink.Pump(() => ServerLink.Find<WingUI>() != null));
+                    WingUI ui = ServerLink.Find<WingUI>();
 
                     ui.SendMessage("WingRest");
-                    Assert.True(P9Net.Pump(() => Worn(ro, "wing_1_tj")));
+                    Assert.True(ServerLink.Pump(() => Worn(ro, "wing_1_tj")));
                     Assert.Equal("隐藏翅膀", ui.OnWingLabel.text);
 
                     GameServer.ItemService.GiveItem(net.Session, 20001, 5);        // 一阶进阶的 5 个强化石
                     MainPlayer.Instance.SendWingAdvanceRequest();
-                    Assert.True(P9Net.Pump(() => Worn(ro, "wing_2_tj")));
+                    Assert.True(ServerLink.Pump(() => Worn(ro, "wing_2_tj")));
                 }
                 finally
                 {
-                    if (P9Net.Find<WingUI>() != null)     // 开着的翅膀窗口: 它的 UpdateModels 会销毁后面测试的主角物体
-                        UnityEngine.Object.DestroyImmediate(P9Net.Find<WingUI>().gameObject);
+                    if (ServerLink.Find<WingUI>() != null)     // 开着的翅膀窗口: 它的 UpdateModels 会销毁后面测试的主角物体
+                        UnityEngine.Object.DestroyImmediate(ServerLink.Find<WingUI>().gameObject);
                     RoleObject.ResetMainPlayer();
                     MainPlayer.Instance.Apprid = apprid;
                     Restore();
@@ -76,18 +76,18 @@ namespace Tests.Growth
         [Fact]
         public void AShownWingIsShownAgainAfterARelogin()
         {
-            using (P9Net net = Start(1))
+            using (ServerLink net = Start(1))
             {
                 try
                 {
                     net.Role.WingAdvance = 2;
                     MainPlayer.Instance.SendEquipWing();
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsWingState));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsWingState));
                     MainPlayer.Instance.IsWingState = false;
                     MainPlayer.Instance.wing_apprid = 0;
 
                     Tests.Login.ReconnectTests.DropAtNextPing(net, false);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsWingState, 3000));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsWingState, 3000));
                     Assert.Equal(2, MainPlayer.Instance.wing_apprid);
                 }
                 finally

@@ -12,25 +12,25 @@ namespace Tests.Growth
         [Fact]
         public void WingButton_ShowsTheWing_ASecondPressHidesIt()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 string json = File.ReadAllText(GameServer.Server.FindDataFile("gameconfig/wing_config.json"));
                 Global.config.wing_config = (WingConfig)LitJson.JsonMapper.ToObject(typeof(WingConfig), json);
                 MainPlayer.Instance.SetGuideFlag(FuncOpenDefine.Func_Wing, true);
                 MainPlayer.Instance.IsWingState = false;
                 net.Role.WingAdvance = 2;
-                P5Scene.ForgetWindow(GameUIDefine.WING_UI);
+                UiScene.ForgetWindow(GameUIDefine.WING_UI);
                 WingUI.OpenWingUI();
-                Assert.True(P9Net.Pump(() => P9Net.Find<WingUI>() != null));
-                WingUI ui = P9Net.Find<WingUI>();
+                Assert.True(ServerLink.Pump(() => ServerLink.Find<WingUI>() != null));
+                WingUI ui = ServerLink.Find<WingUI>();
 
                 ui.SendMessage("WingRest");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsWingState));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsWingState));
                 Assert.Equal(2, MainPlayer.Instance.wing_apprid);
                 Assert.Equal("隐藏翅膀", ui.OnWingLabel.text);
 
                 ui.SendMessage("WingRest");
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsWingState));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsWingState));
                 Assert.Equal("显示翅膀", ui.OnWingLabel.text);
             }
         }

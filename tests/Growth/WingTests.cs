@@ -10,23 +10,23 @@ namespace Tests.Growth
         [Fact]
         public void StarUp_SpendsTheStarsSilver_RefusedWithoutIt()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Money = 2000;
                 bool got = false;
                 MainPlayer.Instance.TryGetExtData((int)EMExtType.MET_WING, () => got = true);
-                Assert.True(P9Net.Pump(() => got));
+                Assert.True(ServerLink.Pump(() => got));
 
                 MainPlayer.Instance.SendWingStarRequest();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.wing.starLevel == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.wing.starLevel == 1));
                 MainPlayer.Instance.SendWingStarRequest();          // 二星要 1500, 只剩 1000
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.WingStar);
                 Assert.Equal(1000, net.Role.Money);
 
                 net.Role.Bag.Add(GameServer.ItemService.NewItem(0, 20001, 5));    // 进阶: 用掉一阶的 5 个强化石
                 MainPlayer.Instance.SendWingAdvanceRequest();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.wing.advanceLevel == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.wing.advanceLevel == 2));
                 Assert.Empty(net.Role.Bag);
             }
         }

@@ -10,9 +10,9 @@ namespace Tests.Items
     public class BagCellTests
     {
         // 背包 52 格 (4 格锁定), 角色 250 元宝, 客户端知道了
-        static void LockedCells(System.Action<P9Net> body)
+        static void LockedCells(System.Action<ServerLink> body)
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 int size = MainPlayer.Instance.bagSize;
                 try
@@ -21,7 +21,7 @@ namespace Tests.Items
                     net.Role.Ingot = 250;
                     DailyAwardService.EnterWorld(net.Session);
                     ItemService.SendIngot(net.Session);
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 52 && MainPlayer.Instance.amount == 250));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.bagSize == 52 && MainPlayer.Instance.amount == 250));
                     WindowControl.CloseAll();
                     body(net);
                 }
@@ -39,11 +39,11 @@ namespace Tests.Items
             LockedCells(net =>
             {
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.QuickBuyGrids(BagType.BAG));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 56 && MainPlayer.Instance.amount == 50));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.bagSize == 56 && MainPlayer.Instance.amount == 50));
                 Assert.Equal(56, net.Role.BagSize);
 
                 Assert.Equal(ErrorCodes.MONEY_NOT_ENOUGH_CANNOT_UNLUCKGRIDS, MainPlayer.Instance.QuickBuyGrids(BagType.BAG));
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(56, net.Role.BagSize);
                 Assert.Equal(50, net.Role.Ingot);
             });
@@ -58,7 +58,7 @@ namespace Tests.Items
             {
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.QuickBuyGrids(BagType.BAG));
                 Assert.Equal(ErrorCodes.NONE, MainPlayer.Instance.QuickBuyGrids(BagType.BAG));
-                Assert.True(P9Net.Pump(() => UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>() is CommonMsgBoxUI box && box.gameObject.activeInHierarchy
+                Assert.True(ServerLink.Pump(() => UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>() is CommonMsgBoxUI box && box.gameObject.activeInHierarchy
                     && box.Content.text == ErrorCodes.GetText(ErrorCodes.RECHARGE_ASK_RECHARGE)));
                 Assert.Equal(56, MainPlayer.Instance.bagSize);
                 Assert.Equal(50, net.Role.Ingot);

@@ -8,7 +8,7 @@ namespace Tests.Items
     // 背包满时的合成：产物放不下 (要一个空格) 服务器先拒绝并提示，材料一个不扣；叠得上的产物照样合成
     public class CompoundTests : System.IDisposable
     {
-        readonly P9Net net = P8Growth.Start();
+        readonly ServerLink net = GrowthRole.Start();
         readonly int bagSize = MainPlayer.Instance.bagSize;
 
         // 背包 3 格全满：强化石 x10、精铁 x6、青铜剑
@@ -22,7 +22,7 @@ namespace Tests.Items
                 ItemService.SendAdd(net.Session, 0, it);
             }
             DailyAwardService.EnterWorld(net.Session);         // 进入地图时的背包格数
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.bagSize == 3 && MainPlayer.Instance.BagGetAvailableCount(20002) == 6));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.bagSize == 3 && MainPlayer.Instance.BagGetAvailableCount(20002) == 6));
         }
 
         // 客户端的背包格数放回原样，背包清空 (别的测试不按这几格算)
@@ -48,7 +48,7 @@ namespace Tests.Items
         public void ACompoundWhoseProductFindsNoCellIsRefusedBeforeAnythingIsTaken()
         {
             Compound(2, 1);
-            Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+            Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包空间不足"));
             Assert.Equal(6, MainPlayer.Instance.BagGetAvailableCount(20002));
             Assert.Equal(6, net.Role.Bag.Find(it => it[1] == 20002)[2]);
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(30003));
@@ -59,7 +59,7 @@ namespace Tests.Items
         public void AProductThatStacksOnItsCellIsMadeWithAFullBag()
         {
             Compound(1, 2);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20002) == 8));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20002) == 8));
             Assert.Equal(4, MainPlayer.Instance.BagGetAvailableCount(20001));
         }
     }

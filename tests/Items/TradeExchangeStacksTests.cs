@@ -12,7 +12,7 @@ namespace Tests.Items
         [Fact]
         public void MaterialsInTwoCells_AreEnoughForTheExchange()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 Tests.Gameplay.FightTests.EmptyBag(net);
                 foreach (int[] it in new[] { ItemService.NewItem(0, 20001, 1), ItemService.NewItem(1, 20001, 4) })
@@ -20,11 +20,11 @@ namespace Tests.Items
                     net.Role.Bag.Add(it);
                     ItemService.SendAdd(net.Session, 0, it);
                 }
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 5));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20001) == 5));
 
                 LimitTimeExchangeItem.OpenLimitTimeExchangeItem();
                 UnityEngine.Object.FindObjectOfType<LimitTimeExchangeItem>().SendMessage("OnExchange", 20005);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20005) == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetAvailableCount(20005) == 1));
                 Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(20001));
                 WindowControl.CloseAll();
             }

@@ -12,16 +12,16 @@ namespace Tests.Items
         [Fact]
         public void TheSoulEquipCheck_WithoutTheMaterial_OpensNoQuickBuyWindow()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.soul_mgr.ReloadDataFromMem(P8Growth.Data("resource/Soul.txt"), 1, false);
-                Tests.Activities.P11Scene.GameConfig("soul_equip_config");
+                Global.soul_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Soul.txt"), 1, false);
+                Tests.Activities.MiniGameScene.GameConfig("soul_equip_config");
                 Tests.Gameplay.FightTests.EmptyBag(net);
                 net.Role.Souls.Add(new[] { 1, 1, -1 });
                 net.Role.Deploys.Add(new[] { 0, 1, 0 });
                 GameServer.SoulEquipService.Give(net.Role);
                 MainPlayer.Instance.SendDeploySoul(0, 0);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetSoul(0) != null && MainPlayer.Instance.GetSoul(0).GetEquip(2) != null));
                 WindowControl.CloseAll();
 
                 Assert.False(MainPlayer.Instance.CanSoulLevelUp());

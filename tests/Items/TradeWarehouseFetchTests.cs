@@ -12,7 +12,7 @@ namespace Tests.Items
         [Fact]
         public void FetchingIntoAFullBag_IsToldTheBagIsFull()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 int[] stored = ItemService.NewItem(0, 20001, 10);
                 net.Role.Store.Add(stored);
@@ -20,7 +20,7 @@ namespace Tests.Items
                 if (GameMessgeUI.instance_ != null)
                     GameMessgeUI.instance_.Gameinfos.Info.text = "";          // 前一个测试的提示
                 MainPlayer.Instance.FetchItem(0);          // 仓库格子的双击: StoreHouseUI.OnBagItemDoubleClick
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包空间不足"));
                 Assert.Contains(stored, net.Role.Store);
             }
         }

@@ -18,7 +18,7 @@ namespace Tests.Login
         {
             if (Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR") == null)
             {
-                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "p3-login-" + Guid.NewGuid().ToString("N")));
+                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "login-" + Guid.NewGuid().ToString("N")));
             }
         }
 

@@ -16,7 +16,7 @@ namespace Tests.Login
         }
 
         // 替身服务器在下一次 ping 时断开 (down: 并停止监听); 客户端的下一次 ping 就在眼前
-        internal static void DropAtNextPing(P9Net net, bool down)
+        internal static void DropAtNextPing(ServerLink net, bool down)
         {
             DropAtNextPing(net.Server, net.Session, down);
         }
@@ -28,7 +28,7 @@ namespace Tests.Login
             XYCoroutineEngine.Load();
             XYSingleAssetLoader.Init();
             GameManager.CreateBaseComponets();
-            Assert.True(P9Net.Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000));
+            Assert.True(ServerLink.Pump(() => ResourceManager.PreloadCount >= ResourceManager.PreloadTotalCount, 3000));
             GameManager.isInGame = true;
             GameLogin.Account = "test";
             session.Pings = 0;
@@ -40,16 +40,16 @@ namespace Tests.Login
         [Fact]
         public void DroppedInTheWorld_ReconnectsAndRelogsTheSameRole()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
                     DropAtNextPing(net, false);
                     // 重连中: OnReconnecting 显示载入标记; 连上 (OnConnected, 游戏里) 后收起
-                    Assert.True(P9Net.Pump(() => NetworkManager.reconnect_count == 1 && GameMessgeUI.isDoLoading(), 2000));
-                    Assert.True(P9Net.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
+                    Assert.True(ServerLink.Pump(() => NetworkManager.reconnect_count == 1 && GameMessgeUI.isDoLoading(), 2000));
+                    Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
                     Assert.Equal(0, net.Server.DropAtPing);
-                    Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED, 2000));
+                    Assert.True(ServerLink.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED, 2000));
                     Assert.Equal(0, NetworkManager.reconnect_count);
                     Assert.False(GameMessgeUI.isDoLoading());
                 }
@@ -63,15 +63,15 @@ namespace Tests.Login
         [Fact]
         public void ServerDoesNotComeBack_TenTriesThenConnectFailedBox()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 try
                 {
                     DropAtNextPing(net, true);
-                    Assert.True(P9Net.Pump(() => NetworkManager.reconnect_count == 1, 2000));
-                    Assert.True(P9Net.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED_FAILED, 5000));
+                    Assert.True(ServerLink.Pump(() => NetworkManager.reconnect_count == 1, 2000));
+                    Assert.True(ServerLink.Pump(() => NetworkManager.last_net_state == BrisaNia.ENetworkState.E_NWS_CONNECTED_FAILED, 5000));
                     Assert.Equal(10, NetworkManager.reconnect_count);
-                    Assert.True(P9Net.Pump(() => Box() != null));
+                    Assert.True(ServerLink.Pump(() => Box() != null));
                     Assert.Equal("连接服务器失败，请重新登录", Box().Content.text);
                 }
                 finally

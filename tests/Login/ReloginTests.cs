@@ -24,12 +24,12 @@ namespace Tests.Login
         [Fact]
         public void AchieveWindow_ProgressOfTheRole()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.ActEnterCount[39] = 2;
                 MainPlayer.Instance.loginCountinue = 0;
                 MainPlayerUI.OpenAchieveUI();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.loginCountinue == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.loginCountinue == 1));
 
                 AchieveConditionConfig join = new AchieveConditionConfig { item = (int)Achievement.ACHIEVE_CONDITION.JION_ACTIVITY, p1 = 39, p2 = 5 };
                 int cur, need;

@@ -17,7 +17,7 @@ namespace Tests.Login
         public RoleRemoveTests()
         {
             if (Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR") == null)
-                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "p25-roles-" + Guid.NewGuid().ToString("N")));
+                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "roles-" + Guid.NewGuid().ToString("N")));
             string accounts = Path.GetTempFileName();
             File.WriteAllText(accounts, "player3 abc123 刘备 0 孙权 1 曹操 2 周瑜 0\n");
             server_.LoadAccounts(accounts);
@@ -100,7 +100,7 @@ namespace Tests.Login
             Check(ui, "SaveRoleItem");
             Check(ui, "SaveRoleItem(Clone)[2]");
             ui.SendMessage("SaveRoleBtnClick");
-            Assert.True(Frames(() => P9Net.Toast() == "请选择三个角色"));
+            Assert.True(Frames(() => ServerLink.Toast() == "请选择三个角色"));
             Frames(() => false, 20);
             Assert.Equal(4, server_.Accounts["player3"].Roles.Count);
             Assert.True(ui.SaveRoleFace.activeSelf);

@@ -22,7 +22,7 @@ namespace Tests.Login
                 RoleSelectUI ui = roles.LogIn();
                 foreach (string item in new[] { "SaveRoleItem", "SaveRoleItem(Clone)[0]", "SaveRoleItem(Clone)[1]", "SaveRoleItem(Clone)[2]" })
                     RoleRemoveTests.Check(ui, item);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "最多只能创建三个角色"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "最多只能创建三个角色"));
                 Assert.Equal(3, ui.GetSaveRoleCount());
                 Assert.False(ui.transform.Find("SaveRoleItem(Clone)[2]/check").GetComponent<UICheckbox>().isChecked);
             }

@@ -9,7 +9,7 @@ namespace Tests.Social
         static ChatUI OpenChat()
         {
             ChatUI.OpenChatMianFace();
-            ChatUI chat = P9Net.Find<ChatUI>();
+            ChatUI chat = ServerLink.Find<ChatUI>();
             chat.chatText_.text = string.Empty;
             return chat;
         }
@@ -23,12 +23,12 @@ namespace Tests.Social
         [Fact]
         public void WorldLine_EchoedByServer_ShowsInChatWindow()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 ChatUI.RecvName = string.Empty;
                 ChatUI chat = OpenChat();
                 Say(chat, "大家好");
-                Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                Assert.True(ServerLink.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
                 Assert.StartsWith("[FFFF00]赵云: 大家好[-]\n[FFFF00]貂蝉: 赵云，你好[-]", chat.chatText_.text);
             }
         }
@@ -37,18 +37,18 @@ namespace Tests.Social
         [Fact]
         public void MainFaceChatBox_CutsAtWholeLines()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 ChatUI.RecvName = string.Empty;
                 MianFaceChatUI.CreateMianFaceChat();
-                MianFaceChatUI face = P9Net.Find<MianFaceChatUI>();
+                MianFaceChatUI face = ServerLink.Find<MianFaceChatUI>();
                 ChatUI chat = OpenChat();
                 face.CloseChatbox();
                 for (int i = 0; i < 4; i++)
                 {
                     chat.chatText_.text = string.Empty;
                     Say(chat, "大家好");
-                    Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                    Assert.True(ServerLink.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
                 }
                 foreach (string line in face.chatText_.text.Split('\n'))
                 {
@@ -60,7 +60,7 @@ namespace Tests.Social
         [Fact]
         public void EmptyLine_NotSent_BlacklistedSender_Skipped_UnknownReceiver_SystemLine()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 ChatUI.RecvName = string.Empty;
                 ChatUI chat = OpenChat();
@@ -72,7 +72,7 @@ namespace Tests.Social
                 try
                 {
                     Say(chat, "集合");
-                    Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
+                    Assert.True(ServerLink.Pump(() => chat.chatText_.text.Contains("小乔: 赵云，你好")));
                     Assert.DoesNotContain("吕布", chat.chatText_.text);
                 }
                 finally
@@ -82,7 +82,7 @@ namespace Tests.Social
 
                 ChatUI.setPrivateChat("无名氏");
                 Say(chat, "在吗");
-                Assert.True(P9Net.Pump(() => chat.chatText_.text.Contains("无名氏 不在线")));
+                Assert.True(ServerLink.Pump(() => chat.chatText_.text.Contains("无名氏 不在线")));
                 ChatUI.RecvName = string.Empty;
             }
         }

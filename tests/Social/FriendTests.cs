@@ -11,7 +11,7 @@ namespace Tests.Social
             MainPlayer.Instance.Friends.Clear();
             MainPlayer.Instance.Blacks.Clear();
             InterActive.OpenInterActive();
-            return P9Net.Find<FriendsUI>();
+            return ServerLink.Find<FriendsUI>();
         }
 
         static void Add(FriendsUI friends, string name)
@@ -23,11 +23,11 @@ namespace Tests.Social
         [Fact]
         public void AddFriendByName_ShowsItsRow()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 FriendsUI friends = Open();
                 Add(friends, "貂蝉");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.ContainsKey(50001)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Friends.ContainsKey(50001)));
                 UIFriendListItem row = friends.grid.transform.Find("0").GetComponent<UIFriendListItem>();
                 Assert.Equal("貂蝉  Lv.30", row.playerNameLabel_.text);
             }
@@ -36,21 +36,21 @@ namespace Tests.Social
         [Fact]
         public void UnknownNameRefused_BlacklistMovesFriend_DeleteRemoves()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 FriendsUI friends = Open();
                 Add(friends, "无名氏");
                 Add(friends, "吕布");
                 Add(friends, "小乔");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Friends.Count == 2));
                 Assert.DoesNotContain(MainPlayer.Instance.Friends.Values, m => m.YourName == "无名氏");
 
                 MainPlayer.Instance.SendAddRelationMsg(0, "吕布", (int)ClientRelationMem.RSBits.Black);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Blacks.ContainsKey(50002)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Blacks.ContainsKey(50002)));
                 Assert.False(MainPlayer.Instance.Friends.ContainsKey(50002));
 
                 MainPlayer.Instance.SendRemoveRelationMsg(50003, (int)ClientRelationMem.RSBits.Firend);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Friends.Count == 0));
             }
         }
 
@@ -58,10 +58,10 @@ namespace Tests.Social
         [Fact]
         public void MonthCardGift_Unpaid_Refused()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 ActivityData.Instance.MonthCardPresented(50001);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "财富值不足"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "财富值不足"));
             }
         }
     }

@@ -16,12 +16,12 @@ namespace Tests.Social
         }
 
         // 没有帮会时帮会窗口要来帮会列表 (凤仪阁, 虎牢关), 显示列表页
-        static GroupView Open(P9Net net)
+        static GroupView Open(ServerLink net)
         {
             GuildTests.OpenCreate(net).gameObject.SetActive(false);
             MainPlayer.Instance.groupMembersInfo.Clear();
             MainPlayer.Instance.RequestGroupList(0);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.groupsInfo.Count == 2));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.groupsInfo.Count == 2));
             GroupView.OpenGroupListView();
             return GroupView.Instance;
         }
@@ -30,9 +30,9 @@ namespace Tests.Social
         static void CreateWithMember()
         {
             MainPlayer.Instance.CreateGroup("龙骧营", "");
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupRequestListCount == 1));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupRequestListCount == 1));
             MainPlayer.Instance.HandleGroupReuqest(50003, true);
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 2));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 2));
         }
 
         static void Press(string window, string button)
@@ -43,37 +43,37 @@ namespace Tests.Social
         [Fact]
         public void JoinListedGuild_ItsLeaderTakesTheRoleIn_ASecondJoinRefused()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 GroupView view = Open(net);
                 GroupView.SelectGroupSn = MainPlayer.Instance.groupsInfo[1].Sn;
                 view.SendMessage("OnHandleJoinGroup");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupName == "虎牢关" && MainPlayer.Instance.GetGroupMemberCount() == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupName == "虎牢关" && MainPlayer.Instance.GetGroupMemberCount() == 2));
                 Assert.Equal("吕布", MainPlayer.Instance.GetGroupMemberBySn(50002).Name);
 
                 MainPlayer.Instance.JoinGroup(GroupView.SelectGroupSn);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "你已经加入了帮会，操作失败"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "你已经加入了帮会，操作失败"));
             }
         }
 
         [Fact]
         public void LeaderWithMembersRefused_HandsOn_ThenLeavesBackToTheList()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 GroupView view = Open(net);
                 CreateWithMember();
                 MainPlayer.Instance.ExitGroup();
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "帮主无法退出帮会"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "帮主无法退出帮会"));
 
                 GroupView.SelectMemberSn = 50003;
                 GroupOperateMemberView.OpenGroupOperateMemberView();
                 Press("GroupOprateMember", "OnAppointLeader");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberBySn(50003).Post == 3 && MainPlayer.Instance.GetGroupMemberBySn(MainPlayer.Instance.Sn).Post == 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberBySn(50003).Post == 3 && MainPlayer.Instance.GetGroupMemberBySn(MainPlayer.Instance.Sn).Post == 0));
 
                 view.SendMessage("OnHandleExit");
                 UnityEngine.GameObject.Find("CommonMsgBox").transform.Find("FirstBtn").gameObject.SendMessage("OnClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0 && view.GroupListView.activeSelf && MainPlayer.Instance.groupsInfo.Count == 3));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0 && view.GroupListView.activeSelf && MainPlayer.Instance.groupsInfo.Count == 3));
                 Assert.Equal("小乔", MainPlayer.Instance.groupsInfo.Find(g => g.Name == "龙骧营").LeaderName);
             }
         }
@@ -82,24 +82,24 @@ namespace Tests.Social
         [Fact]
         public void ContributionsFundTheLevelUp_TopLevelRefused()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 net.Role.Money = 3000;
                 Open(net);
                 CreateWithMember();
                 MainPlayer.Instance.UpgradeGroup();
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "没有足够的帮会资金"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "没有足够的帮会资金"));
 
                 GroupContribution.OpenGroupContribution();
-                GroupContribution window = P9Net.Find<GroupContribution>();
+                GroupContribution window = ServerLink.Find<GroupContribution>();
                 window.moneyInput.text = "2000";
                 window.SendMessage("OnContribute");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupMoney == 2000 && MainPlayer.Instance.MyGroupContribution == 200));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupMoney == 2000 && MainPlayer.Instance.MyGroupContribution == 200));
                 Assert.Equal(1000, net.Role.Money);
                 MainPlayer.Instance.UpgradeGroup();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupLevel == 2 && MainPlayer.Instance.GroupMoney == 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupLevel == 2 && MainPlayer.Instance.GroupMoney == 0));
                 MainPlayer.Instance.UpgradeGroup();
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "帮会已达最高等级"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "帮会已达最高等级"));
             }
         }
 
@@ -107,27 +107,27 @@ namespace Tests.Social
         [Fact]
         public void WelfareOnceADay_EmptyNoticeRefused_KickedMemberLeaves()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 GroupView view = Open(net);
                 CreateWithMember();
                 Assert.True(MainPlayer.Instance.IsReceiveGroupWalfare);
                 view.SendMessage("OnHandleWalfare");
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsReceiveGroupWalfare));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsReceiveGroupWalfare));
                 Assert.Contains(net.Role.Bag, it => it[1] == 20001);
                 view.SendMessage("OnHandleWalfare");
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "帮会福利今日已领取"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "帮会福利今日已领取"));
 
                 MainPlayer.Instance.GroupChangeNoice("每晚八点帮会副本");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupNoice == "每晚八点帮会副本"));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupNoice == "每晚八点帮会副本"));
                 MainPlayer.Instance.GroupChangeNoice(" ");
-                Assert.True(P9Net.Pump(() => P9Net.Toast() != "帮会福利今日已领取"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() != "帮会福利今日已领取"));
                 Assert.Equal("每晚八点帮会副本", MainPlayer.Instance.GroupNoice);
 
                 GroupView.SelectMemberSn = 50003;
                 GroupOperateMemberView.OpenGroupOperateMemberView();
                 Press("GroupOprateMember", "OnKick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 1));
             }
         }
 
@@ -135,13 +135,13 @@ namespace Tests.Social
         [Fact]
         public void RankedRolesAreFound_ByFriendAddAndInspect()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 MainPlayer.Instance.Friends.Clear();
                 MainPlayer.Instance.SendAddRelationMsg(0, "关羽", 1);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.ContainsKey(60001)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Friends.ContainsKey(60001)));
                 QueryPlayer.SendQuery(60002);
-                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "张飞"));
+                Assert.True(ServerLink.Pump(() => QueryPlayer.GetInstance().name_ == "张飞"));
                 Assert.Equal(25, QueryPlayer.GetInstance().level_);
             }
         }

@@ -8,23 +8,23 @@ namespace Tests.Social
     [Collection("GameServer")]
     public class GuildActivityTests
     {
-        internal static void EnterWithGuild(P9Net net)
+        internal static void EnterWithGuild(ServerLink net)
         {
             XYCoroutineEngine.Load();
             LanguageManager.OnErrorCodesFile(System.IO.File.ReadAllText(GameServer.Server.FindDataFile("res/language/ErrorCodes.txt")));
-            Global.activity_mgr.ReloadDataFromMem(P9Net.Table("Activity.txt"), 1, false);
-            Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+            Global.activity_mgr.ReloadDataFromMem(ServerLink.Table("Activity.txt"), 1, false);
+            Global.quest_mgr.ReloadDataFromMem(ServerLink.Table("Quest.txt"), 1, false);
             net.Server.OnEnteredWorld(net.Session);
             CreateGroupView create = GuildTests.OpenCreate(net);
             create.GroupName.text = "龙骧营";
             create.SendMessage("OnConfirm");
-            Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupSn != -1));
+            Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupSn != -1));
         }
 
         [Fact]
         public void GuildActivity_GridShowsTimesAndLocks()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 EnterWithGuild(net);
                 Global.activity_mgr.CheckCurrentActivity();     // 主界面每分钟的活动检查
@@ -40,18 +40,18 @@ namespace Tests.Social
                 Assert.Equal("帮会3级开启", defend.LockLabel.text);
 
                 // 锁定的点了不理; 未开启的提示
-                string before = P9Net.Toast();
+                string before = ServerLink.Toast();
                 defend.OnPress(false);
-                Assert.Equal(before, P9Net.Toast());
+                Assert.Equal(before, ServerLink.Toast());
                 territory.OnPress(false);
-                Assert.Equal("活动未开启", P9Net.Toast());
+                Assert.Equal("活动未开启", ServerLink.Toast());
             }
         }
 
         [Fact]
         public void GuildActivity_TaskCompletedAtOnceForIngots()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 EnterWithGuild(net);
                 // 新角色没有完成过的任务 (别的测试可能交过帮会任务)
@@ -62,7 +62,7 @@ namespace Tests.Social
                 // 元宝不够: 客户端不发; 绕过客户端直接发, 服务器也拒绝
                 net.Role.Ingot = 10;
                 GameServer.ItemService.SendIngot(net.Session);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 10));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.amount == 10));
                 task.SendMessage("CompleteTaskRightNowClick");
                 using (MsgPacket.Quest packet = new MsgPacket.Quest(Proto.C2SQuest.Action.CompleteGroup))
                 {
@@ -70,19 +70,19 @@ namespace Tests.Social
                     packet.SetNpcSN(-1);
                     packet.Send();
                 }
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(10, net.Role.Ingot);
 
                 net.Role.Ingot = 30;
                 GameServer.ItemService.SendIngot(net.Session);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 30));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.amount == 30));
                 task.SendMessage("CompleteTaskRightNowClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
                 Assert.Equal(10, net.Role.Ingot);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2));    // 任务的 AwardExp 200: 1 级升 2 级
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 2));    // 任务的 AwardExp 200: 1 级升 2 级
                 MainPlayer.Instance.Level = 1;                  // 别的测试按 1 级算
                 task.SendMessage("CompleteTaskRightNowClick");
-                Assert.Equal("今日帮会任务已完成", P9Net.Toast());
+                Assert.Equal("今日帮会任务已完成", ServerLink.Toast());
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Tests.Social
         [Fact]
         public void TheGuildWindowAcceptsTheQuestAndHandsItInOnceADay()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 MainPlayer.Instance.Level = 1;                              // 角色数据里的等级 (帮会任务要 1 级)
                 GuildActivityTests.EnterWithGuild(net);
@@ -20,20 +20,20 @@ namespace Tests.Social
                 GroupView.OpenTaskView();
                 GameObject task = GroupView.Instance.TaskView;
                 task.SendMessage("AccpectTaskClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
                 GameServer.QuestService.OnKill(net.Session, 0, 20002);     // 一只流寇倒下了 (FightService 的计数)
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
                 task.SendMessage("SubmitQuestClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetQuestCompleteCount(Global.quest_mgr.GetReference(21)) == 1));
                 Assert.Equal(2, net.Role.Level);                            // AwardExp 200
                 MainPlayer.Instance.Level = 1;                              // 别的测试按 1 级算
 
                 // 今天再接、再交: 绕过客户端直接发, 替身服务器拒绝
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, -1, 21);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "这个任务已经完成过了"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "这个任务已经完成过了"));
                 net.Role.Quests[21] = new[] { 1, 1, 20002 };
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Submit, -1, 21);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "现在不能进行交任务的操作"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "现在不能进行交任务的操作"));
                 Assert.Equal(2, net.Role.Level);
             }
         }
@@ -41,20 +41,20 @@ namespace Tests.Social
         [Fact]
         public void WithoutAGuildTheGuardsAcceptAndAHandInAreRefused_InAGuildTheGuardStillRefuses()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
-                Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+                Global.quest_mgr.ReloadDataFromMem(ServerLink.Table("Quest.txt"), 1, false);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, GameServer.LoginService.GuardSn(net.Role), 21);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "没有帮会，无法接取帮会任务"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "没有帮会，无法接取帮会任务"));
                 net.Role.Quests[21] = new[] { 1, 1, 20002 };               // 接过、杀够了, 之后离开了帮会
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Submit, -1, 21);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "任务是帮会任务，必须加入帮会"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "任务是帮会任务，必须加入帮会"));
                 Assert.Equal(1, net.Role.Level);
 
                 net.Role.Quests.Remove(21);
                 GuildActivityTests.EnterWithGuild(net);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, GameServer.LoginService.GuardSn(net.Role), 21);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "任务不是在这里接"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "任务不是在这里接"));
                 Assert.False(net.Role.Quests.ContainsKey(21));
             }
         }

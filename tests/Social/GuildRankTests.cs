@@ -10,7 +10,7 @@ namespace Tests.Social
         // 前三名的卡片放各自职业的模型 (Role.txt, res/role/N.role), 帮会卡片载入图标 (协程)
         static chartsUI Open()
         {
-            Global.role_mgr.ReloadDataFromMem(P9Net.Table("Role.txt"), 1, false);
+            Global.role_mgr.ReloadDataFromMem(ServerLink.Table("Role.txt"), 1, false);
             for (int occupation = 0; occupation < 3; occupation++)
                 Tests.Gameplay.FightTests.Model(10001 + occupation);
             XYCoroutineEngine.Load();
@@ -22,17 +22,17 @@ namespace Tests.Social
         [Fact]
         public void TheGuildTabRanksTheGuildsOfTheGuildService_ThePlayersGuildIsFound()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Fight = 100;
                 MainPlayer.Instance.GroupSn = -1;
                 MainPlayer.Instance.CreateGroup("龙胆营", "");
-                Assert.True(P10Server.Pump(() => MainPlayer.Instance.GroupName == "龙胆营" && MainPlayer.Instance.GroupSn > 0));
+                Assert.True(WorldServer.Pump(() => MainPlayer.Instance.GroupName == "龙胆营" && MainPlayer.Instance.GroupSn > 0));
                 chartsUI ui = Open();
                 try
                 {
                     ui.SendMessage("GroupClick", true);
-                    Assert.True(P10Server.Pump(() => ui.Groupmodelitems[2].groupname_.text == "龙胆营"));
+                    Assert.True(WorldServer.Pump(() => ui.Groupmodelitems[2].groupname_.text == "龙胆营"));
                     Assert.Equal("虎牢关", ui.Groupmodelitems[0].groupname_.text);
                     Assert.Equal("凤仪阁", ui.Groupmodelitems[1].groupname_.text);
                     Assert.Equal("3", ui.chart.text);
@@ -48,12 +48,12 @@ namespace Tests.Social
         [Fact]
         public void TheKeptRolesGuildsAreTheGuildListsOnes()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 MainPlayer.Instance.GroupSn = -1;
                 chartsUI ui = Open();
                 ui.SendMessage("LevelClick", true);
-                Assert.True(P10Server.Pump(() => ui.modelitems[0].name_.text == "吕布"));
+                Assert.True(WorldServer.Pump(() => ui.modelitems[0].name_.text == "吕布"));
                 Assert.Equal("虎牢关", ui.modelitems[0].group.text);
                 Assert.Equal("貂蝉", ui.modelitems[1].name_.text);
                 Assert.Equal("凤仪阁", ui.modelitems[1].group.text);

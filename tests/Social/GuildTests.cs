@@ -7,7 +7,7 @@ namespace Tests.Social
     [Collection("GameServer")]
     public class GuildTests
     {
-        internal static CreateGroupView OpenCreate(P9Net net)
+        internal static CreateGroupView OpenCreate(ServerLink net)
         {
             MainPlayer.Instance.GroupSn = -1;
             // 进入世界时服务器发的帮会配置 (data/gameconfig/groupConfig.json)
@@ -20,19 +20,19 @@ namespace Tests.Social
         [Fact]
         public void CreateGuild_BecomesLeader_AcceptsApplicant()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 CreateGroupView create = OpenCreate(net);
                 create.GroupName.text = "龙骧营";
                 create.SendMessage("OnConfirm");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupName == "龙骧营" && MainPlayer.Instance.GetGroupMemberCount() == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupName == "龙骧营" && MainPlayer.Instance.GetGroupMemberCount() == 1));
                 Assert.True(GroupMemberType.IsLeader(MainPlayer.Instance.GetGroupMemberBySn(MainPlayer.Instance.Sn).Post));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupRequestListCount == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupRequestListCount == 1));
 
                 MainPlayer.Instance.GetGroupRequestList();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.groupReuqestesInfo.Count == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.groupReuqestesInfo.Count == 1));
                 MainPlayer.Instance.HandleGroupReuqest(MainPlayer.Instance.groupReuqestesInfo[0].Sn, true);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 2));
                 Assert.Equal("小乔", MainPlayer.Instance.GetGroupMemberBySn(50003).Name);
             }
         }
@@ -40,12 +40,12 @@ namespace Tests.Social
         [Fact]
         public void TakenNameRefused_LowLevelShowsMissingCondition()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 CreateGroupView create = OpenCreate(net);
                 create.GroupName.text = "凤仪阁";
                 create.SendMessage("OnConfirm");
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(-1, MainPlayer.Instance.GroupSn);
 
                 Global.config.groupConfig.Level = MainPlayer.Instance.Level + 1;
@@ -72,13 +72,13 @@ namespace Tests.Social
         [Fact]
         public void GuildTask_SubmittedOnlyAfterItsKill()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 GuildActivityTests.EnterWithGuild(net);         // 帮会任务: 帮会成员才能接
                 Send(Proto.C2SQuest.Action.Accept);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
                 Send(Proto.C2SQuest.Action.Submit);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.True(MainPlayer.Instance.IsQuestAlreadyAccepted(21));
 
                 net.Role.Skills.Add(1001);              // 普攻打 4 下, 帮会任务的流寇倒下
@@ -89,10 +89,10 @@ namespace Tests.Social
                         use.SetTargetSn(802100 + net.Role.Sn % 100);
                         use.Send();
                     }
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.IsQuestCompleted(21)));
                 Send(Proto.C2SQuest.Action.Submit);
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.Level == 2));    // 交付的奖励: AwardExp 200, 1 级升 2 级
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsQuestAlreadyAccepted(21)));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Level == 2));    // 交付的奖励: AwardExp 200, 1 级升 2 级
                 MainPlayer.Instance.Level = 1;                  // 别的测试按 1 级算
             }
         }

@@ -17,11 +17,11 @@ namespace Tests.Social
         [Fact]
         public void LevelTabShowsTheRanksOfTheStandIn()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 chartsUI ui = Open();
                 ui.SendMessage("LevelClick", true);
-                Assert.True(P10Server.Pump(() => ui.chart.text == "6"));
+                Assert.True(WorldServer.Pump(() => ui.chart.text == "6"));
                 Assert.Equal("吕布", ui.modelitems[0].name_.text);
                 Assert.Equal("关羽", ui.modelitems[2].name_.text);
 
@@ -40,12 +40,12 @@ namespace Tests.Social
         [Fact]
         public void SixRanksKeepTheNextPageButtonEnabledOnTheFirstPage()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 chartsUI ui = Open();
                 ui.SendMessage("MoneyClick", true);
                 ui.SendMessage("LevelClick", true);
-                Assert.True(P10Server.Pump(() => ui.chart.text == "6"));
+                Assert.True(WorldServer.Pump(() => ui.chart.text == "6"));
                 Assert.True(ui.UppageBtn.isEnabled);
             }
         }
@@ -54,18 +54,18 @@ namespace Tests.Social
         [Fact]
         public void MoneyAndGuildTabsRankByTheirOwnValue()
         {
-            using (P10Server server = new P10Server())
+            using (WorldServer server = new WorldServer())
             {
                 server.Role.Money = 2000;
                 MainPlayer.Instance.GroupSn = -1;                   // 别的测试入过的帮会不算
-                P5Scene.ForgetWindow(GameUIDefine.CHARTS);
+                UiScene.ForgetWindow(GameUIDefine.CHARTS);
                 chartsUI ui = Open();
                 ui.SendMessage("MoneyClick", true);
-                Assert.True(P10Server.Pump(() => ui.modelitems[0].name_.text == "张飞"));
+                Assert.True(WorldServer.Pump(() => ui.modelitems[0].name_.text == "张飞"));
                 Assert.Equal("3", ui.chart.text);
 
                 ui.SendMessage("GroupClick", true);
-                Assert.True(P10Server.Pump(() => ui.Groupmodelitems[0].groupname_.text == "虎牢关"));
+                Assert.True(WorldServer.Pump(() => ui.Groupmodelitems[0].groupname_.text == "虎牢关"));
                 Assert.Equal("凤仪阁", ui.Groupmodelitems[1].groupname_.text);
                 Assert.False(ui.Groupmodelitems[2].gameObject.activeSelf);
                 Assert.Equal(ErrorCodes.GetText(ErrorCodes.CHARTS_NO_PASTE_TO_BOARD), ui.chart.text);

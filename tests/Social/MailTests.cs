@@ -9,46 +9,46 @@ namespace Tests.Social
     {
         static MailBox Open()
         {
-            Global.item_mgr.ReloadDataFromMem(P9Net.Table("Item.txt"), 1, false);
+            Global.item_mgr.ReloadDataFromMem(ServerLink.Table("Item.txt"), 1, false);
             Array.Clear(MainPlayer.Instance.Bag, 0, MainPlayer.Instance.Bag.Length);
             MainPlayer.Instance.bagSize = 60;
             MainPlayer.Instance.isRequestedDglist = true;
             if (InterActive.Instance != null)
                 InterActive.Instance.gameObject.SetActive(false);
             InterActive.OpenInterActive();
-            P9Net.Find<MailController>().mailContent_.gameObject.SetActive(false);     // 预制体里内容页是收起的
-            MailBox box = P9Net.Find<MailBox>();
-            Assert.True(P9Net.Pump(() => MailBox.mailList.Count == 3));
+            ServerLink.Find<MailController>().mailContent_.gameObject.SetActive(false);     // 预制体里内容页是收起的
+            MailBox box = ServerLink.Find<MailBox>();
+            Assert.True(ServerLink.Pump(() => MailBox.mailList.Count == 3));
             return box;
         }
 
         [Fact]
         public void OpenMail_TakeAttachment_IntoBag()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 MailBox box = Open();
                 MailListItems first = (MailListItems)MailBox.mailList[0];
                 Assert.Equal("签到奖励", first.mailTitle);
                 first.SendMessage("OnClick");
-                MailContent content = P9Net.Find<MailContent>();
-                Assert.True(P9Net.Pump(() => content.mailContent_.text == "今日签到的奖励。"));
+                MailContent content = ServerLink.Find<MailContent>();
+                Assert.True(ServerLink.Pump(() => content.mailContent_.text == "今日签到的奖励。"));
                 content.SendMessage("TakeAttache");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.BagGetTotalNumOfItemByID(20001) == 2));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.BagGetTotalNumOfItemByID(20001) == 2));
             }
         }
 
         [Fact]
         public void FullBagRefused_NothingLeftToTake_DeleteAsksFirst()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 MailBox box = Open();
                 net.Role.BagSize = 2;
                 uint sent = NetworkManager.GetSendCount();
                 box.SendMessage("OnDelete");
                 Assert.Equal(sent, NetworkManager.GetSendCount());
-                Assert.True(P9Net.Find<CommonMsgBoxUI>().gameObject.activeInHierarchy);
+                Assert.True(ServerLink.Find<CommonMsgBoxUI>().gameObject.activeInHierarchy);
 
                 Mail.ErrorCode? result = null;
                 MainPlayer.MailTakeAttachResultEventHandler taken = (ec, sn) => result = ec;
@@ -59,7 +59,7 @@ namespace Tests.Social
                     {
                         result = null;
                         box.SendMessage("OnTakeAttach");
-                        Assert.True(P9Net.Pump(() => result != null));
+                        Assert.True(ServerLink.Pump(() => result != null));
                         Assert.Equal(expected, result);
                         net.Role.BagSize = 60;
                     }

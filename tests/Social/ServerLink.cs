@@ -9,7 +9,7 @@ namespace Tests.Social
 {
     // 社交窗口的测试: 进程内的替身服务器 (端口 0), 客户端的 NetworkManager 连上它; 服务器这一端的会话直接带上主角的角色
     // (登录和进入世界由 P3 的测试走过), 服务器的回答经 NetworkManager.Breath 交给游戏登记的处理函数
-    internal sealed class P9Net : IDisposable
+    internal sealed class ServerLink : IDisposable
     {
         public readonly GameServer.Server Server = new GameServer.Server(0);
         public readonly GameServer.Session Session;
@@ -33,7 +33,7 @@ namespace Tests.Social
             EngineLoop.RegisterPrefabScript("InterActive/mailWnd_", "MailController");
         }
 
-        public P9Net()
+        public ServerLink()
         {
             // 别的测试载入到一半的地图先载入完: 载入完的主场景会销毁这个测试建的物体, 它的载入也会和这个测试的换图交错
             Pump(() => EngineLoop.LoadedSceneName != "AsyncLevelLoader", 2000);

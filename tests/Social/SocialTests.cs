@@ -10,18 +10,18 @@ namespace Tests.Social
         [Fact]
         public void AFriendAddedWhileOfflineShowsOffline()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 MainPlayer.Instance.Friends.Clear();
                 InterActive.OpenInterActive();
-                FriendsUI friends = P9Net.Find<FriendsUI>();
+                FriendsUI friends = ServerLink.Find<FriendsUI>();
                 foreach (string name in new[] { "关羽", "貂蝉" })
                 {
                     friends.findInput.text = name;
                     friends.SendMessage("OnAddFriend");
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.Friends.Count == (name == "关羽" ? 1 : 2)));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Friends.Count == (name == "关羽" ? 1 : 2)));
                 }
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.Friends[60001].OnLine));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.Friends[60001].OnLine));
                 Assert.True(MainPlayer.Instance.Friends[50001].OnLine);
                 UIFriendListItem row = friends.grid.transform.Find("0").GetComponent<UIFriendListItem>();
                 Assert.Equal(ErrorCodes.GetText(ErrorCodes.RELATION_OFFLINE), row.OnLineLabel_.text);
@@ -32,22 +32,22 @@ namespace Tests.Social
         [Fact]
         public void APlainMembersApprovalIsRefused()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 MainPlayer.Instance.RequestGroupList(0);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.groupsInfo.Exists(g => g.Name == "虎牢关")));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.groupsInfo.Exists(g => g.Name == "虎牢关")));
                 MainPlayer.Instance.JoinGroup(MainPlayer.Instance.groupsInfo.Find(g => g.Name == "虎牢关").Sn);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupName == "虎牢关"));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupName == "虎牢关"));
                 Assert.False(GroupMemberType.IsHaveApproval(MainPlayer.Instance.GroupType));
 
                 MainPlayer.Instance.GetGroupRequestList();
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "权限不足"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "权限不足"));
                 GameMessgeUI.instance_.Gameinfos.Info.text = "";
                 MainPlayer.Instance.HandleGroupReuqest(50003, true);
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "权限不足"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "权限不足"));
 
                 MainPlayer.Instance.ExitGroup();            // 别的测试从没有帮会开始
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetGroupMemberCount() == 0));
             }
         }
     }

@@ -9,17 +9,17 @@ namespace Tests.Social
         [Fact]
         public void AWelfareTheBagCannotHold_IsRefusedAndStaysToTake()
         {
-            using (P9Net net = new P9Net())
+            using (ServerLink net = new ServerLink())
             {
                 MainPlayer.Instance.CreateGroup("龙骧营", "");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GroupName == "龙骧营"));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupName == "龙骧营"));
                 net.Role.BagSize = 0;                                   // 背包没有空格
                 MainPlayer.Instance.ReceiveGroupWalfare();
-                Assert.True(P9Net.Pump(() => P9Net.Toast() == "背包空间不足"));
+                Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "背包空间不足"));
                 Assert.True(MainPlayer.Instance.IsReceiveGroupWalfare);
                 net.Role.BagSize = 60;
                 MainPlayer.Instance.ReceiveGroupWalfare();
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsReceiveGroupWalfare));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsReceiveGroupWalfare));
                 Assert.Contains(net.Role.Bag, it => it[1] == 20001);
             }
         }

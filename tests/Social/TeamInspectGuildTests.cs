@@ -10,16 +10,16 @@ namespace Tests.Social
         [Fact]
         public void TheInspectPageShowsTheGuildOfTheRoleInspected()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 QueryPlayer.GetInstance().name_ = null;                         // 别的测试查看过的人不算
                 QueryPlayer.SendQuery(50002);                                   // 吕布: 虎牢关的帮主 (online.txt)
-                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
-                LookPlayerProperty page = P9Net.Find<LookPlayerProperty>();
+                Assert.True(ServerLink.Pump(() => QueryPlayer.GetInstance().name_ == "吕布"));
+                LookPlayerProperty page = ServerLink.Find<LookPlayerProperty>();
                 Assert.Equal("帮会：虎牢关", page.MPGroupName.text);
                 QueryPlayer.SendQuery(50003);                                   // 小乔: 没有帮会
-                Assert.True(P9Net.Pump(() => QueryPlayer.GetInstance().name_ == "小乔"));
-                Assert.Equal("帮会：无", P9Net.Find<LookPlayerProperty>().MPGroupName.text);
+                Assert.True(ServerLink.Pump(() => QueryPlayer.GetInstance().name_ == "小乔"));
+                Assert.Equal("帮会：无", ServerLink.Find<LookPlayerProperty>().MPGroupName.text);
             }
         }
     }

@@ -24,17 +24,17 @@ namespace Tests.Social
         [Fact]
         public void InvitedRoleAccepts_PortraitShowsIt()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 MianFaceTeamUI team = Open();
                 Invite(team, "貂蝉");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetMemberCount() == 1));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetMemberCount() == 1));
                 Assert.True(team.heads_[0].gameObject.activeSelf);
                 Assert.False(team.heads_[1].gameObject.activeSelf);
                 Assert.Equal("貂蝉", team.heads_[0].LabelName.text);
                 Assert.Equal("30", team.heads_[0].LabelLevel.text);
                 team.SendMessage("OnLeave");
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsInTeam()));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsInTeam()));
                 Object.Destroy(team.gameObject);
             }
         }
@@ -42,24 +42,24 @@ namespace Tests.Social
         [Fact]
         public void FullTeamRefused_NonCaptainCannotKick_LeaveEmptiesTeam()
         {
-            using (new P9Net())
+            using (new ServerLink())
             {
                 MianFaceTeamUI team = Open();
                 Invite(team, "貂蝉");
                 Invite(team, "小乔");
                 Invite(team, "吕布");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetMemberCount() == 2));
-                P9Net.Pump(() => false, 20);
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetMemberCount() == 2));
+                ServerLink.Pump(() => false, 20);
                 Assert.False(MainPlayer.Instance.IsTeamMember("吕布"));
 
                 team.SendMessage("OnSetCaptain", (object)0);
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsTeamCaptain()));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsTeamCaptain()));
                 team.SendMessage("OnKick", (object)1);
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.True(MainPlayer.Instance.IsTeamMember("小乔"));
 
                 team.SendMessage("OnLeave");
-                Assert.True(P9Net.Pump(() => !MainPlayer.Instance.IsInTeam()));
+                Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsInTeam()));
                 Assert.False(team.heads_[0].gameObject.activeSelf);
                 Object.Destroy(team.gameObject);
             }

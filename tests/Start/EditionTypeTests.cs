@@ -16,7 +16,7 @@ namespace Tests.Start
 
         static string RunLevelSelect(string editionFile)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p1-edition-" + Guid.NewGuid().ToString("N")) + "/";
+            string dir = Path.Combine(Path.GetTempPath(), "edition-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir + "res/TXT");
             if (editionFile != null)
             {

@@ -14,7 +14,7 @@ namespace Tests.Start
         {
             if (Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR") == null)
             {
-                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "p1-start-" + Guid.NewGuid().ToString("N")));
+                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")));
             }
             EngineLoop.AddScriptAssembly(typeof(LevelSelect).Assembly);
         }

@@ -17,7 +17,7 @@ namespace Tests.Tables
             PlayerPrefs.DeleteKey("GameTerms");
             GameTermsUI.OpenUI();
             GameTermsUI ui = UnityEngine.Object.FindObjectOfType<GameTermsUI>();
-            Assert.True(P9Net.Pump(() => ui.content.text.StartsWith("游戏服务条款")));
+            Assert.True(ServerLink.Pump(() => ui.content.text.StartsWith("游戏服务条款")));
             Assert.True(GameTermsUI.IsShowGameTerms);
 
             ui.SendMessage("OnAgree");

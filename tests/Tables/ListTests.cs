@@ -71,23 +71,23 @@ namespace Tests.Tables
         {
             EngineLoop.RegisterPrefabScript("taskmianface", "TaskMianFaceUI");
             EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
-                Global.quest_mgr.ReloadDataFromMem(P9Net.Table("Quest.txt"), 1, false);
+                Global.quest_mgr.ReloadDataFromMem(ServerLink.Table("Quest.txt"), 1, false);
                 int guard = GameServer.LoginService.GuardSn(net.Role);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 3);
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 10);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(3) != null && MainPlayer.Instance.GetCurrentQuest(10) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetCurrentQuest(3) != null && MainPlayer.Instance.GetCurrentQuest(10) != null));
                 TaskMianFaceUI panel = TaskMianFaceUI.OpenTaskMianFace().GetComponent<TaskMianFaceUI>();
-                P9Net.Pump(() => false, 5);
+                ServerLink.Pump(() => false, 5);
                 panel.setQuest(1);
                 Assert.Contains("初试锻造", panel.questname.text);
                 panel.SendMessage("CancelQuestClick");
 
                 QuestHandInTests.Send(Proto.C2SQuest.Action.Accept, guard, 22);
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(22) != null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetCurrentQuest(22) != null));
                 UnityEngine.Object.FindObjectOfType<CommonMsgBoxUI>().SendMessage("OnFirstClick");
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.GetCurrentQuest(10) == null));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GetCurrentQuest(10) == null));
                 Assert.NotNull(MainPlayer.Instance.GetCurrentQuest(3));
             }
         }

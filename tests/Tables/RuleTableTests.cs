@@ -16,19 +16,19 @@ namespace Tests.Tables
             CountryMeleeTests.InMelee(net =>
             {
                 ActivityUIOpener.GotoActivityByID(68);
-                P23CountryScene.MapLoaded(361);
-                Assert.True(P9Net.Pump(() => ClientRole.Find(720001) != null));
+                CountryScene.MapLoaded(361);
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(720001) != null));
                 for (int hp = 75; hp > 0; hp -= 25)                  // Role.txt 20351: 5 级
                 {
                     using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                         ping.Send();
                     int expect = hp;
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.Hp == expect));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.Hp == expect));
                     Assert.False(MainPlayer.Instance.StateDead);
                 }
                 using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                     ping.Send();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.StateDead));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.StateDead));
             });
         }
 
@@ -36,17 +36,17 @@ namespace Tests.Tables
         [Fact]
         public void WithoutTheOptionNoWarBegins()
         {
-            using (P9Net net = P8Growth.Start())
+            using (ServerLink net = GrowthRole.Start())
             {
                 net.Role.Map = 1;
                 for (int i = 0; i < 5; i++)
                     using (MsgPacket.PingServer ping = new MsgPacket.PingServer())
                         ping.Send();
-                Assert.True(P9Net.Pump(() => net.Session.Pings == 5));
+                Assert.True(ServerLink.Pump(() => net.Session.Pings == 5));
                 MainPlayer.Instance.RequestWarSummary();
-                Assert.True(P9Net.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
+                Assert.True(ServerLink.Pump(() => MainPlayer.Instance.warSummary != null && MainPlayer.Instance.warSummary.warState == CountryWarLogInfo.WarState.None));
                 MainPlayer.Instance.RequestEnterWar();
-                P9Net.Pump(() => false, 20);
+                ServerLink.Pump(() => false, 20);
                 Assert.Equal(1, net.Role.Map);
             }
         }

@@ -25,12 +25,12 @@ namespace Tests.Tables
         [Fact]
         public void TheLevelTabsTopCardsShowAPlayersLevel()
         {
-            using (new P10Server())
+            using (new WorldServer())
             {
                 chartsUI.OpenchartsUI();
                 chartsUI ui = GameObject.Find("chartsUI").GetComponent<chartsUI>();
                 ui.SendMessage("LevelClick", true);
-                Assert.True(P10Server.Pump(() => ui.modelitems[0].name_.text == "吕布"));
+                Assert.True(WorldServer.Pump(() => ui.modelitems[0].name_.text == "吕布"));
                 Assert.Equal("等级：35", ui.modelitems[0].level.text);
             }
         }

@@ -11,9 +11,9 @@ namespace Tests.Tables
         [Fact]
         public void SkillIcon_Click_ShowsTheSkillsTip()
         {
-            Global.sr_mgr.ReloadDataFromMem(P8Growth.Data("resource/Skill.txt"), 1, false);   // SkillTips 预制体: P8Growth 的行
-            EngineLoop.RegisterPrefabScript("P18SkillIcon", "IconItem");
-            IconItem icon = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("P18SkillIcon"))).GetComponent<IconItem>();
+            Global.sr_mgr.ReloadDataFromMem(GrowthRole.Data("resource/Skill.txt"), 1, false);   // SkillTips 预制体: GrowthRole 的行
+            EngineLoop.RegisterPrefabScript("SkillIcon", "IconItem");
+            IconItem icon = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("SkillIcon"))).GetComponent<IconItem>();
             icon.setSprite("Skill/icon_qlx", Global.sr_mgr.GetReference(2401), 1);
             icon.SendMessage("Click");
 

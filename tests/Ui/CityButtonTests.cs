@@ -10,13 +10,13 @@ namespace Tests.Ui
         [Fact]
         public void InTheCityTheAttackButtonOpensFightValues_TheCrossIconTheCrossBattle()
         {
-            P10Server.LoadMaps();
-            using (P10Server server = new P10Server())
+            WorldServer.LoadMaps();
+            using (WorldServer server = new WorldServer())
             {
                 GameObject go = new GameObject("Mianface");
                 try
                 {
-                    P10Server.EnterCity(server.Session);
+                    WorldServer.EnterCity(server.Session);
                     Assert.True(World.IsCity());
                     go.AddComponent<MainFaceFuncBt>().HandleFuncBt();
                     Assert.True(WindowControl.CheckWindowShow(GameUIDefine.FIGHT_VALUEUI));

@@ -31,7 +31,7 @@ namespace Tests.Ui
         [Fact]
         public void AServerPromptShowsAsAToastThenGoes()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             Receive(Proto.GameMessage.Type.Player, "背包已满", 0);
 
             GameinfoUI toast = GameMessgeUI.instance_.Gameinfos;
@@ -46,7 +46,7 @@ namespace Tests.Ui
         [Fact]
         public void EventMessagesRollThroughTheMarqueeOneAfterAnother()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             Receive(Proto.GameMessage.Type.Event, "国战开始", 0);
             Receive(Proto.GameMessage.Type.Event, "国王上线", 0);
 
@@ -66,7 +66,7 @@ namespace Tests.Ui
         [Fact]
         public void Code719AsksToRecharge()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             Receive(Proto.GameMessage.Type.Map, null, 719);
             Assert.True(WindowControl.CheckWindowShow(GameUIDefine.COMMON_MSG_BOX));
             CommonMsgBoxUI.Close();

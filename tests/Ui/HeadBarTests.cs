@@ -50,7 +50,7 @@ namespace Tests.Ui
         [Fact]
         public void TheMonsterHeadBarFollowsItsHp()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             ClientRole cr = Monster(501, 1000, 1000);
             RoleObject ro = RoleObject.CreateGameObject(cr);
             GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("HeadUI_Monster"));
@@ -73,7 +73,7 @@ namespace Tests.Ui
         [Fact]
         public void DamageTextShowsOnAnHpChange()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             ClientRole cr = Monster(502, 1000, 1000);
             RoleObject ro = RoleObject.CreateGameObject(cr);
             GameObject go = new GameObject("DamageInfo");

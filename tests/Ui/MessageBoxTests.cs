@@ -30,7 +30,7 @@ namespace Tests.Ui
         [Fact]
         public void OkAndCancelReachTheCallback()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             CommonMsgBoxUI.ClickType? clicked = null;
             string text = ErrorCodes.GetText(ErrorCodes.SIGN_SERVER_DISCONNECT);
 
@@ -61,7 +61,7 @@ namespace Tests.Ui
         [Fact]
         public void AMessageWithoutButtonsStaysUntilClosed()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             UIManager.ShowMessage(ErrorCodes.SIGN_SERVER_CONNECT_FAILED, false);
             GameObject box = Box();
             CommonMsgBoxUI ui = box.GetComponent<CommonMsgBoxUI>();

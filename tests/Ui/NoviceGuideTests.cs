@@ -16,7 +16,7 @@ namespace Tests.Ui
         [Fact]
         public void TheItemPushGuideEndsWithItsFlagSetAndIsNotRepeated()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             NoviceGuideUI.SetNoviceAction(NoviceGuideConst.NONE);
             MainPlayer.Instance.SetGuideFlag(19, false);
 

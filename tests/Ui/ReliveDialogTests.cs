@@ -14,28 +14,28 @@ namespace Tests.Ui
         // 不还手: 主角身边的流寇每次 ping 打他一下 (替身服务器 MiscService), 打倒后客户端的死亡状态打开复活对话框
         static ReliveDialog Die()
         {
-            Assert.True(P9Net.Pump(() =>
+            Assert.True(ServerLink.Pump(() =>
             {
                 NetworkManager.last_send_ping = Time.time - 10f;
                 return MainPlayer.Instance.StateDead;
             }));
             DeadManager.OnDead();               // 死亡状态 (ControlState 的 CStateDead.OnInit) 做的
-            ReliveDialog dialog = P9Net.Find<ReliveDialog>();
+            ReliveDialog dialog = ServerLink.Find<ReliveDialog>();
             Assert.True(dialog != null && dialog.gameObject.activeInHierarchy);
             return dialog;
         }
 
         // 野外地图 101 上接任务 1: 它的流寇出现在主角身边
-        static P9Net OnTheFieldMap()
+        static ServerLink OnTheFieldMap()
         {
-            P10Server.LoadMaps();
-            P9Net net = P8Growth.Start();
+            WorldServer.LoadMaps();
+            ServerLink net = GrowthRole.Start();
             MiscHelper.Init(new Cross1V1Config());  // 进入世界时的游戏配置 (LoginService 发的 FixGameConfig): 地图类型要它们
             MiscHelper.Init(new Cross3V3Config());
             net.Role.Ingot = 300;
             GameServer.ItemService.SendIngot(net.Session);
             GameServer.DungeonService.MoveTo(net.Session, 101, 0, 0);
-            Assert.True(P9Net.Pump(() => World.currentMapRefid == 101 && MainPlayer.Instance.amount == 300));
+            Assert.True(ServerLink.Pump(() => World.currentMapRefid == 101 && MainPlayer.Instance.amount == 300));
             NetworkManager.SetHolding(false);       // 测试里没有场景, 载入地图的收尾走不到放开网络
             FightTests.AcceptQuestOne(net);
             return net;
@@ -44,7 +44,7 @@ namespace Tests.Ui
         [Fact]
         public void ReliveInPlaceOnTheFieldMapSpendsTheMapsIngots()
         {
-            using (P9Net net = OnTheFieldMap())
+            using (ServerLink net = OnTheFieldMap())
             {
                 try
                 {
@@ -52,7 +52,7 @@ namespace Tests.Ui
                     Assert.Equal("花费200元宝原地复活", dialog.Context.text);
                     Assert.True(dialog.SecondButton.activeSelf);
                     dialog.OnHandleFirstButton();
-                    Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead && MainPlayer.Instance.amount == 100));
+                    Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.StateDead && MainPlayer.Instance.amount == 100));
                     Assert.Equal(100, net.Role.Ingot);
                     Assert.Equal(101, World.currentMapRefid);
                 }
@@ -67,19 +67,19 @@ namespace Tests.Ui
         [Fact]
         public void TooFewIngotsAreRefused_TheTownReliveGoesBackToTheCity()
         {
-            using (P9Net net = OnTheFieldMap())
+            using (ServerLink net = OnTheFieldMap())
             {
                 try
                 {
                     net.Role.Ingot = 100;
                     GameServer.ItemService.SendIngot(net.Session);
                     ReliveDialog dialog = Die();
-                    Assert.True(P9Net.Pump(() => MainPlayer.Instance.amount == 100));
+                    Assert.True(ServerLink.Pump(() => MainPlayer.Instance.amount == 100));
                     dialog.OnHandleFirstButton();
-                    Assert.True(P9Net.Pump(() => P9Net.Toast() == "元宝不足"));
+                    Assert.True(ServerLink.Pump(() => ServerLink.Toast() == "元宝不足"));
                     Assert.True(MainPlayer.Instance.StateDead);
                     dialog.OnHandleSecondButton();
-                    Assert.True(P9Net.Pump(() => !MainPlayer.Instance.StateDead && World.currentMapRefid == 1));
+                    Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.StateDead && World.currentMapRefid == 1));
                     Assert.Equal(100, net.Role.Ingot);
                 }
                 finally
@@ -96,11 +96,11 @@ namespace Tests.Ui
         {
             UnityEngine.StandIn.EngineLoop.RegisterPrefabScript("DeadUI", "XYDeadCountController");
             XYDeadCountController.CreateDeadCountCntroller(XYDeadCountController.MAX_TIME);
-            P9Net.Pump(() => false, 60);                   // 2 秒
+            ServerLink.Pump(() => false, 60);                   // 2 秒
             XYDeadCountController.CreateDeadCountCntroller(1);
-            P9Net.Pump(() => false, 15);                   // 半秒
-            Assert.True(P9Net.Find<XYDeadCountController>());
-            Assert.True(P9Net.Pump(() => !P9Net.Find<XYDeadCountController>(), 30));
+            ServerLink.Pump(() => false, 15);                   // 半秒
+            Assert.True(ServerLink.Find<XYDeadCountController>());
+            Assert.True(ServerLink.Pump(() => !ServerLink.Find<XYDeadCountController>(), 30));
         }
     }
 }

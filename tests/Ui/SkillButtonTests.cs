@@ -34,7 +34,7 @@ namespace Tests.Ui
         [Fact]
         public void TheCoolDownFillAndSecondsFollowTheSkillsCoolDown()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             LoadSkillTable();
             GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("MianFaceSkillCtrl"));
             MianFaceSkillCtrl button = go.GetComponent<MianFaceSkillCtrl>();

@@ -10,7 +10,7 @@ namespace Tests.Ui
     {
         static StrongerIconTests()
         {
-            foreach (var (prefab, script) in new[] { ("P18Hud/PushStrongerIcon", "PushStrongerIcon"), ("P18Hud/PushStrongerIcon/pushgrid/maxPerLine", "=4"), ("MagicWeapon", "MagicWeaponView"), ("SpiritualPulseUI", "SpiritualPulseView") })
+            foreach (var (prefab, script) in new[] { ("StrongerHud/PushStrongerIcon", "PushStrongerIcon"), ("StrongerHud/PushStrongerIcon/pushgrid/maxPerLine", "=4"), ("MagicWeapon", "MagicWeaponView"), ("SpiritualPulseUI", "SpiritualPulseView") })
                 EngineLoop.RegisterPrefabScript(prefab, script);
             for (int i = 0; i < 16; i++)
                 EngineLoop.RegisterPrefabScript("FuncUI/Checkboxs" + i, "UICheckbox");
@@ -18,7 +18,7 @@ namespace Tests.Ui
 
         static PushStrongerIcon Icon(out GameObject hud)
         {
-            hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("P18Hud"));
+            hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("StrongerHud"));
             return hud.transform.Find("PushStrongerIcon").GetComponent<PushStrongerIcon>();
         }
 

@@ -4,7 +4,7 @@ using UnityEngine.StandIn;
 
 namespace Tests.Ui
 {
-    internal static class P5Scene
+    internal static class UiScene
     {
         // 与宿主程序相同：名字和脚本不同的界面预制体（占位物体）带上各自的脚本。测试程序集一加载就登记，
         // 这样无论哪个测试先打开这些界面，缓存下来的占位预制体都带着脚本
@@ -22,8 +22,8 @@ namespace Tests.Ui
         // 每个界面测试从一个空场景开始：其他测试留下的场景脚本（如加载界面每帧刷新的提示）先清掉；界面窗口常驻，关掉即可
         internal static void Clean()
         {
-            EngineLoop.RegisterScene("P5Empty");
-            EngineLoop.LoadScene("P5Empty");
+            EngineLoop.RegisterScene("EmptyScene");
+            EngineLoop.LoadScene("EmptyScene");
             WindowControl.CloseAll();
         }
 

@@ -23,7 +23,7 @@ namespace Tests.Ui
         [Fact]
         public void OpeningAWindowHidesTheOthersUnlessTheRulesLetThemStay()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             GameObject face = Show(GameUIDefine.MAIN_FACE, false);
             GameObject log = Show(GameUIDefine.LOG_WINDOW);
             Assert.Equal("LogWindow", log.name);
@@ -60,7 +60,7 @@ namespace Tests.Ui
         [Fact]
         public void ClosingFullScreenWindowsPopsTheStack()
         {
-            P5Scene.Clean();
+            UiScene.Clean();
             Assert.False(WindowControl.HasFullScreenWindowShow());
 
             GameObject face = Show(GameUIDefine.MAIN_FACE, false);
