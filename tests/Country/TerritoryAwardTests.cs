@@ -33,7 +33,7 @@ namespace Tests.Country
                     create.SendMessage("OnConfirm");
                     Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
                     Global.activity_mgr.CheckCurrentActivity();
-                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (tests/P27/GuildActOpenTests)
+                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (tests/Activities/GuildActOpenTests)
                     Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
                     MainPlayer.Instance.EnterGroupTerritory(1);
                     Assert.True(ServerLink.Pump(() => World.currentMapRefid == 501));

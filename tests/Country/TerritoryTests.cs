@@ -34,7 +34,7 @@ namespace Tests.Country
                     create.SendMessage("OnConfirm");
                     Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupSn != -1 && MiscDungeon.IsGroupTerritory(501)));
                     Global.activity_mgr.CheckCurrentActivity();
-                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (Activity.txt InitOpen 0: tests/P27/GuildActOpenTests)
+                    MainPlayer.Instance.OpenGroupActivity(33);      // 帮主开启领地争夺战 (Activity.txt InitOpen 0: tests/Activities/GuildActOpenTests)
                     Assert.True(ServerLink.Pump(() => MainPlayer.Instance.GroupActFlag.IsSet(33)));
 
                     // 领地页: 活动开着, 进入按钮显示; 虎牢关的进入: 角色到领地的地图 501

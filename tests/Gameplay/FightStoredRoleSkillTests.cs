@@ -29,7 +29,7 @@ namespace Tests.Gameplay
                 }
                 finally
                 {
-                    NetworkManager.SetHolding(false);       // 同 P8 BagWorld: 测试进程里载入主场景的收尾走不到放开网络
+                    NetworkManager.SetHolding(false);       // 同 BagWorld: 测试进程里载入主场景的收尾走不到放开网络
                     MainPlayer.Instance.Occupation = MainPlayer.Instance.Camp = 0;     // 别的测试的主角: 新角色 (豪杰, 阵营 0)
                 }
             }

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.Gameplay
 {
-    // 城里的守城兵是任务 NPC, 不打人: ping 时主角活着, 它还站在那里; 死只死在野外地图和副本的怪手里 (tests/P22/ReliveDialogTests)
+    // 城里的守城兵是任务 NPC, 不打人: ping 时主角活着, 它还站在那里; 死只死在野外地图和副本的怪手里 (tests/Ui/ReliveDialogTests)
     public class SafeCityTests
     {
         [Fact]

@@ -42,7 +42,7 @@ namespace Tests.Items
         public void TwoSwordsTakeTwoCells_OneFreeCellIsRefusedBeforeAnythingIsTaken()
         {
             CompoundTests.Compound(2, 2);
-            ServerLink.Pump(() => false, 100);                       // 拒绝 (背包空间不足: tests/P21/CompoundTests)
+            ServerLink.Pump(() => false, 100);                       // 拒绝 (背包空间不足: tests/Items/CompoundTests)
             Assert.Equal(6, net.Role.Bag.Find(it => it[1] == 20002)[2]);
             Assert.Equal(0, MainPlayer.Instance.BagGetAvailableCount(30003));
 

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.Social
 {
     // 社交窗口的测试: 进程内的替身服务器 (端口 0), 客户端的 NetworkManager 连上它; 服务器这一端的会话直接带上主角的角色
-    // (登录和进入世界由 P3 的测试走过), 服务器的回答经 NetworkManager.Breath 交给游戏登记的处理函数
+    // (登录和进入世界由 LoginTests 走过), 服务器的回答经 NetworkManager.Breath 交给游戏登记的处理函数
     internal sealed class ServerLink : IDisposable
     {
         public readonly GameServer.Server Server = new GameServer.Server(0);

@@ -7,7 +7,7 @@ using Xunit.Abstractions;
 
 namespace Tests.Start
 {
-    // 载入链只能在一个进程里跑一次: 先跑 P1 的启动测试, 其余按名字
+    // 载入链只能在一个进程里跑一次: 先跑启动测试 (StartTests), 其余按名字
     public class StartFirstOrderer : ITestCollectionOrderer
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
