@@ -54,7 +54,7 @@ namespace Tests.Social
 
                 team.SendMessage("OnSetCaptain", (object)0);
                 Assert.True(ServerLink.Pump(() => !MainPlayer.Instance.IsTeamCaptain()));
-                team.SendMessage("OnKick", (object)1);
+                team.SendMessage("OnKick", 1);
                 ServerLink.Pump(() => false, 20);
                 Assert.True(MainPlayer.Instance.IsTeamMember("小乔"));
 

@@ -91,7 +91,7 @@ namespace Tests.Tables
 
             ItemReference stone = items.GetReference(20001);
             Assert.Equal("强化石", stone.Name);
-            Assert.Equal(2, (int)stone.Quality);
+            Assert.Equal(2, stone.Quality);
             Assert.False(stone.isEquip);
             Assert.True(items.GetReference(30001).isEquip);
         }
