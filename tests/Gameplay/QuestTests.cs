@@ -123,9 +123,9 @@ namespace Tests.Gameplay
             Assert.Equal(1, pos.MapId);
             Assert.Equal(3, pos.Position.X);
             Assert.Equal(4, pos.Position.Z);
-            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(20001, out pos));
+            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(20001, out _));
             Assert.Equal(2, new System.Collections.Generic.List<MapAndPos>(MapRolePositionTable.GetRolePositionIfInMultiMap(20001)).Count);
-            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(40001, out pos));
+            Assert.False(MapRolePositionTable.GetRolePositionIfInSingleMap(40001, out _));
             Assert.Null(MapRolePositionTable.GetRolePositionIfInMultiMap(40001));
         }
     }

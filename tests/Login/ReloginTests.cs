@@ -17,8 +17,7 @@ namespace Tests.Login
             for (int login = 0; login < 2; login++)
                 MiscHelper.Init(LitJson.JsonMapper.ToObject(typeof(StoryDungeonConfig), json));
 
-            int section, index;
-            Assert.Equal(201, MiscStoryProxy.GetPrevDungeon(202, out section, out index));
+            Assert.Equal(201, MiscStoryProxy.GetPrevDungeon(202, out _, out _));
         }
 
         [Fact]

@@ -11,8 +11,7 @@ namespace Tests.Social
     {
         static MianFaceTeamUI Open()
         {
-            MianFaceTeamUI team = ((GameObject)Object.Instantiate(Resources.Load("MianFaceTeamUI"))).GetComponent<MianFaceTeamUI>();
-            return team;
+            return ((GameObject)Object.Instantiate(Resources.Load("MianFaceTeamUI"))).GetComponent<MianFaceTeamUI>();
         }
 
         static void Invite(MianFaceTeamUI team, string name)
