@@ -57,11 +57,11 @@ public class ShopItem : MonoBehaviour
 	
  	void UpdateLootCD()
 	{
-		cd = MainPlayer.Instance.GetLootEndCD(_end_tick);
+		cd = MainPlayer.Instance.GetLootBeginCD(_begin_tick);
 		if(cd > 0) {
 			cdEnabled = true;
 		} else {
-			cd = MainPlayer.Instance.GetLootBeginCD(_begin_tick);
+			cd = MainPlayer.Instance.GetLootEndCD(_end_tick);
 			if (cd > 0) {
 				cdEnabled = true;
 			} else {
