@@ -21,7 +21,7 @@ class LookMagicWeapon : MonoBehaviour
         InfoWeaponTexture.gameObject.SetActive(false);
         XYSingleAssetLoader.AsyncLoad(gwr.IconFile + ".tex", OnInfoWeaponLoaded, null);
 
-        GodWeaponPropertyConfig config = Formula.GodWeaponLevelup(gwr, MainPlayer.Instance.MagicWeaponProgress);
+        GodWeaponPropertyConfig config = Formula.GodWeaponLevelup(gwr, QueryPlayer.GetInstance().magicWeaponProgress);
         InfoPropertyLabels[0].text = ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_HP_LABEL, config.max_hp);
         InfoPropertyLabels[1].text = ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, config.normal_atk);
         InfoPropertyLabels[2].text = ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_DEF_LABEL, config.normal_def);
