@@ -224,6 +224,11 @@ class LuckyWheelView : MonoBehaviour, IUIEntry
     void OnHandleClose()
     {
         IsRotating = false;
+        if (!TextureButton.GetComponent<UIButtonMessage>().enabled)
+        {
+            CancelInvoke("OnSubSpeed");
+            OnRotateOver();
+        }
         this.gameObject.SetActive(false);
     }
 
