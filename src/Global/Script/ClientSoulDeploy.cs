@@ -76,6 +76,9 @@ public class SoulDeploy : System.IComparable<SoulDeploy>
                 break;
             }
 
+            cost_money += conf.CostMoney;
+            money -= conf.CostMoney;
+
             nspirit += conf.AddSpirit;
             if (nspirit >= conf.NextLevelSpirit)
             {
@@ -84,9 +87,6 @@ public class SoulDeploy : System.IComparable<SoulDeploy>
 
                 conf = Global.deploy_property[pos, nlevel];
             }
-
-            cost_money += conf.CostMoney;
-            money -= conf.CostMoney;
         }
 
         return nlevel;
