@@ -283,6 +283,7 @@ public class UpdatingLoader : AsyncDataLoader
         {
             // Update Failed
             GameManager.OnQuit(ErrorCodes.GetText(ErrorCodes.SIGN_NETWORK_UNAVAILABLE));
+            yield break;
         }
 
         Global.asset_table.FlushCachedVersion(Global.server_version.version);
