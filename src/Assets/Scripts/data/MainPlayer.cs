@@ -26,7 +26,7 @@ partial class MainPlayer : ClientRole
         Proto.Misc.Shortcut.Type type = Proto.Misc.Shortcut.get_type(ptr);
         int id = Proto.Misc.Shortcut.get_id(ptr);
 
-        shortCuts_[index] = new ShortCut(index, id);
+        shortCuts_[index] = new ShortCut(index + 1, id);
         RaiseShortCutChangedEvent(index, shortCuts_[index]);
     }
     
