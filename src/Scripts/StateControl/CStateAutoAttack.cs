@@ -508,12 +508,10 @@ internal static class AutoKillMonster {
 
         public override ControlState.CStateBase Update() {
             if (waitLeave_) {
-                if (curMapId_ != World.currentMapRefid) {
-                    if (crossMapTime_ == 0) crossMapTime_ = GameTimer.mtime;
-                    // 等待传送，其间重置避免卡主
-                    if (GameTimer.mtime >= (crossMapTime_ + 1500)) {
-                        return new IdleState(-1f);
-                    }
+                if (crossMapTime_ == 0) crossMapTime_ = GameTimer.mtime;
+                // 等待传送，其间重置避免卡主
+                if (GameTimer.mtime >= (crossMapTime_ + 1500)) {
+                    return new IdleState(-1f);
                 }
                 return null;
             }
