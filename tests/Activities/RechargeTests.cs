@@ -124,6 +124,34 @@ namespace Tests.Activities
             Assert.Equal(50, MainPlayer.Instance.amount);
         }
 
+        // 限时抢购：还没开卖的商品 (开始、结束都在将来) 倒计时显示离开卖的时间，不是离结束的时间
+        [Fact]
+        public void RushShopping_NotYetOnSale_CountsDownToTheStart()
+        {
+            Global.item_mgr.ReloadDataFromMem(System.IO.File.ReadAllText(AwardTests.DataFile("res/resource/Item.txt")), 1, false);
+            LanguageManager.OnErrorCodesFile(System.IO.File.ReadAllText(AwardTests.DataFile("res/language/ErrorCodes.txt")));
+            uint now = XYTime.UtcSeconds;
+            FromStore(Proto.Store.SubId.opStoreUpdate, msg =>
+            {
+                IntPtr update = Proto.Store.get_store_update(msg);
+                Proto.Store.StoreUpdate.set_version(update, 78);
+                IntPtr one = Proto.Store.StoreUpdate.add_stores(update);
+                Proto.Store.StoreOne.set_id(one, 2);
+                Proto.Store.StoreOne.set_item_id(one, 20001);
+                Proto.Store.StoreOne.set_begin_time(one, now + 630);          // 10 分半后开卖
+                Proto.Store.StoreOne.set_end_time(one, now + 3 * 86400);      // 3 天后结束
+            });
+            WindowControl.CloseAll();
+            ShopUI.OpenRushShopping();
+            EngineLoop.Step();
+            ShopItem item = UnityEngine.Object.FindObjectOfType<ShopUI>().GetComponentInChildren<ShopItem>();
+
+            Assert.True(item.CDLabel.gameObject.activeSelf);
+            Assert.StartsWith("10分钟", item.CDLabel.text);
+            WindowControl.CloseAll();
+            ShopUI.currentTab = string.Empty;
+        }
+
         // 充值档位：人民币按汇率折成元宝，多给的显示为赠送；点它只向 GamePL 下单，替身服务器的累计充值仍是 0
         [Fact]
         public void RechargeOption_ShowsIngotsAndBonus_OrderStaysUnpaid()

@@ -1,4 +1,6 @@
 using Tests.Social;
+using UnityEngine;
+using Object = UnityEngine.Object;
 using Xunit;
 
 namespace Tests.Growth
@@ -21,6 +23,28 @@ namespace Tests.Growth
                 Assert.Equal("吕布", page.MPname.text);
                 Assert.Equal("等级：35", page.MPlevel.text);
             }
+        }
+
+        // 查看神兵页: 属性按被查看者的神兵进度 (QueryPlayer.magicWeaponProgress), 不按自己的
+        [Fact]
+        public void InspectedGodWeapon_StatsFollowTheInspectedProgress()
+        {
+            GodWeaponTests.LoadTables();                     // 生命每阶 1000
+            Tests.Activities.MiniGameScene.GameConfig("fight_value_config");
+            LanguageManager.OnErrorCodesFile(GrowthRole.Data("language/ErrorCodes.txt"));
+            XYCoroutineEngine.Load();                        // 神兵图标异步加载
+            int own = MainPlayer.Instance.MagicWeaponProgress;
+            MainPlayer.Instance.MagicWeaponProgress = 0;
+            QueryPlayer.GetInstance().magicWeaponId = 3;     // 龙胆枪, 1 阶
+            QueryPlayer.GetInstance().magicWeaponProgress = 5;
+
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("LookMagicWeapon"));
+            Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_HP_LABEL, 1050), go.GetComponent<LookMagicWeapon>().InfoPropertyLabels[0].text);
+
+            Object.Destroy(go);
+            MainPlayer.Instance.MagicWeaponProgress = own;
+            QueryPlayer.GetInstance().magicWeaponId = 0;
+            QueryPlayer.GetInstance().magicWeaponProgress = 0;
         }
     }
 }
