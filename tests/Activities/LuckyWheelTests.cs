@@ -29,5 +29,44 @@ namespace Tests.Activities
             MiniGameScene.Frames(90);
             Assert.Equal(180f, Mathf.Round(ui.TexturePoint.transform.localEulerAngles.z));
         }
+
+        // 转动中 (抽中的序号还没到) 关掉窗口: 这次转动结束, 再打开时抽奖按钮可以再按
+        [Fact]
+        public void ClosingDuringASpinEndsItAndTheButtonWorksAfterReopening()
+        {
+            MiniGameScene.Load("activity_mgr:Activity.txt", "item_mgr:Item.txt");
+            MiniGameScene.GameConfig("lucky_wheel_config");
+            MiniGameScene.Activity(m => Proto.C2SActivity.LuckyWheel.get_rank_data(Proto.C2SActivity.get_lucky_wheel(m)));
+            MiniGameScene.Frames(1);                                            // 特效 (res/effect) 异步加载完
+            LuckyWheelView ui = LuckyWheelView.Instance;
+            Assert.True(Global.activity_mgr.GetReference(66).CheckOpen());     // 如图标的 Awake
+            int amount = MainPlayer.Instance.amount;
+            SyncAmount(1000);
+            try
+            {
+                ui.SendMessage("OnHandleStartRotate");
+                Assert.False(ui.TextureButton.GetComponent<UIButtonMessage>().enabled);
+                ui.SendMessage("OnHandleClose");
+                Assert.False(ui.gameObject.activeSelf);
+
+                MiniGameScene.Activity(m => Proto.C2SActivity.LuckyWheel.get_rank_data(Proto.C2SActivity.get_lucky_wheel(m)));
+                Assert.True(ui.gameObject.activeSelf);
+                Assert.True(ui.TextureButton.GetComponent<UIButtonMessage>().enabled);
+                Assert.False(ui.EffectParentObject.GetChild(0).gameObject.activeSelf);
+            }
+            finally
+            {
+                SyncAmount(amount);
+            }
+        }
+
+        static void SyncAmount(int amount)
+        {
+            System.IntPtr msg = Proto.Store.Create();
+            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
+            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), amount);
+            typeof(MainPlayer).GetMethod("OnStore", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainPlayer.Instance, new object[] { msg });
+            Proto.Store.Free(msg);
+        }
     }
 }
