@@ -1,9 +1,11 @@
+using System;
 using Tests.Social;
 using Xunit;
 
 namespace Tests.Growth
 {
-    // 战魂: 布阵只进开了的位置 (服务器回 set_soul, 主角的战魂记下绑定); 培养要角色等级高过战魂等级
+    // 战魂: 布阵只进开了的位置 (服务器回 set_soul, 主角的战魂记下绑定); 培养要角色等级高过战魂等级;
+    // 一键注灵的估算 (SoulDeploy.MoneyToLevelAndCost): 每次注灵按注灵时的阶收钱, 升阶的那次也是
     [Collection("GameServer")]
     public class SoulTests
     {
@@ -38,6 +40,25 @@ namespace Tests.Growth
                     Assert.Equal(level, net.Role.Souls[0][1]);
                 }
                 Assert.Empty(net.Role.Bag);
+            }
+        }
+
+        [Fact]
+        public void MoneyToLevel_TheFeedThatLevelsUp_CostsTheLevelItIsFedAt()
+        {
+            SoulDeployReference[,] saved = (SoulDeployReference[,])Global.deploy_property.Clone();
+            try
+            {
+                new SoulDeployManager().ReloadDataFromMem(GrowthRole.Data("resource/SoulDeploy.txt"), 1, false);
+                SoulDeploy sd = SoulDeploy.Create(0, 1);            // SoulDeploy.txt 位置 0: 1 阶 1000 银两 +10 灵力 (100 升阶), 2 阶 2000
+                sd.spirit_value = 90;
+                int cost;
+                Assert.Equal(2, sd.MoneyToLevelAndCost(5000, out cost));
+                Assert.Equal(5000, cost);                           // 1000 (升阶的一次按 1 阶) + 2000 + 2000
+            }
+            finally
+            {
+                Array.Copy(saved, Global.deploy_property, saved.Length);
             }
         }
     }
