@@ -1,5 +1,11 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests.Start
@@ -8,6 +14,15 @@ namespace Tests.Start
     // (package, or a newer cached download), and those the local table does not hold.
     public class AssetUpdateTests
     {
+        static AssetUpdateTests()
+        {
+            // UpdatingLoader writes version.txt and its downloads under persistentDataPath: a folder of this run
+            if (Environment.GetEnvironmentVariable("GAME_PERSISTENT_DIR") == null)
+            {
+                Environment.SetEnvironmentVariable("GAME_PERSISTENT_DIR", Path.Combine(Path.GetTempPath(), "update-" + Guid.NewGuid().ToString("N")));
+            }
+        }
+
         [Fact]
         public void UpdateList_HoldsNewerRevisionsAndNewAssets()
         {
@@ -38,6 +53,75 @@ namespace Tests.Start
                 Global.update_list.Clear();
                 Global.asset_table = new LocalAssetTable();
                 Global.server_version = null;
+            }
+        }
+
+        [Fact]
+        public void FailedDownload_KeepsTheClientVersion()
+        {
+            // 更新服务器 (127.0.0.1 上一个空端口) 对每个请求答 404: a.txt 下载失败, GameManager.OnQuit
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/update";
+            probe.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(url + "/");
+            server.Start();
+            Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    try
+                    {
+                        HttpListenerResponse resp = server.GetContext().Response;
+                        resp.StatusCode = 404;
+                        resp.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            });
+
+            List<AssetInfo> update_list = new List<AssetInfo>(Global.update_list);
+            LocalAssetTable asset_table = Global.asset_table;
+            ClientVersion server_version = Global.server_version;
+            ClientVersion client_version = Global.client_version;
+            UrlConfig url_config = Global.url_config;
+            ClientVersion package = new ClientVersion();
+            package.assetlist = new List<string> { "a,res/a.txt,1" };
+            Global.asset_table = new LocalAssetTable();
+            Global.asset_table.AddPackage(package);
+            Global.client_version = new ClientVersion();
+            Global.client_version.version = "1.0.0";
+            Global.server_version = new ClientVersion();
+            Global.server_version.version = "1.0.1";
+            Global.server_version.assetlist = new List<string> { "a,res/a.txt,2" };
+            Global.url_config = new UrlConfig();
+            Global.url_config.update_url = url;
+            Global.update_list.Clear();
+
+            try
+            {
+                IEnumerator e = new UpdatingLoader(0, 1).Execute();
+                int steps = 0;
+                while (e.MoveNext() && ++steps < 500)
+                {
+                    Thread.Sleep(10);   // the download thread runs meanwhile
+                }
+
+                Assert.True(steps < 500, "the update did not end");
+                Assert.Equal("1.0.0", Global.client_version.version);
+            }
+            finally
+            {
+                server.Close();
+                Global.update_list.Clear();
+                Global.update_list.AddRange(update_list);
+                Global.asset_table = asset_table;
+                Global.server_version = server_version;
+                Global.client_version = client_version;
+                Global.url_config = url_config;
             }
         }
     }
