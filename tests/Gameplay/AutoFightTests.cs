@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using Tests.Dungeons;
 using Tests.Growth;
 using Tests.Social;
 using UnityEngine;
+using UnityEngine.StandIn;
 using Xunit;
 
 namespace Tests.Gameplay
@@ -71,6 +73,51 @@ namespace Tests.Gameplay
                     RoleObject.ResetMainPlayer();
                     MainPlayer.Instance.Apprid = apprid;
                     GameManager.isInGame = false;
+                }
+            }
+        }
+
+        // 打完的副本 (黄巾初起, 没有结算奖励) 有出口: 自动战斗走到出口等传送; 传送没来, 到了 1.5 秒回到空闲再找, 不卡在等传送里
+        [Fact]
+        public void AtTheLeavePointWithNoTransfer_AutoFightGoesBackToIdle()
+        {
+            WorldServer.LoadMaps();
+            WorldServer.StartUp();
+            MapReference map = Global.mapr_mgr.GetReference(201);
+            DropTableConfig[] drops = map.DropAward;
+            ScoreAwardItemConfig[] cards = map.CardAward;
+            using (ServerLink net = new ServerLink())
+            {
+                try
+                {
+                    net.Role.Skills.Add(1001);
+                    WorldServer.EnterCity(net.Session);
+                    World.ShowPlayer();
+                    MainPlayer.Instance.EnterDungeon(201, -1);
+                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 201));
+                    World.ShowPlayer();
+                    RewardTests.StrikeTheDungeonsMonsters();
+                    Assert.True(ServerLink.Pump(() => World.isFinished));
+                    Vector3 pos = MainPlayControl.Instance.Position;
+                    MapWarpPointTable.Add(201, 1, pos.x, pos.z, "洛阳", true);     // 脚下就是出口 (回主城), 替身服务器不传送
+                    map.DropAward = null;                   // 没有结算奖励要等 (表里的空列读成空数组)
+                    map.CardAward = null;
+                    AutoKillMonster.Action action = new AutoKillMonster.Action(-1);
+                    ControlState.cs = action;
+                    Assert.True(ServerLink.Pump(() => action.cs.GetType().Name == "GotoLeaveState"));    // 先等打完最后一只的慢动作
+                    Assert.True(ServerLink.Pump(() => action.cs.GetType().Name != "GotoLeaveState", 150), "still " + action.cs.GetType().Name);
+                    Assert.Same(map, World.currentMap);
+                }
+                finally
+                {
+                    ControlState.Reset();
+                    MainPlayer.Instance.ExitDungeon();      // 回主城 (别的测试不在打完的副本里)
+                    ServerLink.Pump(() => World.currentMapRefid == 1 && EngineLoop.LoadedSceneName == "Main", 2000);
+                    MapWarpPointTable.Clear();
+                    map.DropAward = drops;
+                    map.CardAward = cards;
+                    GameManager.isInGame = false;
+                    MainPlayer.Instance.Level = 1;
                 }
             }
         }
