@@ -224,7 +224,7 @@ class LuckyWheelView : MonoBehaviour, IUIEntry
     void OnHandleClose()
     {
         IsRotating = false;
-        if (!TextureButton.GetComponent<UIButtonMessage>().enabled)
+        if (EffectObject && EffectObject.activeSelf)
         {
             CancelInvoke("OnSubSpeed");
             OnRotateOver();
