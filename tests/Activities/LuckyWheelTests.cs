@@ -41,7 +41,7 @@ namespace Tests.Activities
             LuckyWheelView ui = LuckyWheelView.Instance;
             Assert.True(Global.activity_mgr.GetReference(66).CheckOpen());     // 如图标的 Awake
             int amount = MainPlayer.Instance.amount;
-            SyncAmount(1000);
+            QuizTests.SyncAmount(1000);
             try
             {
                 ui.SendMessage("OnHandleStartRotate");
@@ -56,17 +56,8 @@ namespace Tests.Activities
             }
             finally
             {
-                SyncAmount(amount);
+                QuizTests.SyncAmount(amount);
             }
-        }
-
-        static void SyncAmount(int amount)
-        {
-            System.IntPtr msg = Proto.Store.Create();
-            Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
-            Proto.Store.Amount.set_amount(Proto.Store.get_sync_amount(msg), amount);
-            typeof(MainPlayer).GetMethod("OnStore", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainPlayer.Instance, new object[] { msg });
-            Proto.Store.Free(msg);
         }
     }
 }

@@ -66,7 +66,7 @@ namespace Tests.Activities
             }
         }
 
-        static void SyncAmount(int amount)
+        internal static void SyncAmount(int amount)
         {
             System.IntPtr msg = Proto.Store.Create();
             Proto.Store.set_subid(msg, Proto.Store.SubId.opStoreSyncAmount);
