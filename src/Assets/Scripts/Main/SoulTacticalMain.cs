@@ -179,8 +179,8 @@ public class SoulTacticalMain:MonoBehaviour {
 			GameMessgeUI.ShowPrompt(ErrorCodes.SOULDERPLOY_MAXLEVEL, false, 0, 40, 1.5f);
 			return;
 		}
-		int levelup = 0;
-		int cost = currentSD_.MoneyToLevelAndCost(MainPlayer.Instance.Money, out levelup);
+		int cost = 0;
+		int levelup = currentSD_.MoneyToLevelAndCost(MainPlayer.Instance.Money, out cost);
 		CommonMsgBoxUI.CreateCommonMsgBox(delegate(CommonMsgBoxUI.CommonMsg om)
 		{
 			if (om.ct_ == CommonMsgBoxUI.ClickType.First)
