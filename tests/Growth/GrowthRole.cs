@@ -19,6 +19,19 @@ namespace Tests.Growth
                 "MianPlayerProperty:MainPlayerUI", "MianPlayerProperty/propertyTab:MianPlayerProperty", "MianPlayerProperty/titleTab:PlayerTitleUI",
                 "MianPlayerProperty/achieveTab/AchieveItemsList0:AchieveItem", "MianPlayerProperty/achieveTab:AchieveUI" })
                 EngineLoop.RegisterPrefabScript(row.Split(':')[0], row.Split(':')[1]);
+            // 战魂窗口: 转盘七格的前后环, 正中一格的缩放; 炼阵分页; 确认框
+            EngineLoop.RegisterPrefabScript("Soul", "SoulUI");
+            for (int i = 0; i < 7; i++)
+            {
+                EngineLoop.RegisterPrefabScript("Soul/Dragmodels" + i + "/front", "@Dragmodels" + (i + 6) % 7);
+                EngineLoop.RegisterPrefabScript("Soul/Dragmodels" + i + "/back", "@Dragmodels" + (i + 1) % 7);
+            }
+            EngineLoop.RegisterPrefabScript("Soul/Dragmodels0/m_LocalScale", "=150,150,150");
+            EngineLoop.RegisterPrefabScript("Soul/SoulDeployFace", "SoulTacticalMain");
+            for (int i = 0; i < 6; i++)
+                foreach (string row in new[] { "steps:UILabel", "icons:UITexture", "colliders:BoxCollider" })
+                    EngineLoop.RegisterPrefabScript("Soul/SoulDeployFace/" + row.Split(':')[0] + i, row.Split(':')[1]);
+            EngineLoop.RegisterPrefabScript("CommonMsgBox", "CommonMsgBoxUI");
         }
 
         internal static string Data(string relative)

@@ -1,6 +1,5 @@
 using Tests.Social;
 using UnityEngine;
-using UnityEngine.StandIn;
 using Xunit;
 
 namespace Tests.Growth
@@ -10,18 +9,6 @@ namespace Tests.Growth
     [Collection("GameServer")]
     public class SoulMainTests
     {
-        static SoulMainTests()
-        {
-            // 同 host/GameTables.cs: 战魂窗口, 转盘七格的前后环, 正中一格的缩放
-            EngineLoop.RegisterPrefabScript("Soul", "SoulUI");
-            for (int i = 0; i < 7; i++)
-            {
-                EngineLoop.RegisterPrefabScript("Soul/Dragmodels" + i + "/front", "@Dragmodels" + (i + 6) % 7);
-                EngineLoop.RegisterPrefabScript("Soul/Dragmodels" + i + "/back", "@Dragmodels" + (i + 1) % 7);
-            }
-            EngineLoop.RegisterPrefabScript("Soul/Dragmodels0/m_LocalScale", "=150,150,150");
-        }
-
         [Fact]
         public void SetMainSoul_TakesTheCarouselsCentre_ATurnBringsTheNextSoul()
         {
