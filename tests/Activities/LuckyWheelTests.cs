@@ -28,6 +28,7 @@ namespace Tests.Activities
             MiniGameScene.Activity(m => Proto.C2SActivity.LuckyWheel.set_award_index(Proto.C2SActivity.get_lucky_wheel(m), 3));
             MiniGameScene.Frames(90);
             Assert.Equal(180f, Mathf.Round(ui.TexturePoint.transform.localEulerAngles.z));
+            ui.gameObject.SetActive(false);         // 关着的窗口不再收抽中的序号 (别的测试也抽奖)
         }
 
         // 转动中 (抽中的序号还没到) 关掉窗口: 这次转动结束, 再打开时抽奖按钮可以再按
@@ -56,6 +57,7 @@ namespace Tests.Activities
             }
             finally
             {
+                ui.gameObject.SetActive(false);
                 QuizTests.SyncAmount(amount);
             }
         }

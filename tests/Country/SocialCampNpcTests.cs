@@ -19,7 +19,8 @@ namespace Tests.Country
                 ClientRole.Destroy(ClientRole.Find(630102));
                 net.Role.Camp = MainPlayer.Instance.Camp = 1;
                 World.ShowPlayer();
-                Assert.True(ServerLink.Pump(() => ClientRole.Find(guard) != null && ClientRole.Find(630102) != null));
+                // 换阵营之前发出的 NPC 可能还在路上: 等换阵营之后的 (魏国的)
+                Assert.True(ServerLink.Pump(() => ClientRole.Find(guard)?.Camp == 1 && ClientRole.Find(630102)?.Camp == 1));
                 Assert.True(ClientRole.Find(guard).IsNpcCanTalk);
                 Assert.True(ClientRole.Find(630102).IsNpcCanTalk);
                 ClientRole.Destroy(ClientRole.Find(guard));
