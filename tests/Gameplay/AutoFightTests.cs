@@ -91,12 +91,7 @@ namespace Tests.Gameplay
                 try
                 {
                     net.Role.Skills.Add(1001);
-                    WorldServer.EnterCity(net.Session);
-                    World.ShowPlayer();
-                    MainPlayer.Instance.EnterDungeon(201, -1);
-                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 201));
-                    World.ShowPlayer();
-                    RewardTests.StrikeTheDungeonsMonsters();
+                    StandInRuleTests.StrikeDungeon201(net);
                     Assert.True(ServerLink.Pump(() => World.isFinished));
                     Vector3 pos = MainPlayControl.Instance.Position;
                     MapWarpPointTable.Add(201, 1, pos.x, pos.z, "洛阳", true);     // 脚下就是出口 (回主城), 替身服务器不传送

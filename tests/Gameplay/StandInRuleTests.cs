@@ -52,12 +52,7 @@ namespace Tests.Gameplay
                 {
                     net.Role.Skills.Add(1001);
                     net.Role.SkillLevels[1001] = 2;
-                    WorldServer.EnterCity(net.Session);
-                    World.ShowPlayer();
-                    MainPlayer.Instance.EnterDungeon(201, -1);
-                    Assert.True(ServerLink.Pump(() => World.currentMapRefid == 201));
-                    World.ShowPlayer();
-                    RewardTests.StrikeTheDungeonsMonsters();
+                    StrikeDungeon201(net);
                     Assert.True(ServerLink.Pump(() => net.Role.Level == 2));     // 结算的经验到了: 副本打完
                     ReconnectTests.DropAtNextPing(net, false);
                     Assert.True(ServerLink.Pump(() => net.Server.Sessions.Any(s => s != net.Session && s.Role == net.Role), 2000));
@@ -71,6 +66,17 @@ namespace Tests.Gameplay
                     MainPlayer.Instance.Level = 1;
                 }
             }
+        }
+
+        // 主城进副本 201 (黄巾初起), 打完它的怪
+        internal static void StrikeDungeon201(ServerLink net)
+        {
+            WorldServer.EnterCity(net.Session);
+            World.ShowPlayer();
+            MainPlayer.Instance.EnterDungeon(201, -1);
+            Assert.True(ServerLink.Pump(() => World.currentMapRefid == 201));
+            World.ShowPlayer();
+            RewardTests.StrikeTheDungeonsMonsters();
         }
 
         [Fact]
