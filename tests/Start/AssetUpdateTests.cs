@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 namespace Tests.Start
@@ -59,30 +56,9 @@ namespace Tests.Start
         [Fact]
         public void FailedDownload_KeepsTheClientVersion()
         {
-            // 更新服务器 (127.0.0.1 上一个空端口) 对每个请求答 404: a.txt 下载失败, GameManager.OnQuit
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/update";
-            probe.Stop();
-            HttpListener server = new HttpListener();
-            server.Prefixes.Add(url + "/");
-            server.Start();
-            Task.Run(() =>
-            {
-                while (server.IsListening)
-                {
-                    try
-                    {
-                        HttpListenerResponse resp = server.GetContext().Response;
-                        resp.StatusCode = 404;
-                        resp.Close();
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
-            });
-
+            // 更新服务器是本机的一个目录 (data/Resources/url_config.txt): 空目录里没有 a.txt, 下载失败, GameManager.OnQuit
+            string folder = Path.Combine(Path.GetTempPath(), "no-update-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
             List<AssetInfo> update_list = new List<AssetInfo>(Global.update_list);
             LocalAssetTable asset_table = Global.asset_table;
             ClientVersion server_version = Global.server_version;
@@ -98,7 +74,7 @@ namespace Tests.Start
             Global.server_version.version = "1.0.1";
             Global.server_version.assetlist = new List<string> { "a,res/a.txt,2" };
             Global.url_config = new UrlConfig();
-            Global.url_config.update_url = url;
+            Global.url_config.update_url = "file://" + folder;
             Global.update_list.Clear();
 
             try
@@ -115,7 +91,7 @@ namespace Tests.Start
             }
             finally
             {
-                server.Close();
+                Directory.Delete(folder, true);
                 Global.update_list.Clear();
                 Global.update_list.AddRange(update_list);
                 Global.asset_table = asset_table;
